@@ -1,0 +1,7 @@
+/// <summary>
+/// Variant that always reports customization as turned off.
+/// </summary>
+public sealed class CustomizationDisabled : CustomizationBase
+{
+	public override bool CustomizeEnable => false;
+}

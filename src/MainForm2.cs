@@ -1,0 +1,645 @@
+using System.Windows.Forms;
+
+public sealed partial class MainForm2
+	: Form
+{
+	/// <summary>
+	/// Rebuilds the whole tree from the project's capability checks, so it must run before
+	/// RefreshTree, which re-adds rootNode and assumes the node fields it uses were set here. A
+	/// node field is assigned only when its check passes, so a field may keep a node from an
+	/// earlier build or stay null.
+	/// </summary>
+	private void BuildTree()
+	{
+		// Clearing first keeps a rebuild from leaving the previous rootNode attached beside the
+		// new one; the new root is not added to the tree here, RefreshTree does that.
+		this.NavigationTree.Nodes.Clear();
+		this.rootNode = new TreeNode(this.project.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().esx().ProductName);
+		this.rootNode.Name = StringTable.evo(1570236235);
+		// Each top-level section is created only when its capability check returns true, so the
+		// number and order of root children change with the device. Code that inserts at fixed
+		// indexes depends on this order.
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__na75ed24b2bdba88e36064f01())
+		{
+			this.firstSectionNode = new TreeNode(ResourceText.ekx(1281));
+			this.firstSectionNode.Name = StringTable.evo(1570236256);
+			this.rootNode.Nodes.Add(this.firstSectionNode);
+		}
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n46c00f04cb2fd35824d0e17c())
+		{
+			this.secondSectionNode = new TreeNode(ResourceText.ekx(1282));
+			this.secondSectionNode.Name = StringTable.evo(1570236290);
+			this.rootNode.Nodes.Add(this.secondSectionNode);
+		}
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n52fe126176448328a4d2a7c5())
+		{
+			this.thirdSectionNode = new TreeNode(ResourceText.ekx(1313));
+			this.thirdSectionNode.Name = StringTable.evo(1570236351);
+			// Image index 2 must exist in the tree's image list; other nodes keep the tree's
+			// default image.
+			this.thirdSectionNode.ImageIndex = 2;
+			this.thirdSectionNode.SelectedImageIndex = 2;
+			this.rootNode.Nodes.Add(this.thirdSectionNode);
+		}
+		// Child nodes are built only inside a true parent check, so a child is never added without
+		// its parent even when its own check would pass.
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n56b0020c94d32fa42355c4b1())
+		{
+			this.toolsNode = new TreeNode(ResourceText.ekx(4353));
+			this.toolsNode.Name = StringTable.evo(1570236378);
+			this.rootNode.Nodes.Add(this.toolsNode);
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n057eaf21c3bc87ab8efea142())
+			{
+				this.toolsItemNode = new TreeNode(ResourceText.ekx(3707) + StringTable.evo(1570196867) + ResourceText.ekx(3706));
+				this.toolsItemNode.Name = StringTable.evo(1570236404);
+				this.toolsNode.Nodes.Add(this.toolsItemNode);
+			}
+			// This check is made on a different object from the one above, so the second child can
+			// appear without the first.
+			if (this.project.__n0a972051a3507091fcb02495().__n28ecadbdaa7d86f98c632564().__n057eaf21c3bc87ab8efea142())
+			{
+				this.toolsSubItemNode = new TreeNode(ResourceText.ekx(3708) + StringTable.evo(1570196875));
+				this.toolsSubItemNode.Name = StringTable.evo(1570235922);
+				this.toolsNode.Nodes.Add(this.toolsSubItemNode);
+			}
+		}
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n0b06c8b5871711780ecb5e6d())
+		{
+			this.fourthSectionNode = new TreeNode(ResourceText.ekx(1283));
+			this.fourthSectionNode.Name = StringTable.evo(1570235915);
+			this.rootNode.Nodes.Add(this.fourthSectionNode);
+		}
+		// Unlike most sections, this one follows a form flag rather than a capability check;
+		// RefreshTree adds or removes it later when the flag changes.
+		if (this.showHistory)
+		{
+			this.historyNode = new TreeNode(ResourceText.ekx(1310));
+			this.historyNode.Name = StringTable.evo(1570235942);
+			this.rootNode.Nodes.Add(this.historyNode);
+		}
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfd1ddc34022caa5c8acd8d92())
+		{
+			this.groupNode = new TreeNode(ResourceText.ekx(1314));
+			this.groupNode.Name = StringTable.evo(1570235996);
+			this.rootNode.Nodes.Add(this.groupNode);
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc7e19979cffdce8d6e129596())
+			{
+				this.FoldersNode = new TreeNode(ResourceText.ekx(1311));
+				this.FoldersNode.Name = StringTable.evo(1570236025);
+				this.groupNode.Nodes.Add(this.FoldersNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nb6310241065b384cb32abcb9())
+			{
+				this.SectionsNode = new TreeNode(ResourceText.ekx(1316));
+				this.SectionsNode.Name = StringTable.evo(1570236015);
+				this.groupNode.Nodes.Add(this.SectionsNode);
+			}
+		}
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n32715fd15922d9d48453b816())
+		{
+			this.CallTypesNode = new TreeNode(ResourceText.ekx(1286));
+			this.CallTypesNode.Name = StringTable.evo(1570236041);
+			this.rootNode.Nodes.Add(this.CallTypesNode);
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__necf718aad12b86d75fbbf595())
+			{
+				this.groupTwoItemNode = new TreeNode(ResourceText.ekx(1318));
+				this.groupTwoItemNode.Name = StringTable.evo(1570236071);
+				this.CallTypesNode.Nodes.Add(this.groupTwoItemNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne54feb5641be018f17e11f9f())
+			{
+				this.CallsNode = new TreeNode(ResourceText.ekx(1319));
+				this.CallsNode.Name = StringTable.evo(1570236099);
+				this.CallTypesNode.Nodes.Add(this.CallsNode);
+			}
+		}
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n07681f03c184891f4ee574a3())
+		{
+			this.ChannelsNode = new TreeNode(ResourceText.ekx(1288));
+			this.ChannelsNode.Name = StringTable.evo(1570236156);
+			this.rootNode.Nodes.Add(this.ChannelsNode);
+		}
+		// Both conditions must hold for SignalsNode to be created; RefreshTree tests the same pair
+		// before calling AddCallNode on it.
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n3042a54046e10f4d5dc31b84())
+		{
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc3aaf9d224d4cca791aa7337() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc3aaf9d224d4cca791aa7337())
+			{
+				this.SignalsNode = new TreeNode(ResourceText.ekx(1290));
+				this.SignalsNode.Name = StringTable.evo(1570232602);
+				this.rootNode.Nodes.Add(this.SignalsNode);
+			}
+		}
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n13e96fa305917f8ce4310107())
+		{
+			this.GroupsNode = new TreeNode(ResourceText.ekx(1293));
+			this.GroupsNode.Name = StringTable.evo(1570232624);
+			this.rootNode.Nodes.Add(this.GroupsNode);
+		}
+		// Driven by the showExport flag; RefreshTree keeps the node in step with the flag by Name
+		// lookup.
+		if (this.showExport)
+		{
+			this.AlarmsNode = new TreeNode(ResourceText.ekx(1328));
+			this.AlarmsNode.Name = StringTable.evo(1570232623);
+			this.rootNode.Nodes.Add(this.AlarmsNode);
+		}
+		// The group node appears when any of its three child checks is true, so it always has at
+		// least one child.
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n71c322eecaec27a93a4c0f49() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne37c72337beac27c5cf54179() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nf12cad15b7b523a1cab66e0a())
+		{
+			this.sectionANode = new TreeNode(ResourceText.ekx(6494));
+			this.sectionANode.Name = StringTable.evo(1570232650);
+			this.rootNode.Nodes.Add(this.sectionANode);
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n71c322eecaec27a93a4c0f49())
+			{
+				this.ReportsNode = new TreeNode(ResourceText.ekx(6401));
+				this.ReportsNode.Name = StringTable.evo(1570232700);
+				this.sectionANode.Nodes.Add(this.ReportsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne37c72337beac27c5cf54179())
+			{
+				this.SensorsNode = new TreeNode(ResourceText.ekx(6402));
+				this.SensorsNode.Name = StringTable.evo(1570232728);
+				this.sectionANode.Nodes.Add(this.SensorsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nf12cad15b7b523a1cab66e0a())
+			{
+				this.ActuatorsNode = new TreeNode(ResourceText.ekx(6403));
+				this.ActuatorsNode.Name = StringTable.evo(1570232757);
+				this.sectionANode.Nodes.Add(this.ActuatorsNode);
+			}
+		}
+		// The parent is created when any of its eight child checks passes; the nested group and
+		// subgroup below follow the same rule, so none of them is added empty.
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nf84582274f6c5f0a79dee281() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfab9ebf980b7369c2b669552() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nad8ccf98c2676851cd45a27f() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8a889f48061ae13de0a5dbc7() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n9f320339afa66e6ced05f3c4() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n925c02ac1da3e815dfa8126f() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n88405760849e00cd768b215d() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc2886024e9ad410415d94b1b())
+		{
+			this.sectionBNode = new TreeNode(ResourceText.ekx(6495));
+			this.sectionBNode.Name = StringTable.evo(1570232791);
+			this.rootNode.Nodes.Add(this.sectionBNode);
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nf84582274f6c5f0a79dee281())
+			{
+				this.sectionBFirstNode = new TreeNode(ResourceText.ekx(6434));
+				this.sectionBFirstNode.Name = StringTable.evo(1570232782);
+				this.sectionBNode.Nodes.Add(this.sectionBFirstNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfab9ebf980b7369c2b669552() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nad8ccf98c2676851cd45a27f())
+			{
+				this.sectionBGroupNode = new TreeNode(ResourceText.ekx(6534));
+				this.sectionBGroupNode.Name = StringTable.evo(1570232811);
+				this.sectionBNode.Nodes.Add(this.sectionBGroupNode);
+				if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfab9ebf980b7369c2b669552())
+				{
+					this.ControllersNode = new TreeNode(ResourceText.ekx(6435));
+					this.ControllersNode.Name = StringTable.evo(1570232328);
+					this.sectionBGroupNode.Nodes.Add(this.ControllersNode);
+				}
+				if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nad8ccf98c2676851cd45a27f())
+				{
+					this.MetersNode = new TreeNode(ResourceText.ekx(6436));
+					this.MetersNode.Name = StringTable.evo(1570232363);
+					this.sectionBGroupNode.Nodes.Add(this.MetersNode);
+				}
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8a889f48061ae13de0a5dbc7() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n9f320339afa66e6ced05f3c4())
+			{
+				this.sectionBSubGroupNode = new TreeNode(ResourceText.ekx(6535));
+				this.sectionBSubGroupNode.Name = StringTable.evo(1570232388);
+				this.sectionBNode.Nodes.Add(this.sectionBSubGroupNode);
+				if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8a889f48061ae13de0a5dbc7())
+				{
+					this.RecipesNode = new TreeNode(ResourceText.ekx(6535));
+					this.RecipesNode.Name = StringTable.evo(1570232421);
+					this.sectionBSubGroupNode.Nodes.Add(this.RecipesNode);
+				}
+				if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n9f320339afa66e6ced05f3c4())
+				{
+					this.SchedulesNode = new TreeNode(ResourceText.ekx(6438));
+					this.SchedulesNode.Name = StringTable.evo(1570232454);
+					this.sectionBSubGroupNode.Nodes.Add(this.SchedulesNode);
+				}
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n925c02ac1da3e815dfa8126f())
+			{
+				this.ValvesNode = new TreeNode(ResourceText.ekx(6439));
+				this.ValvesNode.Name = StringTable.evo(1570232486);
+				this.sectionBNode.Nodes.Add(this.ValvesNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n88405760849e00cd768b215d())
+			{
+				this.PumpsNode = new TreeNode(ResourceText.ekx(6440));
+				this.PumpsNode.Name = StringTable.evo(1570232515);
+				this.sectionBNode.Nodes.Add(this.PumpsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc2886024e9ad410415d94b1b())
+			{
+				this.MotorsNode = new TreeNode(ResourceText.ekx(6441));
+				this.MotorsNode.Name = StringTable.evo(1570232573);
+				this.sectionBNode.Nodes.Add(this.MotorsNode);
+			}
+		}
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n4226b634203b54a465697613() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n40a94a9d8129fb529a0f0eaa() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n04a119c18d7eb6143ea02ff3() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfc0eedf10caf4f6882c8098f() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8f61ae764b1c52d3d2570c5f() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n68f9f2432146b7e69cfb4e37() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne2b48eb64110f9c045b37ffd())
+		{
+			this.sectionCNode = new TreeNode(ResourceText.ekx(6496));
+			this.sectionCNode.Name = StringTable.evo(1570233116);
+			this.rootNode.Nodes.Add(this.sectionCNode);
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n4226b634203b54a465697613())
+			{
+				this.sectionCFirstNode = new TreeNode(ResourceText.ekx(6504));
+				this.sectionCFirstNode.Name = StringTable.evo(1570233139);
+				this.sectionCNode.Nodes.Add(this.sectionCFirstNode);
+			}
+			// Here the group node and its single child come from the same check, so the group
+			// never exists without FansNode.
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n40a94a9d8129fb529a0f0eaa())
+			{
+				this.sectionCGroupNode = new TreeNode(ResourceText.ekx(6534));
+				this.sectionCGroupNode.Name = StringTable.evo(1570233128);
+				this.sectionCNode.Nodes.Add(this.sectionCGroupNode);
+				this.FansNode = new TreeNode(ResourceText.ekx(6505));
+				this.FansNode.Name = StringTable.evo(1570233157);
+				this.sectionCGroupNode.Nodes.Add(this.FansNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n04a119c18d7eb6143ea02ff3() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfc0eedf10caf4f6882c8098f())
+			{
+				this.sectionCSubGroupNode = new TreeNode(ResourceText.ekx(6535));
+				this.sectionCSubGroupNode.Name = StringTable.evo(1570233186);
+				this.sectionCNode.Nodes.Add(this.sectionCSubGroupNode);
+				if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n04a119c18d7eb6143ea02ff3())
+				{
+					this.HeatersNode = new TreeNode(ResourceText.ekx(6535));
+					this.HeatersNode.Name = StringTable.evo(1570233247);
+					this.sectionCSubGroupNode.Nodes.Add(this.HeatersNode);
+				}
+				if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfc0eedf10caf4f6882c8098f())
+				{
+					this.LightsNode = new TreeNode(ResourceText.ekx(6438));
+					this.LightsNode.Name = StringTable.evo(1570233268);
+					this.sectionCSubGroupNode.Nodes.Add(this.LightsNode);
+				}
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8f61ae764b1c52d3d2570c5f())
+			{
+				this.CamerasNode = new TreeNode(ResourceText.ekx(6508));
+				this.CamerasNode.Name = StringTable.evo(1570233296);
+				this.sectionCNode.Nodes.Add(this.CamerasNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n68f9f2432146b7e69cfb4e37())
+			{
+				this.ProbesNode = new TreeNode(ResourceText.ekx(6509));
+				this.ProbesNode.Name = StringTable.evo(1570233289);
+				this.sectionCNode.Nodes.Add(this.ProbesNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne2b48eb64110f9c045b37ffd())
+			{
+				this.RelaysNode = new TreeNode(ResourceText.ekx(6510));
+				this.RelaysNode.Name = StringTable.evo(1570233319);
+				this.sectionCNode.Nodes.Add(this.RelaysNode);
+			}
+		}
+		// Image index 13 must be present in the tree's image list or no image is drawn for this
+		// node.
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n7eb5f617e9d23e6c7f384e14())
+		{
+			this.ZonesNode = new TreeNode(ResourceText.ekx(8194));
+			this.ZonesNode.Name = StringTable.evo(1570232834);
+			this.ZonesNode.ImageIndex = 13;
+			this.ZonesNode.SelectedImageIndex = 13;
+			this.rootNode.Nodes.Add(this.ZonesNode);
+		}
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nd536d11a9d3de051531b3775())
+		{
+			this.trailingNodeB = new TreeNode(ResourceText.ekx(8192));
+			this.trailingNodeB.Name = StringTable.evo(1570232886);
+			this.rootNode.Nodes.Add(this.trailingNodeB);
+		}
+		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n80ed640c68cd2ec1d812afb2())
+		{
+			this.trailingNodeC = new TreeNode(ResourceText.ekx(4133));
+			this.trailingNodeC.Name = StringTable.evo(1570232878);
+			this.rootNode.Nodes.Add(this.trailingNodeC);
+		}
+	}
+
+	/// <summary>
+	/// Reattaches the root built by BuildTree, then brings the optional history, tools and alarms
+	/// sections into line with the current flags and capabilities. Nothing happens while project is
+	/// null.
+	/// </summary>
+	private void RefreshTree()
+	{
+		if (this.project != null)
+		{
+			// Clearing before the add keeps rootNode from being attached twice, which Windows
+			// Forms does not allow for a single TreeNode.
+			this.NavigationTree.Nodes.Clear();
+			this.NavigationTree.Nodes.Add(this.rootNode);
+			// Each AddCallNode call repeats the check that BuildTree used to create the node, so
+			// the field it passes is non-null only if BuildTree created it under the same
+			// capability values.
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc7e19979cffdce8d6e129596())
+			{
+				this.AddCallNode(this.FoldersNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nb6310241065b384cb32abcb9())
+			{
+				this.AddCallNode(this.SectionsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__necf718aad12b86d75fbbf595())
+			{
+				this.AddCallNode(this.groupTwoItemNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne54feb5641be018f17e11f9f())
+			{
+				this.AddCallNode(this.CallsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n07681f03c184891f4ee574a3())
+			{
+				this.AddCallNode(this.ChannelsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n3042a54046e10f4d5dc31b84() && (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc3aaf9d224d4cca791aa7337() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc3aaf9d224d4cca791aa7337()))
+			{
+				this.AddCallNode(this.SignalsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n13e96fa305917f8ce4310107())
+			{
+				this.AddCallNode(this.GroupsNode);
+			}
+			if (!this.showHistory)
+			{
+				// The history node is found by Name, not by the historyNode field, because the
+				// tree may hold a node built in an earlier pass. Removing inside foreach is
+				// allowed only because break leaves the loop straight away.
+				foreach (TreeNode treeNode in this.rootNode.Nodes)
+				{
+					if (treeNode.Name == StringTable.evo(1570235942))
+					{
+						this.rootNode.Nodes.Remove(treeNode);
+						break;
+					}
+				}
+			}
+			else
+			{
+				// A matching Name means the node is already present, so it is logged and left in
+				// place instead of being added twice.
+				bool historyFound = false;
+				foreach (TreeNode treeNode2 in this.rootNode.Nodes)
+				{
+					if (treeNode2.Name == StringTable.evo(1570235942))
+					{
+						Logger.ejz(StringTable.evo(1570232907));
+						historyFound = true;
+						break;
+					}
+				}
+				if (!historyFound)
+				{
+					Logger.ejz(StringTable.evo(1570232954));
+					this.historyNode = new TreeNode(ResourceText.ekx(1310));
+					this.historyNode.Name = StringTable.evo(1570235942);
+					// Position 3 with one extra slot when the fourthSectionNode check is true:
+					// with first, second and third sections present, history goes to index 3, or 4
+					// after fourthSectionNode. Insert throws if the root has fewer children than
+					// the index.
+					int historyIndex = 3;
+					if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n0b06c8b5871711780ecb5e6d())
+					{
+						historyIndex++;
+					}
+					this.rootNode.Nodes.Insert(historyIndex, this.historyNode);
+					// The panel is created once and kept hidden; later passes reuse it, so
+					// repeated toggling adds no duplicate controls to Panel1.
+					if (this.reportPanel == null)
+					{
+						this.reportPanel = new ReportPanel(ref this.project);
+						this.splitContainer.Panel1.Controls.Add(this.reportPanel);
+						this.reportPanel.Dock = DockStyle.Fill;
+						this.reportPanel.Hide();
+					}
+				}
+			}
+			// Both checks must be true to keep or add the tools section; otherwise any node with
+			// its Name is removed in the else branch.
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc45bafce91df889133d75f48() && this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n56b0020c94d32fa42355c4b1())
+			{
+				bool toolsFound = false;
+				foreach (TreeNode treeNode3 in this.rootNode.Nodes)
+				{
+					if (treeNode3.Name == StringTable.evo(1570236378))
+					{
+						Logger.ejz(StringTable.evo(1570232932));
+						toolsFound = true;
+						break;
+					}
+				}
+				if (!toolsFound)
+				{
+					Logger.ejz(StringTable.evo(1570232987));
+					this.toolsNode = new TreeNode(ResourceText.ekx(4353));
+					this.toolsNode.Name = StringTable.evo(1570236378);
+					// Always inserted at index 3, so the root must already have at least three
+					// children or Insert throws.
+					this.rootNode.Nodes.Insert(3, this.toolsNode);
+					if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n057eaf21c3bc87ab8efea142())
+					{
+						this.toolsItemNode = new TreeNode(ResourceText.ekx(3707) + StringTable.evo(1570196867) + ResourceText.ekx(3706));
+						this.toolsItemNode.Name = StringTable.evo(1570236404);
+						this.toolsNode.Nodes.Add(this.toolsItemNode);
+					}
+					// These child checks use their own objects, so each child can be present
+					// alone; the extra child exists only in this path, not in BuildTree.
+					if (this.project.__n0a972051a3507091fcb02495().__n28ecadbdaa7d86f98c632564().__n057eaf21c3bc87ab8efea142())
+					{
+						this.toolsSubItemNode = new TreeNode(ResourceText.ekx(3708) + StringTable.evo(1570232969));
+						this.toolsSubItemNode.Name = StringTable.evo(1570235922);
+						this.toolsNode.Nodes.Add(this.toolsSubItemNode);
+					}
+					if (this.project.__n0a972051a3507091fcb02495().__nd9e84331cd7ccff15f485f23().__n057eaf21c3bc87ab8efea142())
+					{
+						this.toolsExtraNode = new TreeNode(ResourceText.ekx(3708) + StringTable.evo(1570233013));
+						this.toolsExtraNode.Name = StringTable.evo(1570232992);
+						this.toolsNode.Nodes.Add(this.toolsExtraNode);
+					}
+					// scanPanel being null is taken to mean scanResultPanel was not created
+					// either, since both are made together only here.
+					if (this.scanPanel == null)
+					{
+						this.scanPanel = new ScanPanel(ref this.project);
+						this.splitContainer.Panel1.Controls.Add(this.scanPanel);
+						this.scanPanel.Dock = DockStyle.Fill;
+						this.scanPanel.Hide();
+						this.scanResultPanel = new ScanResultPanel(ref this.project);
+						this.splitContainer.Panel1.Controls.Add(this.scanResultPanel);
+						this.scanResultPanel.Dock = DockStyle.Fill;
+						this.scanResultPanel.Hide();
+					}
+				}
+			}
+			else
+			{
+				foreach (TreeNode treeNode4 in this.rootNode.Nodes)
+				{
+					if (treeNode4.Name == StringTable.evo(1570236378))
+					{
+						this.rootNode.Nodes.Remove(treeNode4);
+						break;
+					}
+				}
+			}
+			// Found by Name, so the node is removed whether it came from BuildTree or from an
+			// earlier refresh.
+			if (!this.showExport)
+			{
+				foreach (TreeNode treeNode5 in this.rootNode.Nodes)
+				{
+					if (treeNode5.Name == StringTable.evo(1570232623))
+					{
+						this.rootNode.Nodes.Remove(treeNode5);
+						break;
+					}
+				}
+			}
+			else
+			{
+				bool alarmsFound = false;
+				foreach (TreeNode treeNode6 in this.rootNode.Nodes)
+				{
+					if (treeNode6.Name == StringTable.evo(1570232623))
+					{
+						Logger.ejz(StringTable.evo(1570233049));
+						alarmsFound = true;
+						break;
+					}
+				}
+				if (!alarmsFound)
+				{
+					Logger.ejz(StringTable.evo(1570233033));
+					this.AlarmsNode = new TreeNode(ResourceText.ekx(1328));
+					this.AlarmsNode.Name = StringTable.evo(1570232623);
+					// The fixed index assumes the earlier root children are in place: index 9, or
+					// 10 when fourthSectionNode exists. With fewer children Insert throws.
+					int alarmsIndex = 9;
+					if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n0b06c8b5871711780ecb5e6d())
+					{
+						alarmsIndex++;
+					}
+					this.rootNode.Nodes.Insert(alarmsIndex, this.AlarmsNode);
+					// Each panel is checked on its own, so a panel already made elsewhere is not
+					// created again.
+					if (this.settingsPanel == null)
+					{
+						this.settingsPanel = new SettingsPanel2(ref this.project);
+						this.splitContainer.Panel1.Controls.Add(this.settingsPanel);
+						this.settingsPanel.Dock = DockStyle.Fill;
+						this.settingsPanel.Hide();
+					}
+					if (this.exportPanel == null)
+					{
+						this.exportPanel = new ExportPanel(ref this.project);
+						this.splitContainer.Panel1.Controls.Add(this.exportPanel);
+						this.exportPanel.Dock = DockStyle.Fill;
+						this.exportPanel.Hide();
+					}
+				}
+				// Called on every pass while showExport is set, whether the node was just inserted
+				// or already present.
+				this.AddCallNode(this.AlarmsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n71c322eecaec27a93a4c0f49())
+			{
+				this.AddCallNode(this.ReportsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne37c72337beac27c5cf54179())
+			{
+				this.AddCallNode(this.SensorsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nf12cad15b7b523a1cab66e0a())
+			{
+				this.AddCallNode(this.ActuatorsNode);
+			}
+			// The result of this check is discarded; sectionBFirstNode gets no AddCallNode here.
+			this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nf84582274f6c5f0a79dee281();
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfab9ebf980b7369c2b669552())
+			{
+				this.AddCallNode(this.ControllersNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nad8ccf98c2676851cd45a27f())
+			{
+				this.AddCallNode(this.MetersNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8a889f48061ae13de0a5dbc7())
+			{
+				this.AddCallNode(this.RecipesNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n9f320339afa66e6ced05f3c4())
+			{
+				this.AddCallNode(this.SchedulesNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n925c02ac1da3e815dfa8126f())
+			{
+				this.AddCallNode(this.ValvesNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n88405760849e00cd768b215d())
+			{
+				this.AddCallNode(this.PumpsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc2886024e9ad410415d94b1b())
+			{
+				this.AddCallNode(this.MotorsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n40a94a9d8129fb529a0f0eaa())
+			{
+				this.AddCallNode(this.FansNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n04a119c18d7eb6143ea02ff3())
+			{
+				this.AddCallNode(this.HeatersNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfc0eedf10caf4f6882c8098f())
+			{
+				this.AddCallNode(this.LightsNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8f61ae764b1c52d3d2570c5f())
+			{
+				this.AddCallNode(this.CamerasNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n68f9f2432146b7e69cfb4e37())
+			{
+				this.AddCallNode(this.ProbesNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne2b48eb64110f9c045b37ffd())
+			{
+				this.AddCallNode(this.RelaysNode);
+			}
+			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n7eb5f617e9d23e6c7f384e14())
+			{
+				this.AddCallNode(this.ZonesNode);
+			}
+			// Expanding everything, then collapsing the three large groups, leaves those groups
+			// shut while the smaller sections stay open. Each group is null when BuildTree never
+			// created it.
+			this.NavigationTree.ExpandAll();
+			if (this.sectionANode != null)
+			{
+				this.sectionANode.Collapse();
+			}
+			if (this.sectionBNode != null)
+			{
+				this.sectionBNode.Collapse();
+			}
+			if (this.sectionCNode != null)
+			{
+				this.sectionCNode.Collapse();
+			}
+			// Set only when different, so an already selected root does not fire selection again.
+			// The host panel is then shown and brought to the front to match the root selection.
+			if (this.NavigationTree.SelectedNode != this.rootNode)
+			{
+				this.NavigationTree.SelectedNode = this.rootNode;
+			}
+			this.host.Show();
+			this.host.BringToFront();
+		}
+	}
+}
