@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using JALBETIX.IO;
-using JALBETIX.Windows.Forms;
-using JALBETIX.Cryptography;
+using BFDX.IO;
+using BFDX.Windows.Forms;
+using BFDX.Cryptography;
 
 internal sealed partial class AppHost : AppContext {
 
@@ -602,7 +602,7 @@ internal sealed partial class AppHost : AppContext {
                 this.SetPeriod(120);
                 // Index 0 when the saved language setting matches the looked-up string, and 1 for
                 // any other value, including an unset one.
-                this.SetLanguage((JALBETIX.DP015P2.Properties.Settings.Default.Language == StringTable.Lookup(1570203787)) ? 0 : 1);
+                this.SetLanguage((BFDX.DP015P2.Properties.Settings.Default.Language == StringTable.Lookup(1570203787)) ? 0 : 1);
                 this.SetSecondField(true);
                 this.SetCount(2);
                 this.SetIndex(0);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using JALBETIX.Windows.Forms;
+using BFDX.Windows.Forms;
 
 /// <summary>
 /// Every capability answers false unless a subclass overrides it.
@@ -298,7 +298,7 @@ public sealed class ProductSelector : UserControl
         this.comboBoxDevice.DataSource = DeviceCatalog.GetSortedEnabledDevices();
         // Setting the restored index fires comboBoxDevice_SelectedIndexChanged, which fills the
         // other lists. A saved index past the end of the list throws.
-        this.comboBoxDevice.SelectedIndex = JALBETIX.DP015P2.Properties.Settings.Default.BatchLastModel;
+        this.comboBoxDevice.SelectedIndex = BFDX.DP015P2.Properties.Settings.Default.BatchLastModel;
         this.gpsInfo.Text = ResourceText.GetText(4614);
         this.checkBoxLogInformation.Text = ResourceText.GetText(4615);
         this.checkBoxWorkAlone.Text = ResourceText.GetText(4617);

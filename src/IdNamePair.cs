@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using ZipHelper;
 using BFDX.DP015P2.BaseClass.Datas;
-using BFDX.DP015P2.BaseClass.Command;
 
 /// <summary>
 /// Immutable ID and name pair; both values are set once in the constructor.

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-public sealed class MainForm : Form
+public sealed partial class MainForm : Form
 {
     private int formState = 0;
     private IContainer components;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using JALBETIX.DP015P2.BaseClass.Datas;
+using BFDX.DP015P2.BaseClass.Datas;
 
 public sealed partial class OptionsPanel : UserControl
 {
@@ -106,7 +106,7 @@ public sealed partial class OptionsPanel : UserControl
         if (channelOptions.HasTag)
         {
             //偏置频率
-            BaseFrequency = JALBETIX.DP015P2.Properties.Settings.Default.FrequencyOffset;
+            BaseFrequency = BFDX.DP015P2.Properties.Settings.Default.FrequencyOffset;
             // Read from application settings rather than the tag. For example, 0.25 is shown as
             // "0.25000".
             tagTextBox.Text = BaseFrequency.ToString("F5");

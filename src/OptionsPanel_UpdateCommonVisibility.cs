@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using JALBETIX.DP015P2.BaseClass.Datas;
+using BFDX.DP015P2.BaseClass.Datas;
 
 public sealed partial class OptionsPanel : UserControl
 {

@@ -33,7 +33,7 @@ public sealed class SettingsPanel : System.Windows.Forms.UserControl
     private System.Windows.Forms.TableLayoutPanel layoutPanel;
     private System.Windows.Forms.Label titleLabel;
     private System.Windows.Forms.CheckBox coordinatesCheckBox;
-    private JALBETIX.Windows.Forms.ExNumericUpDown markLevelUpDown;
+    private BFDX.Windows.Forms.ExNumericUpDown markLevelUpDown;
     private System.Windows.Forms.Label baudRateLabel;
     private System.Windows.Forms.ComboBox baudRateComboBox;
 
@@ -192,7 +192,7 @@ public sealed class SettingsPanel : System.Windows.Forms.UserControl
         this.markLevelLabel = new System.Windows.Forms.Label();
         this.layoutPanel = new System.Windows.Forms.TableLayoutPanel();
         this.coordinatesCheckBox = new System.Windows.Forms.CheckBox();
-        this.markLevelUpDown = new JALBETIX.Windows.Forms.ExNumericUpDown();
+        this.markLevelUpDown = new BFDX.Windows.Forms.ExNumericUpDown();
         this.baudRateLabel = new System.Windows.Forms.Label();
         this.baudRateComboBox = new System.Windows.Forms.ComboBox();
         this.titleLabel = new System.Windows.Forms.Label();

@@ -198,7 +198,7 @@ internal sealed partial class ServiceHost : AppContext
 				this.SetValue10(120);
 				// Language is 0 only when the saved application setting exactly equals the string
 				// from the table; any other value, including an empty one, gives 1.
-				this.SetLanguage((JALBETIX.DP015P2.Properties.Settings.Default.Language == StringTable.GetString(1570203787)) ? 0 : 1);
+				this.SetLanguage((BFDX.DP015P2.Properties.Settings.Default.Language == StringTable.GetString(1570203787)) ? 0 : 1);
 				this.SetSwitch8(true);
 				this.SetValue11(2);
 				this.SetValue12(0);

@@ -1647,7 +1647,7 @@ internal sealed partial class SessionHost : AppContext
 				BatterySaveDelay = 120;
 				// Language 0 is chosen only when the saved language setting equals this resource
 				// string. Any other value, including an empty setting, selects 1.
-				SetLanguage(JALBETIX.DP015P2.Properties.Settings.Default.Language == StringTable.Get(1570203787) ? 0 : 1);
+				SetLanguage(BFDX.DP015P2.Properties.Settings.Default.Language == StringTable.Get(1570203787) ? 0 : 1);
 				ClockEnabled = true;
 				DateFormat = 2;
 				ScanMode = 0;

@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+
+/// <summary>
+/// Runs MainForm's members by key. Each key names one body in MainForm.cs; args[0] is the form,
+/// the rest are the member's own arguments. A key with no body does nothing.
+/// </summary>
+public sealed class ScriptEngine
+{
+    private static readonly ScriptEngine engine = new ScriptEngine();
+
+    private readonly Dictionary<string, Func<object[], object>> bodies = new Dictionary<string, Func<object[], object>>
+    {
+        { "UuA2KUnsrd", a => { ((MainForm)a[0]).BuildWindow(); return null; } },
+        { "R'<HcUnsrd", a => { ((MainForm)a[0]).DisposeWindow((bool)a[1]); return null; } },
+        { "CZ_LlUnsrd", a => { ((MainForm)a[0]).EndProgram(); return null; } },
+        { "(8dt,Unsrd", a => FontHelper.fqn() },
+        { ";1kaDUnsrd", a => { ((MainForm)a[0]).ShowConfiguration((MainForm2)a[1]); return null; } },
+        { "NMr_PUnsrd", a => { ((MainForm)a[0]).Close(); return null; } },
+    };
+
+    public static ScriptEngine bos()
+    {
+        return engine;
+    }
+
+    public static object bot()
+    {
+        return engine;
+    }
+
+    public void gvv(object context, string key, object[] args)
+    {
+        fek(context, key, args);
+    }
+
+    public object fek(object context, string key, object[] args)
+    {
+        Func<object[], object> body;
+        return bodies.TryGetValue(key, out body) ? body(args) : null;
+    }
+}
