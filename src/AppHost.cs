@@ -499,7 +499,7 @@ internal sealed partial class AppHost : AppContext {
 
     }
 
-    private sealed class ServiceRegistrar : DeviceReport {
+    private sealed partial class ServiceRegistrar : DeviceReport {
 
         #region Internal nested classes
 
@@ -670,14 +670,14 @@ internal sealed partial class AppHost : AppContext {
         #region Constructors
 
         /// <summary>
-        /// Registration order matters. Metadata() is only valid after the ModelMetadata on line 608
+        /// Registration order matters. GetMetadata() is only valid after the ModelMetadata on line 608
         /// is registered, and its range and functions must be set before later tables read it.
         /// </summary>
         public ServiceRegistrar(AppContext context, ConfigSource source, ServiceProfile functions) {
             this.Register(context);
             this.Register(new ModelMetadata(DeviceCatalog.GetSecondaryDevice()));
-            this.Metadata().SetRange(source);
-            this.Metadata().SetFunctions(functions);
+            this.GetMetadata().SetRange(source);
+            this.GetMetadata().SetFunctions(functions);
             this.Register(new DefaultSettings());
             // The catalog supplies the slot counts. These must meet the SlotTable minimums of at
             // least 2 primary and 3 secondary.
@@ -689,7 +689,7 @@ internal sealed partial class AppHost : AppContext {
             this.Register(new GroupTable(ResourceText.Get(1289), context.GetCatalog().GroupCount(), context.GetCatalog().GroupSize()));
             // This chain takes the metadata object already configured above, so it needs the range
             // and functions set first.
-            this.Register(new RuleChain(this.Metadata(), ResourceText.Get(1291), ResourceText.Get(1292)));
+            this.Register(new RuleChain(this.GetMetadata(), ResourceText.Get(1291), ResourceText.Get(1292)));
             this.Register(new ConnectionSettings());
             // The minimum and maximum come straight from the catalog. This constructor call does
             // not check them against each other.

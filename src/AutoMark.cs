@@ -8,7 +8,7 @@ using BFDX.Windows.Forms;
 /// <summary>
 /// Every capability answers false unless a subclass overrides it.
 /// </summary>
-public class FeatureFlags3 : ChannelOptions
+public partial class FeatureFlags3 : ChannelOptions
 {
     public virtual bool SupportsExport()
     {
@@ -492,10 +492,10 @@ public sealed class ProductSelector : UserControl
             if (device.IsHasProductOptions())
             {
                 byte[] array = this.getOption();
-                // Replaces the last Clipboard.IndexLength characters of the device's option code
-                // with the two ASCII characters from getOption. If IndexLength is longer than the
+                // Replaces the last Clipboard.CodeLength characters of the device's option code
+                // with the two ASCII characters from getOption. If CodeLength is longer than the
                 // code, Substring throws.
-                return device.GetNewProductOption().Substring(0, device.GetNewProductOption().Length - Clipboard.IndexLength) + Encoding.ASCII.GetString(array);
+                return device.GetNewProductOption().Substring(0, device.GetNewProductOption().Length - Clipboard.CodeLength) + Encoding.ASCII.GetString(array);
             }
             return device.GetNewProductOption();
         }

@@ -11,7 +11,7 @@ public abstract class ChannelCollection
 
     private int capacity;
 
-    public abstract List<CallItem> GetChannels(bool flag);
+    public virtual List<CallItem> GetChannels(bool flag) { return GetAllChannels(); }
 
     protected List<CallItem> channels = new List<CallItem>();
     
@@ -72,7 +72,7 @@ public abstract class ChannelCollection
         // true keeps its defaults.
         if (!channel.gil())
         {
-            channel.__ncdd49dceb7a1944022505b99().ank(this.FindFreeIndex(callType, ServiceActivate));
+            channel.GetNumber().ank(this.FindFreeIndex(callType, ServiceActivate));
             // The name count starts at 1 and GenerateName moves past any name already taken, so
             // with "Contact 1" taken the entry gets the next free number.
             channel.Name = this.GenerateName(1);
@@ -111,7 +111,7 @@ public abstract class ChannelCollection
             
             int id = channel.ID;
 
-            int index = (int) channel.__ncdd49dceb7a1944022505b99();
+            int index = (int) channel.GetNumber();
             
             string name = channel.Name;
             
@@ -136,7 +136,7 @@ public abstract class ChannelCollection
             
             channel.ID = id;
             
-            channel.__ncdd49dceb7a1944022505b99().ank(index);
+            channel.GetNumber().ank(index);
             
             channel.Name = name;
             
@@ -261,7 +261,7 @@ public abstract class ChannelCollection
                 continue;
             }
             
-            if (channel.__ncdd49dceb7a1944022505b99().ank().Equals(index))
+            if (channel.GetNumber().ank().Equals(index))
             {
                 return true;
             }
@@ -323,7 +323,7 @@ public abstract class ChannelCollection
                 continue;
             }
             
-            if (channel.__ncdd49dceb7a1944022505b99().ank().Equals(index))
+            if (channel.GetNumber().ank().Equals(index))
             {
                 return channel;
             }

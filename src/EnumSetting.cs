@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Holds an Enum value; a null value throws at construction.
 /// </summary>
-internal sealed class EnumSetting : ValueNode
+internal sealed partial class EnumSetting : ValueNode
 {
     private Enum value;
 

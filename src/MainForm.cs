@@ -61,7 +61,20 @@ public sealed partial class MainForm
 
     internal void EndProgram()
     {
-        Application.Exit();
+        Application.ExitThread();
+    }
+
+    /// <summary>Asks for a model, band and functions and opens a new configuration for them.</summary>
+    internal void NewConfiguration()
+    {
+        using (ModelSelectDialog dialog = new ModelSelectDialog())
+        {
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+            {
+                AppContext context = AppContext.dxu(dialog.GetSelectedModel(), dialog.GetSelectedRange(), dialog.GetSelectedFunctions(), true, new Version(0, 0, 0));
+                ShowConfiguration(new MainForm2(context));
+            }
+        }
     }
 
     internal void ShowConfiguration(MainForm2 form)

@@ -84,7 +84,7 @@ public sealed class SettingsPanel : System.Windows.Forms.UserControl
         {
             this.layoutPanel.SuspendLayout();
             base.SuspendLayout();
-            bool visible = this.arena.__n417a89a553f401642305d30e();
+            bool visible = this.arena.HasSelection();
             this.baudRateComboBox.Visible = visible;
             this.baudRateLabel.Visible = visible;
             this.baudRateLabel.Text = Uil.LanguageSelect("波特率︰", "Baud rate:");
@@ -92,10 +92,10 @@ public sealed class SettingsPanel : System.Windows.Forms.UserControl
             // bpi's list is bound as.
             this.baudRateComboBox.ValueMember = "Key";
             this.baudRateComboBox.DisplayMember = "Value";
-            this.markLevelLabel.Visible = (this.markLevelUpDown.Visible = this.arena.__nde36bdd32ea48718abd67046());
+            this.markLevelLabel.Visible = (this.markLevelUpDown.Visible = this.arena.HasLimit());
             this.markLevelLabel.Text = Uil.LanguageSelect("標記電平︰", "Mark level:");
             this.markLevelUpDown.MinimumText = Uil.LanguageSelect("無定義", "Undefined");
-            this.coordinatesCheckBox.Visible = this.arena.__n2c849fa8758670f7ce2306ea();
+            this.coordinatesCheckBox.Visible = this.arena.HasEnabled();
             this.coordinatesCheckBox.Text = Uil.LanguageSelect("經緯度", "Latitude and longitude");
             this.layoutPanel.ResumeLayout(false);
             this.layoutPanel.PerformLayout();
@@ -121,8 +121,8 @@ public sealed class SettingsPanel : System.Windows.Forms.UserControl
             this.titleLabel.Text = this.currentEntry.DisplayName();
             // The data source has to be bound before SelectedValue is set. Otherwise there are no
             // items to match the stored id against.
-            this.baudRateComboBox.DataSource = this.appContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().bpi(false, true);
-            if (this.arena.__n417a89a553f401642305d30e())
+            this.baudRateComboBox.DataSource = this.appContext.GetRegistrar().bpi(false, true);
+            if (this.arena.HasSelection())
             {
                 this.baudRateComboBox.SelectedValue = this.currentEntry.SelectedId();
                 // If the stored id is not in the list, the first item is selected so that
@@ -132,13 +132,13 @@ public sealed class SettingsPanel : System.Windows.Forms.UserControl
                     this.baudRateComboBox.SelectedIndex = 0;
                 }
             }
-            if (this.arena.__nde36bdd32ea48718abd67046())
+            if (this.arena.HasLimit())
             {
                 // The up-down has a maximum of 5100 and an increment of 20. A stored limit outside
                 // its range is not clamped here.
                 this.markLevelUpDown.Value = (decimal)this.currentEntry.Limit();
             }
-            if (this.arena.__n2c849fa8758670f7ce2306ea())
+            if (this.arena.HasEnabled())
             {
                 this.coordinatesCheckBox.Checked = System.Convert.ToBoolean(this.currentEntry.GpsEnabled());
             }
@@ -153,16 +153,16 @@ public sealed class SettingsPanel : System.Windows.Forms.UserControl
     {
         if (this.currentEntry != null)
         {
-            if (this.arena.__n417a89a553f401642305d30e())
+            if (this.arena.HasSelection())
             {
                 this.currentEntry.SelectedId((int)this.baudRateComboBox.SelectedValue);
             }
-            if (this.arena.__nde36bdd32ea48718abd67046())
+            if (this.arena.HasLimit())
             {
                 // Any fractional part of the value is dropped when it is cast to int.
                 this.currentEntry.Limit((int)this.markLevelUpDown.Value);
             }
-            if (this.arena.__n2c849fa8758670f7ce2306ea())
+            if (this.arena.HasEnabled())
             {
                 this.currentEntry.GpsEnabled(this.coordinatesCheckBox.Checked);
             }
@@ -174,7 +174,7 @@ public sealed class SettingsPanel : System.Windows.Forms.UserControl
         this.appContext = context;
         // The arena is fetched once, so every visibility and save check on this panel uses the
         // same instance.
-        this.arena = context.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7();
+        this.arena = context.GetFactory().CreateArena();
         this.InitializeComponent();
     }
 

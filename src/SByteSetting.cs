@@ -183,7 +183,6 @@ internal sealed class SByteSetting : ValueNode
             // These kinds have no sbyte form and are rejected, just like any kind not listed.
             case ValueKind.Boolean:
             case ValueKind.Decimal:
-            case ValueKind.Object:
             case ValueKind.Type:
             case ValueKind.MethodInfo:
             case ValueKind.LanguageDescriptor:

@@ -16,6 +16,7 @@ public sealed class ScriptEngine
         { "CZ_LlUnsrd", a => { ((MainForm)a[0]).EndProgram(); return null; } },
         { "(8dt,Unsrd", a => FontHelper.fqn() },
         { ";1kaDUnsrd", a => { ((MainForm)a[0]).ShowConfiguration((MainForm2)a[1]); return null; } },
+        { "TE;!gUnsrd", a => { ((MainForm)a[0]).NewConfiguration(); return null; } },
         { "NMr_PUnsrd", a => { ((MainForm)a[0]).Close(); return null; } },
     };
 

@@ -59,7 +59,7 @@ internal sealed partial class ServiceHost : AppContext
 		return this.options;
 	}
 
-	private sealed class ServiceBuilder : DeviceReport
+	private sealed partial class ServiceBuilder : DeviceReport
 	{
 		private TableBuffers tableBuffers;
 
@@ -141,8 +141,8 @@ internal sealed partial class ServiceHost : AppContext
 				this.PrimaryList()[1].SetFirstValue(13);
 				this.PrimaryList()[1].SetSecondValue(11);
 				this.Secondary(new ChannelBuffer());
-				this.Primary().SetFirstValue(0);
-				this.Primary().SetSecondValue(0);
+				this.Secondary().SetFirstValue(0);
+				this.Secondary().SetSecondValue(0);
 				this.SecondaryList(new ChannelBuffer[secondaryCount]);
 				index = 0;
 				while (index < secondaryCount)

@@ -224,9 +224,9 @@ internal sealed partial class SessionHost : AppContext
 			{
 				get { return true; }
 			}
-			public override bool SupportsExport
+			public override bool SupportsExport()
 			{
-				get { return true; }
+				return true;
 			}
 			public override bool IsFeatureEnabledPo15
 			{
@@ -244,57 +244,57 @@ internal sealed partial class SessionHost : AppContext
 			{
 				get { return true; }
 			}
-			public override bool SupportsSearch
+			public override bool SupportsSearch()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool SupportsFilter
+			public override bool SupportsFilter()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool SupportsSort
+			public override bool SupportsSort()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool SupportsGroup
+			public override bool SupportsGroup()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool SupportsMerge
+			public override bool SupportsMerge()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool AllowsPaste
+			public override bool AllowsPaste()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool AllowsCut
+			public override bool AllowsCut()
 			{
-				get { return true; }
+				return true;
 			}
 			public override bool IsFeatureEnabledPo26
 			{
 				get { return true; }
 			}
-			public override bool AllowsRename
+			public override bool AllowsRename()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool AllowsMove
+			public override bool AllowsMove()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool AllowsLink
+			public override bool AllowsLink()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool AllowsEmail
+			public override bool AllowsEmail()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool AllowsPrintJob
+			public override bool AllowsPrintJob()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
@@ -488,9 +488,9 @@ internal sealed partial class SessionHost : AppContext
 
 		internal sealed class EnabledFilterSet : CapabilityFlags
 		{
-			public override bool IsEditable
+			public override bool IsEditable()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
@@ -689,49 +689,49 @@ internal sealed partial class SessionHost : AppContext
 
 		protected sealed class EnabledProbeSet : FeatureFlags
 		{
-			public override bool AllowEdit
+			public override bool AllowEdit()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool AllowDelete
+			public override bool AllowDelete()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool AllowExport
+			public override bool AllowExport()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool AllowImport
+			public override bool AllowImport()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool AllowSave
+			public override bool AllowSave()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
 		protected sealed class EnabledHookSet : AccessPolicy
 		{
-			public override bool IsAvailable
+			public override bool IsAvailable()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool IsOwner
+			public override bool IsOwner()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool IsAdministrator
+			public override bool IsAdministrator()
 			{
-				get { return true; }
+				return true;
 			}
 			public override bool IsFeatureEnabledQj04
 			{
 				get { return true; }
 			}
-			public override bool HasReadAccess
+			public override bool HasReadAccess()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
@@ -1193,29 +1193,29 @@ internal sealed partial class SessionHost : AppContext
 
 		protected sealed class EnabledNotifySet : OptionFlags
 		{
-			public override bool SupportsZoom
+			public override bool SupportsZoom()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool SupportsRotate
+			public override bool SupportsRotate()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool SupportsCrop
+			public override bool SupportsCrop()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool SupportsScale
+			public override bool SupportsScale()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool SupportsFlip
+			public override bool SupportsFlip()
 			{
-				get { return true; }
+				return true;
 			}
-			public override bool SupportsInvert
+			public override bool SupportsInvert()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
@@ -1472,7 +1472,7 @@ internal sealed partial class SessionHost : AppContext
 		}
 	}
 
-	private sealed class SessionSetup : DeviceReport
+	private sealed partial class SessionSetup : DeviceReport
 	{
 		private DisplayConfig displayConfig;
 
@@ -1561,54 +1561,54 @@ internal sealed partial class SessionHost : AppContext
 			/// </summary>
 			public ProfileGrid(int iChannel, int iValidCnt)
 			{
-				Version = 1000;
+				Version(1000);
 				// The standalone primary buffer uses size 8 at index 9, unlike the list entries,
 				// which all start at index 0.
-				Primary = new ChannelBuffer();
-				Primary.SetSize(8);
-				Primary.SetIndex(9);
-				PrimaryList = new ChannelBuffer[iChannel];
+				Primary(new ChannelBuffer());
+				Primary().SetSize(8);
+				Primary().SetIndex(9);
+				PrimaryList(new ChannelBuffer[iChannel]);
 				// Every slot is filled before the fixed sizes below are set. The code after this
 				// loop writes PrimaryList[0] to [3] directly, so iChannel must be at least 4 or an
 				// IndexOutOfRangeException is thrown.
 				for (int i = 0; i < iChannel; i++)
 				{
-					PrimaryList[i] = new ChannelBuffer();
+					PrimaryList()[i] = new ChannelBuffer();
 				}
 				// Only the first four primary buffers get non-default sizes (27, 14, 22 and 40),
 				// all at index 0. Any buffer from index 4 up keeps whatever a new ChannelBuffer
 				// starts with.
-				PrimaryList[0].SetSize(27);
-				PrimaryList[0].SetIndex(0);
-				PrimaryList[1].SetSize(14);
-				PrimaryList[1].SetIndex(0);
-				PrimaryList[2].SetSize(22);
-				PrimaryList[2].SetIndex(0);
-				PrimaryList[3].SetSize(40);
-				PrimaryList[3].SetIndex(0);
-				Secondary = new ChannelBuffer();
-				Secondary.SetSize(0);
-				Secondary.SetIndex(0);
+				PrimaryList()[0].SetSize(27);
+				PrimaryList()[0].SetIndex(0);
+				PrimaryList()[1].SetSize(14);
+				PrimaryList()[1].SetIndex(0);
+				PrimaryList()[2].SetSize(22);
+				PrimaryList()[2].SetIndex(0);
+				PrimaryList()[3].SetSize(40);
+				PrimaryList()[3].SetIndex(0);
+				Secondary(new ChannelBuffer());
+				Secondary().SetSize(0);
+				Secondary().SetIndex(0);
 				// The writes below reach SecondaryList[2], so iValidCnt must be at least 3. A
 				// smaller count throws while the session is being built.
-				SecondaryList = new ChannelBuffer[iValidCnt];
+				SecondaryList(new ChannelBuffer[iValidCnt]);
 				for (int i = 0; i < iValidCnt; i++)
 				{
-					SecondaryList[i] = new ChannelBuffer();
+					SecondaryList()[i] = new ChannelBuffer();
 				}
 				// The first three secondary buffers are set to size 0 and index 0 on purpose,
 				// matching the empty Secondary buffer above.
-				SecondaryList[0].SetSize(0);
-				SecondaryList[0].SetIndex(0);
-				SecondaryList[1].SetSize(0);
-				SecondaryList[1].SetIndex(0);
-				SecondaryList[2].SetSize(0);
-				SecondaryList[2].SetIndex(0);
+				SecondaryList()[0].SetSize(0);
+				SecondaryList()[0].SetIndex(0);
+				SecondaryList()[1].SetSize(0);
+				SecondaryList()[1].SetIndex(0);
+				SecondaryList()[2].SetSize(0);
+				SecondaryList()[2].SetIndex(0);
 				// The handler count is fixed at 6 and does not depend on any option.
-				Handlers = new OneTouchCallSettings[6];
-				for (int i = 0; i < Handlers.Length; i++)
+				Handlers(new OneTouchCallSettings[6]);
+				for (int i = 0; i < Handlers().Length; i++)
 				{
-					Handlers[i] = new OneTouchCallSettings();
+					Handlers()[i] = new OneTouchCallSettings();
 				}
 			}
 		}
@@ -1693,9 +1693,6 @@ internal sealed partial class SessionHost : AppContext
 			registry = notSettings;
 		}
 		state = new SessionState();
-		// SessionSetup receives this host as its context and reads counts and sizes through
-		// context.Options while building its tables.
-		pipeline = new SessionSetup(this, sp015p2, loginSettings, pD002Settings);
 		// When appSettings is null, a new DefaultOptions is created for this host and not shared
 		// with other hosts.
 		if (appSettings == null)
@@ -1706,6 +1703,9 @@ internal sealed partial class SessionHost : AppContext
 		{
 			options = appSettings;
 		}
+		// SessionSetup receives this host as its context and reads counts and sizes through
+		// context.Options while building its tables.
+		pipeline = new SessionSetup(this, sp015p2, loginSettings, pD002Settings);
 		// Server logging is switched on only after the pipeline exists, because it is a call on
 		// that object.
 		if (bServerLog)

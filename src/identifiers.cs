@@ -723,7 +723,7 @@ public static class DeviceCatalog
 /// Every check defaults to false; subclasses widen access by overriding the single role methods,
 /// which HasFullAccess and CanViewDetails combine.
 /// </summary>
-public class AccessPolicy
+public partial class AccessPolicy
 {
     public virtual bool IsAvailable()
     {
@@ -755,7 +755,7 @@ public class AccessPolicy
 
     public virtual bool IsSuperUser()
     {
-        return false;
+        return IsFeatureEnabledQj04;
     }
 
     public virtual bool IsDefaultGranted()

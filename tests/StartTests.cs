@@ -27,6 +27,11 @@ public class StartTests
     [Fact]
     public void StartOpensTheMdiMainWindowWithTheJobsMenuEntries()
     {
+        UiDriver.OnOwnThread(StartAndReadTheMenu);
+    }
+
+    private static void StartAndReadTheMenu()
+    {
         List<string> texts = null;
         bool mdi = false;
         EventHandler idle = null;

@@ -21,4 +21,17 @@ namespace BFDX.DP015P2.BaseClass.Datas
         AnalogCompDigital,
         Default = Digital
     }
+
+    /// <summary>How a one-touch key calls.</summary>
+    public enum CallModes
+    {
+        None
+    }
+
+    /// <summary>The kind of call a one-touch key makes.</summary>
+    public enum OneTouchCallTypes
+    {
+        PrivateCall,
+        GroupCall
+    }
 }

@@ -1,0 +1,77 @@
+using BFDX.DP015P2.BaseClass.Datas;
+
+/// <summary>An entry of the digital address book: a private, group or all call with its number.</summary>
+public sealed class CallItem
+{
+    /// <summary>How many free indexes a search probes at most.</summary>
+    public static int bjy = 1024;
+
+    private CallTypes callType;
+    private Bits number = new Bits(1);
+    private ChannelCollection owner;
+
+    public CallItem(CallTypes callType)
+    {
+        this.callType = callType;
+    }
+
+    public int ID { get; set; }
+
+    public string Name { get; set; }
+
+    /// <summary>The highest ID an entry can have.</summary>
+    public static int bkk()
+    {
+        return 1024;
+    }
+
+    /// <summary>The number of the all call.</summary>
+    public static Bits gih()
+    {
+        return new Bits(16777215);
+    }
+
+    /// <summary>The ID of the entry a one-touch key calls when none is chosen.</summary>
+    public static int DefaultId()
+    {
+        return 0;
+    }
+
+    /// <summary>The call mode of a one-touch key that calls nothing.</summary>
+    public static CallModes GetNoAssignmentMode()
+    {
+        return CallModes.None;
+    }
+
+    public CallTypes GetCallType()
+    {
+        return callType;
+    }
+
+    public CallTypes gik()
+    {
+        return callType;
+    }
+
+    public void bkk(CallTypes value)
+    {
+        callType = value;
+    }
+
+    /// <summary>Attaches the entry to the list that holds it.</summary>
+    public void bkk(ChannelCollection value)
+    {
+        owner = value;
+    }
+
+    /// <summary>True for the placeholder entry that stands for no call.</summary>
+    public bool gil()
+    {
+        return callType == CallTypes.None;
+    }
+
+    public Bits GetNumber()
+    {
+        return number;
+    }
+}

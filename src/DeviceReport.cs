@@ -1,0 +1,148 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+/// <summary>
+/// All the sections of one configuration: the model, the general settings and every table that
+/// a radio holds. The hosts fill it under their own spellings, which all store here.
+/// </summary>
+public abstract class DeviceReport
+{
+    public AppContext Context { get; set; }
+    public ModelMetadata Metadata { get; set; }
+    public DefaultsBase Defaults { get; set; }
+    private LabelTable labelTable;
+    private MethodInvoker dataUpdated;
+
+    public LabelTable LabelTable
+    {
+        get { return labelTable; }
+        set { labelTable = value; value.Report = this; }
+    }
+    public SwitchSettings SwitchSettings { get; set; }
+    public KeyTable KeyTable { get; set; }
+    public KeyTable SecondaryKeyTable { get; set; }
+    public KeyTable ExtendedKeyTable { get; set; }
+    public FlagBlock FlagBlock { get; set; }
+    public KeyValueRule KeyValueRule { get; set; }
+    public GroupTable GroupTable { get; set; }
+    public RuleChain RuleChain { get; set; }
+    public ConnectionSettings ConnectionSettings { get; set; }
+    public RangeRule RangeRule { get; set; }
+    public NetworkSettings NetworkSettings { get; set; }
+    public Noop Noop { get; set; }
+    public RetryPolicy RetryPolicy { get; set; }
+    public ChannelEntryList ChannelEntryList { get; set; }
+    public DeviceNameTable DeviceNames { get; set; }
+    public ComponentHost Components { get; set; }
+    public RateTable RateTable { get; set; }
+    public TimerTable TimerTable { get; set; }
+    public MixerTable MixerTable { get; set; }
+    public Meter Meter { get; set; }
+    public ProfileTable ProfileTable { get; set; }
+    public AlarmTable AlarmTable { get; set; }
+    public SceneTable SceneTable { get; set; }
+    public CurveTable CurveTable { get; set; }
+    public LevelCurveTable LevelCurveTable { get; set; }
+    public LabelSettings LabelSettings { get; set; }
+    public EventTable EventTable { get; set; }
+    public MapTable MapTable { get; set; }
+    public EnergyTable EnergyTable { get; set; }
+    public WindowTable WindowTable { get; set; }
+    public PointTable PointTable { get; set; }
+    public ZoneSettings ZoneSettings { get; set; }
+    public MessageTable MessageTable { get; set; }
+    public HistoryTable HistoryTable { get; set; }
+
+    /// <summary>The one-touch keys and their tones, which each builder keeps itself.</summary>
+    public abstract EntityBase GetButtonSettings();
+
+    /// <summary>The digital address book, which each builder keeps itself.</summary>
+    public abstract ChannelCollection GetAddressBook();
+
+    public LabelTable GetLabelTable()
+    {
+        return LabelTable;
+    }
+
+    /// <summary>The number of labels the one-touch keys can show.</summary>
+    public int GetNameRowCount()
+    {
+        return LabelTable.GetCount();
+    }
+
+    public DeviceReport GetSettings()
+    {
+        return this;
+    }
+
+    public bool HasOneTouchCallSettings()
+    {
+        return GetButtonSettings().Handlers() != null;
+    }
+
+    /// <summary>Registers a method to run each time the report's data is replaced.</summary>
+    public void AddDataUpdatedHandler(MethodInvoker handler)
+    {
+        dataUpdated += handler;
+    }
+
+    /// <summary>The data rates a DTMF auto-reply can pick, as KeyCodeMap lists them.</summary>
+    public List<KeyValuePair<int, string>> bpi(bool lowRates, bool highRates)
+    {
+        return KeyCodeMap.BuildKeyList(lowRates, highRates, false, false);
+    }
+
+    /// <summary>Starts the report once it is built; the plain report has nothing more to start.</summary>
+    public virtual void Initialize()
+    {
+    }
+
+    public void ApplyDefaults()
+    {
+        Initialize();
+    }
+
+    public void EnableServerLog()
+    {
+        Initialize();
+    }
+
+    public ModelMetadata GetMetadata()
+    {
+        return Metadata;
+    }
+
+    public void Register(AppContext value) { Context = value; }
+    public void Register(ModelMetadata value) { Metadata = value; }
+    public void Register(DefaultsBase value) { Defaults = value; }
+    public void Register(LabelTable value) { LabelTable = value; }
+    public void Register(FlagBlock value) { FlagBlock = value; }
+    public void Register(KeyValueRule value) { KeyValueRule = value; }
+    public void Register(GroupTable value) { GroupTable = value; }
+    public void Register(RuleChain value) { RuleChain = value; }
+    public void Register(ConnectionSettings value) { ConnectionSettings = value; }
+    public void Register(RangeRule value) { RangeRule = value; }
+    public void Register(RetryPolicy value) { RetryPolicy = value; }
+    public void Register(ChannelEntryList value) { ChannelEntryList = value; }
+    public void Register(NetworkSettings value) { NetworkSettings = value; }
+    public void Register(Noop value) { Noop = value; }
+    public void Register(DeviceNameTable value) { DeviceNames = value; }
+    public void Register(ComponentHost value) { Components = value; }
+
+    public void SetContext(AppContext value) { Context = value; }
+    public void SetMetadata(ModelMetadata value) { Metadata = value; }
+    public void SetDefaults(DefaultsBase value) { Defaults = value; }
+    public void SetLabels(LabelTable value) { LabelTable = value; }
+    public void SetFlagBlock(FlagBlock value) { FlagBlock = value; }
+    public void SetKeyValueRule(KeyValueRule value) { KeyValueRule = value; }
+    public void SetGroups(GroupTable value) { GroupTable = value; }
+    public void SetRuleChain(RuleChain value) { RuleChain = value; }
+    public void SetConnection(ConnectionSettings value) { ConnectionSettings = value; }
+    public void SetRangeRule(RangeRule value) { RangeRule = value; }
+    public void SetRetryPolicy(RetryPolicy value) { RetryPolicy = value; }
+    public void SetChannelEntries(ChannelEntryList value) { ChannelEntryList = value; }
+    public void SetNetwork(NetworkSettings value) { NetworkSettings = value; }
+    public void SetNoop(Noop value) { Noop = value; }
+    public void SetDeviceNames(DeviceNameTable value) { DeviceNames = value; }
+    public void SetComponents(ComponentHost value) { Components = value; }
+}

@@ -1,0 +1,230 @@
+/// <summary>
+/// Feature switches of a model; each answers false unless a subclass overrides it.
+/// </summary>
+public class FeatureFlags2
+{
+    public virtual bool SupportsMdc() { return false; }
+    public virtual bool SupportsDigitalRedAlert() { return false; }
+    public virtual bool SupportsDigitalAddress() { return false; }
+    public virtual bool SupportsEncryption() { return false; }
+    public virtual bool IsEnabled() { return false; }
+    public virtual bool SupportsGps() { return false; }
+    public virtual bool SupportsSignaling() { return false; }
+    public virtual bool SupportsRoamSettings() { return false; }
+    public virtual bool SupportsRoam() { return false; }
+    public virtual bool SupportsTwoToneSystem() { return false; }
+    public virtual bool SupportsTwoToneContacts() { return false; }
+    public virtual bool SupportsTwoToneProperties() { return false; }
+    public virtual bool SupportsFiveToneSignal() { return false; }
+    public virtual bool SupportsFiveToneSequence() { return false; }
+    public virtual bool SupportsFiveToneEncode() { return false; }
+    public virtual bool SupportsFiveToneDecode() { return false; }
+    public virtual bool SupportsFiveToneAutoReply() { return false; }
+    public virtual bool SupportsFiveToneSystem() { return false; }
+    public virtual bool SupportsFiveToneContacts() { return false; }
+    public virtual bool SupportsFiveToneProperties() { return false; }
+    public virtual bool SupportsDtmfSignal() { return false; }
+    public virtual bool SupportsDtmfEncode() { return false; }
+    public virtual bool SupportsDtmfDecode() { return false; }
+    public virtual bool SupportsDtmfAutoReply() { return false; }
+    public virtual bool SupportsDtmfSystem() { return false; }
+    public virtual bool SupportsDtmfContacts() { return false; }
+    public virtual bool SupportsDtmfProperties() { return false; }
+    public virtual bool SupportsPhoneBook() { return false; }
+    public virtual bool SupportsUserConfig() { return false; }
+    public virtual bool SupportsRemoteShutdown() { return false; }
+    public virtual bool SupportsEmergencyAlert() { return false; }
+    public virtual bool SupportsAutoPositionMonitor() { return false; }
+    public virtual bool SupportsAreaMonitor() { return false; }
+    public virtual bool SupportsSentryMonitor() { return false; }
+    public virtual bool SupportsMoveMonitor() { return false; }
+    public virtual bool SupportsPatrol() { return false; }
+    public virtual bool SupportsRfid() { return false; }
+    public virtual bool SupportsVirtualCluster() { return false; }
+    public virtual bool is显示主板系列号() { return false; }
+    public virtual bool is显示激光器系列号() { return false; }
+    public virtual bool is显示APP版本() { return false; }
+    public virtual bool is显示本机系列号() { return false; }
+    public virtual bool is显示激光器功率() { return false; }
+}
+
+/// <summary>
+/// The product of ComponentFactory.CreateDocument when no factory overrides it.
+/// </summary>
+public class Document : FeatureFlags2
+{
+}
+
+/// <summary>
+/// Options common to every signal type; each answers false unless a subclass overrides it.
+/// </summary>
+public class ChannelOptions
+{
+    public virtual bool HasThreeChannels() { return false; }
+    public virtual bool HasTwoChannels() { return false; }
+    public virtual bool HasSplitChannel() { return false; }
+    public virtual bool HasEdge { get { return false; } }
+    public virtual bool HasLog { get { return false; } }
+    public virtual bool HasHidden { get { return false; } }
+    public virtual bool HasPulse { get { return false; } }
+    public virtual bool HasBit { get { return false; } }
+    public virtual bool HasAlarm { get { return false; } }
+    public virtual bool HasAutoStart { get { return false; } }
+    public virtual bool HasAutoStop { get { return false; } }
+    public virtual bool HasLowLimit { get { return false; } }
+    public virtual bool HasScale { get { return false; } }
+    public virtual bool HasHighLimit { get { return false; } }
+    public virtual bool HasScaleMode { get { return false; } }
+    public virtual bool HasSignalType { get { return false; } }
+    public virtual bool HasTag { get { return false; } }
+    public virtual bool HasMax { get { return false; } }
+    public virtual bool HasStep { get { return false; } }
+}
+
+/// <summary>
+/// Options of the analog signal type; each answers false unless a subclass overrides it.
+/// </summary>
+public class AnalogOptions : ChannelOptions
+{
+    public virtual bool HasModeSelection() { return false; }
+    public virtual bool HasBitSelection() { return false; }
+    public virtual bool HasNumericBits() { return false; }
+    public virtual bool HasDevice { get { return false; } }
+    public virtual bool HasByteOrder { get { return false; } }
+    public virtual bool HasMode { get { return false; } }
+    public virtual bool HasMinSelect { get { return false; } }
+    public virtual bool HasMaxSelect { get { return false; } }
+    public virtual bool HasType { get { return false; } }
+    public virtual bool HasAddress { get { return false; } }
+    public virtual bool HasRange { get { return false; } }
+    public virtual bool HasScan { get { return false; } }
+    public virtual bool HasCategory { get { return false; } }
+    public virtual bool HasSubCategory { get { return false; } }
+    public virtual bool HasParity { get { return false; } }
+    public virtual bool HasSwap { get { return false; } }
+    public virtual bool HasInterval { get { return false; } }
+    public virtual bool HasSourceSelect { get { return false; } }
+    public virtual bool HasSigned { get { return false; } }
+    public virtual bool HasFormat { get { return false; } }
+}
+
+/// <summary>
+/// Options of the mixed signal types; each answers false unless a subclass overrides it.
+/// </summary>
+public class DigitalOptions : ChannelOptions
+{
+    public virtual bool SupportsExtendedEdges() { return false; }
+    public virtual bool HasDisplay { get { return false; } }
+    public virtual bool HasCallType { get { return false; } }
+    public virtual bool HasGroup { get { return false; } }
+    public virtual bool HasSource { get { return false; } }
+    public virtual bool HasValueRange { get { return false; } }
+    public virtual bool HasMin { get { return false; } }
+    public virtual bool HasAlarmLevel { get { return false; } }
+    public virtual bool HasReadOnly { get { return false; } }
+    public virtual bool HasVisible { get { return false; } }
+    public virtual bool HasGroupSelect { get { return false; } }
+    public virtual bool HasLatch { get { return false; } }
+    public virtual bool HasEvent { get { return false; } }
+    public virtual bool HasCounter { get { return false; } }
+    public virtual bool HasRate { get { return false; } }
+    public virtual bool HasResetMode { get { return false; } }
+    public virtual bool HasEnable { get { return false; } }
+    public virtual bool HasInvert { get { return false; } }
+    public virtual bool HasSimulate { get { return false; } }
+    public virtual bool HasRetain { get { return false; } }
+    public virtual bool HasSignalKind { get { return false; } }
+    public virtual bool HasMapping { get { return false; } }
+    public virtual bool HasMappingValue { get { return false; } }
+    public virtual bool HasHold { get { return false; } }
+    public virtual bool HasDevice { get { return false; } }
+    public virtual bool HasByteOrder { get { return false; } }
+    public virtual bool HasType { get { return false; } }
+    public virtual bool HasAddress { get { return false; } }
+    public virtual bool HasRange { get { return false; } }
+    public virtual bool HasScan { get { return false; } }
+    public virtual bool HasCategory { get { return false; } }
+    public virtual bool HasSubCategory { get { return false; } }
+    public virtual bool HasFormat { get { return false; } }
+    public virtual bool HasParity { get { return false; } }
+    public virtual bool HasSwap { get { return false; } }
+    public virtual bool HasInterval { get { return false; } }
+    public virtual bool HasSourceSelect { get { return false; } }
+    public virtual bool HasSigned { get { return false; } }
+}
+
+/// <summary>
+/// The options panel's names, joined by position: HasX reads the flag declared above in the same place, SupportsKeySetXN the IsFeatureEnabledPoNN that SessionHost overrides.
+/// </summary>
+public partial class FeatureFlags3
+{
+    public virtual bool HasDisplay { get { return SupportsExport(); } }
+    public virtual bool HasCallType { get { return SupportsImport(); } }
+    public virtual bool HasGroup { get { return SupportsPrint(); } }
+    public virtual bool HasSource { get { return SupportsPreview(); } }
+    public virtual bool HasValueRange { get { return SupportsUndo(); } }
+    public virtual bool HasMin { get { return SupportsRedo(); } }
+    public virtual bool HasAlarmLevel { get { return SupportsSearch(); } }
+    public virtual bool HasReadOnly { get { return SupportsFilter(); } }
+    public virtual bool HasVisible { get { return SupportsSort(); } }
+    public virtual bool HasGroupSelect { get { return SupportsGroup(); } }
+    public virtual bool HasLatch { get { return SupportsMerge(); } }
+    public virtual bool HasEvent { get { return IsPending(); } }
+    public virtual bool HasCounter { get { return IsReadOnly(); } }
+    public virtual bool HasRate { get { return AllowsCopy(); } }
+    public virtual bool HasResetMode { get { return AllowsPaste(); } }
+    public virtual bool HasFilter { get { return AllowsCut(); } }
+    public virtual bool HasLimits { get { return AllowsDelete(); } }
+    public virtual bool HasEnable { get { return AllowsRename(); } }
+    public virtual bool HasInvert { get { return AllowsMove(); } }
+    public virtual bool HasSimulate { get { return AllowsLink(); } }
+    public virtual bool HasRetain { get { return AllowsShare(); } }
+    public virtual bool HasSignalKind { get { return AllowsPrintJob(); } }
+    public virtual bool HasMapping { get { return AllowsEmail(); } }
+    public virtual bool HasMappingValue { get { return AllowsArchive(); } }
+    public virtual bool HasHold { get { return AllowsRestore(); } }
+    public virtual bool SupportsKeySetA1() { return IsFeatureEnabledPo01; }
+    public virtual bool SupportsKeySetA2() { return IsFeatureEnabledPo02; }
+    public virtual bool SupportsKeySetA3() { return IsFeatureEnabledPo03; }
+    public virtual bool SupportsKeySetB1() { return IsFeatureEnabledPo04; }
+    public virtual bool SupportsKeySetB2() { return IsFeatureEnabledPo05; }
+    public virtual bool SupportsKeySetB3() { return IsFeatureEnabledPo06; }
+    public virtual bool SupportsKeySetB4() { return IsFeatureEnabledPo07; }
+    public virtual bool SupportsKeySetB5() { return IsFeatureEnabledPo08; }
+    public virtual bool SupportsKeySetB6() { return IsFeatureEnabledPo09; }
+    public virtual bool SupportsKeySetB7() { return IsFeatureEnabledPo10; }
+    public virtual bool SupportsKeySetB8() { return IsFeatureEnabledPo11; }
+    public virtual bool SupportsKeySetC1() { return IsFeatureEnabledPo12; }
+    public virtual bool SupportsKeySetC2() { return IsFeatureEnabledPo13; }
+    public virtual bool SupportsKeySetC3() { return IsFeatureEnabledPo15; }
+    public virtual bool SupportsKeySetC4() { return IsFeatureEnabledPo16; }
+    public virtual bool SupportsKeySetC5() { return IsFeatureEnabledPo17; }
+    public virtual bool SupportsKeySetC6() { return IsFeatureEnabledPo18; }
+    public virtual bool SupportsKeySetC7() { return IsFeatureEnabledPo26; }
+    public virtual bool IsFeatureEnabledPo01 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo02 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo03 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo04 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo05 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo06 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo07 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo08 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo09 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo10 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo11 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo12 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo13 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo15 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo16 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo17 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo18 { get { return false; } }
+    public virtual bool IsFeatureEnabledPo26 { get { return false; } }
+}
+
+/// <summary>
+/// IsFeatureEnabledQj04 is IsSuperUser under SessionHost's spelling.
+/// </summary>
+public partial class AccessPolicy
+{
+    public virtual bool IsFeatureEnabledQj04 { get { return false; } }
+}
