@@ -10,22 +10,11 @@ internal sealed partial class AppHost
         public override Journal CreateJournal() { return mode; }
         public override SettingsBase2 CreateSettings() { return flagSettings; }
         public override LockFactory CreateLockFactory() { return lockFactory; }
-        public override ViewBase CreateView() { return view; }
         public override Session CreateSession() { return handler; }
         public override FeatureFlags3 CreateFeatureFlags3() { return unit; }
         public override AnalogOptions CreateAnalogOptions() { return keys; }
         public override DigitalOptions CreateDigitalOptions() { return output; }
-        public override WriterBase CreateWriter() { return writer; }
-        public override ChannelBase CreateChannel() { return channel; }
-        public override CapabilityFlags CreateCapabilityFlags() { return alwaysOnFlag; }
-        public override Counting CreateCounting() { return counting; }
         public override Measure CreateMeasure() { return measure; }
-        public override Pulse CreatePulse() { return pulse; }
-        public override PermissiveRules CreatePermissiveRules() { return permissiveRules; }
-        public override Bundler CreateBundler() { return bundler; }
-        public override Routing CreateRouting() { return routing; }
-        public override ReaderBase CreateReader() { return reader; }
-        public override ISectionRules CreateSectionRules() { return toggle; }
         public override ICounterRules CreateCounterRules() { return Normalizer; }
         public override HashAlgo CreateHashAlgo() { return Digest; }
         public override IProductRules CreateProductRules() { return Compressor; }
@@ -45,8 +34,6 @@ internal sealed partial class AppHost
         public override FeatureFlags CreateFeatureFlags() { return Reporter; }
         public override IShipmentRules CreateShipmentRules() { return Observer; }
         public override OptionFlags CreateOptionFlags() { return Notifier; }
-        public override Timepiece CreateTimepiece() { return timepiece; }
-        public override ReadFlagBase CreateReadFlag() { return permissiveOptions; }
 
         /// <summary>
         /// Every feature switch answers true.

@@ -39,9 +39,6 @@ public abstract class ComponentFactory {
 	public virtual LockFactory CreateLockFactory() {
 		return new LockFactory();
 	}
-	public virtual ViewBase CreateView() {
-		return new ViewBase();
-	}
 	public virtual FeatureFlags3 CreateFeatureFlags3() {
 		return new FeatureFlags3();
 	}
@@ -51,38 +48,8 @@ public abstract class ComponentFactory {
 	public virtual DigitalOptions CreateDigitalOptions() {
 		return new DigitalOptions();
 	}
-	public virtual WriterBase CreateWriter() {
-		return new WriterBase();
-	}
-	public virtual ChannelBase CreateChannel() {
-		return new ChannelBase();
-	}
-	public virtual CapabilityFlags CreateCapabilityFlags() {
-		return new CapabilityFlags();
-	}
 	public virtual Measure CreateMeasure() {
 		return new Measure();
-	}
-	public virtual Counting CreateCounting() {
-		return new Counting();
-	}
-	public virtual Pulse CreatePulse() {
-		return new Pulse();
-	}
-	public virtual PermissiveRules CreatePermissiveRules() {
-		return new PermissiveRules();
-	}
-	public virtual Bundler CreateBundler() {
-		return new Bundler();
-	}
-	public virtual Routing CreateRouting() {
-		return new Routing();
-	}
-	public virtual ReaderBase CreateReader() {
-		return new ReaderBase();
-	}
-	public virtual ISectionRules CreateSectionRules() {
-		return new ISectionRules();
 	}
 	public virtual ICounterRules CreateCounterRules() {
 		return new ICounterRules();
@@ -140,11 +107,5 @@ public abstract class ComponentFactory {
 	}
 	public virtual OptionFlags CreateOptionFlags() {
 		return new OptionFlags();
-	}
-	public virtual Timepiece CreateTimepiece() {
-		return new Timepiece();
-	}
-	public virtual ReadFlagBase CreateReadFlag() {
-		return new ReadFlagBase();
 	}
 }

@@ -10,22 +10,11 @@ internal sealed partial class ServiceHost
         public override Journal CreateJournal() { return sharedRulesB; }
         public override SettingsBase2 CreateSettings() { return ruleSetHolder; }
         public override LockFactory CreateLockFactory() { return flagsE; }
-        public override ViewBase CreateView() { return flagsD; }
         public override Session CreateSession() { return sharedRulesC; }
         public override FeatureFlags3 CreateFeatureFlags3() { return sharedRulesD; }
         public override AnalogOptions CreateAnalogOptions() { return sharedRulesE; }
         public override DigitalOptions CreateDigitalOptions() { return sharedRulesF; }
-        public override WriterBase CreateWriter() { return flagsB; }
-        public override ChannelBase CreateChannel() { return flagsJ; }
-        public override CapabilityFlags CreateCapabilityFlags() { return flagsA; }
-        public override Counting CreateCounting() { return counting; }
         public override Measure CreateMeasure() { return measure; }
-        public override Pulse CreatePulse() { return pulse; }
-        public override PermissiveRules CreatePermissiveRules() { return permissiveRules; }
-        public override Bundler CreateBundler() { return bundler; }
-        public override Routing CreateRouting() { return routing; }
-        public override ReaderBase CreateReader() { return reader; }
-        public override ISectionRules CreateSectionRules() { return sectionRules; }
         public override ICounterRules CreateCounterRules() { return CounterRules; }
         public override HashAlgo CreateHashAlgo() { return Hashing; }
         public override IProductRules CreateProductRules() { return ProductRules; }
@@ -45,8 +34,6 @@ internal sealed partial class ServiceHost
         public override FeatureFlags CreateFeatureFlags() { return Features; }
         public override IShipmentRules CreateShipmentRules() { return ShipmentRules; }
         public override OptionFlags CreateOptionFlags() { return Options; }
-        public override Timepiece CreateTimepiece() { return flagsH; }
-        public override ReadFlagBase CreateReadFlag() { return flagsF; }
 
         /// <summary>
         /// Every feature switch answers true.

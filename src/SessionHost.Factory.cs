@@ -10,22 +10,11 @@ internal sealed partial class SessionHost
         public override Journal CreateJournal() { return digestSet; }
         public override SettingsBase2 CreateSettings() { return defaultSettings; }
         public override LockFactory CreateLockFactory() { return cacheSet; }
-        public override ViewBase CreateView() { return loggerSet; }
         public override Session CreateSession() { return slotSet; }
         public override FeatureFlags3 CreateFeatureFlags3() { return featureSet; }
         public override AnalogOptions CreateAnalogOptions() { return portSet; }
         public override DigitalOptions CreateDigitalOptions() { return modeSet; }
-        public override WriterBase CreateWriter() { return bufferSet; }
-        public override ChannelBase CreateChannel() { return signalSet; }
-        public override CapabilityFlags CreateCapabilityFlags() { return filterSet; }
         public override Measure CreateMeasure() { return tokenSet; }
-        public override Counting CreateCounting() { return counting; }
-        public override Pulse CreatePulse() { return pulse; }
-        public override PermissiveRules CreatePermissiveRules() { return permissiveRules; }
-        public override Bundler CreateBundler() { return bundler; }
-        public override Routing CreateRouting() { return routing; }
-        public override ReaderBase CreateReader() { return proxySet; }
-        public override ISectionRules CreateSectionRules() { return nodeSet; }
         public override ICounterRules CreateCounterRules() { return auditSet; }
         public override HashAlgo CreateHashAlgo() { return metricSet; }
         public override IProductRules CreateProductRules() { return pipeSet; }
@@ -45,8 +34,6 @@ internal sealed partial class SessionHost
         public override FeatureFlags CreateFeatureFlags() { return probeSet; }
         public override IShipmentRules CreateShipmentRules() { return counterSet; }
         public override OptionFlags CreateOptionFlags() { return notifySet; }
-        public override Timepiece CreateTimepiece() { return timepiece; }
-        public override ReadFlagBase CreateReadFlag() { return readFlag; }
 
         /// <summary>
         /// Every feature switch answers true. PolicyRegistry's sets derive from it.
