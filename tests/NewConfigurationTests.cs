@@ -29,6 +29,7 @@ public class NewConfigurationTests
     private static void OpenThroughTheDialog(MainForm main)
     {
         List<string> messages = new List<string>();
+        DeviceDescriptor device = null;
         int okClicks = 0;
         UiDriver.WhileIdle(() => UiDriver.MenuEntry(main, "&New...").PerformClick(), form =>
         {
@@ -45,6 +46,7 @@ public class NewConfigurationTests
             {
                 ComboBox band = UiDriver.Field<ComboBox>(UiDriver.Field<ProductSelector>(dialog, "productSelector"), "comboBoxPage");
                 band.SelectedIndex = 1;
+                device = (DeviceDescriptor)UiDriver.Field<ComboBox>(UiDriver.Field<ProductSelector>(dialog, "productSelector"), "comboBoxDevice").SelectedItem;
                 okClicks++;
                 UiDriver.Field<Button>(dialog, "okButton").PerformClick();
             }
@@ -55,7 +57,6 @@ public class NewConfigurationTests
             }
         });
 
-        DeviceDescriptor device = DeviceCatalog.GetSortedEnabledDevices()[0];
         Assert.Equal(new[] { ResourceText.ekx(5656) }, messages);
         MainForm2 child = Assert.IsType<MainForm2>(Assert.Single(main.MdiChildren));
         ModelMetadata metadata = child.GetContext().GetRegistrar().GetMetadata();
