@@ -1,11 +1,7 @@
 /// <summary>A roaming list.</summary>
-public sealed class Alarm
+public sealed class Alarm : Record
 {
     private ChannelEntryList owner;
-
-    public int ID { get; set; }
-
-    public string Name { get; set; }
 
     /// <summary>Attaches the list to the table that holds it.</summary>
     public void bli(ChannelEntryList value)

@@ -22,6 +22,7 @@ public abstract class AppContext
     public virtual void SetServiceBuilder(DeviceReport value) { Pipeline = value; }
 
     public DeviceReport GetDataSet() { return GetRegistrar(); }
+    public DeviceReport CementData() { return GetRegistrar(); }
 
     public virtual OptionsBase GetOptions() { return Options; }
     public virtual OptionsBase Options { get { return null; } }

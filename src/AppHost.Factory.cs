@@ -36,9 +36,9 @@ internal sealed partial class AppHost
         public override OptionFlags CreateOptionFlags() { return Notifier; }
 
         /// <summary>
-        /// Every feature switch answers true.
+        /// Switches on exactly the sections this host builds.
         /// </summary>
-        internal sealed class PermissiveStream : PermissiveFlags2
+        internal sealed class PermissiveStream : PlainReportFlags
         {
         }
 

@@ -6,4 +6,19 @@ public sealed class Clipboard
 {
     /// <summary>The length of a function code at the end of a model code.</summary>
     public const int CodeLength = 2;
+
+    private static readonly ItemBinding binding = new ItemBinding();
+
+    /// <summary>The one clipboard the program's windows share.</summary>
+    internal static ItemBinding Instance()
+    {
+        return binding;
+    }
+}
+
+/// <summary>Where the clipboard's content came from.</summary>
+public enum ClipboardMode
+{
+    None,
+    Internal
 }

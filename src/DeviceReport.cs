@@ -1,3 +1,4 @@
+using BFDX.DP015P2.BaseClass.Datas;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -92,9 +93,25 @@ public abstract class DeviceReport
         return KeyCodeMap.BuildKeyList(lowRates, highRates, false, false);
     }
 
-    /// <summary>Starts the report once it is built; the plain report has nothing more to start.</summary>
-    public virtual void Initialize()
+    public DataProject DataProject()
     {
+        return new DataProject(this);
+    }
+
+    public Machine CurrentMachine()
+    {
+        return new Machine(Context);
+    }
+
+    /// <summary>
+    /// Starts a new configuration with what a channel needs: one call, the all call, and one
+    /// receive group.
+    /// </summary>
+    public void Initialize()
+    {
+        CallItem call = GetAddressBook().AddChannel(CallTypes.All, false);
+        GetAddressBook().TryAddChannel(call);
+        GroupTable.Add(new Channel());
     }
 
     public void ApplyDefaults()

@@ -570,9 +570,9 @@ public sealed partial class MainForm2 : Form
     /// </summary>
     private void PasteClick(object sender, EventArgs e)
     {
-        if (Clipboard.Instance().Data() is Device)
+        if (Clipboard.Instance().GetTag() is Device)
         {
-            Device clip = Clipboard.Instance().Data() as Device;
+            Device clip = Clipboard.Instance().GetTag() as Device;
             if (clip != null)
             {
                 clip = clip.Clone() as Device;
@@ -580,7 +580,7 @@ public sealed partial class MainForm2 : Form
 
             // Only internal-mode clipboard content is pasted; other modes are ignored without a
             // message.
-            if (Clipboard.Instance().Mode() == ClipboardMode.Internal && this.project.CementData().DataProject().addDevice(clip))
+            if (Clipboard.Instance().GetTarget() == ClipboardMode.Internal && this.project.CementData().DataProject().addDevice(clip))
             {
                 TreeNode n1 = new TreeNode(clip.GetName());
                 n1.ImageIndex = 9;
@@ -593,7 +593,7 @@ public sealed partial class MainForm2 : Form
                 this.NavigationTree.SelectedNode.Expand();
             }
         }
-        else if (Clipboard.Instance().Data() is Defaults)
+        else if (Clipboard.Instance().GetTag() is Defaults)
         {
             TreeNode node = this.NavigationTree.SelectedNode;
             // The target device is found by the selected node's text; when that text names no
@@ -601,12 +601,12 @@ public sealed partial class MainForm2 : Form
             Device by = this.project.CementData().DataProject()[node.Text];
             if (by != null)
             {
-                Defaults temp = Clipboard.Instance().Data() as Defaults;
+                Defaults temp = Clipboard.Instance().GetTag() as Defaults;
                 if (temp != null)
                 {
                     temp = temp.Clone() as Defaults;
                 }
-                if (Clipboard.Instance().Mode() == ClipboardMode.Internal && by.DefinedSignals().Add(temp))
+                if (Clipboard.Instance().GetTarget() == ClipboardMode.Internal && by.DefinedSignals().Add(temp))
                 {
                     TreeNode n = this.CreateSignalNode(temp);
                     node.Nodes.Add(n);
@@ -627,13 +627,13 @@ public sealed partial class MainForm2 : Form
         {
             // The indexer result is cloned without a null check, so the node text must match an
             // existing device name.
-            Clipboard.Instance().Set(ClipboardMode.Internal, this.project.CementData().DataProject()[this.NavigationTree.SelectedNode.Text].Clone());
+            Clipboard.Instance().Bind(ClipboardMode.Internal, this.project.CementData().DataProject()[this.NavigationTree.SelectedNode.Text].Clone());
         }
         else if (this.NavigationTree.SelectedNode != null && this.NavigationTree.SelectedNode.Parent != null && this.NavigationTree.SelectedNode.Parent.Parent != null && this.NavigationTree.SelectedNode.Parent.Parent.Equals(this.SignalsNode))
         {
             // The parent node's text gives the device and the selected node's text gives the
             // signal; both must resolve, or Clone is called on null.
-            Clipboard.Instance().Set(ClipboardMode.Internal, this.project.CementData().DataProject()[this.NavigationTree.SelectedNode.Parent.Text].DefinedSignals().GetBy(this.NavigationTree.SelectedNode.Text).Clone());
+            Clipboard.Instance().Bind(ClipboardMode.Internal, this.project.CementData().DataProject()[this.NavigationTree.SelectedNode.Parent.Text].DefinedSignals().GetBy(this.NavigationTree.SelectedNode.Text).Clone());
         }
     }
 }

@@ -14,24 +14,24 @@ public sealed partial class MainForm2
 		// Clearing first keeps a rebuild from leaving the previous rootNode attached beside the
 		// new one; the new root is not added to the tree here, RefreshTree does that.
 		this.NavigationTree.Nodes.Clear();
-		this.rootNode = new TreeNode(this.project.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().esx().ProductName);
+		this.rootNode = new TreeNode(this.project.GetRegistrar().GetMetadata().GetModel().ProductName);
 		this.rootNode.Name = StringTable.evo(1570236235);
 		// Each top-level section is created only when its capability check returns true, so the
 		// number and order of root children change with the device. Code that inserts at fixed
 		// indexes depends on this order.
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__na75ed24b2bdba88e36064f01())
+		if (this.project.GetFactory().CreateDocument().__na75ed24b2bdba88e36064f01())
 		{
 			this.firstSectionNode = new TreeNode(ResourceText.ekx(1281));
 			this.firstSectionNode.Name = StringTable.evo(1570236256);
 			this.rootNode.Nodes.Add(this.firstSectionNode);
 		}
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n46c00f04cb2fd35824d0e17c())
+		if (this.project.GetFactory().CreateDocument().__n46c00f04cb2fd35824d0e17c())
 		{
 			this.secondSectionNode = new TreeNode(ResourceText.ekx(1282));
 			this.secondSectionNode.Name = StringTable.evo(1570236290);
 			this.rootNode.Nodes.Add(this.secondSectionNode);
 		}
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n52fe126176448328a4d2a7c5())
+		if (this.project.GetFactory().CreateDocument().__n52fe126176448328a4d2a7c5())
 		{
 			this.thirdSectionNode = new TreeNode(ResourceText.ekx(1313));
 			this.thirdSectionNode.Name = StringTable.evo(1570236351);
@@ -43,12 +43,12 @@ public sealed partial class MainForm2
 		}
 		// Child nodes are built only inside a true parent check, so a child is never added without
 		// its parent even when its own check would pass.
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n56b0020c94d32fa42355c4b1())
+		if (this.project.GetFactory().CreateDocument().SupportsEncryption())
 		{
 			this.toolsNode = new TreeNode(ResourceText.ekx(4353));
 			this.toolsNode.Name = StringTable.evo(1570236378);
 			this.rootNode.Nodes.Add(this.toolsNode);
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n057eaf21c3bc87ab8efea142())
+			if (this.project.GetFactory().CreateDocument().IsEnabled())
 			{
 				this.toolsItemNode = new TreeNode(ResourceText.ekx(3707) + StringTable.evo(1570196867) + ResourceText.ekx(3706));
 				this.toolsItemNode.Name = StringTable.evo(1570236404);
@@ -56,14 +56,14 @@ public sealed partial class MainForm2
 			}
 			// This check is made on a different object from the one above, so the second child can
 			// appear without the first.
-			if (this.project.__n0a972051a3507091fcb02495().__n28ecadbdaa7d86f98c632564().__n057eaf21c3bc87ab8efea142())
+			if (this.project.GetFactory().CreatePageEntry().IsEnabled())
 			{
 				this.toolsSubItemNode = new TreeNode(ResourceText.ekx(3708) + StringTable.evo(1570196875));
 				this.toolsSubItemNode.Name = StringTable.evo(1570235922);
 				this.toolsNode.Nodes.Add(this.toolsSubItemNode);
 			}
 		}
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n0b06c8b5871711780ecb5e6d())
+		if (this.project.GetFactory().CreateDocument().__n0b06c8b5871711780ecb5e6d())
 		{
 			this.fourthSectionNode = new TreeNode(ResourceText.ekx(1283));
 			this.fourthSectionNode.Name = StringTable.evo(1570235915);
@@ -77,43 +77,43 @@ public sealed partial class MainForm2
 			this.historyNode.Name = StringTable.evo(1570235942);
 			this.rootNode.Nodes.Add(this.historyNode);
 		}
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfd1ddc34022caa5c8acd8d92())
+		if (this.project.GetFactory().CreateDocument().SupportsSignaling())
 		{
 			this.groupNode = new TreeNode(ResourceText.ekx(1314));
 			this.groupNode.Name = StringTable.evo(1570235996);
 			this.rootNode.Nodes.Add(this.groupNode);
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc7e19979cffdce8d6e129596())
+			if (this.project.GetFactory().CreateDocument().SupportsMdc())
 			{
 				this.FoldersNode = new TreeNode(ResourceText.ekx(1311));
 				this.FoldersNode.Name = StringTable.evo(1570236025);
 				this.groupNode.Nodes.Add(this.FoldersNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nb6310241065b384cb32abcb9())
+			if (this.project.GetFactory().CreateDocument().SupportsDigitalRedAlert())
 			{
 				this.SectionsNode = new TreeNode(ResourceText.ekx(1316));
 				this.SectionsNode.Name = StringTable.evo(1570236015);
 				this.groupNode.Nodes.Add(this.SectionsNode);
 			}
 		}
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n32715fd15922d9d48453b816())
+		if (this.project.GetFactory().CreateDocument().__n32715fd15922d9d48453b816())
 		{
 			this.CallTypesNode = new TreeNode(ResourceText.ekx(1286));
 			this.CallTypesNode.Name = StringTable.evo(1570236041);
 			this.rootNode.Nodes.Add(this.CallTypesNode);
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__necf718aad12b86d75fbbf595())
+			if (this.project.GetFactory().CreateDocument().__necf718aad12b86d75fbbf595())
 			{
 				this.groupTwoItemNode = new TreeNode(ResourceText.ekx(1318));
 				this.groupTwoItemNode.Name = StringTable.evo(1570236071);
 				this.CallTypesNode.Nodes.Add(this.groupTwoItemNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne54feb5641be018f17e11f9f())
+			if (this.project.GetFactory().CreateDocument().SupportsDigitalAddress())
 			{
 				this.CallsNode = new TreeNode(ResourceText.ekx(1319));
 				this.CallsNode.Name = StringTable.evo(1570236099);
 				this.CallTypesNode.Nodes.Add(this.CallsNode);
 			}
 		}
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n07681f03c184891f4ee574a3())
+		if (this.project.GetFactory().CreateDocument().__n07681f03c184891f4ee574a3())
 		{
 			this.ChannelsNode = new TreeNode(ResourceText.ekx(1288));
 			this.ChannelsNode.Name = StringTable.evo(1570236156);
@@ -121,16 +121,16 @@ public sealed partial class MainForm2
 		}
 		// Both conditions must hold for SignalsNode to be created; RefreshTree tests the same pair
 		// before calling AddCallNode on it.
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n3042a54046e10f4d5dc31b84())
+		if (this.project.GetFactory().CreateDocument().__n3042a54046e10f4d5dc31b84())
 		{
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc3aaf9d224d4cca791aa7337() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc3aaf9d224d4cca791aa7337())
+			if (this.project.GetFactory().CreateDocument().__nc3aaf9d224d4cca791aa7337() || this.project.GetFactory().CreateDocument().__nc3aaf9d224d4cca791aa7337())
 			{
 				this.SignalsNode = new TreeNode(ResourceText.ekx(1290));
 				this.SignalsNode.Name = StringTable.evo(1570232602);
 				this.rootNode.Nodes.Add(this.SignalsNode);
 			}
 		}
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n13e96fa305917f8ce4310107())
+		if (this.project.GetFactory().CreateDocument().__n13e96fa305917f8ce4310107())
 		{
 			this.GroupsNode = new TreeNode(ResourceText.ekx(1293));
 			this.GroupsNode.Name = StringTable.evo(1570232624);
@@ -146,24 +146,24 @@ public sealed partial class MainForm2
 		}
 		// The group node appears when any of its three child checks is true, so it always has at
 		// least one child.
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n71c322eecaec27a93a4c0f49() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne37c72337beac27c5cf54179() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nf12cad15b7b523a1cab66e0a())
+		if (this.project.GetFactory().CreateDocument().SupportsTwoToneSystem() || this.project.GetFactory().CreateDocument().SupportsTwoToneContacts() || this.project.GetFactory().CreateDocument().SupportsTwoToneProperties())
 		{
 			this.sectionANode = new TreeNode(ResourceText.ekx(6494));
 			this.sectionANode.Name = StringTable.evo(1570232650);
 			this.rootNode.Nodes.Add(this.sectionANode);
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n71c322eecaec27a93a4c0f49())
+			if (this.project.GetFactory().CreateDocument().SupportsTwoToneSystem())
 			{
 				this.ReportsNode = new TreeNode(ResourceText.ekx(6401));
 				this.ReportsNode.Name = StringTable.evo(1570232700);
 				this.sectionANode.Nodes.Add(this.ReportsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne37c72337beac27c5cf54179())
+			if (this.project.GetFactory().CreateDocument().SupportsTwoToneContacts())
 			{
 				this.SensorsNode = new TreeNode(ResourceText.ekx(6402));
 				this.SensorsNode.Name = StringTable.evo(1570232728);
 				this.sectionANode.Nodes.Add(this.SensorsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nf12cad15b7b523a1cab66e0a())
+			if (this.project.GetFactory().CreateDocument().SupportsTwoToneProperties())
 			{
 				this.ActuatorsNode = new TreeNode(ResourceText.ekx(6403));
 				this.ActuatorsNode.Name = StringTable.evo(1570232757);
@@ -172,78 +172,78 @@ public sealed partial class MainForm2
 		}
 		// The parent is created when any of its eight child checks passes; the nested group and
 		// subgroup below follow the same rule, so none of them is added empty.
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nf84582274f6c5f0a79dee281() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfab9ebf980b7369c2b669552() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nad8ccf98c2676851cd45a27f() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8a889f48061ae13de0a5dbc7() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n9f320339afa66e6ced05f3c4() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n925c02ac1da3e815dfa8126f() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n88405760849e00cd768b215d() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc2886024e9ad410415d94b1b())
+		if (this.project.GetFactory().CreateDocument().SupportsFiveToneSignal() || this.project.GetFactory().CreateDocument().SupportsFiveToneSequence() || this.project.GetFactory().CreateDocument().SupportsFiveToneEncode() || this.project.GetFactory().CreateDocument().SupportsFiveToneDecode() || this.project.GetFactory().CreateDocument().SupportsFiveToneAutoReply() || this.project.GetFactory().CreateDocument().SupportsFiveToneSystem() || this.project.GetFactory().CreateDocument().SupportsFiveToneContacts() || this.project.GetFactory().CreateDocument().SupportsFiveToneProperties())
 		{
 			this.sectionBNode = new TreeNode(ResourceText.ekx(6495));
 			this.sectionBNode.Name = StringTable.evo(1570232791);
 			this.rootNode.Nodes.Add(this.sectionBNode);
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nf84582274f6c5f0a79dee281())
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneSignal())
 			{
 				this.sectionBFirstNode = new TreeNode(ResourceText.ekx(6434));
 				this.sectionBFirstNode.Name = StringTable.evo(1570232782);
 				this.sectionBNode.Nodes.Add(this.sectionBFirstNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfab9ebf980b7369c2b669552() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nad8ccf98c2676851cd45a27f())
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneSequence() || this.project.GetFactory().CreateDocument().SupportsFiveToneEncode())
 			{
 				this.sectionBGroupNode = new TreeNode(ResourceText.ekx(6534));
 				this.sectionBGroupNode.Name = StringTable.evo(1570232811);
 				this.sectionBNode.Nodes.Add(this.sectionBGroupNode);
-				if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfab9ebf980b7369c2b669552())
+				if (this.project.GetFactory().CreateDocument().SupportsFiveToneSequence())
 				{
 					this.ControllersNode = new TreeNode(ResourceText.ekx(6435));
 					this.ControllersNode.Name = StringTable.evo(1570232328);
 					this.sectionBGroupNode.Nodes.Add(this.ControllersNode);
 				}
-				if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nad8ccf98c2676851cd45a27f())
+				if (this.project.GetFactory().CreateDocument().SupportsFiveToneEncode())
 				{
 					this.MetersNode = new TreeNode(ResourceText.ekx(6436));
 					this.MetersNode.Name = StringTable.evo(1570232363);
 					this.sectionBGroupNode.Nodes.Add(this.MetersNode);
 				}
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8a889f48061ae13de0a5dbc7() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n9f320339afa66e6ced05f3c4())
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneDecode() || this.project.GetFactory().CreateDocument().SupportsFiveToneAutoReply())
 			{
 				this.sectionBSubGroupNode = new TreeNode(ResourceText.ekx(6535));
 				this.sectionBSubGroupNode.Name = StringTable.evo(1570232388);
 				this.sectionBNode.Nodes.Add(this.sectionBSubGroupNode);
-				if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8a889f48061ae13de0a5dbc7())
+				if (this.project.GetFactory().CreateDocument().SupportsFiveToneDecode())
 				{
 					this.RecipesNode = new TreeNode(ResourceText.ekx(6535));
 					this.RecipesNode.Name = StringTable.evo(1570232421);
 					this.sectionBSubGroupNode.Nodes.Add(this.RecipesNode);
 				}
-				if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n9f320339afa66e6ced05f3c4())
+				if (this.project.GetFactory().CreateDocument().SupportsFiveToneAutoReply())
 				{
 					this.SchedulesNode = new TreeNode(ResourceText.ekx(6438));
 					this.SchedulesNode.Name = StringTable.evo(1570232454);
 					this.sectionBSubGroupNode.Nodes.Add(this.SchedulesNode);
 				}
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n925c02ac1da3e815dfa8126f())
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneSystem())
 			{
 				this.ValvesNode = new TreeNode(ResourceText.ekx(6439));
 				this.ValvesNode.Name = StringTable.evo(1570232486);
 				this.sectionBNode.Nodes.Add(this.ValvesNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n88405760849e00cd768b215d())
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneContacts())
 			{
 				this.PumpsNode = new TreeNode(ResourceText.ekx(6440));
 				this.PumpsNode.Name = StringTable.evo(1570232515);
 				this.sectionBNode.Nodes.Add(this.PumpsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc2886024e9ad410415d94b1b())
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneProperties())
 			{
 				this.MotorsNode = new TreeNode(ResourceText.ekx(6441));
 				this.MotorsNode.Name = StringTable.evo(1570232573);
 				this.sectionBNode.Nodes.Add(this.MotorsNode);
 			}
 		}
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n4226b634203b54a465697613() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n40a94a9d8129fb529a0f0eaa() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n04a119c18d7eb6143ea02ff3() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfc0eedf10caf4f6882c8098f() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8f61ae764b1c52d3d2570c5f() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n68f9f2432146b7e69cfb4e37() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne2b48eb64110f9c045b37ffd())
+		if (this.project.GetFactory().CreateDocument().SupportsDtmfSignal() || this.project.GetFactory().CreateDocument().SupportsDtmfEncode() || this.project.GetFactory().CreateDocument().SupportsDtmfDecode() || this.project.GetFactory().CreateDocument().SupportsDtmfAutoReply() || this.project.GetFactory().CreateDocument().SupportsDtmfSystem() || this.project.GetFactory().CreateDocument().SupportsDtmfContacts() || this.project.GetFactory().CreateDocument().SupportsDtmfProperties())
 		{
 			this.sectionCNode = new TreeNode(ResourceText.ekx(6496));
 			this.sectionCNode.Name = StringTable.evo(1570233116);
 			this.rootNode.Nodes.Add(this.sectionCNode);
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n4226b634203b54a465697613())
+			if (this.project.GetFactory().CreateDocument().SupportsDtmfSignal())
 			{
 				this.sectionCFirstNode = new TreeNode(ResourceText.ekx(6504));
 				this.sectionCFirstNode.Name = StringTable.evo(1570233139);
@@ -251,7 +251,7 @@ public sealed partial class MainForm2
 			}
 			// Here the group node and its single child come from the same check, so the group
 			// never exists without FansNode.
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n40a94a9d8129fb529a0f0eaa())
+			if (this.project.GetFactory().CreateDocument().SupportsDtmfEncode())
 			{
 				this.sectionCGroupNode = new TreeNode(ResourceText.ekx(6534));
 				this.sectionCGroupNode.Name = StringTable.evo(1570233128);
@@ -260,37 +260,37 @@ public sealed partial class MainForm2
 				this.FansNode.Name = StringTable.evo(1570233157);
 				this.sectionCGroupNode.Nodes.Add(this.FansNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n04a119c18d7eb6143ea02ff3() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfc0eedf10caf4f6882c8098f())
+			if (this.project.GetFactory().CreateDocument().SupportsDtmfDecode() || this.project.GetFactory().CreateDocument().SupportsDtmfAutoReply())
 			{
 				this.sectionCSubGroupNode = new TreeNode(ResourceText.ekx(6535));
 				this.sectionCSubGroupNode.Name = StringTable.evo(1570233186);
 				this.sectionCNode.Nodes.Add(this.sectionCSubGroupNode);
-				if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n04a119c18d7eb6143ea02ff3())
+				if (this.project.GetFactory().CreateDocument().SupportsDtmfDecode())
 				{
 					this.HeatersNode = new TreeNode(ResourceText.ekx(6535));
 					this.HeatersNode.Name = StringTable.evo(1570233247);
 					this.sectionCSubGroupNode.Nodes.Add(this.HeatersNode);
 				}
-				if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfc0eedf10caf4f6882c8098f())
+				if (this.project.GetFactory().CreateDocument().SupportsDtmfAutoReply())
 				{
 					this.LightsNode = new TreeNode(ResourceText.ekx(6438));
 					this.LightsNode.Name = StringTable.evo(1570233268);
 					this.sectionCSubGroupNode.Nodes.Add(this.LightsNode);
 				}
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8f61ae764b1c52d3d2570c5f())
+			if (this.project.GetFactory().CreateDocument().SupportsDtmfSystem())
 			{
 				this.CamerasNode = new TreeNode(ResourceText.ekx(6508));
 				this.CamerasNode.Name = StringTable.evo(1570233296);
 				this.sectionCNode.Nodes.Add(this.CamerasNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n68f9f2432146b7e69cfb4e37())
+			if (this.project.GetFactory().CreateDocument().SupportsDtmfContacts())
 			{
 				this.ProbesNode = new TreeNode(ResourceText.ekx(6509));
 				this.ProbesNode.Name = StringTable.evo(1570233289);
 				this.sectionCNode.Nodes.Add(this.ProbesNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne2b48eb64110f9c045b37ffd())
+			if (this.project.GetFactory().CreateDocument().SupportsDtmfProperties())
 			{
 				this.RelaysNode = new TreeNode(ResourceText.ekx(6510));
 				this.RelaysNode.Name = StringTable.evo(1570233319);
@@ -299,7 +299,7 @@ public sealed partial class MainForm2
 		}
 		// Image index 13 must be present in the tree's image list or no image is drawn for this
 		// node.
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n7eb5f617e9d23e6c7f384e14())
+		if (this.project.GetFactory().CreateDocument().SupportsPhoneBook())
 		{
 			this.ZonesNode = new TreeNode(ResourceText.ekx(8194));
 			this.ZonesNode.Name = StringTable.evo(1570232834);
@@ -307,13 +307,13 @@ public sealed partial class MainForm2
 			this.ZonesNode.SelectedImageIndex = 13;
 			this.rootNode.Nodes.Add(this.ZonesNode);
 		}
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nd536d11a9d3de051531b3775())
+		if (this.project.GetFactory().CreateDocument().__nd536d11a9d3de051531b3775())
 		{
 			this.trailingNodeB = new TreeNode(ResourceText.ekx(8192));
 			this.trailingNodeB.Name = StringTable.evo(1570232886);
 			this.rootNode.Nodes.Add(this.trailingNodeB);
 		}
-		if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n80ed640c68cd2ec1d812afb2())
+		if (this.project.GetFactory().CreateDocument().__n80ed640c68cd2ec1d812afb2())
 		{
 			this.trailingNodeC = new TreeNode(ResourceText.ekx(4133));
 			this.trailingNodeC.Name = StringTable.evo(1570232878);
@@ -337,31 +337,31 @@ public sealed partial class MainForm2
 			// Each AddCallNode call repeats the check that BuildTree used to create the node, so
 			// the field it passes is non-null only if BuildTree created it under the same
 			// capability values.
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc7e19979cffdce8d6e129596())
+			if (this.project.GetFactory().CreateDocument().SupportsMdc())
 			{
 				this.AddCallNode(this.FoldersNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nb6310241065b384cb32abcb9())
+			if (this.project.GetFactory().CreateDocument().SupportsDigitalRedAlert())
 			{
 				this.AddCallNode(this.SectionsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__necf718aad12b86d75fbbf595())
+			if (this.project.GetFactory().CreateDocument().__necf718aad12b86d75fbbf595())
 			{
 				this.AddCallNode(this.groupTwoItemNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne54feb5641be018f17e11f9f())
+			if (this.project.GetFactory().CreateDocument().SupportsDigitalAddress())
 			{
 				this.AddCallNode(this.CallsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n07681f03c184891f4ee574a3())
+			if (this.project.GetFactory().CreateDocument().__n07681f03c184891f4ee574a3())
 			{
 				this.AddCallNode(this.ChannelsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n3042a54046e10f4d5dc31b84() && (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc3aaf9d224d4cca791aa7337() || this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc3aaf9d224d4cca791aa7337()))
+			if (this.project.GetFactory().CreateDocument().__n3042a54046e10f4d5dc31b84() && (this.project.GetFactory().CreateDocument().__nc3aaf9d224d4cca791aa7337() || this.project.GetFactory().CreateDocument().__nc3aaf9d224d4cca791aa7337()))
 			{
 				this.AddCallNode(this.SignalsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n13e96fa305917f8ce4310107())
+			if (this.project.GetFactory().CreateDocument().__n13e96fa305917f8ce4310107())
 			{
 				this.AddCallNode(this.GroupsNode);
 			}
@@ -403,7 +403,7 @@ public sealed partial class MainForm2
 					// after fourthSectionNode. Insert throws if the root has fewer children than
 					// the index.
 					int historyIndex = 3;
-					if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n0b06c8b5871711780ecb5e6d())
+					if (this.project.GetFactory().CreateDocument().__n0b06c8b5871711780ecb5e6d())
 					{
 						historyIndex++;
 					}
@@ -421,7 +421,7 @@ public sealed partial class MainForm2
 			}
 			// Both checks must be true to keep or add the tools section; otherwise any node with
 			// its Name is removed in the else branch.
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc45bafce91df889133d75f48() && this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n56b0020c94d32fa42355c4b1())
+			if (this.project.GetFactory().CreateDocument().__nc45bafce91df889133d75f48() && this.project.GetFactory().CreateDocument().SupportsEncryption())
 			{
 				bool toolsFound = false;
 				foreach (TreeNode treeNode3 in this.rootNode.Nodes)
@@ -441,7 +441,7 @@ public sealed partial class MainForm2
 					// Always inserted at index 3, so the root must already have at least three
 					// children or Insert throws.
 					this.rootNode.Nodes.Insert(3, this.toolsNode);
-					if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n057eaf21c3bc87ab8efea142())
+					if (this.project.GetFactory().CreateDocument().IsEnabled())
 					{
 						this.toolsItemNode = new TreeNode(ResourceText.ekx(3707) + StringTable.evo(1570196867) + ResourceText.ekx(3706));
 						this.toolsItemNode.Name = StringTable.evo(1570236404);
@@ -449,13 +449,13 @@ public sealed partial class MainForm2
 					}
 					// These child checks use their own objects, so each child can be present
 					// alone; the extra child exists only in this path, not in BuildTree.
-					if (this.project.__n0a972051a3507091fcb02495().__n28ecadbdaa7d86f98c632564().__n057eaf21c3bc87ab8efea142())
+					if (this.project.GetFactory().CreatePageEntry().IsEnabled())
 					{
 						this.toolsSubItemNode = new TreeNode(ResourceText.ekx(3708) + StringTable.evo(1570232969));
 						this.toolsSubItemNode.Name = StringTable.evo(1570235922);
 						this.toolsNode.Nodes.Add(this.toolsSubItemNode);
 					}
-					if (this.project.__n0a972051a3507091fcb02495().__nd9e84331cd7ccff15f485f23().__n057eaf21c3bc87ab8efea142())
+					if (this.project.GetFactory().CreateRecord().IsEnabled())
 					{
 						this.toolsExtraNode = new TreeNode(ResourceText.ekx(3708) + StringTable.evo(1570233013));
 						this.toolsExtraNode.Name = StringTable.evo(1570232992);
@@ -520,7 +520,7 @@ public sealed partial class MainForm2
 					// The fixed index assumes the earlier root children are in place: index 9, or
 					// 10 when fourthSectionNode exists. With fewer children Insert throws.
 					int alarmsIndex = 9;
-					if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n0b06c8b5871711780ecb5e6d())
+					if (this.project.GetFactory().CreateDocument().__n0b06c8b5871711780ecb5e6d())
 					{
 						alarmsIndex++;
 					}
@@ -546,73 +546,73 @@ public sealed partial class MainForm2
 				// or already present.
 				this.AddCallNode(this.AlarmsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n71c322eecaec27a93a4c0f49())
+			if (this.project.GetFactory().CreateDocument().SupportsTwoToneSystem())
 			{
 				this.AddCallNode(this.ReportsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne37c72337beac27c5cf54179())
+			if (this.project.GetFactory().CreateDocument().SupportsTwoToneContacts())
 			{
 				this.AddCallNode(this.SensorsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nf12cad15b7b523a1cab66e0a())
+			if (this.project.GetFactory().CreateDocument().SupportsTwoToneProperties())
 			{
 				this.AddCallNode(this.ActuatorsNode);
 			}
 			// The result of this check is discarded; sectionBFirstNode gets no AddCallNode here.
-			this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nf84582274f6c5f0a79dee281();
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfab9ebf980b7369c2b669552())
+			this.project.GetFactory().CreateDocument().SupportsFiveToneSignal();
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneSequence())
 			{
 				this.AddCallNode(this.ControllersNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nad8ccf98c2676851cd45a27f())
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneEncode())
 			{
 				this.AddCallNode(this.MetersNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8a889f48061ae13de0a5dbc7())
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneDecode())
 			{
 				this.AddCallNode(this.RecipesNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n9f320339afa66e6ced05f3c4())
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneAutoReply())
 			{
 				this.AddCallNode(this.SchedulesNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n925c02ac1da3e815dfa8126f())
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneSystem())
 			{
 				this.AddCallNode(this.ValvesNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n88405760849e00cd768b215d())
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneContacts())
 			{
 				this.AddCallNode(this.PumpsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc2886024e9ad410415d94b1b())
+			if (this.project.GetFactory().CreateDocument().SupportsFiveToneProperties())
 			{
 				this.AddCallNode(this.MotorsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n40a94a9d8129fb529a0f0eaa())
+			if (this.project.GetFactory().CreateDocument().SupportsDtmfEncode())
 			{
 				this.AddCallNode(this.FansNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n04a119c18d7eb6143ea02ff3())
+			if (this.project.GetFactory().CreateDocument().SupportsDtmfDecode())
 			{
 				this.AddCallNode(this.HeatersNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nfc0eedf10caf4f6882c8098f())
+			if (this.project.GetFactory().CreateDocument().SupportsDtmfAutoReply())
 			{
 				this.AddCallNode(this.LightsNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n8f61ae764b1c52d3d2570c5f())
+			if (this.project.GetFactory().CreateDocument().SupportsDtmfSystem())
 			{
 				this.AddCallNode(this.CamerasNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n68f9f2432146b7e69cfb4e37())
+			if (this.project.GetFactory().CreateDocument().SupportsDtmfContacts())
 			{
 				this.AddCallNode(this.ProbesNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__ne2b48eb64110f9c045b37ffd())
+			if (this.project.GetFactory().CreateDocument().SupportsDtmfProperties())
 			{
 				this.AddCallNode(this.RelaysNode);
 			}
-			if (this.project.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__n7eb5f617e9d23e6c7f384e14())
+			if (this.project.GetFactory().CreateDocument().SupportsPhoneBook())
 			{
 				this.AddCallNode(this.ZonesNode);
 			}

@@ -3,6 +3,20 @@
 /// </summary>
 public class FeatureFlags2
 {
+    // Checks with no readable name, gating sections of the configuration tree.
+    public virtual bool __na75ed24b2bdba88e36064f01() { return false; }
+    public virtual bool __n46c00f04cb2fd35824d0e17c() { return false; }
+    public virtual bool __n52fe126176448328a4d2a7c5() { return false; }
+    public virtual bool __n0b06c8b5871711780ecb5e6d() { return false; }
+    public virtual bool __n32715fd15922d9d48453b816() { return false; }
+    public virtual bool __necf718aad12b86d75fbbf595() { return false; }
+    public virtual bool __n07681f03c184891f4ee574a3() { return false; }
+    public virtual bool __n3042a54046e10f4d5dc31b84() { return false; }
+    public virtual bool __nc3aaf9d224d4cca791aa7337() { return false; }
+    public virtual bool __n13e96fa305917f8ce4310107() { return false; }
+    public virtual bool __nd536d11a9d3de051531b3775() { return false; }
+    public virtual bool __n80ed640c68cd2ec1d812afb2() { return false; }
+    public virtual bool __nc45bafce91df889133d75f48() { return false; }
     public virtual bool SupportsMdc() { return false; }
     public virtual bool SupportsDigitalRedAlert() { return false; }
     public virtual bool SupportsDigitalAddress() { return false; }
@@ -232,6 +246,19 @@ public partial class AccessPolicy
 /// <summary>Every FeatureFlags2 switch answers true.</summary>
 public class PermissiveFlags2 : FeatureFlags2
 {
+    public override bool __na75ed24b2bdba88e36064f01() { return true; }
+    public override bool __n46c00f04cb2fd35824d0e17c() { return true; }
+    public override bool __n52fe126176448328a4d2a7c5() { return true; }
+    public override bool __n0b06c8b5871711780ecb5e6d() { return true; }
+    public override bool __n32715fd15922d9d48453b816() { return true; }
+    public override bool __necf718aad12b86d75fbbf595() { return true; }
+    public override bool __n07681f03c184891f4ee574a3() { return true; }
+    public override bool __n3042a54046e10f4d5dc31b84() { return true; }
+    public override bool __nc3aaf9d224d4cca791aa7337() { return true; }
+    public override bool __n13e96fa305917f8ce4310107() { return true; }
+    public override bool __nd536d11a9d3de051531b3775() { return true; }
+    public override bool __n80ed640c68cd2ec1d812afb2() { return true; }
+    public override bool __nc45bafce91df889133d75f48() { return true; }
     public override bool IsEnabled() { return true; }
     public override bool SupportsAreaMonitor() { return true; }
     public override bool SupportsAutoPositionMonitor() { return true; }
@@ -448,4 +475,45 @@ public class PermissiveDigitalOptions : DigitalOptions
     public override bool HasValueRange { get { return true; } }
     public override bool HasVisible { get { return true; } }
     public override bool SupportsExtendedEdges() { return true; }
+}
+
+/// <summary>The sections of a report without encryption or tone signalling: every other switch answers true.</summary>
+public class PlainReportFlags : PermissiveFlags2
+{
+    public override bool SupportsEncryption() { return false; }
+    public override bool SupportsTwoToneSystem() { return false; }
+    public override bool SupportsTwoToneContacts() { return false; }
+    public override bool SupportsTwoToneProperties() { return false; }
+    public override bool SupportsFiveToneSignal() { return false; }
+    public override bool SupportsFiveToneSequence() { return false; }
+    public override bool SupportsFiveToneEncode() { return false; }
+    public override bool SupportsFiveToneDecode() { return false; }
+    public override bool SupportsFiveToneAutoReply() { return false; }
+    public override bool SupportsFiveToneSystem() { return false; }
+    public override bool SupportsFiveToneContacts() { return false; }
+    public override bool SupportsFiveToneProperties() { return false; }
+    public override bool SupportsDtmfSignal() { return false; }
+    public override bool SupportsDtmfEncode() { return false; }
+    public override bool SupportsDtmfDecode() { return false; }
+    public override bool SupportsDtmfAutoReply() { return false; }
+    public override bool SupportsDtmfSystem() { return false; }
+    public override bool SupportsDtmfContacts() { return false; }
+    public override bool SupportsDtmfProperties() { return false; }
+    public override bool SupportsVirtualCluster() { return false; }
+}
+
+/// <summary>The sections of a report with encryption and tone signalling but no phone book or extended settings: every other switch answers true.</summary>
+public class ToneReportFlags : PermissiveFlags2
+{
+    public override bool SupportsPhoneBook() { return false; }
+    public override bool SupportsUserConfig() { return false; }
+    public override bool SupportsRemoteShutdown() { return false; }
+    public override bool SupportsEmergencyAlert() { return false; }
+    public override bool SupportsAutoPositionMonitor() { return false; }
+    public override bool SupportsAreaMonitor() { return false; }
+    public override bool SupportsSentryMonitor() { return false; }
+    public override bool SupportsMoveMonitor() { return false; }
+    public override bool SupportsPatrol() { return false; }
+    public override bool SupportsRfid() { return false; }
+    public override bool SupportsVirtualCluster() { return false; }
 }

@@ -1,29 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 
-/// <summary>A titled table of a configuration that holds at most a given number of records.</summary>
-public abstract class RecordTable
-{
-    private readonly string title;
-    private readonly int capacity;
-
-    protected RecordTable(string title, int capacity)
-    {
-        this.title = title;
-        this.capacity = capacity;
-    }
-
-    public string GetTitle()
-    {
-        return title;
-    }
-
-    public int GetCapacity()
-    {
-        return capacity;
-    }
-}
-
 /// <summary>The short messages: count texts of at most length characters, also the labels of the one-touch keys.</summary>
 public sealed class LabelTable
 {
@@ -70,18 +47,26 @@ public sealed class LabelTable
 }
 
 /// <summary>The signalling system, with its MDC and digital red alert entries.</summary>
-public sealed class KeyValueRule : RecordTable
+public sealed class KeyValueRule
 {
     private readonly int length;
 
-    public KeyValueRule(string title, int count, int length) : base(title, count)
+    public KeyValueRule(string title, int count, int length)
     {
         this.length = length;
+        Folders = new RecordTable<Folder>(title, count);
+        Groups = new RecordTable<GroupItem>(title, count);
     }
+
+    /// <summary>The MDC entries.</summary>
+    public RecordTable<Folder> Folders { get; private set; }
+
+    /// <summary>The digital red alert entries.</summary>
+    public RecordTable<GroupItem> Groups { get; private set; }
 }
 
 /// <summary>The receive groups, each of at most groupSize members.</summary>
-public sealed class GroupTable : RecordTable
+public sealed class GroupTable : RecordTable<Channel>
 {
     private readonly int groupSize;
 
@@ -92,42 +77,64 @@ public sealed class GroupTable : RecordTable
 }
 
 /// <summary>The zones and their channels, for the model and band of the metadata.</summary>
-public sealed class RuleChain
+public sealed class RuleChain : RecordTable<Device>
 {
+    public const int ZoneCapacity = 64;
+
     private readonly ModelMetadata metadata;
-    private readonly string zoneFormat;
     private readonly string channelFormat;
 
-    public RuleChain(ModelMetadata metadata, string zoneFormat, string channelFormat)
+    public RuleChain(ModelMetadata metadata, string zoneFormat, string channelFormat) : base(zoneFormat, ZoneCapacity)
     {
         this.metadata = metadata;
-        this.zoneFormat = zoneFormat;
         this.channelFormat = channelFormat;
+    }
+
+    public Device CreateDevice()
+    {
+        return new Device(channelFormat);
+    }
+
+    /// <summary>Adds a zone; its channels then take channel IDs that no other zone uses.</summary>
+    public bool AddDevice(Device zone)
+    {
+        if (zone == null || !Add(zone))
+        {
+            return false;
+        }
+        List<Defaults> channels = zone.DefinedSignals().ToList();
+        zone.DefinedSignals().Chain = null;
+        foreach (Defaults channel in channels)
+        {
+            zone.DefinedSignals().Remove(channel);
+        }
+        zone.DefinedSignals().Chain = this;
+        foreach (Defaults channel in channels)
+        {
+            zone.DefinedSignals().Add(channel);
+        }
+        return true;
     }
 }
 
 /// <summary>The scan lists; a list holds between minimum and maximum members.</summary>
-public sealed class RangeRule
+public sealed class RangeRule : RecordTable<ChannelItem>
 {
-    private readonly string title;
     private readonly int minimum;
-    private readonly int maximum;
 
-    public RangeRule(string title, int minimum, int maximum)
+    public RangeRule(string title, int minimum, int maximum) : base(title, maximum)
     {
-        this.title = title;
         this.minimum = minimum;
-        this.maximum = maximum;
     }
 }
 
 /// <summary>The encryption keys of one kind.</summary>
-public sealed class KeyTable : RecordTable
+public sealed class KeyTable
 {
     private readonly KeyKind kind;
     private readonly int keyLength;
 
-    public KeyTable(string title, int count, KeyKind kind, int keyLength) : base(title, count)
+    public KeyTable(string title, int count, KeyKind kind, int keyLength)
     {
         this.kind = kind;
         this.keyLength = keyLength;
@@ -142,7 +149,7 @@ public enum KeyKind
 }
 
 /// <summary>The phone book.</summary>
-public sealed class DeviceNameTable : RecordTable
+public sealed class DeviceNameTable : RecordTable<Zone>
 {
     public DeviceNameTable(string title, int count) : base(title, count)
     {
@@ -210,97 +217,112 @@ public sealed class Logger2
 }
 
 /// <summary>Two-tone systems.</summary>
-public sealed class RateTable : RecordTable
+public sealed class RateTable : RecordTable<ProductRecord2>
 {
     public RateTable(string title, int count) : base(title, count) { }
 }
 
 /// <summary>Two-tone contacts.</summary>
-public sealed class TimerTable : RecordTable
+public sealed class TimerTable : RecordTable<Counter>
 {
     public TimerTable(string title, int count) : base(title, count) { }
 }
 
 /// <summary>Two-tone properties.</summary>
-public sealed class MixerTable : RecordTable
+public sealed class MixerTable : RecordTable<Actuator>
 {
     public MixerTable(string title, int count) : base(title, count) { }
 }
 
 /// <summary>Five-tone sequences.</summary>
-public sealed class ProfileTable : RecordTable
+public sealed class ProfileTable : RecordTable<Controller>
 {
     public ProfileTable(string title, int count) : base(title, count) { }
 }
 
 /// <summary>Five-tone encoders.</summary>
-public sealed class AlarmTable : RecordTable
+public sealed class AlarmTable : RecordList<NamedItem>
 {
     public AlarmTable(string title, int count) : base(title, count) { }
+
+    protected override int IdOf(NamedItem item) { return item.Id(); }
+    protected override void SetId(NamedItem item, int id) { item.SetId(id); }
+    protected override string NameOf(NamedItem item) { return item.Name(); }
+    protected override void SetName(NamedItem item, string name) { item.SetName(name); }
 }
 
 /// <summary>Five-tone decoders.</summary>
-public sealed class SceneTable : RecordTable
+public sealed class SceneTable : RecordTable<ItemModel>
 {
     public SceneTable(string title, int count) : base(title, count) { }
 }
 
 /// <summary>Five-tone auto-replies.</summary>
-public sealed class CurveTable : RecordTable
+public sealed class CurveTable : RecordTable<Ledger>
 {
     public CurveTable(string title, int count) : base(title, count) { }
 }
 
 /// <summary>Five-tone systems.</summary>
-public sealed class LevelCurveTable : RecordTable
+public sealed class LevelCurveTable : RecordList<ProductRecord>
 {
     public LevelCurveTable(string title, int count) : base(title, count) { }
+
+    protected override int IdOf(ProductRecord item) { return item.GetCode(); }
+    protected override void SetId(ProductRecord item, int id) { item.SetCode(id); }
+    protected override string NameOf(ProductRecord item) { return item.GetName(); }
+    protected override void SetName(ProductRecord item, string name) { item.SetName(name); }
 }
 
 /// <summary>Five-tone contacts.</summary>
-public sealed class LabelSettings : RecordTable
+public sealed class LabelSettings : RecordTable<Account>
 {
     public LabelSettings(string title, int count) : base(title, count) { }
 }
 
 /// <summary>Five-tone properties.</summary>
-public sealed class EventTable : RecordTable
+public sealed class EventTable : RecordTable<Motor>
 {
     public EventTable(string title, int count) : base(title, count) { }
 }
 
 /// <summary>DTMF encoders.</summary>
-public sealed class EnergyTable : RecordTable
+public sealed class EnergyTable : RecordTable<Fan>
 {
     public EnergyTable(string title, int count) : base(title, count) { }
 }
 
 /// <summary>DTMF decoders.</summary>
-public sealed class WindowTable : RecordTable
+public sealed class WindowTable : RecordTable<Heater>
 {
     public WindowTable(string title, int count) : base(title, count) { }
 }
 
 /// <summary>DTMF auto-replies.</summary>
-public sealed class PointTable : RecordTable
+public sealed class PointTable : RecordList<ConfigEntry>
 {
     public PointTable(string title, int count) : base(title, count) { }
+
+    protected override int IdOf(ConfigEntry item) { return item.Number(); }
+    protected override void SetId(ConfigEntry item, int id) { item.Number(id); }
+    protected override string NameOf(ConfigEntry item) { return item.DisplayName(); }
+    protected override void SetName(ConfigEntry item, string name) { item.DisplayName(name); }
 }
 
 /// <summary>DTMF systems.</summary>
-public sealed class ZoneSettings : RecordTable
+public sealed class ZoneSettings : RecordTable<Camera>
 {
     public ZoneSettings(string title, int count) : base(title, count) { }
 }
 
 /// <summary>DTMF contacts.</summary>
-public sealed class MessageTable : RecordTable
+public sealed class MessageTable : RecordTable<Probe>
 {
     public MessageTable(string title, int count) : base(title, count) { }
 }
 
 /// <summary>DTMF properties.</summary>
-public sealed class HistoryTable : RecordTable
+public sealed class HistoryTable : RecordTable<Relay2>
 {
     public HistoryTable(string title, int count) : base(title, count) { }
 }

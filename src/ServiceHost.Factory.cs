@@ -36,9 +36,9 @@ internal sealed partial class ServiceHost
         public override OptionFlags CreateOptionFlags() { return Options; }
 
         /// <summary>
-        /// Every feature switch answers true.
+        /// Switches on exactly the sections this host builds.
         /// </summary>
-        internal sealed class SharedRulesA : PermissiveFlags2
+        internal sealed class SharedRulesA : PlainReportFlags
         {
         }
 

@@ -36,9 +36,9 @@ internal sealed partial class SessionHost
         public override OptionFlags CreateOptionFlags() { return notifySet; }
 
         /// <summary>
-        /// Every feature switch answers true. PolicyRegistry's sets derive from it.
+        /// Switches on exactly the sections this host builds. PolicyRegistry's sets derive from it.
         /// </summary>
-        protected class EnabledReportSet : PermissiveFlags2
+        protected class EnabledReportSet : ToneReportFlags
         {
         }
 
