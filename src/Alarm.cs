@@ -2,6 +2,16 @@
 public sealed class Alarm : Record
 {
     private ChannelEntryList owner;
+    private readonly System.Collections.Generic.List<int> members = new System.Collections.Generic.List<int>();
+    private int field01;
+    private int field02;
+
+    public System.Collections.Generic.List<int> Members() { return members; }
+    public void AddMember(int id) { members.Add(id); }
+    public int Field01() { return field01; }
+    public void Field01(int value) { field01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
 
     /// <summary>Attaches the list to the table that holds it.</summary>
     public void bli(ChannelEntryList value)

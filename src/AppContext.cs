@@ -24,6 +24,16 @@ public abstract class AppContext
     public DeviceReport GetDataSet() { return GetRegistrar(); }
     public DeviceReport CementData() { return GetRegistrar(); }
 
+    /// <summary>A new, empty report of this host's kind for the given band and functions, as a read fills it.</summary>
+    public abstract DeviceReport CreateReport(ConfigSource range, ServiceProfile functions);
+
+    /// <summary>Takes the report as the configuration's own; false when the host refuses a report of another kind.</summary>
+    public bool Apply(DeviceReport report)
+    {
+        SetRegistrar(report);
+        return GetRegistrar() == report;
+    }
+
     public virtual OptionsBase GetOptions() { return Options; }
     public virtual OptionsBase Options { get { return null; } }
 

@@ -1,5 +1,10 @@
 internal sealed partial class AppHost
 {
+    public override DeviceReport CreateReport(ConfigSource range, ServiceProfile functions)
+    {
+        return new ServiceRegistrar(this, range, functions);
+    }
+
     private sealed partial class ServiceRegistrar
     {
         public override EntityBase GetButtonSettings()

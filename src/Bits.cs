@@ -21,6 +21,11 @@ public sealed class Bits
         this.value = value;
     }
 
+    public void Assign(int value)
+    {
+        ank(value);
+    }
+
     /// <summary>The number step places on, starting over at 1 past anb.</summary>
     public Bits ggs(int step)
     {

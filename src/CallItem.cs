@@ -9,6 +9,8 @@ public sealed class CallItem
     private CallTypes callType;
     private Bits number = new Bits(1);
     private ChannelCollection owner;
+    private int callMode;
+    private int stopGroup;
 
     public CallItem(CallTypes callType)
     {
@@ -37,6 +39,12 @@ public sealed class CallItem
         return 0;
     }
 
+    /// <summary>The member ID that ends a receive group; a group must not hold it.</summary>
+    public static int QuitId()
+    {
+        return 0xFFFF;
+    }
+
     /// <summary>The call mode of a one-touch key that calls nothing.</summary>
     public static CallModes GetNoAssignmentMode()
     {
@@ -58,6 +66,11 @@ public sealed class CallItem
         callType = value;
     }
 
+    public void SetCallType(CallTypes value)
+    {
+        bkk(value);
+    }
+
     /// <summary>Attaches the entry to the list that holds it.</summary>
     public void bkk(ChannelCollection value)
     {
@@ -73,5 +86,31 @@ public sealed class CallItem
     public Bits GetNumber()
     {
         return number;
+    }
+
+    /// <summary>The call number, as the radio's address book record names it.</summary>
+    public Bits CallMode()
+    {
+        return GetNumber();
+    }
+
+    public int GetCallMode()
+    {
+        return callMode;
+    }
+
+    public void CallMode(int value)
+    {
+        callMode = value;
+    }
+
+    public int GetStopGroup()
+    {
+        return stopGroup;
+    }
+
+    public void SetStopGroup(int value)
+    {
+        stopGroup = value;
     }
 }

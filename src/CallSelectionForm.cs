@@ -213,7 +213,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 				LogInfo(string.Format(StringTable.evo(1570231335), contacts.Supplier, contacts.Time));
 			}
 		}
-		else if (result != ContactStore.ImportResult.Canceled)
+		else if (result != ContactStore.ImportResult.ProgressStop)
 		{
 			LogError(ResourceText.ekx(5718));
 		}
@@ -253,11 +253,11 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		}
 		// The name check runs first, so an entry clashing on both name and number logs only the
 		// name error.
-		if (appContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().gma(name))
+		if (appContext.GetRegistrar().GetAddressBook().ContainsName(name))
 		{
 			if (IsEnforceLimit())
 			{
-				CallItem existingByName = appContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().gmb(name);
+				CallItem existingByName = appContext.GetRegistrar().GetAddressBook().FindByName(name);
 				if (existingByName != null && existingByName.gil())
 				{
 					return true;
@@ -266,11 +266,11 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			LogError(string.Format(ResourceText.ekx(5716), typeText, name, number));
 			return false;
 		}
-		if (appContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().bzu(callType, number))
+		if (appContext.GetRegistrar().GetAddressBook().HasChannel(callType, number))
 		{
 			if (IsEnforceLimit())
 			{
-				CallItem existingByNumber = appContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().gmk(callType, number);
+				CallItem existingByNumber = appContext.GetRegistrar().GetAddressBook().FindByTypeAndId(callType, number);
 				if (existingByNumber != null && existingByNumber.gil())
 				{
 					return true;
@@ -322,14 +322,14 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		// Capacity check: new entries plus the existing count, less the bzx() count when the limit
 		// is enforced. For example 10 new + 95 existing − 5 = 100, which passes only if capacity
 		// is at least 100.
-		int total = SelectedTargets.Count + appContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().bzv();
+		int total = SelectedTargets.Count + appContext.GetRegistrar().GetAddressBook().GetChannelCount();
 		if (IsEnforceLimit())
 		{
-			total -= appContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().bzx();
+			total -= appContext.GetRegistrar().GetAddressBook().CountEmpty();
 		}
 		// Exceeding capacity is logged but does not stop completion; the event still fires and the
 		// dialog may still close with OK.
-		if (total > appContext.__n0a972051a3507091fcb02495().__n3a4a7352a6d0694d12919bcf())
+		if (total > appContext.GetRegistrar().GetAddressBook().GetCapacity())
 		{
 			LogError(ResourceText.ekx(5719));
 		}
@@ -361,7 +361,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			{
 				CallItem item = new CallItem(BFDX.DP015P2.BaseClass.Datas.CallTypes.Group, true, false);
 				item.Name = organization.Name;
-				item.__ncdd49dceb7a1944022505b99().ank(organization.Number);
+				item.GetNumber().ank(organization.Number);
 				SelectedTargets.Add(item);
 				return true;
 			}
@@ -385,7 +385,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			{
 				CallItem item = new CallItem(BFDX.DP015P2.BaseClass.Datas.CallTypes.Private, true, false);
 				item.Name = device.Name;
-				item.__ncdd49dceb7a1944022505b99().ank(device.Number);
+				item.GetNumber().ank(device.Number);
 				SelectedTargets.Add(item);
 				return true;
 			}

@@ -48,10 +48,62 @@ internal sealed class SessionState : CatalogBase
 }
 
 /// <summary>
-/// A model's options: the sizes SessionHost builds its tables with.
+/// A model's options: the sizes SessionHost builds its tables with, and for each section the
+/// code of the record layout its radio uses (0, the first layout, unless a model says otherwise).
 /// </summary>
 public abstract class OptionsBase
 {
+    public virtual byte GetGeneralSettingsCode() { return 0; }
+    public virtual byte GetButtonSettingsCode() { return 0; }
+    public virtual byte GetShortMessageCode() { return 0; }
+    public virtual byte GetEncryptSettingsCode() { return 0; }
+    public virtual byte GetEncryptBaseCode() { return 0; }
+    public virtual byte GetEncryptArcCode() { return 0; }
+    public virtual byte GetEncryptAesCode() { return 0; }
+    public virtual byte GetMenuSettingsCode() { return 0; }
+    public virtual byte GetGpsSettingsCode() { return 0; }
+    public virtual byte GetSignalingSystemCode() { return 0; }
+    public virtual byte GetMdcCode() { return 0; }
+    public virtual byte GetDigitalRedAlertCode() { return 0; }
+    public virtual byte GetAnalogAddressCode() { return 0; }
+    public virtual byte GetDigitalAddressCode() { return 0; }
+    public virtual byte GetRxGroupCode() { return 0; }
+    public virtual byte GetZoneCode() { return 0; }
+    public virtual byte GetChannelCode() { return 0; }
+    public virtual byte GetScanSettingsCode() { return 0; }
+    public virtual byte GetScanCode() { return 0; }
+    public virtual byte GetRoamSettingsCode() { return 0; }
+    public virtual byte GetRoamCode() { return 0; }
+    public virtual byte GetTwoToneSystemCode() { return 0; }
+    public virtual byte GetTwoToneContactCode() { return 0; }
+    public virtual byte GetTwoTonePropertyCode() { return 0; }
+    public virtual byte GetFiveToneSignalCode() { return 0; }
+    public virtual byte GetFiveToneSequenceCode() { return 0; }
+    public virtual byte GetFiveToneEncodeCode() { return 0; }
+    public virtual byte GetFiveToneDecodeCode() { return 0; }
+    public virtual byte GetFiveToneAutoReplyCode() { return 0; }
+    public virtual byte GetFiveToneSystemCode() { return 0; }
+    public virtual byte GetFiveToneContactCode() { return 0; }
+    public virtual byte GetFiveTonePropertyCode() { return 0; }
+    public virtual byte GetDtmfSignalCode() { return 0; }
+    public virtual byte GetDtmfEncodeCode() { return 0; }
+    public virtual byte GetDtmfDecodeCode() { return 0; }
+    public virtual byte GetDtmfAutoReplyCode() { return 0; }
+    public virtual byte GetDtmfSystemCode() { return 0; }
+    public virtual byte GetDtmfContactCode() { return 0; }
+    public virtual byte GetDtmfPropertyCode() { return 0; }
+    public virtual byte GetPhoneCode() { return 0; }
+    public virtual byte GetConfigCode() { return 0; }
+    public virtual byte GetRemoteShutCode() { return 0; }
+    public virtual byte GetEmergencyAlertCode() { return 0; }
+    public virtual byte GetAutoPosMonitorCode() { return 0; }
+    public virtual byte GetAreaMonitorCode() { return 0; }
+    public virtual byte GetSentryMonitorCode() { return 0; }
+    public virtual byte GetMoveMonitorCode() { return 0; }
+    public virtual byte GetPatrolCode() { return 0; }
+    public virtual byte GetRfidCode() { return 0; }
+    public virtual byte GetVirtualClusterCode() { return 0; }
+
     public virtual int ChannelCount { get { return 4; } }
     public virtual int ValidChannelCount { get { return 3; } }
     public virtual int LabelCount { get { return 32; } }

@@ -7,6 +7,9 @@ public sealed class Clipboard
     /// <summary>The length of a function code at the end of a model code.</summary>
     public const int CodeLength = 2;
 
+    /// <summary>The length of a USB report of the radio.</summary>
+    public const int ReportLength = 64;
+
     private static readonly ItemBinding binding = new ItemBinding();
 
     /// <summary>The one clipboard the program's windows share.</summary>

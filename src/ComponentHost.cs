@@ -10,4 +10,15 @@ public abstract class ComponentHost
     public SettingsStore Scheduler { get; set; }
     public Logger2 Logger { get; set; }
     public PacketConfig Validator { get; set; }
+
+    // The same slots under the names of the radio's sections.
+    public TimeoutSettings UserConfig { get { return Sensor; } }
+    public BitTable RemoteShutdown { get { return Gateway; } }
+    public CallTable EmergencyAlert { get { return Monitor; } }
+    public Converter AutoPositionMonitor { get { return Converter; } }
+    public BlockTable AreaMonitor { get { return Parser; } }
+    public ChannelDefaults SentryMonitor { get { return Encoder; } }
+    public SettingsStore MoveMonitor { get { return Scheduler; } }
+    public Logger2 Patrol { get { return Logger; } }
+    public PacketConfig Rfid { get { return Validator; } }
 }

@@ -160,7 +160,8 @@ internal sealed partial class ContactStore
 		string fileName = openFileDialog.FileName;
 		try
 		{
-			FileStream fileStream = new FileStream(fileName, FileMode.Open);
+			using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+			{
 			List<Type> list = new List<Type>();
 			list.Add(typeof(Organization));
 			list.Add(typeof(Device));
@@ -169,6 +170,7 @@ internal sealed partial class ContactStore
 			contacts.Associate();
 			fileStream.Close();
 			return ImportResult.Success;
+			}
 		}
 		catch
 		{

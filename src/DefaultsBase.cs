@@ -126,4 +126,93 @@ public abstract class DefaultsBase
     public void SetSecondField(short value) { Second = value; }
     public void SetMinuteField(string value) { WelcomeText = value; }
     public void SetSecondField(string value) { Remark = value; }
+
+    // The radio's general settings record (Translator) sets the values under the names SettingNN,
+    // one value per name and parameter type; those that stand for a value above store into it.
+    private bool setting14, setting15, setting16, setting18, setting19, timeZoneFlag;
+    private int timeZoneMinutes;
+
+    public Bits Setting01() { return Features; }
+    public string Setting01Text() { return ModelName; }
+    public void Setting01(string value) { ModelName = value; }
+    public short Setting01Short() { return Year; }
+    public void Setting01(short value) { Year = value; }
+    public int Setting02() { return BackgroundColor; }
+    public void Setting02(int value) { BackgroundColor = value; }
+    public bool IsSetting02() { return LedEnabled; }
+    public void Setting02(bool value) { LedEnabled = value; }
+    public short Setting02Short() { return Month; }
+    public void Setting02(short value) { Month = value; }
+    public int Setting03() { return PowerLevel; }
+    public void Setting03(int value) { PowerLevel = value; }
+    public bool IsSetting03() { return ScanEnabled; }
+    public void Setting03(bool value) { ScanEnabled = value; }
+    public int Setting04() { return BacklightDelay; }
+    public void Setting04(int value) { BacklightDelay = value; }
+    public int Setting05() { return SquelchLevel; }
+    public void Setting05(int value) { SquelchLevel = value; }
+    public bool IsSetting05() { return BeepEnabled; }
+    public void Setting05(bool value) { BeepEnabled = value; }
+    public string Setting05Text() { return DeviceName; }
+    public void Setting05(string value) { DeviceName = value; }
+    public short Setting05Short() { return Day; }
+    public void Setting05(short value) { Day = value; }
+    public int Setting06() { return TransmitTimeout; }
+    public void Setting06(int value) { TransmitTimeout = value; }
+    public bool IsSetting06() { return BacklightEnabled; }
+    public void Setting06(bool value) { BacklightEnabled = value; }
+    public int Setting07() { return HangTime; }
+    public void Setting07(int value) { HangTime = value; }
+    public bool IsSetting07() { return EncryptionEnabled; }
+    public void Setting07(bool value) { EncryptionEnabled = value; }
+    public int Setting08() { return CallHangTime; }
+    public void Setting08(int value) { CallHangTime = value; }
+    public int Setting09() { return VolumeLevel; }
+    public void Setting09(int value) { VolumeLevel = value; }
+    public bool IsSetting09() { return PromptEnabled; }
+    public void Setting09(bool value) { PromptEnabled = value; }
+    public int Setting10() { return Language; }
+    public void Setting10(int value) { Language = value; }
+    public bool Setting11() { return KeyLocked; }
+    public void Setting11(bool value) { KeyLocked = value; }
+    public short Setting11Short() { return Minute; }
+    public void Setting11(short value) { Minute = value; }
+    public string Setting11Text() { return WelcomeText; }
+    public void Setting11(string value) { WelcomeText = value; }
+    public bool Setting12() { return ClockEnabled; }
+    public void Setting12(bool value) { ClockEnabled = value; }
+    public short Setting12Short() { return Second; }
+    public void Setting12(short value) { Second = value; }
+    public string Setting12Text() { return Remark; }
+    public void Setting12(string value) { Remark = value; }
+    public bool Setting13() { return PowerOnDisplay; }
+    public void Setting13(bool value) { PowerOnDisplay = value; }
+    public bool Setting14() { return setting14; }
+    public void Setting14(bool value) { setting14 = value; }
+    public int Setting15() { return PromptVolume; }
+    public void Setting15(int value) { PromptVolume = value; }
+    public bool IsSetting15() { return setting15; }
+    public void Setting15(bool value) { setting15 = value; }
+    public int Setting16() { return BatterySaveDelay; }
+    public void Setting16(int value) { BatterySaveDelay = value; }
+    public bool IsSetting16() { return setting16; }
+    public void Setting16(bool value) { setting16 = value; }
+    public string Setting17Text() { return OwnerName; }
+    public void Setting17(string value) { OwnerName = value; }
+    public short Setting17Short() { return Hour; }
+    public void Setting17(short value) { Hour = value; }
+    public int Setting18() { return DateFormat; }
+    public void Setting18(int value) { DateFormat = value; }
+    public bool IsSetting18() { return setting18; }
+    public void Setting18(bool value) { setting18 = value; }
+    public int Setting19() { return ScanMode; }
+    public void Setting19(int value) { ScanMode = value; }
+    public bool IsSetting19() { return setting19; }
+    public void Setting19(bool value) { setting19 = value; }
+    public int TimeZoneHours() { return TimeZone; }
+    public void TimeZoneHours(int value) { TimeZone = value; }
+    public bool IsTimeZoneHours() { return timeZoneFlag; }
+    public void TimeZoneHours(bool value) { timeZoneFlag = value; }
+    public int TimeZoneMinutes() { return timeZoneMinutes; }
+    public void TimeZoneMinutes(int value) { timeZoneMinutes = value; }
 }

@@ -122,6 +122,17 @@ public sealed class DeviceDescriptor
         return profiles;
     }
 
+    /// <summary>Whether the model has the band from low to high MHz.</summary>
+    public bool glr(int low, int high)
+    {
+        return Array.Exists(ranges, range => range.glg() == low && range.bwp() == high);
+    }
+
+    public string GetName()
+    {
+        return ProductName;
+    }
+
     public List<ConfigSource> DeviceAllPapers()
     {
         return new List<ConfigSource>(ranges);
@@ -159,6 +170,18 @@ public sealed class ConfigSource
     {
         this.low = low;
         this.high = high;
+    }
+
+    /// <summary>The low edge in MHz.</summary>
+    public int glg()
+    {
+        return low;
+    }
+
+    /// <summary>The high edge in MHz.</summary>
+    public int bwp()
+    {
+        return high;
     }
 
     public string Description

@@ -9,7 +9,16 @@ using System.Windows.Forms;
 public abstract class DeviceReport
 {
     public AppContext Context { get; set; }
-    public ModelMetadata Metadata { get; set; }
+    private ModelMetadata metadata;
+
+    public ModelMetadata Metadata
+    {
+        get { return metadata; }
+        set { metadata = value; value.Report = this; }
+    }
+
+    /// <summary>The virtual clusters; no model's report has them.</summary>
+    public BoundedIntList VirtualCluster { get; set; }
     public DefaultsBase Defaults { get; set; }
     private LabelTable labelTable;
     private MethodInvoker dataUpdated;
@@ -53,6 +62,46 @@ public abstract class DeviceReport
     public ZoneSettings ZoneSettings { get; set; }
     public MessageTable MessageTable { get; set; }
     public HistoryTable HistoryTable { get; set; }
+
+    // The sections under the names the radio link reads and writes them by.
+    public DefaultsBase GetGeneralSettings() { return Defaults; }
+    public LabelTable GetShortMessages() { return LabelTable; }
+    public SwitchSettings GetEncryptSettings() { return SwitchSettings; }
+    public KeyTable GetEncryptBaseKeys() { return KeyTable; }
+    public KeyTable GetEncryptArcKeys() { return SecondaryKeyTable; }
+    public KeyTable GetEncryptAesKeys() { return ExtendedKeyTable; }
+    public FlagBlock GetMenuSettings() { return FlagBlock; }
+    public NetworkSettings GetGpsSettings() { return NetworkSettings; }
+    public KeyValueRule GetSignalingSystem() { return KeyValueRule; }
+    public GroupTable GetRxGroups() { return GroupTable; }
+    public RuleChain GetZones() { return RuleChain; }
+    public ConnectionSettings GetScanSettings() { return ConnectionSettings; }
+    public RangeRule GetScanList() { return RangeRule; }
+    public RetryPolicy GetRoamSettings() { return RetryPolicy; }
+    public ChannelEntryList GetRoamList() { return ChannelEntryList; }
+    public RateTable GetTwoToneSystem() { return RateTable; }
+    public TimerTable GetTwoToneContacts() { return TimerTable; }
+    public MixerTable GetTwoToneProperties() { return MixerTable; }
+    public Meter GetFiveToneSignal() { return Meter; }
+    public ProfileTable GetFiveToneSequences() { return ProfileTable; }
+    public AlarmTable GetFiveToneEncodes() { return AlarmTable; }
+    public SceneTable GetFiveToneDecodes() { return SceneTable; }
+    public CurveTable GetFiveToneAutoReplies() { return CurveTable; }
+    public LevelCurveTable GetFiveToneSystems() { return LevelCurveTable; }
+    public LabelSettings GetFiveToneContacts() { return LabelSettings; }
+    public EventTable GetFiveToneProperties() { return EventTable; }
+    public MapTable GetDtmfSignal() { return MapTable; }
+    public EnergyTable GetDtmfEncodes() { return EnergyTable; }
+    public WindowTable GetDtmfDecodes() { return WindowTable; }
+    public PointTable GetDtmfAutoReplies() { return PointTable; }
+    public ZoneSettings GetDtmfSystems() { return ZoneSettings; }
+    public MessageTable GetDtmfContacts() { return MessageTable; }
+    public HistoryTable GetDtmfProperties() { return HistoryTable; }
+    public DeviceNameTable GetPhoneBook() { return DeviceNames; }
+    public ComponentHost GetExtendedSettings() { return Components; }
+    public ModelMetadata GetRadioSettings() { return Metadata; }
+    public Noop GetUsbSwitch() { return Noop; }
+    public BoundedIntList GetVirtualCluster() { return VirtualCluster; }
 
     /// <summary>The one-touch keys and their tones, which each builder keeps itself.</summary>
     public abstract EntityBase GetButtonSettings();

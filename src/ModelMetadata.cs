@@ -1,7 +1,7 @@
 using System;
 using BFDX.DP015P2;
 
-public sealed class ModelMetadata
+public sealed partial class ModelMetadata
 {
 	private DeviceDescriptor model;
 

@@ -750,7 +750,7 @@ static class RadioUsbLink
         Array.Copy(buffer, 8, pureData, 0, 16);
         ModelMetadata descriptor;
 
-        if (RecordParser.TryDecodeDeviceRecord(pureData, out descriptor))
+        if (Translator.TryDecodeDeviceRecord(pureData, out descriptor))
         {
           return descriptor;
         }
@@ -786,7 +786,7 @@ static class RadioUsbLink
         Array.Copy(buffer, 8, pureData, 0, 16);
         ModelMetadata descriptor;
 
-        if (RecordParser.TryDecodeDeviceRecord(pureData, out descriptor))
+        if (Translator.TryDecodeDeviceRecord(pureData, out descriptor))
         {
           return descriptor;
         }
@@ -843,7 +843,7 @@ static class RadioUsbLink
         {
           Logger.Complete();
           // Сохранение данных
-          if (descriptor.GetOptions().Apply(by))
+          if (descriptor.Apply(by))
           {
             MessageBoxes.ShowMessage(form, ResourceText.Get(5634));
             return true;
@@ -971,321 +971,321 @@ static class RadioUsbLink
               parameters.GetMetadata().SetTitle(strTemp);
               return true;
             case OptionType.GeneralSettings:
-              if (!RecordParser.DispatchTimedConfigField(options.GetGeneralSettingsCode(), data, parameters.GetGeneralSettings()))
+              if (!Translator.DispatchTimedConfigField(options.GetGeneralSettingsCode(), data, parameters.GetGeneralSettings()))
               {
                 return false;
               }
               break;
             case OptionType.ButtonSettings:
-              if (!RecordParser.DispatchChannelTableField(options.GetButtonSettingsCode(), data, parameters.GetButtonSettings()))
+              if (!Translator.DispatchChannelTableField(options.GetButtonSettingsCode(), data, parameters.GetButtonSettings()))
               {
                 return false;
               }
               break;
             case OptionType.ShortMessage:
-              if (!RecordParser.DispatchLabelTableField(options.GetShortMessageCode(), data, parameters.GetShortMessages()))
+              if (!Translator.DispatchLabelTableField(options.GetShortMessageCode(), data, parameters.GetShortMessages()))
               {
                 return false;
               }
               break;
             case OptionType.EncryptSettings:
-              if (!RecordParser.DispatchSwitchField(options.GetEncryptSettingsCode(), data, parameters.GetEncryptSettings()))
+              if (!Translator.DispatchSwitchField(options.GetEncryptSettingsCode(), data, parameters.GetEncryptSettings()))
               {
                 return false;
               }
               break;
             case OptionType.EncryptBase:
-              if (!RecordParser.DispatchKeyTableField(options.GetEncryptBaseCode(), data, parameters.GetEncryptBaseKeys()))
+              if (!Translator.DispatchKeyTableField(options.GetEncryptBaseCode(), data, parameters.GetEncryptBaseKeys()))
               {
                 return false;
               }
               break;
             case OptionType.EncryptARC:
-              if (!RecordParser.DispatchKeyTableField(options.GetEncryptArcCode(), data, parameters.GetEncryptArcKeys()))
+              if (!Translator.DispatchKeyTableField(options.GetEncryptArcCode(), data, parameters.GetEncryptArcKeys()))
               {
                 return false;
               }
               break;
             case OptionType.EncryptAES:
-              if (!RecordParser.DispatchKeyTableField(options.GetEncryptAesCode(), data, parameters.GetEncryptAesKeys()))
+              if (!Translator.DispatchKeyTableField(options.GetEncryptAesCode(), data, parameters.GetEncryptAesKeys()))
               {
                 return false;
               }
               break;
             case OptionType.MenuSettings:
-              if (!RecordParser.DispatchFlagBlockField(options.GetMenuSettingsCode(), data, parameters.GetMenuSettings()))
+              if (!Translator.DispatchFlagBlockField(options.GetMenuSettingsCode(), data, parameters.GetMenuSettings()))
               {
                 return false;
               }
               break;
             case OptionType.GPSSettings:
-              if (!RecordParser.DispatchNetworkField(options.GetGpsSettingsCode(), data, parameters.GetGpsSettings()))
+              if (!Translator.DispatchNetworkField(options.GetGpsSettingsCode(), data, parameters.GetGpsSettings()))
               {
                 return false;
               }
               break;
             case OptionType.SignalingSystem:
-              if (!RecordParser.DispatchModuleRegistryField(options.GetSignalingSystemCode(), data, parameters.GetSignalingSystem()))
+              if (!Translator.DispatchModuleRegistryField(options.GetSignalingSystemCode(), data, parameters.GetSignalingSystem()))
               {
                 return false;
               }
               break;
             case OptionType.MDC:
-              if (!RecordParser.DispatchModuleSlotField(options.GetMdcCode(), data, parameters.GetSignalingSystem()))
+              if (!Translator.DispatchModuleSlotField(options.GetMdcCode(), data, parameters.GetSignalingSystem()))
               {
                 return false;
               }
               break;
             case OptionType.DigitalRedAlert:
-              if (!RecordParser.DispatchModuleGroupField(options.GetDigitalRedAlertCode(), data, parameters.GetSignalingSystem()))
+              if (!Translator.DispatchModuleGroupField(options.GetDigitalRedAlertCode(), data, parameters.GetSignalingSystem()))
               {
                 return false;
               }
               break;
             case OptionType.AnalogAddress:
-              if (!RecordParser.DispatchSignalRegistryField(options.GetAnalogAddressCode(), data, BFDX.DP015P2.BaseClass.Datas.SignalTypes.Analog, parameters.GetAddressBook()))
+              if (!Translator.DispatchSignalRegistryField(options.GetAnalogAddressCode(), data, BFDX.DP015P2.BaseClass.Datas.SignalTypes.Analog, parameters.GetAddressBook()))
               {
                 return false;
               }
               break;
             case OptionType.DigitalAddress:
-              if (!RecordParser.DispatchSignalRegistryField(options.GetDigitalAddressCode(), data, BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital, parameters.GetAddressBook()))
+              if (!Translator.DispatchSignalRegistryField(options.GetDigitalAddressCode(), data, BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital, parameters.GetAddressBook()))
               {
                 return false;
               }
               break;
             case OptionType.RxGroup:
-              if (!RecordParser.DispatchGroupTableField(options.GetRxGroupCode(), data, parameters.GetRxGroups()))
+              if (!Translator.DispatchGroupTableField(options.GetRxGroupCode(), data, parameters.GetRxGroups()))
               {
                 return false;
               }
               break;
             case OptionType.Zone:
-              if (!RecordParser.DispatchSignalTableField(options.GetZoneCode(), data, parameters.GetZones()))
+              if (!Translator.DispatchSignalTableField(options.GetZoneCode(), data, parameters.GetZones()))
               {
                 return false;
               }
               break;
             case OptionType.Channel:
-              if (!RecordParser.DispatchSignalTableByKind(options.GetChannelCode(), data, parameters.GetZones()))
+              if (!Translator.DispatchSignalTableByKind(options.GetChannelCode(), data, parameters.GetZones()))
               {
                 return false;
               }
               break;
             case OptionType.ScanSettings:
-              if (!RecordParser.DispatchLevelSettingField(options.GetScanSettingsCode(), data, parameters.GetScanSettings()))
+              if (!Translator.DispatchLevelSettingField(options.GetScanSettingsCode(), data, parameters.GetScanSettings()))
               {
                 return false;
               }
               break;
             case OptionType.Scan:
-              if (!RecordParser.DispatchZoneTableField(options.GetScanCode(), data, parameters.GetScanList()))
+              if (!Translator.DispatchZoneTableField(options.GetScanCode(), data, parameters.GetScanList()))
               {
                 return false;
               }
               break;
             case OptionType.RoamSettings:
-              if (RecordParser.DispatchCounterField(options.GetRoamSettingsCode(), data, parameters.GetRoamSettings()))
+              if (Translator.DispatchCounterField(options.GetRoamSettingsCode(), data, parameters.GetRoamSettings()))
               {
                 return true;
               }
               Logger.WriteError(StringTable.Get(1570237076));
               return false;
             case OptionType.Roam:
-              if (!RecordParser.DispatchPresetField(options.GetRoamCode(), data, parameters.GetRoamList()))
+              if (!Translator.DispatchPresetField(options.GetRoamCode(), data, parameters.GetRoamList()))
               {
                 Logger.WriteError(StringTable.Get(1570237069));
                 return false;
               }
               break;
             case OptionType.TwoToneSystem:
-              if (!RecordParser.DispatchRateTableField(options.GetTwoToneSystemCode(), data, parameters.GetTwoToneSystem()))
+              if (!Translator.DispatchRateTableField(options.GetTwoToneSystemCode(), data, parameters.GetTwoToneSystem()))
               {
                 Logger.WriteError(StringTable.Get(1570237092));
                 return false;
               }
               break;
             case OptionType.TwoToneContact:
-              if (!RecordParser.DispatchTimerField(options.GetTwoToneContactCode(), data, parameters.GetTwoToneContacts()))
+              if (!Translator.DispatchTimerField(options.GetTwoToneContactCode(), data, parameters.GetTwoToneContacts()))
               {
                 Logger.WriteError(StringTable.Get(1570237149));
                 return false;
               }
               break;
             case OptionType.TwoToneProperty:
-              if (!RecordParser.DispatchMixerField(options.GetTwoTonePropertyCode(), data, parameters.GetTwoToneProperties()))
+              if (!Translator.DispatchMixerField(options.GetTwoTonePropertyCode(), data, parameters.GetTwoToneProperties()))
               {
                 Logger.WriteError(StringTable.Get(1570237176));
                 return false;
               }
               break;
             case OptionType.FiveToneSignal:
-              if (!RecordParser.DispatchRouteField(options.GetFiveToneSignalCode(), data, parameters.GetFiveToneSignal()))
+              if (!Translator.DispatchRouteField(options.GetFiveToneSignalCode(), data, parameters.GetFiveToneSignal()))
               {
                 Logger.WriteError(StringTable.Get(1570237713));
                 return false;
               }
               break;
             case OptionType.FiveToneSequence:
-              if (!RecordParser.DispatchProfileField(options.GetFiveToneSequenceCode(), data, parameters.GetFiveToneSequences()))
+              if (!Translator.DispatchProfileField(options.GetFiveToneSequenceCode(), data, parameters.GetFiveToneSequences()))
               {
                 Logger.WriteError(StringTable.Get(1570237746));
                 return false;
               }
               break;
             case OptionType.FiveToneEncode:
-              if (!RecordParser.DispatchAlarmField(options.GetFiveToneEncodeCode(), data, parameters.GetFiveToneEncodes()))
+              if (!Translator.DispatchAlarmField(options.GetFiveToneEncodeCode(), data, parameters.GetFiveToneEncodes()))
               {
                 Logger.WriteError(StringTable.Get(1570237739));
                 return false;
               }
               break;
             case OptionType.FiveToneDecode:
-              if (!RecordParser.DispatchSceneField(options.GetFiveToneDecodeCode(), data, parameters.GetFiveToneDecodes()))
+              if (!Translator.DispatchSceneField(options.GetFiveToneDecodeCode(), data, parameters.GetFiveToneDecodes()))
               {
                 Logger.WriteError(StringTable.Get(1570237764));
                 return false;
               }
               break;
             case OptionType.FiveToneAutoReply:
-              if (!RecordParser.DispatchCurveField(options.GetFiveToneAutoReplyCode(), data, parameters.GetFiveToneAutoReplies()))
+              if (!Translator.DispatchCurveField(options.GetFiveToneAutoReplyCode(), data, parameters.GetFiveToneAutoReplies()))
               {
                 Logger.WriteError(StringTable.Get(1570237793));
                 return false;
               }
               break;
             case OptionType.FiveToneSystem:
-              if (!RecordParser.DispatchLevelCurveField(options.GetFiveToneSystemCode(), data, parameters.GetFiveToneSystems()))
+              if (!Translator.DispatchLevelCurveField(options.GetFiveToneSystemCode(), data, parameters.GetFiveToneSystems()))
               {
                 Logger.WriteError(StringTable.Get(1570237826));
                 return false;
               }
               break;
             case OptionType.FiveToneContact:
-              if (!RecordParser.DispatchLabelField(options.GetFiveToneContactCode(), data, parameters.GetFiveToneContacts()))
+              if (!Translator.DispatchLabelField(options.GetFiveToneContactCode(), data, parameters.GetFiveToneContacts()))
               {
                 Logger.WriteError(StringTable.Get(1570237883));
                 return false;
               }
               break;
             case OptionType.FiveToneProperty:
-              if (!RecordParser.DispatchEventField(options.GetFiveTonePropertyCode(), data, parameters.GetFiveToneProperties()))
+              if (!Translator.DispatchEventField(options.GetFiveTonePropertyCode(), data, parameters.GetFiveToneProperties()))
               {
                 Logger.WriteError(StringTable.Get(1570237910));
                 return false;
               }
               break;
             case OptionType.DtmfSignal:
-              if (!RecordParser.DispatchMapField(options.GetDtmfSignalCode(), data, parameters.GetDtmfSignal()))
+              if (!Translator.DispatchMapField(options.GetDtmfSignalCode(), data, parameters.GetDtmfSignal()))
               {
                 Logger.WriteError(StringTable.Get(1570237903));
                 return false;
               }
               break;
             case OptionType.DtmfEncode:
-              if (!RecordParser.DispatchEnergyField(options.GetDtmfEncodeCode(), data, parameters.GetDtmfEncodes()))
+              if (!Translator.DispatchEnergyField(options.GetDtmfEncodeCode(), data, parameters.GetDtmfEncodes()))
               {
                 Logger.WriteError(StringTable.Get(1570237932));
                 return false;
               }
               break;
             case OptionType.DtmfDecode:
-              if (!RecordParser.DispatchWindowField(options.GetDtmfDecodeCode(), data, parameters.GetDtmfDecodes()))
+              if (!Translator.DispatchWindowField(options.GetDtmfDecodeCode(), data, parameters.GetDtmfDecodes()))
               {
                 Logger.WriteError(StringTable.Get(1570237453));
                 return false;
               }
               break;
             case OptionType.DtmfAutoReply:
-              if (!RecordParser.DispatchPointField(options.GetDtmfAutoReplyCode(), data, parameters.GetDtmfAutoReplies()))
+              if (!Translator.DispatchPointField(options.GetDtmfAutoReplyCode(), data, parameters.GetDtmfAutoReplies()))
               {
                 Logger.WriteError(StringTable.Get(1570237522));
                 return false;
               }
               break;
             case OptionType.DtmfSystem:
-              if (!RecordParser.DispatchZoneField(options.GetDtmfSystemCode(), data, parameters.GetDtmfSystems()))
+              if (!Translator.DispatchZoneField(options.GetDtmfSystemCode(), data, parameters.GetDtmfSystems()))
               {
                 Logger.WriteError(StringTable.Get(1570237555));
                 return false;
               }
               break;
             case OptionType.DtmfContact:
-              if (!RecordParser.DispatchMessageField(options.GetDtmfContactCode(), data, parameters.GetDtmfContacts()))
+              if (!Translator.DispatchMessageField(options.GetDtmfContactCode(), data, parameters.GetDtmfContacts()))
               {
                 Logger.WriteError(StringTable.Get(1570237548));
                 return false;
               }
               break;
             case OptionType.DtmfProperty:
-              if (!RecordParser.DispatchHistoryField(options.GetDtmfPropertyCode(), data, parameters.GetDtmfProperties()))
+              if (!Translator.DispatchHistoryField(options.GetDtmfPropertyCode(), data, parameters.GetDtmfProperties()))
               {
                 Logger.WriteError(StringTable.Get(1570237583));
                 return false;
               }
               break;
             case OptionType.Phone:
-              if (!RecordParser.DispatchDeviceNameField(options.GetPhoneCode(), data, parameters.GetPhoneBook()))
+              if (!Translator.DispatchDeviceNameField(options.GetPhoneCode(), data, parameters.GetPhoneBook()))
               {
                 return false;
               }
               break;
             case OptionType.Config:
-              if (!RecordParser.DispatchFirmwareField(options.GetConfigCode(), data, parameters.GetExtendedSettings().UserConfig))
+              if (!Translator.DispatchFirmwareField(options.GetConfigCode(), data, parameters.GetExtendedSettings().UserConfig))
               {
                 return false;
               }
               break;
             case OptionType.RemoteShut:
-              if (!RecordParser.DispatchBitField(options.GetRemoteShutCode(), data, parameters.GetExtendedSettings().RemoteShutdown))
+              if (!Translator.DispatchBitField(options.GetRemoteShutCode(), data, parameters.GetExtendedSettings().RemoteShutdown))
               {
                 return false;
               }
               break;
             case OptionType.EmergencyAlert:
-              if (!RecordParser.DispatchCallField(options.GetEmergencyAlertCode(), data, parameters.GetExtendedSettings().EmergencyAlert))
+              if (!Translator.DispatchCallField(options.GetEmergencyAlertCode(), data, parameters.GetExtendedSettings().EmergencyAlert))
               {
                 return false;
               }
               break;
             case OptionType.AutoPosMonitor:
-              if (!RecordParser.DispatchDelayField(options.GetAutoPosMonitorCode(), data, parameters.GetExtendedSettings().AutoPositionMonitor))
+              if (!Translator.DispatchDelayField(options.GetAutoPosMonitorCode(), data, parameters.GetExtendedSettings().AutoPositionMonitor))
               {
                 return false;
               }
               break;
             case OptionType.AreaMonitor:
-              if (!RecordParser.DispatchBlockField(options.GetAreaMonitorCode(), data, parameters.GetExtendedSettings().AreaMonitor))
+              if (!Translator.DispatchBlockField(options.GetAreaMonitorCode(), data, parameters.GetExtendedSettings().AreaMonitor))
               {
                 return false;
               }
               break;
             case OptionType.SentryMonitor:
-              if (!RecordParser.DispatchFlagField(options.GetSentryMonitorCode(), data, parameters.GetExtendedSettings().SentryMonitor))
+              if (!Translator.DispatchFlagField(options.GetSentryMonitorCode(), data, parameters.GetExtendedSettings().SentryMonitor))
               {
                 return false;
               }
               break;
             case OptionType.MoveMonitor:
-              if (!RecordParser.DispatchNvField(options.GetMoveMonitorCode(), data, parameters.GetExtendedSettings().MoveMonitor))
+              if (!Translator.DispatchNvField(options.GetMoveMonitorCode(), data, parameters.GetExtendedSettings().MoveMonitor))
               {
                 return false;
               }
               break;
             case OptionType.Patrol:
-              if (!RecordParser.DispatchTextField(options.GetPatrolCode(), data, parameters.GetExtendedSettings().Patrol))
+              if (!Translator.DispatchTextField(options.GetPatrolCode(), data, parameters.GetExtendedSettings().Patrol))
               {
                 return false;
               }
               break;
             case OptionType.RFID:
-              if (!RecordParser.DispatchIpField(options.GetRfidCode(), data, parameters.GetExtendedSettings().Rfid))
+              if (!Translator.DispatchIpField(options.GetRfidCode(), data, parameters.GetExtendedSettings().Rfid))
               {
                 return false;
               }
               break;
             case OptionType.VirtualCluster:
-              if (!RecordParser.DispatchSerialField(options.GetVirtualClusterCode(), data, parameters.GetVirtualCluster()))
+              if (!Translator.DispatchSerialField(options.GetVirtualClusterCode(), data, parameters.GetVirtualCluster()))
               {
                 Logger.WriteError(StringTable.Get(1570237069));
                 return false;
@@ -1375,7 +1375,7 @@ static class RadioUsbLink
     byte[] iest = FrameBuilder.Build(OptionType.SignalingSystem, by.GetOptions().GetSignalingSystemCode(), iopt);
     if (SendPacket(iest, device))
     {
-      if (by.GetOptions().CreateDocument().SupportsMdc())
+      if (by.GetFactory().CreateDocument().SupportsMdc())
       {
         List<Folder> items = item.GetFolders();
         foreach (Folder value in items)
@@ -1389,7 +1389,7 @@ static class RadioUsbLink
         }
       }
       {
-        if (by.GetOptions().CreateDocument().SupportsDigitalRedAlert())
+        if (by.GetFactory().CreateDocument().SupportsDigitalRedAlert())
         {
           List<GroupItem> items0 = item.GetGroups();
           foreach (GroupItem value in items0)
@@ -1411,7 +1411,7 @@ static class RadioUsbLink
   /// <summary>Отправить цифровые адреса</summary>
   private static bool SendSettings(AppContext by, ChannelCollection item, BFDX.IO.USB.ProUSB device)
   {
-    if (by.GetOptions().CreateDocument().SupportsDigitalAddress())
+    if (by.GetFactory().CreateDocument().SupportsDigitalAddress())
     {
       CallItem value;
       byte[] iopt;
@@ -1469,9 +1469,9 @@ static class RadioUsbLink
     {
       foreach (Defaults info in value.GetChannels())
       {
-        if (by.GetOptions().GetRadioSettings() != null)
+        if (by.GetRegistrar().GetRadioSettings() != null)
         {
-          iopt = PacketEncoder.Encode(optionType, info, by.GetOptions().GetRadioSettings().UsesExtendedChannels());
+          iopt = PacketEncoder.Encode(optionType, info, by.GetRegistrar().GetRadioSettings().UsesExtendedChannels());
         }
         else
         {
@@ -2149,7 +2149,7 @@ static class RadioUsbLink
     byte analogCount = document.GetChannelCode();
 
     Logger.Write(StringTable.Get(1570238267));
-    if (SendSettings(descriptor, descriptor.GetOptions().GetGeneralSettings(), usb))
+    if (SendSettings(descriptor, descriptor.GetRegistrar().GetGeneralSettings(), usb))
     {
       Logger.Succeed(false);
     }
@@ -2160,7 +2160,7 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238298));
-    if (send || SendSettings(descriptor, descriptor.GetOptions().GetButtonSettings(), usb))
+    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetButtonSettings(), usb))
     {
       Logger.Succeed(send);
     }
@@ -2171,7 +2171,7 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238324));
-    if (send || SendSettings(descriptor, descriptor.GetOptions().GetShortMessages(), usb))
+    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetShortMessages(), usb))
     {
       Logger.Succeed(send);
     }
@@ -2181,10 +2181,10 @@ static class RadioUsbLink
       return false;
     }
 
-    flag0 = descriptor.GetOptions().CreateDocument().SupportsEncryption();
-    flag1 = descriptor.GetOptions().CreateDocument().IsEnabled();
-    flag2 = descriptor.GetOptions().CreatePageEntry().IsEnabled();
-    flag3 = descriptor.GetOptions().CreateRecord().IsEnabled();
+    flag0 = descriptor.GetFactory().CreateDocument().SupportsEncryption();
+    flag1 = descriptor.GetFactory().CreateDocument().IsEnabled();
+    flag2 = descriptor.GetFactory().CreatePageEntry().IsEnabled();
+    flag3 = descriptor.GetFactory().CreateRecord().IsEnabled();
 
     if (strong)
     {
@@ -2198,7 +2198,7 @@ static class RadioUsbLink
     if (flag0)
     {
       Logger.Write(StringTable.Get(1570238352));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetEncryptSettings(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetEncryptSettings(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2211,7 +2211,7 @@ static class RadioUsbLink
       if (flag1)
       {
         Logger.Write(StringTable.Get(1570238387));
-        if (send || SendKeys(descriptor, descriptor.GetOptions().GetEncryptBaseKeys(), OptionType.EncryptBase, descriptor.GetOptions().GetEncryptBaseCode(), usb))
+        if (send || SendKeys(descriptor, descriptor.GetRegistrar().GetEncryptBaseKeys(), OptionType.EncryptBase, descriptor.GetOptions().GetEncryptBaseCode(), usb))
         {
           Logger.Succeed(send);
         }
@@ -2225,7 +2225,7 @@ static class RadioUsbLink
       if (flag2)
       {
         Logger.Write(StringTable.Get(1570238416));
-        if (send || SendKeys(descriptor, descriptor.GetOptions().GetEncryptArcKeys(), OptionType.EncryptARC, descriptor.GetOptions().GetEncryptArcCode(), usb))
+        if (send || SendKeys(descriptor, descriptor.GetRegistrar().GetEncryptArcKeys(), OptionType.EncryptARC, descriptor.GetOptions().GetEncryptArcCode(), usb))
         {
           Logger.Succeed(send);
         }
@@ -2239,7 +2239,7 @@ static class RadioUsbLink
       if (flag3)
       {
         Logger.Write(StringTable.Get(1570238452));
-        if (send || SendKeys(descriptor, descriptor.GetOptions().GetEncryptAesKeys(), OptionType.EncryptAES, descriptor.GetOptions().GetEncryptAesCode(), usb))
+        if (send || SendKeys(descriptor, descriptor.GetRegistrar().GetEncryptAesKeys(), OptionType.EncryptAES, descriptor.GetOptions().GetEncryptAesCode(), usb))
         {
           Logger.Succeed(send);
         }
@@ -2251,10 +2251,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsGps())
+    if (descriptor.GetFactory().CreateDocument().SupportsGps())
     {
       Logger.Write(StringTable.Get(1570237976));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetGpsSettings(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetGpsSettings(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2265,10 +2265,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsSignaling())
+    if (descriptor.GetFactory().CreateDocument().SupportsSignaling())
     {
       Logger.Write(StringTable.Get(1570238004));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetSignalingSystem(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetSignalingSystem(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2280,7 +2280,7 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570237995));
-    if (send || SendSettings(descriptor, descriptor.GetOptions().GetMenuSettings(), usb))
+    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetMenuSettings(), usb))
     {
       Logger.Succeed(send);
     }
@@ -2291,7 +2291,7 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238026));
-    if (send || SendSettings(descriptor, descriptor.GetOptions().GetAddressBook(), usb))
+    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetAddressBook(), usb))
     {
       Logger.Succeed(send);
     }
@@ -2302,7 +2302,7 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238077));
-    if (send || SendSettings(descriptor, descriptor.GetOptions().GetRxGroups(), usb, MDCgetCount))
+    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetRxGroups(), usb, MDCgetCount))
     {
       Logger.Succeed(send);
     }
@@ -2313,7 +2313,7 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238100) + analogCount.ToString());
-    if (send || SendSettings(descriptor, descriptor.GetOptions().GetZones(), usb, analogCount))
+    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetZones(), usb, analogCount))
     {
       Logger.Succeed(send);
     }
@@ -2324,7 +2324,7 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238135));
-    if (send || SendSettings(descriptor, descriptor.GetOptions().GetScanSettings(), usb))
+    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetScanSettings(), usb))
     {
       Logger.Succeed(send);
     }
@@ -2335,7 +2335,7 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238163));
-    if (send || SendSettings(descriptor, descriptor.GetOptions().GetScanList(), usb))
+    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetScanList(), usb))
     {
       Logger.Succeed(send);
     }
@@ -2345,10 +2345,10 @@ static class RadioUsbLink
       return false;
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsRoamSettings())
+    if (descriptor.GetFactory().CreateDocument().SupportsRoamSettings())
     {
       Logger.Write(StringTable.Get(1570238151));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetRoamSettings(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetRoamSettings(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2359,10 +2359,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsRoam())
+    if (descriptor.GetFactory().CreateDocument().SupportsRoam())
     {
       Logger.Write(StringTable.Get(1570234642));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetRoamList(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetRoamList(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2373,10 +2373,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsTwoToneSystem())
+    if (descriptor.GetFactory().CreateDocument().SupportsTwoToneSystem())
     {
       Logger.Write(StringTable.Get(1570234685));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetTwoToneSystem(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetTwoToneSystem(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2387,10 +2387,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsTwoToneContacts())
+    if (descriptor.GetFactory().CreateDocument().SupportsTwoToneContacts())
     {
       Logger.Write(StringTable.Get(1570234702));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetTwoToneContacts(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetTwoToneContacts(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2401,10 +2401,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsTwoToneProperties())
+    if (descriptor.GetFactory().CreateDocument().SupportsTwoToneProperties())
     {
       Logger.Write(StringTable.Get(1570234777));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetTwoToneProperties(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetTwoToneProperties(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2415,10 +2415,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsFiveToneSignal())
+    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneSignal())
     {
       Logger.Write(StringTable.Get(1570234798));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetFiveToneSignal(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneSignal(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2429,10 +2429,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsFiveToneSequence())
+    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneSequence())
     {
       Logger.Write(StringTable.Get(1570234873));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetFiveToneSequences(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneSequences(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2443,10 +2443,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsFiveToneEncode())
+    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneEncode())
     {
       Logger.Write(StringTable.Get(1570234380));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetFiveToneEncodes(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneEncodes(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2457,10 +2457,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsFiveToneDecode())
+    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneDecode())
     {
       Logger.Write(StringTable.Get(1570234463));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetFiveToneDecodes(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneDecodes(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2471,10 +2471,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsFiveToneAutoReply())
+    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneAutoReply())
     {
       Logger.Write(StringTable.Get(1570234478));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetFiveToneAutoReplies(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneAutoReplies(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2485,10 +2485,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsFiveToneSystem())
+    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneSystem())
     {
       Logger.Write(StringTable.Get(1570234531));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetFiveToneSystems(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneSystems(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2499,10 +2499,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsFiveToneContacts())
+    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneContacts())
     {
       Logger.Write(StringTable.Get(1570234610));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetFiveToneContacts(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneContacts(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2513,10 +2513,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsFiveToneProperties())
+    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneProperties())
     {
       Logger.Write(StringTable.Get(1570235139));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetFiveToneProperties(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneProperties(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2527,10 +2527,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsDtmfSignal())
+    if (descriptor.GetFactory().CreateDocument().SupportsDtmfSignal())
     {
       Logger.Write(StringTable.Get(1570235222));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetDtmfSignal(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfSignal(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2541,10 +2541,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsDtmfEncode())
+    if (descriptor.GetFactory().CreateDocument().SupportsDtmfEncode())
     {
       Logger.Write(StringTable.Get(1570235257));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetDtmfEncodes(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfEncodes(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2555,10 +2555,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsDtmfDecode())
+    if (descriptor.GetFactory().CreateDocument().SupportsDtmfDecode())
     {
       Logger.Write(StringTable.Get(1570235264));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetDtmfDecodes(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfDecodes(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2569,10 +2569,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsDtmfAutoReply())
+    if (descriptor.GetFactory().CreateDocument().SupportsDtmfAutoReply())
     {
       Logger.Write(StringTable.Get(1570235307));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetDtmfAutoReplies(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfAutoReplies(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2583,10 +2583,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsDtmfSystem())
+    if (descriptor.GetFactory().CreateDocument().SupportsDtmfSystem())
     {
       Logger.Write(StringTable.Get(1570235380));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetDtmfSystems(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfSystems(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2597,10 +2597,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsDtmfContacts())
+    if (descriptor.GetFactory().CreateDocument().SupportsDtmfContacts())
     {
       Logger.Write(StringTable.Get(1570234911));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetDtmfContacts(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfContacts(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2611,10 +2611,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsDtmfProperties())
+    if (descriptor.GetFactory().CreateDocument().SupportsDtmfProperties())
     {
       Logger.Write(StringTable.Get(1570234916));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetDtmfProperties(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfProperties(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2625,10 +2625,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsPhoneBook())
+    if (descriptor.GetFactory().CreateDocument().SupportsPhoneBook())
     {
       Logger.Write(StringTable.Get(1570234995));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetPhoneBook(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetPhoneBook(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2639,10 +2639,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsUserConfig())
+    if (descriptor.GetFactory().CreateDocument().SupportsUserConfig())
     {
       Logger.Write(StringTable.Get(1570234988));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetExtendedSettings().UserConfig, usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().UserConfig, usb))
       {
         Logger.Succeed(send);
       }
@@ -2653,10 +2653,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsRemoteShutdown())
+    if (descriptor.GetFactory().CreateDocument().SupportsRemoteShutdown())
     {
       Logger.Write(StringTable.Get(1570235023));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetExtendedSettings().RemoteShutdown, usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().RemoteShutdown, usb))
       {
         Logger.Succeed(send);
       }
@@ -2667,10 +2667,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsEmergencyAlert())
+    if (descriptor.GetFactory().CreateDocument().SupportsEmergencyAlert())
     {
       Logger.Write(StringTable.Get(1570235094));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetExtendedSettings().EmergencyAlert, usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().EmergencyAlert, usb))
       {
         Logger.Succeed(send);
       }
@@ -2681,10 +2681,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsAutoPositionMonitor())
+    if (descriptor.GetFactory().CreateDocument().SupportsAutoPositionMonitor())
     {
       Logger.Write(StringTable.Get(1570235107));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetExtendedSettings().AutoPositionMonitor, usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().AutoPositionMonitor, usb))
       {
         Logger.Succeed(send);
       }
@@ -2695,10 +2695,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsAreaMonitor())
+    if (descriptor.GetFactory().CreateDocument().SupportsAreaMonitor())
     {
       Logger.Write(StringTable.Get(1570235698));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetExtendedSettings().AreaMonitor, usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().AreaMonitor, usb))
       {
         Logger.Succeed(send);
       }
@@ -2709,10 +2709,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsSentryMonitor())
+    if (descriptor.GetFactory().CreateDocument().SupportsSentryMonitor())
     {
       Logger.Write(StringTable.Get(1570235739));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetExtendedSettings().SentryMonitor, usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().SentryMonitor, usb))
       {
         Logger.Succeed(send);
       }
@@ -2723,10 +2723,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsMoveMonitor())
+    if (descriptor.GetFactory().CreateDocument().SupportsMoveMonitor())
     {
       Logger.Write(StringTable.Get(1570235748));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetExtendedSettings().MoveMonitor, usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().MoveMonitor, usb))
       {
         Logger.Succeed(send);
       }
@@ -2737,10 +2737,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsPatrol())
+    if (descriptor.GetFactory().CreateDocument().SupportsPatrol())
     {
       Logger.Write(StringTable.Get(1570235789));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetExtendedSettings().Patrol, usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().Patrol, usb))
       {
         Logger.Succeed(send);
       }
@@ -2751,10 +2751,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsRfid())
+    if (descriptor.GetFactory().CreateDocument().SupportsRfid())
     {
       Logger.Write(StringTable.Get(1570235820));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetExtendedSettings().Rfid, usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().Rfid, usb))
       {
         Logger.Succeed(send);
       }
@@ -2765,10 +2765,10 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetOptions().CreateDocument().SupportsVirtualCluster())
+    if (descriptor.GetFactory().CreateDocument().SupportsVirtualCluster())
     {
       Logger.Write(StringTable.Get(1570235851));
-      if (send || SendSettings(descriptor, descriptor.GetOptions().GetVirtualCluster(), usb))
+      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetVirtualCluster(), usb))
       {
         Logger.Succeed(send);
       }
@@ -2781,7 +2781,7 @@ static class RadioUsbLink
 
     // Отправить код доступа
     Logger.Write(StringTable.Get(1570235877));
-    if (send || SendPassword(descriptor.GetOptions().GetRadioSettings().GetPassword(), usb))
+    if (send || SendPassword(descriptor.GetRegistrar().GetRadioSettings().GetPassword(), usb))
     {
       Logger.Succeed(send);
     }
@@ -2922,7 +2922,7 @@ static class RadioUsbLink
   public static bool WriteConfigOnly(System.Windows.Forms.Form form, AppContext descriptor, BFDX.IO.USB.ProUSB x)
   {
     Logger.Write(StringTable.Get(1570235493));
-    if (SendUsbSwitch(descriptor.GetOptions().GetUsbSwitch(), x))
+    if (SendUsbSwitch(descriptor.GetRegistrar().GetUsbSwitch(), x))
     {
       Logger.Succeed(false);
     }

@@ -95,6 +95,18 @@ public abstract class RecordList<T> : IEnumerable<T> where T : class
         return items.Remove(item);
     }
 
+    /// <summary>Puts value in the place of old, keeping its position; false when old is not in the table.</summary>
+    public bool Replace(T old, T value)
+    {
+        int index = items.IndexOf(old);
+        if (index < 0 || value == null)
+        {
+            return false;
+        }
+        items[index] = value;
+        return true;
+    }
+
     public T Find(int id)
     {
         return items.FirstOrDefault(item => IdOf(item) == id);
@@ -130,63 +142,586 @@ public class RecordTable<T> : RecordList<T> where T : Record
 }
 
 /// <summary>An MDC entry.</summary>
-public sealed class Folder : Record { }
+public sealed class Folder : Record
+{
+    private int field01, field02, field03, field04, field05, field06, field07, field08, field09, field10, field11, field12, field13;
+    private bool flag01, flag02, flag03;
+
+    public int Field01() { return field01; }
+    public void Field01(int value) { field01 = value; }
+    public bool IsField01() { return flag01; }
+    public void Field01(bool value) { flag01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+    public bool IsField02() { return flag02; }
+    public void Field02(bool value) { flag02 = value; }
+    public int Field03() { return field03; }
+    public void Field03(int value) { field03 = value; }
+    public bool IsField03() { return flag03; }
+    public void Field03(bool value) { flag03 = value; }
+    public int Field04() { return field04; }
+    public void Field04(int value) { field04 = value; }
+    public int Field05() { return field05; }
+    public void Field05(int value) { field05 = value; }
+    public int Field06() { return field06; }
+    public void Field06(int value) { field06 = value; }
+    public int Field07() { return field07; }
+    public void Field07(int value) { field07 = value; }
+    public int Field08() { return field08; }
+    public void Field08(int value) { field08 = value; }
+    public int Field09() { return field09; }
+    public void Field09(int value) { field09 = value; }
+    public int Field10() { return field10; }
+    public void Field10(int value) { field10 = value; }
+    public int Field11() { return field11; }
+    public void Field11(int value) { field11 = value; }
+    public int Field12() { return field12; }
+    public void Field12(int value) { field12 = value; }
+    public int Field13() { return field13; }
+    public void Field13(int value) { field13 = value; }
+}
 
 /// <summary>A digital red alert entry.</summary>
-public sealed class GroupItem : Record { }
+public sealed class GroupItem : Record
+{
+    private int field01, field02, field03, field04, field05, field06;
 
-/// <summary>A receive group.</summary>
-public sealed class Channel : Record { }
+    public int Field01() { return field01; }
+    public void Field01(int value) { field01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+    public int Field03() { return field03; }
+    public void Field03(int value) { field03 = value; }
+    public int Field04() { return field04; }
+    public void Field04(int value) { field04 = value; }
+    public int Field05() { return field05; }
+    public void Field05(int value) { field05 = value; }
+    public int Field06() { return field06; }
+    public void Field06(int value) { field06 = value; }
+}
 
-/// <summary>A scan list.</summary>
-public sealed class ChannelItem : Record { }
+/// <summary>A receive group: the contacts it holds, in order.</summary>
+public sealed class Channel : Record
+{
+    private readonly List<int> members = new List<int>();
 
-/// <summary>A two-tone system.</summary>
-public sealed class ProductRecord2 : Record { }
+    public List<int> Members() { return members; }
+    public void AddMember(int id) { members.Add(id); }
+}
 
-/// <summary>A two-tone contact.</summary>
-public sealed class Counter : Record { }
+/// <summary>A scan list: the channels it holds, in order, the first being Defaults.FirstId().</summary>
+public sealed class ChannelItem : Record
+{
+    private readonly List<int> members = new List<int>();
+    private int field01, field02, field03, field05;
+    private bool field04;
+
+    public List<int> Members() { return members; }
+    public void AddMember(int id) { members.Add(id); }
+    public int Field01() { return field01; }
+    public void Field01(int value) { field01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+    public int Field03() { return field03; }
+    public void Field03(int value) { field03 = value; }
+    public bool Field04() { return field04; }
+    public void Field04(bool value) { field04 = value; }
+    public int Field05() { return field05; }
+    public void Field05(int value) { field05 = value; }
+}
+
+/// <summary>A few numbers of a record that come in a group (Items, Channels, Settings).</summary>
+public sealed class FieldSet
+{
+    private int field01, field02, field03, field04;
+
+    public int Field01() { return field01; }
+    public void Field01(int value) { field01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+    public int Field03() { return field03; }
+    public void Field03(int value) { field03 = value; }
+    public int Field04() { return field04; }
+    public void Field04(int value) { field04 = value; }
+}
+
+/// <summary>One entry of a five-tone decoder: a number, a signed word and a key text.</summary>
+public sealed class FieldEntry
+{
+    private int field01;
+    private short word01;
+    private string text01;
+
+    public int Field01() { return field01; }
+    public void Field01(int value) { field01 = value; }
+    public short Field01Short() { return word01; }
+    public void Field01(short value) { word01 = value; }
+    public string Field01Text() { return text01; }
+    public void Field01(string value) { text01 = value; }
+}
+
+/// <summary>A two-tone system; its ID is Field01(int) and its name Field01(string).</summary>
+public sealed class ProductRecord2 : Record
+{
+    private readonly FieldSet[] items = { new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet() };
+    private decimal value01, value02, value03, value04, value05, value06, value07, value08, value09;
+    private int field02;
+    private bool flag01;
+
+    public int Field01() { return ID; }
+    public void Field01(int value) { ID = value; }
+    public string Field01Text() { return Name; }
+    public void Field01(string value) { Name = value; }
+    public decimal Field01Decimal() { return value01; }
+    public void Field01(decimal value) { value01 = value; }
+    public bool IsField01() { return flag01; }
+    public void Field01(bool value) { flag01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+    public decimal Field02Decimal() { return value02; }
+    public void Field02(decimal value) { value02 = value; }
+    public decimal Field03() { return value03; }
+    public void Field03(decimal value) { value03 = value; }
+    public decimal Field04() { return value04; }
+    public void Field04(decimal value) { value04 = value; }
+    public decimal Field05() { return value05; }
+    public void Field05(decimal value) { value05 = value; }
+    public decimal Field06() { return value06; }
+    public void Field06(decimal value) { value06 = value; }
+    public decimal Field07() { return value07; }
+    public void Field07(decimal value) { value07 = value; }
+    public decimal Field08() { return value08; }
+    public void Field08(decimal value) { value08 = value; }
+    public decimal Field09() { return value09; }
+    public void Field09(decimal value) { value09 = value; }
+    public FieldSet[] Items() { return items; }
+}
+
+/// <summary>A two-tone contact; its ID is Field01(int) and its name Field01(string).</summary>
+public sealed class Counter : Record
+{
+    private int field02, field03;
+    private decimal value01, value02;
+
+    public int Field01() { return ID; }
+    public void Field01(int value) { ID = value; }
+    public string Field01Text() { return Name; }
+    public void Field01(string value) { Name = value; }
+    public decimal Field01Decimal() { return value01; }
+    public void Field01(decimal value) { value01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+    public decimal Field02Decimal() { return value02; }
+    public void Field02(decimal value) { value02 = value; }
+    public int Field03() { return field03; }
+    public void Field03(int value) { field03 = value; }
+}
 
 /// <summary>A two-tone property set.</summary>
-public sealed class Actuator : Record { }
+public sealed class Actuator : Record
+{
+    private readonly FieldSet[] channels = { new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet() };
+
+    public void SetId(int value) { ID = value; }
+    public FieldSet[] Channels() { return channels; }
+}
 
 /// <summary>A five-tone sequence.</summary>
-public sealed class Controller : Record { }
+public sealed class Controller : Record
+{
+    private int field01, field02;
+    private string text01;
+
+    public void SetId(int value) { ID = value; }
+    public int Field01() { return field01; }
+    public void Field01(int value) { field01 = value; }
+    public string Field01Text() { return text01; }
+    public void Field01(string value) { text01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+}
 
 /// <summary>A five-tone decoder.</summary>
-public sealed class ItemModel : Record { }
+public sealed class ItemModel : Record
+{
+    private readonly FieldSet settings = new FieldSet();
+    private readonly FieldEntry[] entries = { new FieldEntry(), new FieldEntry(), new FieldEntry() };
 
-/// <summary>A five-tone auto-reply.</summary>
-public sealed class Ledger : Record { }
+    public void SetId(int value) { ID = value; }
+    public FieldSet Settings() { return settings; }
+    public FieldEntry[] Entries() { return entries; }
+}
 
-/// <summary>A five-tone contact.</summary>
-public sealed class Account : Record { }
+/// <summary>A five-tone auto-reply; its ID is Field01(int).</summary>
+public sealed class Ledger : Record
+{
+    private int field02, field03;
+    private bool flag01;
+
+    public int Field01() { return ID; }
+    public void Field01(int value) { ID = value; }
+    public bool IsField01() { return flag01; }
+    public void Field01(bool value) { flag01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+    public int Field03() { return field03; }
+    public void Field03(int value) { field03 = value; }
+}
+
+/// <summary>A five-tone contact; its ID is Field01(int) and its name Field02(string).</summary>
+public sealed class Account : Record
+{
+    private string text01;
+
+    public int Field01() { return ID; }
+    public void Field01(int value) { ID = value; }
+    public string Field01Text() { return text01; }
+    public void Field01(string value) { text01 = value; }
+    public string Field02() { return Name; }
+    public void Field02(string value) { Name = value; }
+}
 
 /// <summary>A five-tone property set.</summary>
-public sealed class Motor : Record { }
+public sealed class Motor : Record
+{
+    private readonly FieldSet settings = new FieldSet();
+    private readonly FieldSet[] channels = { new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet() };
+    private int field01;
 
-/// <summary>A DTMF encoder.</summary>
-public sealed class Fan : Record { }
+    public void SetId(int value) { ID = value; }
+    public FieldSet Settings() { return settings; }
+    public FieldSet[] Channels() { return channels; }
+    public int Field01() { return field01; }
+    public void Field01(int value) { field01 = value; }
+}
 
-/// <summary>A DTMF decoder.</summary>
-public sealed class Heater : Record { }
+/// <summary>A DTMF encoder; its ID is Field01(int).</summary>
+public sealed class Fan : Record
+{
+    private int field02, field03, field04, field05, field06;
+    private string text02;
+    private bool flag01;
+
+    public int Field01() { return ID; }
+    public void Field01(int value) { ID = value; }
+    public bool IsField01() { return flag01; }
+    public void Field01(bool value) { flag01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+    public string Field02Text() { return text02; }
+    public void Field02(string value) { text02 = value; }
+    public int Field03() { return field03; }
+    public void Field03(int value) { field03 = value; }
+    public int Field04() { return field04; }
+    public void Field04(int value) { field04 = value; }
+    public int Field05() { return field05; }
+    public void Field05(int value) { field05 = value; }
+    public int Field06() { return field06; }
+    public void Field06(int value) { field06 = value; }
+}
+
+/// <summary>A DTMF decoder; its ID is Field01(int).</summary>
+public sealed class Heater : Record
+{
+    private readonly FieldSet settings = new FieldSet();
+    private short word01;
+    private string text02;
+
+    public int Field01() { return ID; }
+    public void Field01(int value) { ID = value; }
+    public short Field01Short() { return word01; }
+    public void Field01(short value) { word01 = value; }
+    public string Field02() { return text02; }
+    public void Field02(string value) { text02 = value; }
+    public FieldSet Settings() { return settings; }
+}
 
 /// <summary>A DTMF system.</summary>
-public sealed class Camera : Record { }
+public sealed class Camera : Record
+{
+    private int field01, field02, field03, field04, field05;
 
-/// <summary>A DTMF contact.</summary>
-public sealed class Probe : Record { }
+    public void SetId(int value) { ID = value; }
+    public int Field01() { return field01; }
+    public void Field01(int value) { field01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+    public int Field03() { return field03; }
+    public void Field03(int value) { field03 = value; }
+    public int Field04() { return field04; }
+    public void Field04(int value) { field04 = value; }
+    public int Field05() { return field05; }
+    public void Field05(int value) { field05 = value; }
+}
+
+/// <summary>A DTMF contact; its ID is Field01(int) and its name Field02(string).</summary>
+public sealed class Probe : Record
+{
+    private string text01;
+
+    public int Field01() { return ID; }
+    public void Field01(int value) { ID = value; }
+    public string Field01Text() { return text01; }
+    public void Field01(string value) { text01 = value; }
+    public string Field02() { return Name; }
+    public void Field02(string value) { Name = value; }
+}
 
 /// <summary>A DTMF property set.</summary>
-public sealed class Relay2 : Record { }
+public sealed class Relay2 : Record
+{
+    private readonly FieldSet settings = new FieldSet();
+    private readonly FieldSet[] channels = { new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet() };
+    private int field01;
 
-/// <summary>A phone book entry.</summary>
-public sealed class Zone : Record { }
+    public void SetId(int value) { ID = value; }
+    public FieldSet Settings() { return settings; }
+    public FieldSet[] Channels() { return channels; }
+    public int Field01() { return field01; }
+    public void Field01(int value) { field01 = value; }
+}
 
-/// <summary>One channel of a zone.</summary>
+/// <summary>A phone book entry; its name is Field01(string), its number Field02(string).</summary>
+public sealed class Zone : Record
+{
+    private string text02;
+
+    public void SetId(int value) { ID = value; }
+    public string Field01() { return Name; }
+    public void Field01(string value) { Name = value; }
+    public string Field02() { return text02; }
+    public void Field02(string value) { text02 = value; }
+}
+
+/// <summary>An encryption key: its place in the table (OrderID), its ID, the key text and a name.</summary>
+public sealed class KeyItem : Record
+{
+    private readonly int keyLength;
+
+    public KeyItem(int keyLength)
+    {
+        this.keyLength = keyLength;
+    }
+
+    public int OrderID { get; set; }
+
+    /// <summary>The key text, KeyLength() characters on the radio.</summary>
+    public string Key { get; set; }
+
+    public int KeyLength()
+    {
+        return keyLength;
+    }
+}
+
+/// <summary>An area monitor entry.</summary>
+public sealed class BlockEntry : Record
+{
+    private int field01, field02, field03, field04, field05, field06;
+
+    public void SetId(int value) { ID = value; }
+    public int Field01() { return field01; }
+    public void Field01(int value) { field01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+    public int Field03() { return field03; }
+    public void Field03(int value) { field03 = value; }
+    public int Field04() { return field04; }
+    public void Field04(int value) { field04 = value; }
+    public int Field05() { return field05; }
+    public void Field05(int value) { field05 = value; }
+    public int Field06() { return field06; }
+    public void Field06(int value) { field06 = value; }
+}
+
+/// <summary>A patrol entry; its ID is Field01(int).</summary>
+public sealed class TextEntry : Record
+{
+    private int field02, field03, field04;
+    private long value01;
+    private bool flag01;
+
+    public int Field01() { return ID; }
+    public void Field01(int value) { ID = value; }
+    public bool IsField01() { return flag01; }
+    public void Field01(bool value) { flag01 = value; }
+    public long Field01Long() { return value01; }
+    public void Field01(long value) { value01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+    public int Field03() { return field03; }
+    public void Field03(int value) { field03 = value; }
+    public int Field04() { return field04; }
+    public void Field04(int value) { field04 = value; }
+}
+
+/// <summary>
+/// One channel of a zone. The radio's channel record sets it under the names Signal, Sequence,
+/// Attenuation and FieldNN, one value per name and type: Signal(int) is the ID, Signal(string) the
+/// name and Signal(SignalTypes) the signal type; Signal(decimal) and Sequence(decimal) are the
+/// receive and transmit frequencies in MHz; Sequence(int) is the channel's place in its zone.
+/// </summary>
 public sealed class Defaults : Record
 {
+    private decimal signalValue, sequenceValue;
+    private bool signalFlag, attenuationFlag;
+    private int sequence, attenuation;
+    private string sequenceText, attenuationText;
+    private int field01, field02, field03, field04, field05, field06, field07, field08, field09, field10, field11, field12;
+    private int field13, field14, field15, field16, field17, field18, field19, field20, field21, field22, field23, field24;
+    private int field25, field26, field27, field28, field29, field30, field31, field32, field34, field36;
+    private bool flag05, flag06, flag07, flag09, flag11, flag12, flag13, flag14, flag15, flag16, flag17, flag18;
+    private bool flag19, flag29, flag30, flag31, flag32, flag33, flag35, flag36, flag37;
+
+    /// <summary>The ID every scan and roaming list starts with, standing for the selected channel.</summary>
+    public static int FirstId()
+    {
+        return 0;
+    }
+
+    /// <summary>The member ID that marks an empty place; a list must not hold it.</summary>
+    public static int EndId()
+    {
+        return 0xFFFF;
+    }
+
+    public static int fvl()
+    {
+        return FirstId();
+    }
+
     public SignalTypes SignalType { get; set; }
+
+    public SignalTypes Signal() { return SignalType; }
+    public void Signal(SignalTypes value) { SignalType = value; }
+    public void Signal(int value) { ID = value; }
+    public void Signal(string value) { Name = value; }
+    public decimal SignalDecimal() { return signalValue; }
+    public void Signal(decimal value) { signalValue = value; }
+    public bool IsSignal() { return signalFlag; }
+    public void Signal(bool value) { signalFlag = value; }
+    public int Sequence() { return sequence; }
+    public void Sequence(int value) { sequence = value; }
+    public decimal SequenceDecimal() { return sequenceValue; }
+    public void Sequence(decimal value) { sequenceValue = value; }
+    public string SequenceText() { return sequenceText; }
+    public void Sequence(string value) { sequenceText = value; }
+    public int Attenuation() { return attenuation; }
+    public void Attenuation(int value) { attenuation = value; }
+    public bool IsAttenuation() { return attenuationFlag; }
+    public void Attenuation(bool value) { attenuationFlag = value; }
+    public string AttenuationText() { return attenuationText; }
+    public void Attenuation(string value) { attenuationText = value; }
+    public int Field01() { return field01; }
+    public void Field01(int value) { field01 = value; }
+    public int Field02() { return field02; }
+    public void Field02(int value) { field02 = value; }
+    public int Field03() { return field03; }
+    public void Field03(int value) { field03 = value; }
+    public int Field04() { return field04; }
+    public void Field04(int value) { field04 = value; }
+    public int Field05() { return field05; }
+    public void Field05(int value) { field05 = value; }
+    public bool IsField05() { return flag05; }
+    public void Field05(bool value) { flag05 = value; }
+    public int Field06() { return field06; }
+    public void Field06(int value) { field06 = value; }
+    public bool IsField06() { return flag06; }
+    public void Field06(bool value) { flag06 = value; }
+    public int Field07() { return field07; }
+    public void Field07(int value) { field07 = value; }
+    public bool IsField07() { return flag07; }
+    public void Field07(bool value) { flag07 = value; }
+    public int Field08() { return field08; }
+    public void Field08(int value) { field08 = value; }
+    public int Field09() { return field09; }
+    public void Field09(int value) { field09 = value; }
+    public bool IsField09() { return flag09; }
+    public void Field09(bool value) { flag09 = value; }
+    public int Field10() { return field10; }
+    public void Field10(int value) { field10 = value; }
+    public int Field11() { return field11; }
+    public void Field11(int value) { field11 = value; }
+    public bool IsField11() { return flag11; }
+    public void Field11(bool value) { flag11 = value; }
+    public int Field12() { return field12; }
+    public void Field12(int value) { field12 = value; }
+    public bool IsField12() { return flag12; }
+    public void Field12(bool value) { flag12 = value; }
+    public int Field13() { return field13; }
+    public void Field13(int value) { field13 = value; }
+    public bool IsField13() { return flag13; }
+    public void Field13(bool value) { flag13 = value; }
+    public int Field14() { return field14; }
+    public void Field14(int value) { field14 = value; }
+    public bool IsField14() { return flag14; }
+    public void Field14(bool value) { flag14 = value; }
+    public int Field15() { return field15; }
+    public void Field15(int value) { field15 = value; }
+    public bool IsField15() { return flag15; }
+    public void Field15(bool value) { flag15 = value; }
+    public int Field16() { return field16; }
+    public void Field16(int value) { field16 = value; }
+    public bool IsField16() { return flag16; }
+    public void Field16(bool value) { flag16 = value; }
+    public int Field17() { return field17; }
+    public void Field17(int value) { field17 = value; }
+    public bool IsField17() { return flag17; }
+    public void Field17(bool value) { flag17 = value; }
+    public int Field18() { return field18; }
+    public void Field18(int value) { field18 = value; }
+    public bool IsField18() { return flag18; }
+    public void Field18(bool value) { flag18 = value; }
+    public int Field19() { return field19; }
+    public void Field19(int value) { field19 = value; }
+    public bool IsField19() { return flag19; }
+    public void Field19(bool value) { flag19 = value; }
+    public int Field20() { return field20; }
+    public void Field20(int value) { field20 = value; }
+    public int Field21() { return field21; }
+    public void Field21(int value) { field21 = value; }
+    public int Field22() { return field22; }
+    public void Field22(int value) { field22 = value; }
+    public int Field23() { return field23; }
+    public void Field23(int value) { field23 = value; }
+    public int Field24() { return field24; }
+    public void Field24(int value) { field24 = value; }
+    public int Field25() { return field25; }
+    public void Field25(int value) { field25 = value; }
+    public int Field26() { return field26; }
+    public void Field26(int value) { field26 = value; }
+    public int Field27() { return field27; }
+    public void Field27(int value) { field27 = value; }
+    public int Field28() { return field28; }
+    public void Field28(int value) { field28 = value; }
+    public int Field29() { return field29; }
+    public void Field29(int value) { field29 = value; }
+    public bool IsField29() { return flag29; }
+    public void Field29(bool value) { flag29 = value; }
+    public int Field30Int() { return field30; }
+    public void Field30(int value) { field30 = value; }
+    public bool Field30() { return flag30; }
+    public void Field30(bool value) { flag30 = value; }
+    public int Field31Int() { return field31; }
+    public void Field31(int value) { field31 = value; }
+    public bool Field31() { return flag31; }
+    public void Field31(bool value) { flag31 = value; }
+    public int Field32() { return field32; }
+    public void Field32(int value) { field32 = value; }
+    public bool IsField32() { return flag32; }
+    public void Field32(bool value) { flag32 = value; }
+    public bool Field33() { return flag33; }
+    public void Field33(bool value) { flag33 = value; }
+    public int Field34() { return field34; }
+    public void Field34(int value) { field34 = value; }
+    public bool Field35() { return flag35; }
+    public void Field35(bool value) { flag35 = value; }
+    public int Field36() { return field36; }
+    public void Field36(int value) { field36 = value; }
+    public bool IsField36() { return flag36; }
+    public void Field36(bool value) { flag36 = value; }
+    public bool Field37() { return flag37; }
+    public void Field37(bool value) { flag37 = value; }
 
     /// <summary>The receive group the channel uses.</summary>
     public int ChannelId { get; set; }
@@ -234,12 +769,25 @@ public sealed class SignalList : RecordTable<Defaults>
     {
         return Find(name);
     }
+
+    /// <summary>Whether this zone itself holds the channel with the ID.</summary>
+    public bool Contains(int id)
+    {
+        return ContainsOwnId(id);
+    }
+
+    /// <summary>The channel of this zone with the ID, or null.</summary>
+    public Defaults this[int id]
+    {
+        get { return Find(id); }
+    }
 }
 
 /// <summary>A zone: a named list of channels.</summary>
 public sealed class Device : Record
 {
     private SignalList signals;
+    private bool enabled;
 
     public Device(string channelTitle)
     {
@@ -249,6 +797,31 @@ public sealed class Device : Record
     public SignalList DefinedSignals()
     {
         return signals;
+    }
+
+    public SignalList Members()
+    {
+        return signals;
+    }
+
+    public void SetId(int value)
+    {
+        ID = value;
+    }
+
+    public void SetName(string value)
+    {
+        Name = value;
+    }
+
+    public bool IsEnabled()
+    {
+        return enabled;
+    }
+
+    public void SetEnabled(bool value)
+    {
+        enabled = value;
     }
 
     /// <summary>A copy with copies of the channels.</summary>

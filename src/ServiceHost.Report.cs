@@ -1,5 +1,10 @@
 internal sealed partial class ServiceHost
 {
+    public override DeviceReport CreateReport(ConfigSource range, ServiceProfile functions)
+    {
+        return new ServiceBuilder(this, range, functions);
+    }
+
     private sealed partial class ServiceBuilder
     {
         public override EntityBase GetButtonSettings()

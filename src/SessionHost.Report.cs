@@ -1,5 +1,10 @@
 internal sealed partial class SessionHost
 {
+    public override DeviceReport CreateReport(ConfigSource range, ServiceProfile functions)
+    {
+        return new SessionSetup(this, GetRegistrar().GetMetadata().GetModel(), range, functions);
+    }
+
     private sealed partial class SessionSetup
     {
         public override EntityBase GetButtonSettings()

@@ -576,16 +576,16 @@ static class Translator
         // The loop count of 6 assumes PrimaryList holds at least six entries.
         for (count = 0; count < 6; count++)
         {
-            target.PrimaryList[count].SetGroupId((int)ByteReader.ReadWord(data, count * 4));
-            target.PrimaryList[count].SetCallType((OneTouchCallTypes)(int)data[count * 4 + 2]);
-            target.PrimaryList[count].SetKeyTime((int)data[count * 4 + 3]);
+            target.Handlers()[count].SetEntryId((int)ByteReader.ReadWord(data, count * 4));
+            target.Handlers()[count].SetCallType((OneTouchCallTypes)(int)data[count * 4 + 2]);
+            target.Handlers()[count].SetSlot((int)data[count * 4 + 3]);
         }
-        target.Version = data[24] * 250;
+        target.Version(data[24] * 250);
         // Only entries 0 and 1 carry in/out sound bytes, read in pairs at 25/26 and 27/28.
         for (count = 0; count < 2; count++)
         {
-            target.PrimaryList[count].SetInSound((int)data[count * 2 + 25]);
-            target.PrimaryList[count].SetOutSound((int)data[count * 2 + 26]);
+            target.PrimaryList()[count].SetInSound((int)data[count * 2 + 25]);
+            target.PrimaryList()[count].SetOutSound((int)data[count * 2 + 26]);
         }
         return true;
     }
@@ -791,7 +791,7 @@ static class Translator
         point = target.FindDevice(ID);
         if (point == null)
         {
-            point = new Device();
+            point = target.CreateDevice();
             point.SetId(ID);
             target.AddDevice(point);
         }
@@ -832,6 +832,7 @@ static class Translator
         BitArray bitarray;
         Device device;
         ID = data[0];
+        peri.Signal(ID);
 
         // Any byte 1 value other than 1 is treated as type 0.
         peri.Signal((SignalTypes)(data[1] == 1 ? 1 : 0));
@@ -905,8 +906,8 @@ static class Translator
         ConnectionSettings settings;
         settings = target;
         // The timeout byte is in 500 ms units, e.g. 6 gives 3000.
-        settings.Timeout = data[0] * 500;
-        settings.Verbose = ByteReader.ToBool(data[1]);
+        settings.Timeout(data[0] * 500);
+        settings.Verbose(ByteReader.ToBool(data[1]));
         return true;
     }
 
@@ -1018,8 +1019,8 @@ static class Translator
     public static bool ReadCounter(byte[] data, RetryPolicy target)
     {
         RetryPolicy list = target;
-        list.Enabled = ByteReader.ToBool(data[0]);
-        list.Retries = (int)data[1];
+        list.Enabled(ByteReader.ToBool(data[0]));
+        list.Retries((int)data[1]);
         return true;
     }
 
@@ -1382,12 +1383,12 @@ static class Translator
         if (entry == null)
         {
             entry = new ConfigEntry();
-            entry.Field01(ID);
+            entry.Number(ID);
             target.Add(entry);
         }
-        entry.SelectedId = (int)data[1];
-        entry.Limit = data[2] * 20;
-        entry.Field01(ByteReader.ToBool(data[3]));
+        entry.SelectedId((int)data[1]);
+        entry.Limit(data[2] * 20);
+        entry.GpsEnabled(ByteReader.ToBool(data[3]));
         return true;
     }
 
@@ -1470,9 +1471,9 @@ static class Translator
     {
         TimeoutSettings settings;
         settings = target;
-        settings.Timeout = data[0] * 500;
-        settings.RetryCount = (int)data[1];
-        settings.Delay = (int)data[2];
+        settings.Timeout(data[0] * 500);
+        settings.RetryCount((int)data[1]);
+        settings.Delay((int)data[2]);
         return true;
     }
 
@@ -1543,12 +1544,12 @@ static class Translator
         ChannelDefaults defaults;
         BitArray bits = ByteReader.GetBits(data, 0, 1);
         defaults = target;
-        defaults.Enabled = bits[0];
-        defaults.Level = (int)data[1];
-        defaults.Offset = ByteReader.ReadDword(data, 2);
-        defaults.Mode = ByteReader.ReadDword(data, 6);
-        defaults.Sequence = (int)data[10];
-        defaults.Code = (int)data[11];
+        defaults.Enabled(bits[0]);
+        defaults.Level((int)data[1]);
+        defaults.Offset(ByteReader.ReadDword(data, 2));
+        defaults.Mode(ByteReader.ReadDword(data, 6));
+        defaults.Sequence((int)data[10]);
+        defaults.Code((int)data[11]);
         return true;
     }
 
@@ -1591,15 +1592,16 @@ static class Translator
         // The flag bits are taken from byte 1, and byte 1 is also read whole as the timeout.
         BitArray bits = ByteReader.GetBits(data, 1, 1);
         config = target;
-        config.Field01(bits[0]);
-        config.Field01(ByteReader.ReadBits(bits, 1, 1));
-        config.Offset = ByteReader.ReadBits(bits, 2, 2);
-        config.Interval = ByteReader.ReadBits(bits, 5, 1);
-        config.Timeout = (int)data[1];
+        config.Enabled(bits[0]);
+        config.Mode(ByteReader.ReadBits(bits, 1, 1));
+        config.Offset(ByteReader.ReadBits(bits, 2, 2));
+        config.Interval(ByteReader.ReadBits(bits, 5, 1));
+        config.Timeout((int)data[1]);
         // Eight 8-byte values start at offset 2, so the record needs at least 66 bytes.
+        config.Targets(new long[8]);
         for (int count = 0; count < 8; count++)
         {
-            config.Field01()[count] = ByteReader.ReadQword(data, 2 + 8 * count);
+            config.Targets()[count] = ByteReader.ReadQword(data, 2 + 8 * count);
         }
         return true;
     }
@@ -1621,7 +1623,7 @@ static class Translator
             Buffer.BlockCopy(data, 4, s, 0, 32);
             // The 32-byte tag is trimmed of spaces only; NUL padding stays in the string.
             list.SetTag(System.Text.Encoding.ASCII.GetString(s).Trim());
-            Logger.Write(string.Format(StringTable.Get(1570206154), list.Tag));
+            Logger.Write(string.Format(StringTable.Get(1570206154), list.Tag()));
             for (int count = 1; count < ID; count++)
             {
                 list.Add2((int)ByteReader.ReadWord(data, 36 + 2 * count));
@@ -1650,17 +1652,17 @@ static class Translator
         buffer.SetOutSound(0);
         for (count = 0; count < 6; count++)
         {
-            target.PrimaryList[count].SetGroupId((int)ByteReader.ReadWord(data, count * 4));
-            target.PrimaryList[count].SetCallType((OneTouchCallTypes)(int)data[count * 4 + 2]);
-            target.PrimaryList[count].SetKeyTime((int)data[count * 4 + 3]);
+            target.Handlers()[count].SetEntryId((int)ByteReader.ReadWord(data, count * 4));
+            target.Handlers()[count].SetCallType((OneTouchCallTypes)(int)data[count * 4 + 2]);
+            target.Handlers()[count].SetSlot((int)data[count * 4 + 3]);
         }
-        target.Version = data[24] * 250;
-        target.Primary.SetInSound((int)data[25]);
-        target.Primary.SetOutSound((int)data[26]);
+        target.Version(data[24] * 250);
+        target.Primary().SetInSound((int)data[25]);
+        target.Primary().SetOutSound((int)data[26]);
         for (count = 0; count < 2; count++)
         {
-            target.PrimaryList[count].SetInSound((int)data[count * 2 + 27]);
-            target.PrimaryList[count].SetOutSound((int)data[count * 2 + 28]);
+            target.PrimaryList()[count].SetInSound((int)data[count * 2 + 27]);
+            target.PrimaryList()[count].SetOutSound((int)data[count * 2 + 28]);
         }
         return true;
     }
@@ -1740,7 +1742,7 @@ static class Translator
         value = target.FindDevice(ID);
         if (value == null)
         {
-            value = new Device();
+            value = target.CreateDevice();
             value.SetId(ID);
             // Short records carry no enabled byte, so a new device defaults to disabled. The flag
             // is set only when the device is created, and an existing device keeps its state.
@@ -1785,6 +1787,7 @@ static class Translator
         BitArray bitarray;
         Device peri;
         int ID = data[0];
+        value.Signal(ID);
         value.Signal((SignalTypes)(int)data[1]);
         value.Signal((decimal)ByteReader.ReadDword(data, 2) / (decimal)1000000);
         value.Sequence((decimal)ByteReader.ReadDword(data, 6) / (decimal)1000000);
@@ -1976,9 +1979,9 @@ static class Translator
     public static bool ReadCounterExtended(byte[] data, RetryPolicy target)
     {
         RetryPolicy list = target;
-        list.Enabled = ByteReader.ToBool(data[0]);
-        list.Retries = (int)data[1];
-        list.Timeout = (int)ByteReader.ReadWord(data, 2);
+        list.Enabled(ByteReader.ToBool(data[0]));
+        list.Retries((int)data[1]);
+        list.Timeout((int)ByteReader.ReadWord(data, 2));
         return true;
     }
 
@@ -2132,18 +2135,18 @@ static class Translator
         buffer.SetOutSound(0);
         for (count = 0; count < 6; count++)
         {
-            target.PrimaryList[count].SetCallMode((CallModes)(int)data[count * 6]);
-            target.PrimaryList[count].SetGroupId((int)ByteReader.ReadWord(data, count * 6 + 2));
-            target.PrimaryList[count].SetCallType((OneTouchCallTypes)(int)data[count * 6 + 4]);
-            target.PrimaryList[count].SetKeyTime((int)data[count * 6 + 5]);
+            target.Handlers()[count].SetCallMode((CallModes)(int)data[count * 6]);
+            target.Handlers()[count].SetEntryId((int)ByteReader.ReadWord(data, count * 6 + 2));
+            target.Handlers()[count].SetCallType((OneTouchCallTypes)(int)data[count * 6 + 4]);
+            target.Handlers()[count].SetSlot((int)data[count * 6 + 5]);
         }
-        target.Version = data[36] * 250;
-        target.Primary.SetInSound((int)data[37]);
-        target.Primary.SetOutSound((int)data[38]);
+        target.Version(data[36] * 250);
+        target.Primary().SetInSound((int)data[37]);
+        target.Primary().SetOutSound((int)data[38]);
         for (count = 0; count < 2; count++)
         {
-            target.PrimaryList[count].SetInSound((int)data[count * 2 + 39]);
-            target.PrimaryList[count].SetOutSound((int)data[count * 2 + 40]);
+            target.PrimaryList()[count].SetInSound((int)data[count * 2 + 39]);
+            target.PrimaryList()[count].SetOutSound((int)data[count * 2 + 40]);
         }
         return true;
     }
@@ -2160,18 +2163,18 @@ static class Translator
         buffer.SetOutSound(0);
         for (count = 0; count < 6; count++)
         {
-            target.PrimaryList[count].SetCallMode((CallModes)(int)data[count * 6]);
-            target.PrimaryList[count].SetGroupId((int)ByteReader.ReadWord(data, count * 6 + 2));
-            target.PrimaryList[count].SetCallType((OneTouchCallTypes)(int)data[count * 6 + 4]);
-            target.PrimaryList[count].SetKeyTime((int)data[count * 6 + 5]);
+            target.Handlers()[count].SetCallMode((CallModes)(int)data[count * 6]);
+            target.Handlers()[count].SetEntryId((int)ByteReader.ReadWord(data, count * 6 + 2));
+            target.Handlers()[count].SetCallType((OneTouchCallTypes)(int)data[count * 6 + 4]);
+            target.Handlers()[count].SetSlot((int)data[count * 6 + 5]);
         }
-        target.Version = data[36] * 250;
-        target.Primary.SetInSound((int)data[37]);
-        target.Primary.SetOutSound((int)data[38]);
+        target.Version(data[36] * 250);
+        target.Primary().SetInSound((int)data[37]);
+        target.Primary().SetOutSound((int)data[38]);
         for (count = 0; count < 4; count++)
         {
-            target.PrimaryList[count].SetInSound((int)data[count * 2 + 39]);
-            target.PrimaryList[count].SetOutSound((int)data[count * 2 + 40]);
+            target.PrimaryList()[count].SetInSound((int)data[count * 2 + 39]);
+            target.PrimaryList()[count].SetOutSound((int)data[count * 2 + 40]);
         }
         return true;
     }
@@ -2391,7 +2394,7 @@ static class Translator
         value = target.FindDevice(ID);
         if (value == null)
         {
-            value = new Device();
+            value = target.CreateDevice();
             value.SetId(ID);
             if (data.Length < 68)
                 value.SetEnabled(false);

@@ -226,7 +226,7 @@ public sealed class UsbLoginForm : Form
 		{
 			if (targetForm != null)
 			{
-				targetForm.gal().__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a();
+				targetForm.gal().GetRegistrar().GetMetadata();
 				numberingControl.Attach(targetForm.gal());
 				numberingControl.Show();
 			}
@@ -237,7 +237,7 @@ public sealed class UsbLoginForm : Form
 				return;
 			}
 			// In write mode the device is opened for the model of the configuration being written.
-			usb = new ProUSB(Handle, targetForm.gal().__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().GetModel().glm(), Clipboard.bjr, 0, false);
+			usb = new ProUSB(Handle, targetForm.gal().GetRegistrar().GetMetadata().GetModel().GetUsbInfo(), Clipboard.ReportLength, 0, false);
 		}
 		UpdateStatus();
 		if (usb != null)
@@ -348,10 +348,10 @@ public sealed class UsbLoginForm : Form
 			}
 			// A radio whose model is not in the catalog is stopped and reported with its model
 			// identifier.
-			if (!DeviceCatalog.HasDevice(radioModel.GetModel().bya()))
+			if (!DeviceCatalog.HasDevice(radioModel.GetModel().GetCode()))
 			{
 				RadioUsbLink.SendStopFrame(usb);
-				string message = string.Format(StringTable.evo(1570230097), ResourceText.ekx(5668), radioModel.GetModel().bya());
+				string message = string.Format(StringTable.evo(1570230097), ResourceText.ekx(5668), radioModel.GetModel().GetCode());
 				MessageBoxes.ShowMessage(this, message);
 				return;
 			}
@@ -390,11 +390,11 @@ public sealed class UsbLoginForm : Form
 			bool deviceMatches = false;
 			bool convertModel = false;
 			AppContext radioContext = AppContext.dxu(radioModel.GetModel(), radioModel.GetRange(), radioModel.GetFunctions(), true, radioModel.GetVersion());
-			ModelMetadata current = targetForm.gal().__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a();
+			ModelMetadata current = targetForm.gal().GetRegistrar().GetMetadata();
 			DeviceDescriptor currentDevice = current.GetModel();
 			DeviceDescriptor radioDevice = radioModel.GetModel();
-			bool currentFlag = targetForm.gal().__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc45bafce91df889133d75f48();
-			bool radioFlag = radioContext.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc45bafce91df889133d75f48();
+			bool currentFlag = targetForm.gal().GetFactory().CreateDocument().__nc45bafce91df889133d75f48();
+			bool radioFlag = radioContext.GetFactory().CreateDocument().__nc45bafce91df889133d75f48();
 			// When the open configuration is for the base device, the radio may be the base or the
 			// extended device depending on the flag pair; convertModel then tells the write to
 			// translate the configuration for the radio. Any other device must match exactly.
@@ -452,20 +452,20 @@ public sealed class UsbLoginForm : Form
 				MessageBoxes.ShowMessage(this, ResourceText.ekx(5665));
 				return false;
 			}
-			if (current.GetModel().glo())
+			if (current.GetModel().IsHasProductOptions())
 			{
 				ServiceProfile functions = current.GetFunctions();
 				// Function codes are compared strictly for the base device and for any model whose
 				// identifier equals the third catalog device's.
-				bool strict = current.GetModel().Equals(DeviceCatalog.GetBaseDevice()) || current.GetModel().bya().Equals(DeviceCatalog.GetThirdDevice().bya());
+				bool strict = current.GetModel().Equals(DeviceCatalog.GetBaseDevice()) || current.GetModel().GetCode().Equals(DeviceCatalog.GetThirdDevice().GetCode());
 				string error;
-				if (!RadioUsbLink.CompareRadioCodes(functions, radioModel.GetFunctions(), current.GetModel().byc(), strict, out error))
+				if (!RadioUsbLink.CompareRadioCodes(functions, radioModel.GetFunctions(), current.GetModel().voteOptionsForPhone(), strict, out error))
 				{
 					MessageBoxes.ShowMessage(this, error);
 					return false;
 				}
 			}
-			if (!RadioUsbLink.WriteFullConfig(this, targetForm.gal(), radioContext.__n0a972051a3507091fcb02495(), radioContext.__n0a972051a3507091fcb02495(), usb, false, convertModel))
+			if (!RadioUsbLink.WriteFullConfig(this, targetForm.gal(), radioContext.GetOptions(), radioContext.GetFactory(), usb, false, convertModel))
 			{
 				MessageBoxes.ShowMessage(this, ResourceText.ekx(5633));
 				return false;
@@ -473,9 +473,9 @@ public sealed class UsbLoginForm : Form
 			// A successful write still succeeds when the radio lacks functions the configuration
 			// uses; the missing ones are only listed in the message.
 			string message = ResourceText.ekx(5632);
-			if (current.GetModel().glo())
+			if (current.GetModel().IsHasProductOptions())
 			{
-				string missing = GetMissingFunctions(current.GetFunctions(), radioModel.GetFunctions(), current.GetModel().byc());
+				string missing = GetMissingFunctions(current.GetFunctions(), radioModel.GetFunctions(), current.GetModel().voteOptionsForPhone());
 				if (!string.IsNullOrEmpty(missing))
 				{
 					string format = StringTable.evo(1570230132);
@@ -524,14 +524,14 @@ public sealed class UsbLoginForm : Form
 	private bool ReadFromRadio(ModelMetadata radioModel)
 	{
 		object[] array = new object[4];
-		array[0] = radioModel.GetModel().bya();
+		array[0] = radioModel.GetModel().GetCode();
 		array[1] = radioModel.GetRange().ToString();
 		array[2] = radioModel.GetVersion().ToString();
 		array[3] = radioModel.GetModel().ProductName;
 		string info = string.Format(StringTable.evo(1570230163), array);
 		try
 		{
-			DeviceDescriptor device = DeviceCatalog.FindDevice(radioModel.GetModel().bya());
+			DeviceDescriptor device = DeviceCatalog.FindDevice(radioModel.GetModel().GetCode());
 			if (!device.glr(radioModel.GetRange().glg(), radioModel.GetRange().bwp()))
 			{
 				RadioUsbLink.SendStopFrame(usb);
@@ -547,8 +547,8 @@ public sealed class UsbLoginForm : Form
 			}
 			else
 			{
-				ModelMetadata current = targetForm.gal().__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a();
-				if (IsPendingSave() || radioModel.GetModel().bya() != current.GetModel().bya() || IsVersionMismatch(current.GetModel(), current.GetVersion(), radioModel.GetVersion()))
+				ModelMetadata current = targetForm.gal().GetRegistrar().GetMetadata();
+				if (IsPendingSave() || radioModel.GetModel().GetCode() != current.GetModel().GetCode() || IsVersionMismatch(current.GetModel(), current.GetVersion(), radioModel.GetVersion()))
 				{
 					openNewWindow = true;
 					// The pending flag is cleared once a new window is chosen, so a later read
@@ -557,15 +557,15 @@ public sealed class UsbLoginForm : Form
 				}
 			}
 			readContext = AppContext.dxu(device, radioModel.GetRange(), radioModel.GetFunctions(), true, radioModel.GetVersion());
-			DeviceReport report = readContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a(radioModel.GetRange(), radioModel.GetFunctions());
+			DeviceReport report = readContext.CreateReport(radioModel.GetRange(), radioModel.GetFunctions());
 			// The login password is stored in the read configuration.
-			report.__nf46edfec65174cecf347e74a().__n5f55e48c2d94568c3fd06611(password);
-			report.__nf46edfec65174cecf347e74a().SetVersion(radioModel.GetVersion());
-			report.__nf46edfec65174cecf347e74a().SetFunctions(radioModel.GetFunctions());
+			report.GetMetadata().SetPassword(password);
+			report.GetMetadata().SetVersion(radioModel.GetVersion());
+			report.GetMetadata().SetFunctions(radioModel.GetFunctions());
 			string radioName;
 			if (RadioUsbLink.ReadRadioName(usb, out radioName, true))
 			{
-				report.__nf46edfec65174cecf347e74a().SetTitle(radioName);
+				report.GetMetadata().SetTitle(radioName);
 				return RadioUsbLink.WriteAllSettings(this, readContext, report, usb);
 			}
 			MessageBoxes.ShowMessage(this, string.Concat(ResourceText.ekx(5667), info));
@@ -624,7 +624,7 @@ public sealed class UsbLoginForm : Form
 			}
 			else
 			{
-				targetForm.gal().__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a(readContext.__n0a972051a3507091fcb02495());
+				targetForm.gal().Apply(readContext.GetRegistrar());
 			}
 			Close();
 		}
