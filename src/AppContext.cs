@@ -23,6 +23,7 @@ public abstract class AppContext
 
     public DeviceReport GetDataSet() { return GetRegistrar(); }
     public DeviceReport CementData() { return GetRegistrar(); }
+    public DeviceReport GetProject() { return GetRegistrar(); }
 
     /// <summary>A new, empty report of this host's kind for the given band and functions, as a read fills it.</summary>
     public abstract DeviceReport CreateReport(ConfigSource range, ServiceProfile functions);

@@ -11,6 +11,16 @@ public sealed class Bits
         this.value = value;
     }
 
+    public int GetValue()
+    {
+        return value;
+    }
+
+    public void SetValue(int value)
+    {
+        this.value = value;
+    }
+
     public int ank()
     {
         return value;

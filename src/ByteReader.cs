@@ -2,9 +2,10 @@ using System.Collections;
 using System.Text;
 
 /// <summary>
-/// Reads values from the radio's byte records and makes the bytes of the size fields the host
-/// sends. Every number is little-endian, as the radio stand-in (stubs/StandInRadio.cs) reads and
-/// writes it; texts are UTF-16LE (ReadString) or ASCII (ReadText), ending at the first zero.
+/// Reads values from the radio's byte records, writes them into the records the host sends (the
+/// Write twins, for PacketEncoder) and makes the bytes of the size fields. Every number is
+/// little-endian, as the radio stand-in (stubs/StandInRadio.cs) reads and writes it; texts are
+/// UTF-16LE (ReadString) or ASCII (ReadText), ending at the first zero.
 /// </summary>
 static class ByteReader
 {
@@ -82,6 +83,77 @@ static class ByteReader
     public static bool ToBool(byte value)
     {
         return value != 0;
+    }
+
+    /// <summary>The inverse of ReadWord: value's low two bytes, lowest first.</summary>
+    public static void WriteWord(byte[] data, int offset, int value)
+    {
+        WriteValue(data, offset, 2, value);
+    }
+
+    public static void WriteDword(byte[] data, int offset, int value)
+    {
+        WriteValue(data, offset, 4, value);
+    }
+
+    public static void WriteQword(byte[] data, int offset, long value)
+    {
+        WriteValue(data, offset, 4, (int)value);
+        WriteValue(data, offset + 4, 4, (int)(value >> 32));
+    }
+
+    /// <summary>Writes value's low count bytes (at most 4), lowest byte first.</summary>
+    public static void WriteValue(byte[] data, int offset, int count, int value)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            data[offset + i] = (byte)(value >> (8 * i));
+        }
+    }
+
+    /// <summary>
+    /// Writes text as UTF-16LE into length bytes, cut to the characters that fit; the bytes after
+    /// it stay as they are (zero in a new record), so ReadString reads the text back.
+    /// </summary>
+    public static void WriteString(byte[] data, int offset, int length, string text)
+    {
+        if (text != null)
+        {
+            byte[] bytes = Encoding.Unicode.GetBytes(text);
+            System.Array.Copy(bytes, 0, data, offset, System.Math.Min(bytes.Length, length & ~1));
+        }
+    }
+
+    /// <summary>Writes text as ASCII into length bytes, cut to the characters that fit.</summary>
+    public static void WriteText(byte[] data, int offset, int length, string text)
+    {
+        if (text != null)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(text);
+            System.Array.Copy(bytes, 0, data, offset, System.Math.Min(bytes.Length, length));
+        }
+    }
+
+    /// <summary>The inverse of GetBits: the bytes of bits, written from offset.</summary>
+    public static void SetBits(byte[] data, int offset, BitArray bits)
+    {
+        byte[] bytes = new byte[(bits.Length + 7) / 8];
+        bits.CopyTo(bytes, 0);
+        bytes.CopyTo(data, offset);
+    }
+
+    /// <summary>Writes value's low count bits from start, its lowest bit at start.</summary>
+    public static void WriteBits(BitArray bits, int start, int count, int value)
+    {
+        for (int i = 0; i < count; i++)
+        {
+            bits[start + i] = ((value >> i) & 1) != 0;
+        }
+    }
+
+    public static byte ToByte(bool value)
+    {
+        return value ? (byte)1 : (byte)0;
     }
 
     public static byte[] GetBytes(int value)

@@ -17,6 +17,17 @@ public sealed class CallItem
         this.callType = callType;
     }
 
+    /// <summary>An entry taken from a contacts file; the entry keeps only its type.</summary>
+    public CallItem(CallTypes callType, bool imported, bool placeholder) : this(callType)
+    {
+    }
+
+    /// <summary>The highest call number.</summary>
+    public static int MaxNumber
+    {
+        get { return Bits.anb; }
+    }
+
     public int ID { get; set; }
 
     public string Name { get; set; }

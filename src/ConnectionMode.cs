@@ -1,5 +1,5 @@
 /// <summary>What UsbLoginForm does with the radio: read its configuration or write one to it.</summary>
-enum ConnectionMode
+public enum ConnectionMode
 {
     Read,
     Write

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 /// <summary>
 /// The general settings of a configuration. SessionHost sets them as properties; ServiceHost and
 /// AppHost set the same values through their own setters, in the same order, which store here.
@@ -5,6 +6,21 @@
 /// </summary>
 public abstract class DefaultsBase
 {
+    /// <summary>The report the settings belong to; set when the report takes them.</summary>
+    internal DeviceReport Report { get; set; }
+
+    /// <summary>The radio's call name, which starts as the model's name.</summary>
+    public string GetCallName() { return ModelName; }
+    public void SetCallName(string value) { ModelName = value; }
+
+    /// <summary>The radio's own call number.</summary>
+    public Bits GetCallNumber() { return Features; }
+
+    public DeviceDescriptor GetDeviceInfo() { return Report.GetMetadata().GetModel(); }
+
+    /// <summary>The private calls of the address book, which radios written in a row can take one after another.</summary>
+    public List<CallItem> GetCallList() { return Report.GetAddressBook().GetPrivateChannels(); }
+
     public string ModelName { get; set; }
     public string DeviceName { get; set; }
     public Bits Features { get; set; }

@@ -19,7 +19,13 @@ public abstract class DeviceReport
 
     /// <summary>The virtual clusters; no model's report has them.</summary>
     public BoundedIntList VirtualCluster { get; set; }
-    public DefaultsBase Defaults { get; set; }
+    private DefaultsBase defaults;
+
+    public DefaultsBase Defaults
+    {
+        get { return defaults; }
+        set { defaults = value; value.Report = this; }
+    }
     private LabelTable labelTable;
     private MethodInvoker dataUpdated;
 
@@ -65,6 +71,7 @@ public abstract class DeviceReport
 
     // The sections under the names the radio link reads and writes them by.
     public DefaultsBase GetGeneralSettings() { return Defaults; }
+    public DefaultsBase GetDefaults() { return Defaults; }
     public LabelTable GetShortMessages() { return LabelTable; }
     public SwitchSettings GetEncryptSettings() { return SwitchSettings; }
     public KeyTable GetEncryptBaseKeys() { return KeyTable; }

@@ -77,6 +77,17 @@ public sealed partial class MainForm
         }
     }
 
+    /// <summary>Reads a configuration from a radio, or writes the active one to radios, through the USB dialog.</summary>
+    internal void ConnectRadio(ConnectionMode mode)
+    {
+        using (UsbLoginForm dialog = new UsbLoginForm())
+        {
+            dialog.SetMode(mode);
+            dialog.AddSessionReady(Procedure9);
+            dialog.ShowDialog(this);
+        }
+    }
+
     internal void ShowConfiguration(MainForm2 form)
     {
         form.MdiParent = this;

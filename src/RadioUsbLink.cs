@@ -1325,7 +1325,7 @@ static class RadioUsbLink
   {
     byte[] iopt;
 
-    List<TextRecord> items = container.GetItems();
+    List<TextRecord> items = container.FindLabelsNotEmpty();
     bool flag0 = items.Count > 0;
 
     if (flag0)
@@ -1377,7 +1377,7 @@ static class RadioUsbLink
     {
       if (by.GetFactory().CreateDocument().SupportsMdc())
       {
-        List<Folder> items = item.GetFolders();
+        List<Folder> items = item.Folders.GetItems();
         foreach (Folder value in items)
         {
           iopt = PacketEncoder.Encode(by.GetOptions().GetMdcCode(), value);
@@ -1391,7 +1391,7 @@ static class RadioUsbLink
       {
         if (by.GetFactory().CreateDocument().SupportsDigitalRedAlert())
         {
-          List<GroupItem> items0 = item.GetGroups();
+          List<GroupItem> items0 = item.Groups.GetItems();
           foreach (GroupItem value in items0)
           {
             iopt = PacketEncoder.Encode(by.GetOptions().GetDigitalRedAlertCode(), value);
@@ -1467,7 +1467,7 @@ static class RadioUsbLink
 
     foreach (Device value in item)
     {
-      foreach (Defaults info in value.GetChannels())
+      foreach (Defaults info in value.DefinedSignals())
       {
         if (by.GetRegistrar().GetRadioSettings() != null)
         {
@@ -1958,7 +1958,7 @@ static class RadioUsbLink
   private static bool SendSettings(AppContext by, BlockTable item, BFDX.IO.USB.ProUSB device)
   {
     byte[] iopt = default(byte[]);
-    foreach (AreaEntry value in item)
+    foreach (BlockEntry value in item)
     {
       iopt = PacketEncoder.Encode(by.GetOptions().GetAreaMonitorCode(), value);
       byte[] iest = FrameBuilder.Build(OptionType.AreaMonitor, by.GetOptions().GetAreaMonitorCode(), iopt);
@@ -1999,7 +1999,7 @@ static class RadioUsbLink
   {
     byte[] iopt = default(byte[]);
 
-    foreach (PatrolPoint value in item)
+    foreach (TextEntry value in item)
     {
       iopt = PacketEncoder.Encode(by.GetOptions().GetPatrolCode(), value);
       byte[] iest = FrameBuilder.Build(OptionType.Patrol, by.GetOptions().GetPatrolCode(), iopt);
@@ -2045,7 +2045,7 @@ static class RadioUsbLink
     int i = 0;
     foreach (KeyItem value in encryption)
     {
-      byte[] iopt = PacketEncoder.Encode(optionType, value, encryption.GetKeyFormat());
+      byte[] iopt = PacketEncoder.Encode(optionType, value, encryption.KeyLength());
       byte[] iest = FrameBuilder.Build(option, optionType, iopt);
       if (!SendPacket(iest, device))
       {

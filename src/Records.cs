@@ -90,6 +90,12 @@ public abstract class RecordList<T> : IEnumerable<T> where T : class
         return true;
     }
 
+    /// <summary>A copy of the records, in the order they were added.</summary>
+    public List<T> GetItems()
+    {
+        return new List<T>(items);
+    }
+
     public bool Remove(T item)
     {
         return items.Remove(item);

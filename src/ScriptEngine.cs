@@ -17,6 +17,8 @@ public sealed class ScriptEngine
         { "(8dt,Unsrd", a => FontHelper.fqn() },
         { ";1kaDUnsrd", a => { ((MainForm)a[0]).ShowConfiguration((MainForm2)a[1]); return null; } },
         { "TE;!gUnsrd", a => { ((MainForm)a[0]).NewConfiguration(); return null; } },
+        { "B*+s.Unsrd", a => { ((MainForm)a[0]).ConnectRadio(ConnectionMode.Read); return null; } },
+        { ")@`RAUnsrd", a => { ((MainForm)a[0]).ConnectRadio(ConnectionMode.Write); return null; } },
         { "NMr_PUnsrd", a => { ((MainForm)a[0]).Close(); return null; } },
     };
 

@@ -46,6 +46,32 @@ public abstract class Placeholders : CustomizationBase
 		}
 		return (value / 10m).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
 	}
+
+	/// <summary>
+	/// The inverse of ReadLevel: writes the tone text as the 2-byte field at offset; an empty or
+	/// null text gives 0, "D023N" gives 0x8000 and the octal code, "D023I" adds 0x4000, and a
+	/// CTCSS frequency such as "67.0" gives its value in 0.1 Hz.
+	/// </summary>
+	public static void WriteLevel(byte[] data, int offset, string level)
+	{
+		int value = 0;
+		if (!string.IsNullOrEmpty(level))
+		{
+			if (level[0] == 'D')
+			{
+				value = 0x8000 | (System.Convert.ToInt32(level.Substring(1, level.Length - 2), 8) & 0x3FFF);
+				if (level[level.Length - 1] == 'I')
+				{
+					value |= 0x4000;
+				}
+			}
+			else
+			{
+				value = (int)(decimal.Parse(level, System.Globalization.CultureInfo.InvariantCulture) * 10);
+			}
+		}
+		ByteReader.WriteWord(data, offset, value);
+	}
 }
 
 /// <summary>

@@ -38,7 +38,7 @@ public class ConfigurationWindowTests
     [Fact]
     public void TheTreeShowsTheSectionsEachModelHas()
     {
-        UiDriver.OnOwnThread(() =>
+        UiDriver.OnUiThread(() =>
         {
             MainForm2 session = Open(DeviceCatalog.GetBaseDevice());
             MainForm2 plain = Open(DeviceCatalog.GetPrimaryDevice());
@@ -59,7 +59,7 @@ public class ConfigurationWindowTests
     [Fact]
     public void AddPutsAnEntryOfEachKindInTheTreeAndTheSection()
     {
-        UiDriver.OnOwnThread(() =>
+        UiDriver.OnUiThread(() =>
         {
             foreach (DeviceDescriptor device in new[] { DeviceCatalog.GetBaseDevice(), DeviceCatalog.GetPrimaryDevice() })
             {
@@ -90,7 +90,7 @@ public class ConfigurationWindowTests
     [Fact]
     public void AFullSectionRefusesTheAddWithTheMessage()
     {
-        UiDriver.OnOwnThread(() =>
+        UiDriver.OnUiThread(() =>
         {
             MainForm2 window = Open(DeviceCatalog.GetBaseDevice());
             TreeNode folders = Node(window, "FoldersNode");
@@ -108,7 +108,7 @@ public class ConfigurationWindowTests
     [Fact]
     public void CopyAndPasteOfAZoneGivesASecondZoneWithItsOwnChannels()
     {
-        UiDriver.OnOwnThread(() =>
+        UiDriver.OnUiThread(() =>
         {
             MainForm2 window = Open(DeviceCatalog.GetBaseDevice());
             TreeNode zones = Node(window, "SignalsNode");

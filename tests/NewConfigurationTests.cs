@@ -9,7 +9,7 @@ public class NewConfigurationTests
     [Fact]
     public void NewEntryBuildsTheChosenModelBandAndFunctionsThroughTheDialog()
     {
-        UiDriver.OnOwnThread(NewThroughTheDialog);
+        UiDriver.OnUiThread(NewThroughTheDialog);
     }
 
     private static void NewThroughTheDialog()
@@ -22,7 +22,7 @@ public class NewConfigurationTests
         }
         finally
         {
-            main.Close();
+            main.Dispose();
         }
     }
 

@@ -27,7 +27,7 @@ public class StartTests
     [Fact]
     public void StartOpensTheMdiMainWindowWithTheJobsMenuEntries()
     {
-        UiDriver.OnOwnThread(StartAndReadTheMenu);
+        UiDriver.OnUiThread(StartAndReadTheMenu);
     }
 
     private static void StartAndReadTheMenu()
@@ -41,7 +41,7 @@ public class StartTests
             MainForm form = Application.OpenForms.OfType<MainForm>().Single();
             mdi = form.IsMdiContainer;
             texts = Entries(form.MainMenuStrip.Items).Select(item => item.Text).ToList();
-            form.Close();
+            form.Dispose();
         };
         Application.Idle += idle;
 

@@ -26,11 +26,33 @@ internal static class UiDriver
         }
     }
 
-    /// <summary>Runs a test body on a thread of its own, since closing the main window ends its thread's message loop for good.</summary>
-    public static void OnOwnThread(Action body)
+    private static readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+    /// <summary>
+    /// Runs a test body on the one thread all the program's windows live on: under Mono, a
+    /// background worker and Invoke reach only the first thread that made a window.
+    /// </summary>
+    public static void OnUiThread(Action body)
     {
+        lock (work)
+        {
+            if (uiThread == null)
+            {
+                uiThread = new System.Threading.Thread(() =>
+                {
+                    foreach (Action action in work.GetConsumingEnumerable())
+                    {
+                        action();
+                    }
+                });
+                uiThread.IsBackground = true;
+                uiThread.SetApartmentState(System.Threading.ApartmentState.STA);
+                uiThread.Start();
+            }
+        }
         Exception failure = null;
-        System.Threading.Thread thread = new System.Threading.Thread(() =>
+        System.Threading.ManualResetEventSlim done = new System.Threading.ManualResetEventSlim();
+        work.Add(() =>
         {
             try
             {
@@ -40,15 +62,16 @@ internal static class UiDriver
             {
                 failure = e;
             }
+            done.Set();
         });
-        thread.SetApartmentState(System.Threading.ApartmentState.STA);
-        thread.Start();
-        thread.Join();
+        done.Wait();
         if (failure != null)
         {
             throw new Exception(failure.Message, failure);
         }
     }
+
+    private static System.Threading.Thread uiThread;
 
     public static T Field<T>(object owner, string name)
     {
