@@ -73,4 +73,44 @@ public class RadioTests
             main.Dispose();
         });
     }
+
+    [Fact]
+    public void AConfigurationWrittenToTheRadioReadsBackTheSame()
+    {
+        UiDriver.OnUiThread(() =>
+        {
+            StandInRadio.Reset();
+            MainForm main = new MainForm();
+            main.Show();
+            DeviceDescriptor device = DeviceCatalog.GetBaseDevice();
+            AppContext context = AppContext.dxu(device, device.DeviceAllPapers()[0], DeviceCatalog.ParseDeviceType(device.GetCode()), true, StandInRadio.Current.Version);
+            DataProject data = context.CementData().DataProject();
+            Device zone = data.createDevice();
+            data.addDevice(zone);
+            Defaults channel = zone.DefinedSignals().CreateNew();
+            channel.SignalType = BFDX.DP015P2.BaseClass.Datas.SignalTypes.Analog;
+            zone.DefinedSignals().Add(channel);
+            context.GetRegistrar().Defaults.TransmitTimeout = 480;
+            context.GetRegistrar().GetMetadata().SetPassword("1234");
+            main.ShowConfiguration(new MainForm2(context));
+
+            List<string> written = Transfer(main, "&Write...", string.Empty);
+            Assert.Equal(new[] { ResourceText.ekx(5632) }, written);
+            // With a window of the base device open, a read checks the versions against hidden
+            // version strings and fails; read into a new window instead.
+            main.ActiveMdiChild.Close();
+            List<string> read = Transfer(main, "&Read...", "1234");
+            Assert.Equal(new[] { ResourceText.ekx(5634) }, read);
+
+            DeviceReport report = ((MainForm2)main.ActiveMdiChild).GetContext().GetRegistrar();
+            Device readZone = report.RuleChain.Single();
+            Assert.Equal(zone.Name, readZone.Name);
+            Defaults readChannel = readZone.DefinedSignals().Single();
+            Assert.Equal(channel.ID, readChannel.ID);
+            Assert.Equal(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Analog, readChannel.SignalType);
+            Assert.Equal(480, report.Defaults.TransmitTimeout);
+            Assert.Equal("1234", report.GetMetadata().GetPassword());
+            main.Dispose();
+        });
+    }
 }
