@@ -234,8 +234,8 @@ public sealed class NumberingControl : UserControl
             this.cmb_List.Visible = true;
             this.listT = this.context.GetProject().GetDefaults().GetCallList();
             // Binding the list sets SelectedIndex, which fires combo_ListHandler, so the first
-            // entry can already be written to the defaults here; prepareMode then sets nIndex to
-            // -1 so the next Advance starts at entry 0.
+            // entry is already written to the defaults here; prepareMode then keeps nIndex on it
+            // so the next Advance moves to the entry after it.
             this.cmb_List.DataSource = this.listT;
             this.cmb_List.DisplayMember = "Name";
             this.prepareMode();
@@ -306,7 +306,7 @@ public sealed class NumberingControl : UserControl
 
     /// <summary>
     /// Random starts with a fresh generator and an empty used list, so earlier draws may repeat
-    /// after a reset; List and Pick restart before the first entry.
+    /// after a reset; List and Pick continue from the entry the list shows.
     /// </summary>
     private void prepareMode()
     {
@@ -322,7 +322,7 @@ public sealed class NumberingControl : UserControl
             this.makeT(false);
             return;
         }
-        this.nIndex = -1;
+        this.nIndex = this.cmb_List.SelectedIndex;
     }
 
     /// <summary>

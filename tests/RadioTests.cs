@@ -12,7 +12,7 @@ public class RadioTests
     /// Clicks the menu entry, then logs in with the password once per radio, closing the dialog when
     /// the last transfer is over; every message box on the way is recorded and closed.
     /// </summary>
-    private static List<string> Transfer(MainForm main, string entry, string password, int radios = 1)
+    private static List<string> Transfer(MainForm main, string entry, string password, int radios = 1, Action<UsbLoginForm, int> beforeLogin = null)
     {
         List<string> messages = new List<string>();
         int logins = 0;
@@ -27,6 +27,10 @@ public class RadioTests
                 }
                 else if (UiDriver.Field<Button>(login, "okButton").Enabled)
                 {
+                    if (beforeLogin != null)
+                    {
+                        beforeLogin(login, logins);
+                    }
                     logins++;
                     UiDriver.Field<TextBox>(login, "passwordBox").Text = password;
                     UiDriver.Field<Button>(login, "okButton").PerformClick();
@@ -112,5 +116,109 @@ public class RadioTests
             Assert.Equal("1234", report.GetMetadata().GetPassword());
             main.Dispose();
         });
+    }
+
+    /// <summary>A configuration of the stand-in radio's model, open in the main window.</summary>
+    private static AppContext OpenForTheRadio(MainForm main)
+    {
+        DeviceDescriptor device = DeviceCatalog.GetBaseDevice();
+        AppContext context = AppContext.dxu(device, device.DeviceAllPapers()[0], DeviceCatalog.ParseDeviceType(device.GetCode()), true, StandInRadio.Current.Version);
+        main.ShowConfiguration(new MainForm2(context));
+        return context;
+    }
+
+    /// <summary>The call number in the general settings the radio holds.</summary>
+    private static int RadioCallNumber()
+    {
+        byte[] section = StandInRadio.Current.GetSection((byte)OptionType.GeneralSettings).Single();
+        DefaultsBase defaults = AppContext.dxu(DeviceCatalog.GetBaseDevice(), PresetSizes.GetLargeSize(), null, false, new Version(0, 0, 0)).GetRegistrar().Defaults;
+        Assert.True(Translator.DispatchTimedConfigField(section[1], section.Skip(4).ToArray(), defaults));
+        return defaults.GetCallNumber().GetValue();
+    }
+
+    /// <summary>Writes two radios in a row in the numbering mode, returning the call number each got.</summary>
+    private static List<int> WriteTwoRadios(NumberingControl.NumberingMode mode, Action<AppContext> prepare)
+    {
+        List<int> numbers = new List<int>();
+        StandInRadio.Reset();
+        MainForm main = new MainForm();
+        main.Show();
+        AppContext context = OpenForTheRadio(main);
+        prepare(context);
+        List<string> messages = Transfer(main, "&Write...", string.Empty, 2, (login, count) =>
+        {
+            if (count == 0)
+            {
+                NumberingControl numbering = UiDriver.Field<NumberingControl>(login, "numberingControl");
+                UiDriver.Field<ComboBox>(numbering, "cmb_Method").SelectedIndex = (int)mode;
+            }
+            else
+            {
+                numbers.Add(RadioCallNumber());
+            }
+        });
+        numbers.Add(RadioCallNumber());
+        Assert.Equal(2, messages.Count(message => message == ResourceText.ekx(5632)));
+        main.Dispose();
+        return numbers;
+    }
+
+    [Fact]
+    public void RadiosWrittenInARowGetTheNextNumberInEachMode()
+    {
+        UiDriver.OnUiThread(() =>
+        {
+            List<int> sequential = WriteTwoRadios(NumberingControl.NumberingMode.Sequential, context => context.GetProject().GetDefaults().GetCallNumber().SetValue(100));
+            Assert.Equal(new[] { 100, 101 }, sequential);
+
+            List<int> random = WriteTwoRadios(NumberingControl.NumberingMode.Random, context => { });
+            Assert.NotEqual(random[0], random[1]);
+
+            List<int> list = WriteTwoRadios(NumberingControl.NumberingMode.List, context =>
+            {
+                DataProject data = context.CementData().DataProject();
+                foreach (int number in new[] { 7001, 7002 })
+                {
+                    CallItem call = data.AddCall(BFDX.DP015P2.BaseClass.Datas.CallTypes.Private, false);
+                    call.GetNumber().SetValue(number);
+                    data.AddCall(call);
+                }
+            });
+            Assert.Equal(new[] { 7001, 7002 }, list);
+        });
+    }
+
+    [Fact]
+    public void AWriteToARadioOfAnotherModelBandOrFunctionsIsRefused()
+    {
+        UiDriver.OnUiThread(() =>
+        {
+            DeviceDescriptor radio = DeviceCatalog.GetBaseDevice();
+            DeviceDescriptor other = DeviceCatalog.GetThirdDevice();
+            var cases = new[]
+            {
+                new { Device = other, Band = other.DeviceAllPapers()[0], Functions = DeviceCatalog.ParseDeviceType(radio.GetCode()), Message = ResourceText.ekx(5668) },
+                new { Device = radio, Band = radio.DeviceAllPapers()[1], Functions = DeviceCatalog.ParseDeviceType(radio.GetCode()), Message = ResourceText.ekx(5665) },
+                new { Device = radio, Band = radio.DeviceAllPapers()[0], Functions = (ServiceProfile)ProviderRegistry.Provider07, Message = StandInFunctionsMessage() },
+            };
+            foreach (var refused in cases)
+            {
+                StandInRadio.Reset();
+                MainForm main = new MainForm();
+                main.Show();
+                main.ShowConfiguration(new MainForm2(AppContext.dxu(refused.Device, refused.Band, refused.Functions, true, StandInRadio.Current.Version)));
+                Assert.Equal(new[] { refused.Message }, Transfer(main, "&Write...", string.Empty));
+                Assert.Empty(StandInRadio.Current.Sections);
+                main.Dispose();
+            }
+        });
+    }
+
+    /// <summary>The code's message for a configuration whose functions the radio lacks.</summary>
+    private static string StandInFunctionsMessage()
+    {
+        string message;
+        RadioUsbLink.CompareRadioCodes(ProviderRegistry.Provider07, DeviceCatalog.ParseDeviceType(DeviceCatalog.GetBaseDevice().GetCode()), false, true, out message);
+        return message;
     }
 }
