@@ -319,7 +319,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 				AddPrivateTarget(node2);
 			}
 		}
-		// Capacity check: new entries plus the existing count, less the bzx() count when the limit
+		// Capacity check: new entries plus the existing count, less the CountEmpty() count when the limit
 		// is enforced. For example 10 new + 95 existing − 5 = 100, which passes only if capacity
 		// is at least 100.
 		int total = SelectedTargets.Count + appContext.GetRegistrar().GetAddressBook().GetChannelCount();

@@ -12,12 +12,16 @@ public class RadioTests
     /// Clicks the menu entry, then logs in with the password once per radio, closing the dialog when
     /// the last transfer is over; every message box on the way is recorded and closed.
     /// </summary>
-    private static List<string> Transfer(MainForm main, string entry, string password, int radios = 1, Action<UsbLoginForm, int> beforeLogin = null)
+    private static List<string> Transfer(MainForm main, string entry, string password, int radios = 1, Action<UsbLoginForm, int> beforeLogin = null, Func<Form, bool> other = null)
     {
         List<string> messages = new List<string>();
         int logins = 0;
         UiDriver.WhileIdle(() => UiDriver.MenuEntry(main, entry).PerformClick(), form =>
         {
+            if (other != null && other(form))
+            {
+                return;
+            }
             UsbLoginForm login = form as UsbLoginForm;
             if (login != null && UiDriver.Field<Button>(login, "cancelButton").Enabled)
             {
@@ -220,5 +224,71 @@ public class RadioTests
         string message;
         RadioUsbLink.CompareRadioCodes(ProviderRegistry.Provider07, DeviceCatalog.ParseDeviceType(DeviceCatalog.GetBaseDevice().GetCode()), false, true, out message);
         return message;
+    }
+
+    [Fact]
+    public void PickTakesTheNumbersOfAnImportedContactsFileAfterABadFileIsRefused()
+    {
+        string bad = System.IO.Path.GetTempFileName();
+        string good = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(bad, "{ \"orgs\": [ }");
+        System.IO.File.WriteAllText(good, "{\"orgs\":[{\"orgShortName\":\"Team\",\"dmrId\":\"0x000064\",\"orgIsVirtual\":0}]," +
+            "\"devices\":[{\"selfId\":\"One\",\"dmrId\":\"0x001F41\",\"orgDmrId\":\"0x000064\"},{\"selfId\":\"Two\",\"dmrId\":\"0x001F42\",\"orgDmrId\":\"0x000064\"}]," +
+            "\"exportUser\":\"test\",\"exportTime\":\"now\"}");
+        UiDriver.OnUiThread(() =>
+        {
+            Queue<string> files = new Queue<string>(new[] { bad, good });
+            List<string> logs = new List<string>();
+            bool importing = false;
+            List<int> numbers = new List<int>();
+            StandInRadio.Reset();
+            MainForm main = new MainForm();
+            main.Show();
+            OpenForTheRadio(main);
+            Func<Form, bool> pick = form =>
+            {
+                CallSelectionForm selection = form as CallSelectionForm;
+                if (selection != null && !importing && files.Count > 0)
+                {
+                    importing = true;
+                    UiDriver.Field<Button>(selection, "importButton").PerformClick();
+                    logs.Add(UiDriver.Field<RichTextBox>(selection, "logBox").Text);
+                    importing = false;
+                }
+                else if (selection != null && !importing)
+                {
+                    foreach (TreeNode radio in UiDriver.Field<TreeView>(selection, "contactTree").Nodes[0].Nodes[0].Nodes)
+                    {
+                        radio.Checked = true;
+                    }
+                    UiDriver.Field<Button>(selection, "okButton").PerformClick();
+                }
+                else if (form.GetType().Name == "DialogForm")
+                {
+                    form.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = files.Dequeue();
+                    ((Button)form.AcceptButton).PerformClick();
+                }
+                return selection != null || form.GetType().Name == "DialogForm";
+            };
+            Transfer(main, "&Write...", string.Empty, 2, (login, count) =>
+            {
+                if (count == 0)
+                {
+                    UiDriver.Field<ComboBox>(UiDriver.Field<NumberingControl>(login, "numberingControl"), "cmb_Method").SelectedIndex = (int)NumberingControl.NumberingMode.Pick;
+                }
+                else
+                {
+                    numbers.Add(RadioCallNumber());
+                }
+            }, pick);
+            numbers.Add(RadioCallNumber());
+            Assert.Contains(ResourceText.ekx(5718), logs[0]);
+            Assert.DoesNotContain(ResourceText.ekx(5690), logs[0]);
+            Assert.Contains(ResourceText.ekx(5690), logs[1]);
+            Assert.Equal(new[] { 0x1F41, 0x1F42 }, numbers);
+            // The refused file was closed again.
+            new System.IO.FileStream(bad, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None).Dispose();
+            main.Dispose();
+        });
     }
 }
