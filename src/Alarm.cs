@@ -12,6 +12,14 @@ public sealed class Alarm : Record
     public void Field01(int value) { field01 = value; }
     public int Field02() { return field02; }
     public void Field02(int value) { field02 = value; }
+    public void SetLevel(int value) { Field01(value); }
+    public void AddChannel(int id) { AddMember(id); }
+
+    /// <summary>Whether the list takes channels of the given signal type; a roam list takes any.</summary>
+    public bool gje(BFDX.DP015P2.BaseClass.Datas.SignalTypes type) { return true; }
+
+    /// <summary>Lets the list take channels of the given signal type; a roam list already does.</summary>
+    public void gjf(BFDX.DP015P2.BaseClass.Datas.SignalTypes type) { }
 
     /// <summary>Attaches the list to the table that holds it.</summary>
     public void bli(ChannelEntryList value)

@@ -24,6 +24,9 @@ public abstract class AppContext
     public DeviceReport GetDataSet() { return GetRegistrar(); }
     public DeviceReport CementData() { return GetRegistrar(); }
     public DeviceReport GetProject() { return GetRegistrar(); }
+    public DeviceReport GetSession() { return GetRegistrar(); }
+    public DeviceReport Project() { return GetRegistrar(); }
+    public DeviceReport get监控器() { return GetRegistrar(); }
 
     /// <summary>A new, empty report of this host's kind for the given band and functions, as a read fills it.</summary>
     public abstract DeviceReport CreateReport(ConfigSource range, ServiceProfile functions);

@@ -34,6 +34,7 @@ internal sealed partial class AppHost
         public override FeatureFlags CreateFeatureFlags() { return Reporter; }
         public override IShipmentRules CreateShipmentRules() { return Observer; }
         public override OptionFlags CreateOptionFlags() { return Notifier; }
+        public override ISectionRules CreateSectionRules() { return toggle; }
 
         /// <summary>
         /// Switches on exactly the sections this host builds.

@@ -1,6 +1,7 @@
 using BFDX.DP015P2.BaseClass.Datas;
 
 /// <summary>An entry of the digital address book: a private, group or all call with its number.</summary>
+[System.ComponentModel.TypeDescriptionProvider(typeof(BindingNameProvider))]
 public sealed class CallItem
 {
     /// <summary>How many free indexes a search probes at most.</summary>
@@ -28,8 +29,10 @@ public sealed class CallItem
         get { return Bits.anb; }
     }
 
+    [BindingName(1570203810)]
     public int ID { get; set; }
 
+    [BindingName(1570203831)]
     public string Name { get; set; }
 
     /// <summary>The highest ID an entry can have.</summary>
@@ -37,6 +40,9 @@ public sealed class CallItem
     {
         return 1024;
     }
+
+    /// <summary>The ID of a placeholder entry in a pick list.</summary>
+    public static int NewId() { return bkk(); }
 
     /// <summary>The number of the all call.</summary>
     public static Bits gih()

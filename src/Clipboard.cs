@@ -6,6 +6,8 @@ public sealed class Clipboard
 {
     /// <summary>The length of a function code at the end of a model code.</summary>
     public const int CodeLength = 2;
+    public const int CodeSuffixLength = CodeLength;
+    public const int SuffixLength = CodeLength;
 
     /// <summary>The length of a USB report of the radio.</summary>
     public const int ReportLength = 64;

@@ -105,6 +105,9 @@ public abstract class ComponentFactory {
 	public virtual IShipmentRules CreateShipmentRules() {
 		return new IShipmentRules();
 	}
+	public virtual ISectionRules CreateSectionRules() {
+		return new ISectionRules();
+	}
 	public virtual OptionFlags CreateOptionFlags() {
 		return new OptionFlags();
 	}

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using BFDX.DP015P2.BaseClass.Datas;
 
 /// <summary>
@@ -82,6 +83,40 @@ public sealed class DataProject
     public bool AddCall(CallItem call)
     {
         return report.GetAddressBook().TryAddChannel(call);
+    }
+
+    // What the channel editor reads: the model, its band and the lists a channel picks from.
+    public DeviceDescriptor GetDocument() { return report.GetMetadata().GetModel(); }
+    public ServiceProfile GetModel() { return report.GetMetadata().GetFunctions(); }
+    public ConfigSource GetConfigSource() { return report.GetMetadata().GetRange(); }
+    public CallItem CreateCallItem(CallTypes type, bool serviceActivate) { return AddCall(type, serviceActivate); }
+    public bool SupportsMapping() { return report.Context.GetFactory().CreateDocument().__nc45bafce91df889133d75f48(); }
+    public IEnumerable<Channel> GetChannels() { return AllChannels(); }
+    public IEnumerable<CallItem> GetCalls() { return AllCalls(); }
+    public IEnumerable<GroupItem> GetGroups() { return report.KeyValueRule.Groups; }
+    public IEnumerable<Folder> GetFolders() { return report.KeyValueRule.Folders; }
+    public IEnumerable<RangeItem> GetRanges() { return new RangeItem[0]; }
+    public List<ChannelItem> ggi() { return report.RangeRule.GetItems(); }
+    public List<Alarm> gmm() { return report.ChannelEntryList.ToList(); }
+    public bool __n5f55e48c2d94568c3fd06611() { return true; }
+    public bool __n391ae35a8d1a5bdc006ff294() { return false; }
+    public List<KeyValuePair<int, string>> aoy(bool none) { return KeyCodeMap.BuildKeyList(!none, false, false, false); }
+    public List<KeyValuePair<int, string>> dal(bool none) { return KeyCodeMap.BuildKeyList(!none, false, false, false); }
+    public List<KeyValuePair<int, string>> btk(bool none) { return KeyCodeMap.BuildKeyList(false, !none, false, false); }
+    public List<KeyValuePair<int, string>> bdk(bool none) { return KeyCodeMap.BuildKeyList(false, !none, false, false); }
+    public List<KeyValuePair<int, string>> ckp(bool none) { return KeyCodeMap.BuildKeyList(false, false, !none, false); }
+    public List<KeyValuePair<int, string>> zv(bool none) { return KeyCodeMap.BuildKeyList(false, false, !none, false); }
+
+    /// <summary>The channels of every zone, as pick-list items by ID.</summary>
+    public List<RangeItem> Conventionalmembers()
+    {
+        return report.RuleChain.SelectMany(zone => zone.DefinedSignals()).Select(channel => new RangeItem(channel.GetId(), channel.GetId())).ToList();
+    }
+
+    /// <summary>The channel of the given ID in any zone, or null.</summary>
+    public Defaults obtaincallType(int id)
+    {
+        return report.RuleChain.FindDefaults(id);
     }
 }
 

@@ -117,6 +117,25 @@ public sealed class DeviceDescriptor
         return roamOption;
     }
 
+    public bool HasFunctions()
+    {
+        return IsHasProductOptions();
+    }
+
+    public bool IsPackaged() { return HasFunctions(); }
+    public string GetFileName() { return GetCode(); }
+
+    /// <summary>Whether the function options show: the models with the roam option.</summary>
+    public bool IsFunctionsVisible()
+    {
+        return IsRoamOption();
+    }
+
+    public bool IsVariant()
+    {
+        return voteOptionsForPhone();
+    }
+
     public ServiceProfile[] allOptions()
     {
         return profiles;
@@ -171,6 +190,9 @@ public sealed class ConfigSource
         this.low = low;
         this.high = high;
     }
+
+    /// <summary>The band of a fresh stand-in radio, for a configuration that has none.</summary>
+    public static ConfigSource GetDefault() { return new ConfigSource(400, 480); }
 
     /// <summary>The low edge in MHz.</summary>
     public int glg()

@@ -143,6 +143,30 @@ public abstract class DeviceReport
         dataUpdated += handler;
     }
 
+    public void AddIdleHandler(MethodInvoker handler) { AddDataUpdatedHandler(handler); }
+
+    /// <summary>The channel editor's option sets, as the host's factory makes them.</summary>
+    public FeatureFlags3 GetFeatureFlags() { return Context.GetFactory().CreateFeatureFlags3(); }
+    public AnalogOptions GetAnalogOptions() { return Context.GetFactory().CreateAnalogOptions(); }
+    public DigitalOptions GetDigitalOptions() { return Context.GetFactory().CreateDigitalOptions(); }
+    public DataProject GetProject() { return DataProject(); }
+    public DataProject Data { get { return DataProject(); } }
+
+    public void on跨线程调用(MethodInvoker handler) { AddDataUpdatedHandler(handler); }
+    public void PostToUI(MethodInvoker handler) { AddDataUpdatedHandler(handler); }
+
+    /// <summary>The model's feature switches, as the host's factory makes them.</summary>
+    public FeatureFlags2 get功能开关() { return Context.GetFactory().CreateDocument(); }
+
+    /// <summary>The host's feature switches where they are a Document, else null.</summary>
+    public Document Language() { return get功能开关() as Document; }
+
+    public ModelMetadata get机型信息() { return GetMetadata(); }
+    public BoundedIntList UniversalVariables() { return GetVirtualCluster(); }
+
+    /// <summary>The values a five-tone decoder's second setting takes: those of DataCatalog.ggp.</summary>
+    public List<ValueItem> ays(bool all) { return DataCatalog.ggp(); }
+
     /// <summary>The data rates a DTMF auto-reply can pick, as KeyCodeMap lists them.</summary>
     public List<KeyValuePair<int, string>> bpi(bool lowRates, bool highRates)
     {

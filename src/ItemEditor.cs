@@ -8,7 +8,7 @@ public sealed class ItemEditor : UserControl {
 
 	internal ItemEditor(ref AppContext __view) {
 		this._view = __view;
-		this._mdlParamEdit = __view.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7();
+		this._mdlParamEdit = __view.GetFactory().CreateAccessPolicy();
 		InitializeComponent();
 	}
 
@@ -94,7 +94,7 @@ public sealed class ItemEditor : UserControl {
 			if(_mdlParamEdit.IsAdministrator()) {
 				// The source is rebound on every update so the list matches the current model
 				// before the stored value is selected.
-				comParamAVG.DataSource = this._view.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().ays(true);
+				comParamAVG.DataSource = this._view.GetRegistrar().ays(true);
 				comParamAVG.SelectedValue = _data.gny().akq();
 				// A stored value missing from the list leaves SelectedValue null, so the first
 				// entry is chosen when any exist.
@@ -115,10 +115,10 @@ public sealed class ItemEditor : UserControl {
 				chkAGCon.Checked = Convert.ToBoolean(_data.gny().aks());
 			}
 			if(_mdlParamEdit.CanViewDetails()) {
-				// Walks radAVG1, radAVG2 and radAVG3 by name; a name that finds no selector is
-				// skipped.
+				// Walks the selectors by their designer names radAVG, radAVGFixed and radCptrAVG; a
+				// name that finds no selector is skipped.
 				for(var i = 0;i < 3;i++) {
-					string ctrlName = string.Format("radAVG{0}", i + 1);
+					string ctrlName = new[] { "radAVG", "radAVGFixed", "radCptrAVG" }[i];
 					SelectorPanel rad = ArrayUtil.FirstOrDefault<Control>(panParamMain.Controls.Find(ctrlName, true)) as SelectorPanel;
 					if(rad == null) {
 						continue;
@@ -156,7 +156,7 @@ public sealed class ItemEditor : UserControl {
 			}
 			if(_mdlParamEdit.HasReadAccess()) {
 				for(var i = 0;i < 3;i++) {
-					string ctrlName = string.Format("radAVG{0}", i + 1);
+					string ctrlName = new[] { "radAVG", "radAVGFixed", "radCptrAVG" }[i];
 					SelectorPanel rad = ArrayUtil.FirstOrDefault<Control>(panParamMain.Controls.Find(ctrlName, true)) as SelectorPanel;
 					if(rad == null) {
 						continue;

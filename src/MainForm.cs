@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 /// <summary>
@@ -86,6 +87,70 @@ public sealed partial class MainForm
             dialog.AddSessionReady(Procedure9);
             dialog.ShowDialog(this);
         }
+    }
+
+    /// <summary>Loads the records of an XML file the user picks into the active configuration.</summary>
+    internal void LoadXml()
+    {
+        MainForm2 target = ActiveMdiChild as MainForm2;
+        if (target == null)
+        {
+            MessageBoxes.ShowMessage(this, ResourceText.ekx(5648));
+            return;
+        }
+        using (OpenFileDialog dialog = new OpenFileDialog())
+        {
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            if (!XmlConfigLoader.LoadFile(dialog.FileName, target.GetContext()))
+            {
+                MessageBoxes.ShowMessage(this, ResourceText.ekx(5718));
+            }
+            target.ReloadTree();
+        }
+    }
+
+    /// <summary>
+    /// Sends a file the user picks to the radio: firmware in blocks with the wait for the memory
+    /// erase, or data in small chunks. The key is the active configuration's password.
+    /// </summary>
+    internal void UploadFile(bool firmware)
+    {
+        byte[] data;
+        using (OpenFileDialog dialog = new OpenFileDialog())
+        {
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            data = File.ReadAllBytes(dialog.FileName);
+        }
+        BFDX.IO.USB.ProUSB usb;
+        if (!RadioUsbLink.ScanForDevice(Handle, out usb))
+        {
+            MessageBoxes.ShowMessage(this, ResourceText.ekx(5659));
+            return;
+        }
+        MainForm2 active = ActiveMdiChild as MainForm2;
+        RadioUsbLink.SetKeyFromPassword(active != null ? active.GetContext().GetRegistrar().GetMetadata().GetPassword() : string.Empty);
+        BackgroundWorker worker = new BackgroundWorker();
+        worker.WorkerReportsProgress = true;
+        worker.DoWork += (sender, e) => e.Result = firmware
+            ? RadioUsbLink.UploadBlocks(data, 0, usb, worker, 0, data.Length, false)
+            : RadioUsbLink.UploadData(this, data, usb, worker);
+        worker.ProgressChanged += (sender, e) => statusLabel1.Text = e.ProgressPercentage <= 100 ? e.ProgressPercentage + "%" : (string)e.UserState;
+        worker.RunWorkerCompleted += (sender, e) =>
+        {
+            usb.Dispose();
+            // UploadData reports its own success; UploadBlocks does not.
+            if (!(bool)e.Result || firmware)
+            {
+                MessageBoxes.ShowMessage(this, ResourceText.ekx((bool)e.Result ? 5632 : 5633));
+            }
+        };
+        worker.RunWorkerAsync();
     }
 
     internal void ShowConfiguration(MainForm2 form)

@@ -36,6 +36,12 @@ public sealed partial class MainForm2 : Form
     private ScanResultPanel scanResultPanel;
     private SettingsPanel2 settingsPanel;
     private ExportPanel exportPanel;
+    private DeviceInfoPanel deviceInfoPanel;
+    private ItemEditor itemEditor;
+    private SettingsPanel entryPanel;
+    private OptionsPanel optionsPanel;
+    private OneTouchCallEditor oneTouchCallEditor;
+    private OneTouchNameEditor oneTouchNameEditor;
 
     /// <summary>The history section follows the GPS function, the roaming section the roam function.</summary>
     private bool showHistory;
@@ -105,6 +111,13 @@ public sealed partial class MainForm2 : Form
     public AppContext GetContext()
     {
         return project;
+    }
+
+    /// <summary>Builds the tree again from what the configuration holds.</summary>
+    internal void ReloadTree()
+    {
+        BuildTree();
+        RefreshTree();
     }
 
     public AppContext gal()
@@ -204,7 +217,54 @@ public sealed partial class MainForm2 : Form
         {
             return exportPanel;
         }
+        if (node == rootNode)
+        {
+            return Page(ref deviceInfoPanel, () => new DeviceInfoPanel(ref project));
+        }
+        if (node == thirdSectionNode)
+        {
+            return Page(ref oneTouchNameEditor, () => new OneTouchNameEditor(ref project));
+        }
+        if (node == trailingNodeC)
+        {
+            return Page(ref oneTouchCallEditor, () => new OneTouchCallEditor(ref project));
+        }
+        if (node.Parent != null && node.Parent == RecipesNode)
+        {
+            Page(ref itemEditor, () => new ItemEditor(ref project)).SetModel(project.GetRegistrar().SceneTable.Find(node.Text));
+            return itemEditor;
+        }
+        if (node.Parent != null && node.Parent.Parent == SignalsNode)
+        {
+            // A channel's panel is made for its signal type, so each selection gets a new one.
+            Defaults signal = project.GetRegistrar().RuleChain.Find(node.Parent.Text).DefinedSignals().Find(node.Text);
+            optionsPanel?.Dispose();
+            optionsPanel = null;
+            Page(ref optionsPanel, () => new OptionsPanel(signal.SignalType, ref project)).SetTagSource(signal);
+            return optionsPanel;
+        }
+        if (node.Parent != null && node.Parent == LightsNode)
+        {
+            Page(ref entryPanel, () => new SettingsPanel(ref project)).CurrentEntry(project.GetRegistrar().PointTable.Find(node.Text));
+            return entryPanel;
+        }
         return host;
+    }
+
+    /// <summary>The editor a node shows, made and docked in the editor pane the first time.</summary>
+    private T Page<T>(ref T page, System.Func<T> create) where T : Control
+    {
+        if (page == null)
+        {
+            page = create();
+            page.Dock = DockStyle.Fill;
+            // Added hidden and then shown, so that its Load runs once it sits in the pane: under
+            // Mono, a grid filled by a Load run while the page is being added shows no values.
+            page.Visible = false;
+            splitContainer.Panel1.Controls.Add(page);
+            page.Visible = true;
+        }
+        return page;
     }
 
     /// <summary>Fills a list node of the tree with one node per entry of its section.</summary>

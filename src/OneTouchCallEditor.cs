@@ -130,7 +130,7 @@ public sealed class OneTouchCallEditor : UserControl
 
                     // The "none" call entry always sits first in the call-type list so an unset
                     // call type still has something to select.
-                    defaultCallItem = context.Project().UniversalVariables().CallType(CallTypes.None, false);
+                    defaultCallItem = context.Project().DataProject().AddCall(CallTypes.None, false);
                     defaultCallItem.ID = CallItem.DefaultId();
                     defaultCallItem.Name = ResourceText.GetText(3609);
 
@@ -156,7 +156,7 @@ public sealed class OneTouchCallEditor : UserControl
         List<CallItem> ls = new List<CallItem>();
 
         ls.Add(defaultCallItem);
-        ls.AddRange(context.Project().UniversalVariables().obtaincallTypes());
+        ls.AddRange(context.Project().DataProject().AllCalls());
 
         _callTypes.DataSource = ls;
         // If the saved value matches no entry, SelectedValue stays null and the first item (the
@@ -177,7 +177,7 @@ public sealed class OneTouchCallEditor : UserControl
     /// </summary>
     private void RefreshIdLists()
     {
-        availableItems = context.Project().UniversalVariables().Conventionalmembers();
+        availableItems = context.Project().DataProject().Conventionalmembers();
         selectedItems.Clear();
         selectedItems.Add(RangeItem.Blank());
 
@@ -187,7 +187,7 @@ public sealed class OneTouchCallEditor : UserControl
             // Slots holding NoneValue are empty and are skipped.
             if (settings[i] != Defaults.NoneValue())
             {
-                Defaults entry = context.Project().UniversalVariables().obtaincallType(settings[i]);
+                Defaults entry = context.Project().DataProject().obtaincallType(settings[i]);
                 if (entry != null)
                 {
                     RangeItem rangeItem = new RangeItem(entry.GetId(), entry.GetId());

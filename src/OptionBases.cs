@@ -74,6 +74,7 @@ public class Document : FeatureFlags2
 /// </summary>
 public class ChannelOptions
 {
+    public virtual bool __nfcb8e11f2cec0ebcc3c89a3c() { return false; }
     public virtual bool HasThreeChannels() { return false; }
     public virtual bool HasTwoChannels() { return false; }
     public virtual bool HasSplitChannel() { return false; }
@@ -100,6 +101,7 @@ public class ChannelOptions
 /// </summary>
 public class AnalogOptions : ChannelOptions
 {
+    public virtual Placeholders FormatRule { get { return Placeholders.Custom(); } }
     public virtual bool HasModeSelection() { return false; }
     public virtual bool HasBitSelection() { return false; }
     public virtual bool HasNumericBits() { return false; }
@@ -127,6 +129,15 @@ public class AnalogOptions : ChannelOptions
 /// </summary>
 public class DigitalOptions : ChannelOptions
 {
+    public virtual Placeholders FormatRule { get { return Placeholders.Custom(); } }
+    public virtual bool bbf() { return false; }
+    public virtual bool HasMode { get { return false; } }
+    public virtual bool HasMinSelect { get { return false; } }
+    public virtual bool HasMaxSelect { get { return false; } }
+    public virtual bool __n96c11f9320b73063d84232f9() { return false; }
+    public virtual bool __n72f56c644bb474a278cb6592() { return false; }
+    public virtual bool __nf6118f7e77bc8d3b17bd2366() { return false; }
+    public virtual bool __n29c25c478c9a89997745ae18() { return false; }
     public virtual bool SupportsExtendedEdges() { return false; }
     public virtual bool HasDisplay { get { return false; } }
     public virtual bool HasCallType { get { return false; } }
@@ -172,6 +183,13 @@ public class DigitalOptions : ChannelOptions
 /// </summary>
 public partial class FeatureFlags3
 {
+    public bool ddd() { return HasLimits; }
+    public virtual bool __n378c588993147283fd0d6767() { return false; }
+    public virtual bool __n455c285c5178a47e39a1ad7f() { return false; }
+    public virtual bool __n846fa8985a36337aac2abe4b() { return false; }
+    public virtual bool __n11e2867957be1d3ca00cd268() { return false; }
+    public virtual bool __n630e92735fecc091eaa4d977() { return false; }
+    public virtual bool __ndfabf263b475e168afa13180() { return false; }
     public virtual bool HasDisplay { get { return SupportsExport(); } }
     public virtual bool HasCallType { get { return SupportsImport(); } }
     public virtual bool HasGroup { get { return SupportsPrint(); } }
@@ -307,6 +325,13 @@ public class PermissiveFlags2 : FeatureFlags2
 /// <summary>Every FeatureFlags3 switch answers true.</summary>
 public class PermissiveFlags3 : FeatureFlags3
 {
+    public override bool __nfcb8e11f2cec0ebcc3c89a3c() { return true; }
+    public override bool __n378c588993147283fd0d6767() { return true; }
+    public override bool __n455c285c5178a47e39a1ad7f() { return true; }
+    public override bool __n846fa8985a36337aac2abe4b() { return true; }
+    public override bool __n11e2867957be1d3ca00cd268() { return true; }
+    public override bool __n630e92735fecc091eaa4d977() { return true; }
+    public override bool __ndfabf263b475e168afa13180() { return true; }
     public override bool HasAlarm { get { return true; } }
     public override bool HasAlarmLevel { get { return true; } }
     public override bool HasAutoStart { get { return true; } }
@@ -374,6 +399,7 @@ public class PermissiveFlags3 : FeatureFlags3
 /// <summary>Every AnalogOptions switch answers true.</summary>
 public class PermissiveAnalogOptions : AnalogOptions
 {
+    public override bool __nfcb8e11f2cec0ebcc3c89a3c() { return true; }
     public override bool HasAddress { get { return true; } }
     public override bool HasAlarm { get { return true; } }
     public override bool HasAutoStart { get { return true; } }
@@ -418,6 +444,15 @@ public class PermissiveAnalogOptions : AnalogOptions
 /// <summary>Every DigitalOptions switch answers true.</summary>
 public class PermissiveDigitalOptions : DigitalOptions
 {
+    public override bool __nfcb8e11f2cec0ebcc3c89a3c() { return true; }
+    public override bool bbf() { return true; }
+    public override bool HasMode { get { return true; } }
+    public override bool HasMinSelect { get { return true; } }
+    public override bool HasMaxSelect { get { return true; } }
+    public override bool __n96c11f9320b73063d84232f9() { return true; }
+    public override bool __n72f56c644bb474a278cb6592() { return true; }
+    public override bool __nf6118f7e77bc8d3b17bd2366() { return true; }
+    public override bool __n29c25c478c9a89997745ae18() { return true; }
     public override bool HasAddress { get { return true; } }
     public override bool HasAlarm { get { return true; } }
     public override bool HasAlarmLevel { get { return true; } }

@@ -35,7 +35,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             pulseCheckBox.Checked = tagSource.Pulse;
             // The pulse sub-options are usable only while pulse is unchecked.
-            SetPulseOptionsEnabled(!pulseCheckBox.Checked);
+            SetControlsEnabled(!pulseCheckBox.Checked);
         }
 
         if (channelOptions.HasBit)
@@ -138,7 +138,7 @@ public sealed partial class OptionsPanel : UserControl
             // The fallback to index 0 below therefore selects the placeholder, not a real channel.
             deviceItems.Clear();
             deviceItems.Add(deviceItem);
-            deviceItems.AddRange(projectContext.Project.Data.GetChannels());
+            deviceItems.AddRange(projectContext.Project().Data.GetChannels());
             displayComboBox.DataSource = deviceItems;
             ((CurrencyManager)displayComboBox.BindingContext[displayComboBox.DataSource]).Refresh();
             displayComboBox.SelectedValue = tagSource.ChannelId;
@@ -152,7 +152,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             callItems.Clear();
             callItems.Add(callItem);
-            callItems.AddRange(projectContext.Project.Data.GetCalls());
+            callItems.AddRange(projectContext.Project().Data.GetCalls());
             callTypeComboBox.DataSource = callItems;
             ((CurrencyManager)callTypeComboBox.BindingContext[callTypeComboBox.DataSource]).Refresh();
             callTypeComboBox.SelectedValue = tagSource.CallId;
@@ -166,7 +166,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             groupItems.Clear();
             groupItems.Add(groupItem);
-            groupItems.AddRange(projectContext.Project.Data.GetGroups());
+            groupItems.AddRange(projectContext.Project().Data.GetGroups());
             groupComboBox.DataSource = groupItems;
             ((CurrencyManager)groupComboBox.BindingContext[groupComboBox.DataSource]).Refresh();
             groupComboBox.SelectedValue = tagSource.GroupId;
@@ -183,7 +183,7 @@ public sealed partial class OptionsPanel : UserControl
             // found falls back to index 0, which is the "none" entry.
             rangeItems.Add(RangeItem.CreateNone());
             rangeItems.Add(RangeItem.CreateAll());
-            rangeItems.AddRange(projectContext.Project.Data.GetRanges());
+            rangeItems.AddRange(projectContext.Project().Data.GetRanges());
             sourceComboBox.DataSource = rangeItems;
             ((CurrencyManager)sourceComboBox.BindingContext[sourceComboBox.DataSource]).Refresh();
             sourceComboBox.SelectedValue = tagSource.RangeId;
@@ -224,7 +224,7 @@ public sealed partial class OptionsPanel : UserControl
         if (defaultOptions.HasVisible)
         {
             visibleCheckBox.Checked = tagSource.ShowValue;
-            UpdateVisibleState();
+            RefreshOptionState();
         }
 
         if (defaultOptions.HasAlarm)
@@ -339,7 +339,7 @@ public sealed partial class OptionsPanel : UserControl
             // When the project does not support mapping, debounce is forced off and disabled. The
             // mapping handler still runs so that dependent controls follow. The return skips
             // nothing, because this is the last block.
-            if (!projectContext.Project.Data.SupportsMapping())
+            if (!projectContext.Project().Data.SupportsMapping())
             {
                 debounceCheckBox.Checked = false;
                 debounceCheckBox.Enabled = false;
@@ -387,7 +387,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             tagItems.Clear();
             tagItems.Add(tagItem);
-            tagItems.AddRange(projectContext.Project.Data.GetFolders());
+            tagItems.AddRange(projectContext.Project().Data.GetFolders());
             deviceComboBox.DataSource = tagItems;
             ((CurrencyManager)deviceComboBox.BindingContext[deviceComboBox.DataSource]).Refresh();
             deviceComboBox.SelectedValue = tagSource.DeviceFolderId;
@@ -404,7 +404,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             secondaryTagItems.Clear();
             secondaryTagItems.Add(tagItem);
-            secondaryTagItems.AddRange(projectContext.Project.Data.GetFolders());
+            secondaryTagItems.AddRange(projectContext.Project().Data.GetFolders());
             byteOrderComboBox.DataSource = secondaryTagItems;
             ((CurrencyManager)byteOrderComboBox.BindingContext[byteOrderComboBox.DataSource]).Refresh();
             byteOrderComboBox.SelectedValue = tagSource.ByteOrderId;
@@ -497,7 +497,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             extraTagItems.Clear();
             extraTagItems.Add(tagItem);
-            extraTagItems.AddRange(projectContext.Project.Data.GetFolders());
+            extraTagItems.AddRange(projectContext.Project().Data.GetFolders());
             sourceSelectComboBox.DataSource = extraTagItems;
             ((CurrencyManager)sourceSelectComboBox.BindingContext[sourceSelectComboBox.DataSource]).Refresh();
             sourceSelectComboBox.SelectedValue = tagSource.SourceFolderId;
@@ -535,7 +535,7 @@ public sealed partial class OptionsPanel : UserControl
                 formatComboBox.Text = tagSource.FormatName;
             }
             triggerComboBox.SelectedIndex = tagSource.TriggerIndex;
-            UpdateTriggerState();
+            UpdateNameEnabled();
         }
 
         if (analogOptions.HasFormat)
@@ -566,7 +566,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             deviceItems.Clear();
             deviceItems.Add(deviceItem);
-            deviceItems.AddRange(projectContext.Project.Data.GetChannels());
+            deviceItems.AddRange(projectContext.Project().Data.GetChannels());
             displayComboBox.DataSource = deviceItems;
             ((CurrencyManager)displayComboBox.BindingContext[displayComboBox.DataSource]).Refresh();
             displayComboBox.SelectedValue = tagSource.ChannelId;
@@ -580,7 +580,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             callItems.Clear();
             callItems.Add(callItem);
-            callItems.AddRange(projectContext.Project.Data.GetCalls());
+            callItems.AddRange(projectContext.Project().Data.GetCalls());
             callTypeComboBox.DataSource = callItems;
             ((CurrencyManager)callTypeComboBox.BindingContext[callTypeComboBox.DataSource]).Refresh();
             callTypeComboBox.SelectedValue = tagSource.CallId;
@@ -594,7 +594,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             groupItems.Clear();
             groupItems.Add(groupItem);
-            groupItems.AddRange(projectContext.Project.Data.GetGroups());
+            groupItems.AddRange(projectContext.Project().Data.GetGroups());
             groupComboBox.DataSource = groupItems;
             ((CurrencyManager)groupComboBox.BindingContext[groupComboBox.DataSource]).Refresh();
             groupComboBox.SelectedValue = tagSource.GroupId;
@@ -609,7 +609,7 @@ public sealed partial class OptionsPanel : UserControl
             rangeItems.Clear();
             rangeItems.Add(RangeItem.CreateNone());
             rangeItems.Add(RangeItem.CreateAll());
-            rangeItems.AddRange(projectContext.Project.Data.GetRanges());
+            rangeItems.AddRange(projectContext.Project().Data.GetRanges());
             sourceComboBox.DataSource = rangeItems;
             ((CurrencyManager)sourceComboBox.BindingContext[sourceComboBox.DataSource]).Refresh();
             sourceComboBox.SelectedValue = tagSource.RangeId;
@@ -642,7 +642,7 @@ public sealed partial class OptionsPanel : UserControl
         if (digitalOptions.HasVisible)
         {
             visibleCheckBox.Checked = tagSource.ShowValue;
-            UpdateVisibleState();
+            RefreshOptionState();
         }
 
         if (digitalOptions.HasAlarm)
@@ -728,7 +728,7 @@ public sealed partial class OptionsPanel : UserControl
 
         if (digitalOptions.HasMapping)
         {
-            if (!projectContext.Project.Data.SupportsMapping())
+            if (!projectContext.Project().Data.SupportsMapping())
             {
                 debounceCheckBox.Checked = false;
                 debounceCheckBox.Enabled = false;
@@ -765,7 +765,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             tagItems.Clear();
             tagItems.Add(tagItem);
-            tagItems.AddRange(projectContext.Project.Data.GetFolders());
+            tagItems.AddRange(projectContext.Project().Data.GetFolders());
             deviceComboBox.DataSource = tagItems;
             ((CurrencyManager)deviceComboBox.BindingContext[deviceComboBox.DataSource]).Refresh();
             deviceComboBox.SelectedValue = tagSource.DeviceFolderId;
@@ -780,7 +780,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             secondaryTagItems.Clear();
             secondaryTagItems.Add(tagItem);
-            secondaryTagItems.AddRange(projectContext.Project.Data.GetFolders());
+            secondaryTagItems.AddRange(projectContext.Project().Data.GetFolders());
             byteOrderComboBox.DataSource = secondaryTagItems;
             ((CurrencyManager)byteOrderComboBox.BindingContext[byteOrderComboBox.DataSource]).Refresh();
             byteOrderComboBox.SelectedValue = tagSource.ByteOrderId;
@@ -862,7 +862,7 @@ public sealed partial class OptionsPanel : UserControl
                 formatComboBox.Text = tagSource.FormatName;
             }
             triggerComboBox.SelectedIndex = tagSource.TriggerIndex;
-            UpdateTriggerState();
+            UpdateNameEnabled();
         }
 
         if (digitalOptions.HasParity)
@@ -887,7 +887,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             extraTagItems.Clear();
             extraTagItems.Add(tagItem);
-            extraTagItems.AddRange(projectContext.Project.Data.GetFolders());
+            extraTagItems.AddRange(projectContext.Project().Data.GetFolders());
             sourceSelectComboBox.DataSource = extraTagItems;
             ((CurrencyManager)sourceSelectComboBox.BindingContext[sourceSelectComboBox.DataSource]).Refresh();
             sourceSelectComboBox.SelectedValue = tagSource.SourceFolderId;
@@ -930,21 +930,21 @@ public sealed partial class OptionsPanel : UserControl
     {
         if (tagSource != null)
         {
-            ResetView();
+            SaveControlValues();
 
             if (GetSignalType() == SignalTypes.Default)
             {
-                ShowDefaultOptions();
+                ApplyDeviceSettings();
                 return;
             }
 
             if (GetSignalType() == SignalTypes.Analog)
             {
-                ShowAnalogOptions();
+                ApplyChannelSettings();
                 return;
             }
 
-            ShowDigitalOptions();
+            ApplyExtendedSettings();
         }
     }
 }

@@ -12,9 +12,9 @@ public sealed partial class OptionsPanel : UserControl
         ComboBox cb = this.sourceComboBox;
 
         cb.Enabled = readOnlyCheckBox.Checked &
-                        projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().__n5f55e48c2d94568c3fd06611();
+                        projectContext.GetSession().GetProject().__n5f55e48c2d94568c3fd06611();
 
-        if (cb.Enabled == false)
+        if (cb.Enabled == false && cb.Items.Count > 0)
             cb.SelectedIndex = 0;
     }
 
@@ -88,7 +88,7 @@ public sealed partial class OptionsPanel : UserControl
 
         if (GetSignalType() != SignalTypes.Digital)
         {
-            if (analogOptions.__ne3c397ebd713fa8e9fa07982())
+            if (analogOptions.HasFormat)
             {
                 // For non-digital signals the length combo mirrors the format combo whenever the
                 // analog options flag is set.
@@ -194,7 +194,7 @@ public sealed partial class OptionsPanel : UserControl
 
         if (i)
         {
-            if (tagSource.__n1d9a07a625386b77114e9d07() ==
+            if (tagSource.Edge ==
                 SignalTypes.Analog)
             {
                 // For analog sources the step box is disabled while maxNumeric sits at its
@@ -222,7 +222,7 @@ public sealed partial class OptionsPanel : UserControl
             {
                 // Hidden combos keep their text as entered; only a visible one is normalised
                 // through the options formatter.
-                target.Text = analogOptions.__n188390472fc6b1002fddb703().blm(target.Text);
+                target.Text = analogOptions.FormatRule.FormatValue(target.Text);
             }
         }
     }
@@ -409,8 +409,8 @@ public sealed partial class OptionsPanel : UserControl
     private void OnSignalTypeSelected(object sender, System.EventArgs e)
     {
         SetSignalType((SignalTypes)edgeComboBox.SelectedIndex);
-        tagSource.__n1d9a07a625386b77114e9d07(
-            (SignalTypes)edgeComboBox.SelectedIndex);
+        tagSource.Edge =
+            (SignalTypes)edgeComboBox.SelectedIndex;
         // Each signal type switches channelOptions before UpdateLayout, so the layout and the
         // reloads that follow read the new options.
         switch (GetSignalType())
@@ -425,14 +425,14 @@ public sealed partial class OptionsPanel : UserControl
                 UpdateLayout();
                 // The analog and mixed types restore bitComboBox from the stored source value
                 // before reloading lists; the digital type does not use it.
-                bitComboBox.SelectedIndex = (int)tagSource.__ne733b4fd4dc40f0e3a0d090c();
+                bitComboBox.SelectedIndex = (int)tagSource.Bit;
                 ReloadOptionsFirst();
                 break;
             case SignalTypes.DigitalCompAnalog:
             case SignalTypes.AnalogCompDigital:
                 channelOptions = digitalOptions;
                 UpdateLayout();
-                bitComboBox.SelectedIndex = (int)tagSource.__ne733b4fd4dc40f0e3a0d090c();
+                bitComboBox.SelectedIndex = (int)tagSource.Bit;
                 ReloadOptionsSecond();
                 break;
         }
@@ -473,7 +473,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             resetModeComboBox.Enabled = true;
 
-            resetModeComboBox.SelectedIndex = (int)tagSource.__nfe3933a3920ff8a5ca98da50();
+            resetModeComboBox.SelectedIndex = (int)tagSource.ResetModeIndex;
 
             // This check must run before Maximum drops to 14, while 15 is still a valid value.
             if (minNumeric.Value == new decimal(15))
@@ -482,7 +482,7 @@ public sealed partial class OptionsPanel : UserControl
 
                 minNumeric.Value = new decimal(0);
 
-                tagSource.__n544514d1ff0f40bf8ca9563c(0);
+                tagSource.MinValue = 0;
             }
             minNumeric.Maximum = new decimal(14);
         }
@@ -502,7 +502,7 @@ public sealed partial class OptionsPanel : UserControl
     /// </summary>
     private void ConfigureValueRange(bool param)
     {
-        if (projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().__n391ae35a8d1a5bdc006ff294())
+        if (projectContext.GetSession().GetProject().__n391ae35a8d1a5bdc006ff294())
         {
             ApplyMaximum(param);
             resetCheckBox.Enabled = true;
@@ -510,8 +510,8 @@ public sealed partial class OptionsPanel : UserControl
         }
         else
         {
-            if (tagSource.__n1d9a07a625386b77114e9d07() ==
-                tagSource.__nda9a6d73d7bb87e615dca953())
+            if (tagSource.LowLimit ==
+                tagSource.HighLimit)
             {
                 ApplyMaximum(param);
                 resetCheckBox.Enabled = true;
@@ -522,7 +522,7 @@ public sealed partial class OptionsPanel : UserControl
                 resetCheckBox.Enabled = false;
                 resetCheckBox.Checked = false;
                 minNumeric.Maximum = new decimal(15);
-                minNumeric.Value = tagSource.__n544514d1ff0f40bf8ca9563c();
+                minNumeric.Value = tagSource.MinValue;
             }
         }
     }
@@ -546,7 +546,7 @@ public sealed partial class OptionsPanel : UserControl
 
         if (value)
         {
-            minNumeric.Value = tagSource.__n544514d1ff0f40bf8ca9563c();
+            minNumeric.Value = tagSource.MinValue;
         }
     }
 
@@ -565,26 +565,26 @@ public sealed partial class OptionsPanel : UserControl
             {
                 case 0:
                     SetSourceMode(true);
-                    minComboBox.DataSource = projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().aoy(false);
-                    maxComboBox.DataSource = projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().dal(false);
+                    minComboBox.DataSource = projectContext.GetSession().GetProject().aoy(false);
+                    maxComboBox.DataSource = projectContext.GetSession().GetProject().dal(false);
                     SetLabelVisibility(true, false);
                     break;
                 case 1:
                     SetSourceMode(true);
-                    minComboBox.DataSource = projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().btk(false);
-                    maxComboBox.DataSource = projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().bdk(false);
+                    minComboBox.DataSource = projectContext.GetSession().GetProject().btk(false);
+                    maxComboBox.DataSource = projectContext.GetSession().GetProject().bdk(false);
                     SetLabelVisibility(true, true);
                     break;
                 case 2:
                     SetSourceMode(true);
-                    minComboBox.DataSource = projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().ckp(false);
-                    maxComboBox.DataSource = projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().zv(false);
+                    minComboBox.DataSource = projectContext.GetSession().GetProject().ckp(false);
+                    maxComboBox.DataSource = projectContext.GetSession().GetProject().zv(false);
                     SetLabelVisibility(true, true);
                     break;
                 case 255:
                     SetSourceMode(false);
-                    minComboBox.DataSource = projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().aoy(true);
-                    maxComboBox.DataSource = projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().dal(true);
+                    minComboBox.DataSource = projectContext.GetSession().GetProject().aoy(true);
+                    maxComboBox.DataSource = projectContext.GetSession().GetProject().dal(true);
                     minComboBox.SelectedIndex = 0;
                     maxComboBox.SelectedIndex = 0;
                     minComboBox.Enabled = false;
@@ -643,11 +643,11 @@ public sealed partial class OptionsPanel : UserControl
         if (!startCheckBox.Checked)
         {
             foreach (Alarm gr in
-            projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a())
+            projectContext.GetSession().GetProject().gmm())
             {
-                if (gr.gje(tagSource.__n1d9a07a625386b77114e9d07()))
+                if (gr.gje(tagSource.Edge))
                 {
-                    gr.gjf(tagSource.__n1d9a07a625386b77114e9d07());
+                    gr.gjf(tagSource.Edge);
                 }
             }
         }
@@ -663,12 +663,12 @@ public sealed partial class OptionsPanel : UserControl
 
             if (channelOptions.__nfcb8e11f2cec0ebcc3c89a3c())
             {
-                whrDefault = projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().ggi();
+                whrDefault = projectContext.GetSession().GetProject().ggi();
             }
 
             // With the default-options flag on, the list opens with the fixed leading item from
             // ComboItem.bmg(), then the channel and alarm lists.
-            if (defaultOptions.__nbe2a3897b12aa6fd29ca1b53())
+            if (defaultOptions.HasAutoStop)
             {
                 scaleItems.Add(ComboItem.bmg());
 
@@ -677,10 +677,10 @@ public sealed partial class OptionsPanel : UserControl
                 if (GetSignalType() == SignalTypes.Digital
                                && defaultOptions.__n378c588993147283fd0d6767())
                 {
-                    if (!defaultOptions.__ndcf07412eaa641fce6b75b55()
+                    if (!defaultOptions.HasAutoStart
                         || startCheckBox.Checked)
                     {
-                        sandrDefault = projectContext.__n0a972051a3507091fcb02495().__nf46edfec65174cecf347e74a().gmm();
+                        sandrDefault = projectContext.GetSession().GetProject().gmm();
                     }
                 }
 
@@ -726,11 +726,11 @@ public sealed partial class OptionsPanel : UserControl
                 if (GetSignalType() == SignalTypes.Digital
                     && defaultOptions.__n378c588993147283fd0d6767())
                 {
-                    channelComboBox.SelectedValue = ComboItem.bmg(tagSource.__n272205d72d7854da7a72f9a3(), !tagSource.__n89e78a1e4e193dd355d4bbc4());
+                    channelComboBox.SelectedValue = ComboItem.bmg(tagSource.Attenuation(), !tagSource.__n89e78a1e4e193dd355d4bbc4());
                 }
                 else
                 {
-                    channelComboBox.SelectedValue = ComboItem.bmg(tagSource.__n272205d72d7854da7a72f9a3(), true);
+                    channelComboBox.SelectedValue = ComboItem.bmg(tagSource.Attenuation(), true);
                 }
             }
             else
@@ -750,7 +750,7 @@ public sealed partial class OptionsPanel : UserControl
 
                 (channelComboBox.BindingContext[channelComboBox.DataSource] as CurrencyManager).Refresh();
 
-                channelComboBox.SelectedValue = ComboItem.bmg(tagSource.__n272205d72d7854da7a72f9a3(), true);
+                channelComboBox.SelectedValue = ComboItem.bmg(tagSource.Attenuation(), true);
             }
 
             // When the stored value has no match in the new list, the first entry is selected
@@ -761,7 +761,7 @@ public sealed partial class OptionsPanel : UserControl
                 channelComboBox.SelectedIndex = 0;
             }
 
-            RefreshChannelSelection();
+            UpdateEnabledState();
         }
     }
 
@@ -858,12 +858,12 @@ public sealed partial class OptionsPanel : UserControl
         // with the flag true, and the list is then rebound from that stored state.
         if (ComboItem.bmg((int)channelComboBox.SelectedValue) == true)
         {
-            tagSource.__n272205d72d7854da7a72f9a3(ChannelItem.um());
+            tagSource.Attenuation(ChannelItem.um());
             tagSource.__n89e78a1e4e193dd355d4bbc4(false);
         }
         else
         {
-            tagSource.__n272205d72d7854da7a72f9a3((int)channelComboBox.SelectedValue);
+            tagSource.Attenuation((int)channelComboBox.SelectedValue);
             tagSource.__n89e78a1e4e193dd355d4bbc4(true);
         }
         RebindSignalList();
@@ -948,7 +948,7 @@ public sealed partial class OptionsPanel : UserControl
 
         // The stored mode is reselected after the DataSource changes, because rebinding resets the
         // selection.
-        valueComboBox.SelectedValue = tagSource.__nf5147b0270f0d5ce93f603b6();
+        valueComboBox.SelectedValue = tagSource.CounterMode;
 
 
         if (valueComboBox.SelectedValue == null
@@ -974,5 +974,41 @@ public sealed partial class OptionsPanel : UserControl
         {
             filterCheckBox.Checked = false;
         }
+    }
+
+    /// <summary>
+    /// The mapping controls are usable only while debounce is checked and enabled; debounce is
+    /// disabled when the project has no mapping.
+    /// </summary>
+    private void UpdateControlStates(object sender, System.EventArgs e)
+    {
+        bool enabled = debounceCheckBox.Enabled && debounceCheckBox.Checked;
+
+        mappingComboBox.Enabled = mappingSourceComboBox.Enabled = mappingTargetComboBox.Enabled = enabled;
+        autoCheckBox.Enabled = manualCheckBox.Enabled = holdCheckBox.Enabled = enabled;
+    }
+
+    private void OnDebounceCheckChanged(object sender, System.EventArgs e)
+    {
+        UpdateControlStates(sender, e);
+    }
+
+    private void OnMappingChanged(object sender, System.EventArgs e)
+    {
+        UpdateControlStates(sender, e);
+    }
+
+    private void OnMappingSourceChanged(object sender, System.EventArgs e)
+    {
+        UpdateControlStates(sender, e);
+    }
+
+    /// <summary>
+    /// With a mode the min and max captions are usable; without one (255) they are greyed with
+    /// their locked combos.
+    /// </summary>
+    private void SetSourceMode(bool value)
+    {
+        minLabel.Enabled = rangeLabel.Enabled = value;
     }
 }

@@ -665,7 +665,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
         this.deviceComboBox.Name = StringTable.evo(1570202147);
         this.deviceComboBox.Size = new System.Drawing.Size(150, 20);
         this.deviceComboBox.TabIndex = 6;
-        this.deviceComboBox.SelectedValueChanged += new System.EventHandler(this.OnDeviceChanged);
+        this.deviceComboBox.SelectedValueChanged += new System.EventHandler(this.OnDeviceSelected);
         // 
         // unitLabel2
         // 
@@ -784,7 +784,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
         this.channelComboBox.Name = StringTable.evo(1570202995);
         this.channelComboBox.Size = new System.Drawing.Size(150, 20);
         this.channelComboBox.TabIndex = 1;
-        this.channelComboBox.SelectedValueChanged += new System.EventHandler(this.OnChannelChanged);
+        this.channelComboBox.SelectedValueChanged += new System.EventHandler(this.OnSourceChanged);
         // 
         // alarmComboBox
         // 
@@ -957,7 +957,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
         this.visibleCheckBox.TabIndex = 14;
         this.visibleCheckBox.Text = StringTable.evo(1570203422);
         this.visibleCheckBox.UseVisualStyleBackColor = true;
-        this.visibleCheckBox.CheckedChanged += new System.EventHandler(this.OnVisibleCheckChanged);
+        this.visibleCheckBox.CheckedChanged += new System.EventHandler(this.OnOptionChecked);
         // 
         // readOnlyCheckBox
         // 
@@ -1165,7 +1165,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
         this.pulseCheckBox.TabIndex = 95;
         this.pulseCheckBox.Text = StringTable.evo(1570199901);
         this.pulseCheckBox.UseVisualStyleBackColor = true;
-        this.pulseCheckBox.CheckedChanged += new System.EventHandler(this.OnPulseCheckChanged);
+        this.pulseCheckBox.CheckedChanged += new System.EventHandler(this.OnInvertToggled);
         // 
         // pulseLabel
         // 

@@ -115,7 +115,7 @@ public sealed partial class OptionsPanel : UserControl
     private Label swapLabel;
     private CheckBox signedCheckBox;
     private ComboBox sourceComboBox;
-    private CheckBox boundCheckBox;
+    private CheckBox boundCheckBox => clampCheckBox;
     private CheckBox rangeCheckBox;
     private ExNumericUpDown offsetNumeric;
     private CheckBox retainCheckBox;
@@ -125,7 +125,7 @@ public sealed partial class OptionsPanel : UserControl
     private Label priorityLabel;
     private Label categoryLabel;
     private ComboBox categoryComboBox;
-    private ComboBox levelComboBox;
+    private ComboBox levelComboBox => categoryValueComboBox;
     private Label levelLabel;
     private ComboBox edgeComboBox;
     private Label edgeLabel;
@@ -135,7 +135,17 @@ public sealed partial class OptionsPanel : UserControl
     private CheckBox latchCheckBox;
     private CheckBox resetCheckBox;
     private ComboBox eventComboBox;
-    private Label countLabel;
+    private Label countLabel => eventLabel;
+    private CheckBox clampCheckBox;
+    private CheckBox scanCheckBox => clampCheckBox;
+    private CheckBox linkCheckBox => clampCheckBox;
+    private CheckBox extendedCheckBox => clampCheckBox;
+    private ComboBox categoryValueComboBox;
+    private ComboBox subCategoryComboBox => categoryValueComboBox;
+    private ComboBox optionComboBox => categoryValueComboBox;
+    private Label eventLabel;
+    private ComboBox resetModeComboBox => pulseComboBox;
+    private ComboBox outputComboBox => pulseComboBox;
     private Label counterLabel;
     private ComboBox counterComboBox;
     private Label rateLabel;
@@ -283,7 +293,7 @@ public sealed partial class OptionsPanel : UserControl
     {
         this.tagSource = value;
 
-        ApplyTagSource();
+        RefreshOptions();
     }
 
     private SignalTypes GetSignalType()
@@ -798,17 +808,17 @@ public sealed partial class OptionsPanel : UserControl
 
         SuspendLayout();
 
-        ShowCommonRows();
+        UpdateCommonVisibility();
 
         // The default and Analog types both get the analog rows. This matches how the constructor
         // picks the option set.
         if (GetSignalType() == default(SignalTypes) || GetSignalType() == SignalTypes.Analog)
         {
-            ShowAnalogRows();
-            ShowAnalogExtraRows();
+            UpdateDigitalVisibility();
+            UpdateAnalogVisibility();
         }
         else
-            ShowDigitalRows();
+            UpdateMixedVisibility();
 
         mainLayout.ResumeLayout(false);
 

@@ -6,14 +6,14 @@ public sealed partial class OptionsPanel : UserControl
 {
 	private void UpdateCommonVisibility()
 	{
-		bool levelVisible = channelOptions.__n1cb54cea831c45a219f5f918();
+		bool levelVisible = channelOptions.HasEdge;
 		this.levelLabel.Visible = (this.edgeComboBox.Visible = levelVisible);
 		bool logVisible = channelOptions.__nfcb8e11f2cec0ebcc3c89a3c();
 		this.logLabel.Visible = (this.channelComboBox.Visible = logVisible);
-		this.logCheckBox.Visible = channelOptions.__nd79bf7ef2b792dec29e87035();
-		this.hiddenCheckBox.Visible = channelOptions.__n728945a1e577eaf964540782();
-		this.pulseCheckBox.Visible = channelOptions.__nb75d5b86dfaf0bc2398359de();
-		this.addressLabel.Visible = (this.bitComboBox.Visible = channelOptions.__n47a34198e9634554504ddbad());
+		this.logCheckBox.Visible = channelOptions.HasLog;
+		this.hiddenCheckBox.Visible = channelOptions.HasHidden;
+		this.pulseCheckBox.Visible = channelOptions.HasPulse;
+		this.addressLabel.Visible = (this.bitComboBox.Visible = channelOptions.HasBit);
 		// The digital label text needs both default options enabled as well as the digital signal
 		// type. Every other case uses the general text.
 		if (this.GetSignalType().Equals(SignalTypes.Digital) && defaultOptions.__nfcb8e11f2cec0ebcc3c89a3c() && defaultOptions.__n378c588993147283fd0d6767())
@@ -24,14 +24,14 @@ public sealed partial class OptionsPanel : UserControl
 		{
 			this.logLabel.Text = ResourceText.ekx(3584);
 		}
-		this.stopCheckBox.Visible = (this.isTagValid && channelOptions.__nbe2a3897b12aa6fd29ca1b53());
-		this.startCheckBox.Visible = (this.isTagValid && channelOptions.__ndcf07412eaa641fce6b75b55());
-		this.nameLabel.Visible = (this.nameTextBox.Visible = channelOptions.__nb78451286b6d4109cdb2bb24());
-		this.sourceLabel2.Visible = (this.scaleComboBox.Visible = channelOptions.__n4f6bf95be9f1d27d2adb0ae7());
-		this.unitLabel2.Visible = (this.descriptionTextBox.Visible = channelOptions.__n269f2af00a2ffeed05611f95());
-		this.indexLabel.Visible = (this.scaleModeComboBox.Visible = channelOptions.__n8d5b6b393e185d492b2eea62());
-		this.minValueLabel.Visible = (this.maxNumeric.Visible = channelOptions.__n57d93340d90ea43d76defcd4());
-		this.maxValueLabel.Visible = (this.stepNumeric.Visible = channelOptions.__n8f8e0d17c23c70cc7f3cd680());
+		this.stopCheckBox.Visible = (this.isTagValid && channelOptions.HasAutoStop);
+		this.startCheckBox.Visible = (this.isTagValid && channelOptions.HasAutoStart);
+		this.nameLabel.Visible = (this.nameTextBox.Visible = channelOptions.HasLowLimit);
+		this.sourceLabel2.Visible = (this.scaleComboBox.Visible = channelOptions.HasScale);
+		this.unitLabel2.Visible = (this.descriptionTextBox.Visible = channelOptions.HasHighLimit);
+		this.indexLabel.Visible = (this.scaleModeComboBox.Visible = channelOptions.HasScaleMode);
+		this.minValueLabel.Visible = (this.maxNumeric.Visible = channelOptions.HasMax);
+		this.maxValueLabel.Visible = (this.stepNumeric.Visible = channelOptions.HasStep);
 		// The upper bound depends on the signal type: 495 for digital, 510 otherwise.
 		if (this.GetSignalType().Equals(SignalTypes.Digital))
 		{
@@ -47,63 +47,63 @@ public sealed partial class OptionsPanel : UserControl
 		// value.
 		this.filterComboBox.DisplayMember = StringTable.evo(1570205239);
 		this.filterComboBox.ValueMember = StringTable.evo(1570205193);
-		this.precisionLabel.Visible = (this.signalTypeComboBox.Visible = channelOptions.__nfcc11309bdbb8ba5189e9472());
+		this.precisionLabel.Visible = (this.signalTypeComboBox.Visible = channelOptions.HasSignalType);
 	}
 	private void UpdateDigitalVisibility()
 	{
 		bool digital = this.GetSignalType().Equals(SignalTypes.Digital);
 		// Each control is shown only when its option is enabled and the signal is digital, so any
 		// other signal type hides them all.
-		this.alarmCheckBox.Visible = (defaultOptions.__n37414a891bbbc7f3c72a3a2c() && digital);
+		this.alarmCheckBox.Visible = (defaultOptions.HasAlarm && digital);
 		this.ApplyMaximum(false);
-		this.alarmLabel.Visible = (this.minNumeric.Visible = (defaultOptions.__n9ff35abdc4419d1b5a9113d3() && digital));
-		this.commentLabel.Visible = (this.alarmComboBox.Visible = (defaultOptions.__n2d58292d3d63d496bbc75630() && digital));
-		this.readOnlyCheckBox.Visible = (defaultOptions.__n8ca1e488e19c165375af0ca4() && digital);
-		this.visibleCheckBox.Visible = (defaultOptions.__n9acaac57b3c0f2117fd2de09() && digital);
-		this.groupLabel.Visible = (this.groupSelectComboBox.Visible = (defaultOptions.__n4059a9d85e4a7b314ef58749() && digital));
-		this.latchCheckBox.Visible = (defaultOptions.__nac3d3d9a5fcfc24feda52ba4() && digital);
-		this.resetCheckBox.Visible = (defaultOptions.__n9658aac5792f593e023349ee() && digital);
-		this.eventLabel.Visible = (this.eventComboBox.Visible = (defaultOptions.__n6e1fe5c3216cf5d803cc1992() && digital));
-		this.counterLabel.Visible = (this.counterComboBox.Visible = (defaultOptions.__n29227854bd2ea3712b94ee47() && digital));
-		this.rateLabel.Visible = (this.rateComboBox.Visible = (defaultOptions.__n4689ac05047eff2ca4d777e6() && digital));
-		this.pulseLabel.Visible = (this.pulseComboBox.Visible = (defaultOptions.__nb1f4eb6053b021e66e993e50() && digital));
+		this.alarmLabel.Visible = (this.minNumeric.Visible = (defaultOptions.HasMin && digital));
+		this.commentLabel.Visible = (this.alarmComboBox.Visible = (defaultOptions.HasAlarmLevel && digital));
+		this.readOnlyCheckBox.Visible = (defaultOptions.HasReadOnly && digital);
+		this.visibleCheckBox.Visible = (defaultOptions.HasVisible && digital);
+		this.groupLabel.Visible = (this.groupSelectComboBox.Visible = (defaultOptions.HasGroupSelect && digital));
+		this.latchCheckBox.Visible = (defaultOptions.HasLatch && digital);
+		this.resetCheckBox.Visible = (defaultOptions.HasValueRange && digital);
+		this.eventLabel.Visible = (this.eventComboBox.Visible = (defaultOptions.HasEvent && digital));
+		this.counterLabel.Visible = (this.counterComboBox.Visible = (defaultOptions.HasCounter && digital));
+		this.rateLabel.Visible = (this.rateComboBox.Visible = (defaultOptions.HasRate && digital));
+		this.pulseLabel.Visible = (this.pulseComboBox.Visible = (defaultOptions.HasResetMode && digital));
 		// These two check boxes are always hidden for this signal type.
 		this.noiseCheckBox.Visible = (this.commentCheckBox.Visible = false);
 		this.valueLabel.Visible = (this.valueComboBox.Visible = (defaultOptions.ddd() && digital));
-		this.filterCheckBox.Visible = (defaultOptions.__n3671436cfd5b548beffd787b() && digital);
-		this.scaleLabel.Visible = (this.displayComboBox.Visible = (defaultOptions.__n8ea3bb8ec0c4575d9dc7c9f3() && digital));
-		this.enableCheckBox.Visible = (defaultOptions.__n10b15ff546a4c053497c42a1() && digital);
+		this.filterCheckBox.Visible = (defaultOptions.HasFilter && digital);
+		this.scaleLabel.Visible = (this.displayComboBox.Visible = (defaultOptions.HasDisplay && digital));
+		this.enableCheckBox.Visible = (defaultOptions.HasEnable && digital);
 		// Rows are exchanged only when the field is shown, moving it next to its related field.
-		if (defaultOptions.__n10b15ff546a4c053497c42a1() && digital)
+		if (defaultOptions.HasEnable && digital)
 		{
 			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205249), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205305), true)), null);
 		}
-		this.invertCheckBox.Visible = (defaultOptions.__n17f37bebde9d301212a627c3() && digital);
-		if (defaultOptions.__n17f37bebde9d301212a627c3() && digital)
+		this.invertCheckBox.Visible = (defaultOptions.HasInvert && digital);
+		if (defaultOptions.HasInvert && digital)
 		{
 			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205332), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205322), true)), null);
 		}
-		this.simulateCheckBox.Visible = (defaultOptions.__ne2a7d08a3e758cb435aacf4e() && digital);
-		if (defaultOptions.__ne2a7d08a3e758cb435aacf4e() && digital)
+		this.simulateCheckBox.Visible = (defaultOptions.HasSimulate && digital);
+		if (defaultOptions.HasSimulate && digital)
 		{
 			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205374), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205355), true)), null);
 		}
-		this.offsetLabel.Visible = (this.callTypeComboBox.Visible = (defaultOptions.__nfc9668936431ea644ff2c644() && digital));
-		this.widthLabel.Visible = (this.groupComboBox.Visible = (defaultOptions.__ndbfa826f599b92265b6ba3c5() && digital));
-		this.swapLabel.Visible = (this.sourceComboBox.Visible = (defaultOptions.__n7d5e1eeebb950f6bf94c3a42() && digital));
-		this.retainCheckBox.Visible = (defaultOptions.__n3bf11ae580a6a3ea5523ac8f() && digital);
-		this.stepLabel.Visible = (this.filterComboBox.Visible = (defaultOptions.__na7130acf8fc37161a3620d4f() && digital));
+		this.offsetLabel.Visible = (this.callTypeComboBox.Visible = (defaultOptions.HasCallType && digital));
+		this.widthLabel.Visible = (this.groupComboBox.Visible = (defaultOptions.HasGroup && digital));
+		this.swapLabel.Visible = (this.sourceComboBox.Visible = (defaultOptions.HasSource && digital));
+		this.retainCheckBox.Visible = (defaultOptions.HasRetain && digital);
+		this.stepLabel.Visible = (this.filterComboBox.Visible = (defaultOptions.HasSignalKind && digital));
 		// When this project setting is off, every mapping and debounce control is hidden whatever
 		// the options say. The branch that shows them returns early, so the hiding code runs only
 		// when the setting is off.
-		if (projectContext.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc45bafce91df889133d75f48())
+		if (projectContext.GetFactory().CreateDocument().__nc45bafce91df889133d75f48())
 		{
-			this.debounceCheckBox.Visible = (defaultOptions.__nea8043214b669da83925d505() && digital);
-			this.debounceLabel.Visible = (this.mappingComboBox.Visible = (defaultOptions.__n4d06185f42f0d78b842a340b() && digital));
+			this.debounceCheckBox.Visible = (defaultOptions.HasMapping && digital);
+			this.debounceLabel.Visible = (this.mappingComboBox.Visible = (defaultOptions.HasMappingValue && digital));
 			this.statusLabel.Visible = (this.mappingSourceComboBox.Visible = (defaultOptions.__n846fa8985a36337aac2abe4b() && digital));
-			this.autoCheckBox.Visible = (defaultOptions.__nea8043214b669da83925d505() && digital);
+			this.autoCheckBox.Visible = (defaultOptions.HasMapping && digital);
 			this.manualCheckBox.Visible = (defaultOptions.__n630e92735fecc091eaa4d977() && digital);
-			this.holdCheckBox.Visible = (defaultOptions.__n4987309faee4986f59888340() && digital);
+			this.holdCheckBox.Visible = (defaultOptions.HasHold && digital);
 			this.mappingLabel.Visible = (this.mappingTargetComboBox.Visible = (defaultOptions.__ndfabf263b475e168afa13180() && digital));
 			// Runs after visibility is set, so the control states reflect what is now shown.
 			this.UpdateControlStates(null, null);
@@ -123,27 +123,27 @@ public sealed partial class OptionsPanel : UserControl
 	private void UpdateAnalogVisibility()
 	{
 		bool analog = this.GetSignalType().Equals(SignalTypes.Analog);
-		this.alarmCheckBox.Visible = (analogOptions.__n37414a891bbbc7f3c72a3a2c() && analog);
-		this.modeLabel.Visible = (this.modeComboBox.Visible = (analogOptions.__n188390472fc6b1002fddb703() && analog));
-		this.minLabel.Visible = (this.minComboBox.Visible = (analogOptions.__n122efc5c5a04cbf587bc506b() && analog));
-		this.rangeLabel.Visible = (this.maxComboBox.Visible = (analogOptions.__nb50b56051988955690c97931() && analog));
-		this.unitLabel.Visible = (this.typeComboBox.Visible = (analogOptions.__n95a4b7a038c5da72bfffcac4() && analog));
-		this.dataLabel.Visible = (this.addressComboBox.Visible = (analogOptions.__n5a4da35a31eab7f89c5b6190() && analog));
-		this.rangeCheckBox.Visible = (this.offsetNumeric.Visible = (analogOptions.__n4be8e6ac256900ead7811c7b() && analog));
-		this.extendedCheckBox.Visible = (analogOptions.__ne5fc13033fef60b09e36502a() && analog);
-		this.priorityLabel.Visible = (this.categoryComboBox.Visible = (analogOptions.__n37179d7b6acaf430c9e1a00f() && analog));
-		this.categoryLabel.Visible = (this.categoryValueComboBox.Visible = (analogOptions.__ndb4683f9aece857a05a9ee78() && analog));
+		if (analog) this.alarmCheckBox.Visible = analogOptions.HasAlarm;
+		this.modeLabel.Visible = (this.modeComboBox.Visible = (analogOptions.HasMode && analog));
+		this.minLabel.Visible = (this.minComboBox.Visible = (analogOptions.HasMinSelect && analog));
+		this.rangeLabel.Visible = (this.maxComboBox.Visible = (analogOptions.HasMaxSelect && analog));
+		this.unitLabel.Visible = (this.typeComboBox.Visible = (analogOptions.HasType && analog));
+		this.dataLabel.Visible = (this.addressComboBox.Visible = (analogOptions.HasAddress && analog));
+		this.rangeCheckBox.Visible = (this.offsetNumeric.Visible = (analogOptions.HasRange && analog));
+		this.extendedCheckBox.Visible = (analogOptions.HasScan && analog);
+		this.priorityLabel.Visible = (this.categoryComboBox.Visible = (analogOptions.HasCategory && analog));
+		this.categoryLabel.Visible = (this.categoryValueComboBox.Visible = (analogOptions.HasSubCategory && analog));
 		// The analog list gets five interval entries. UpdateMixedVisibility passes false and gets
 		// only the first two.
 		this.FillIntervalItems(true);
-		this.bitLabel.Visible = (this.formatComboBox.Visible = (analogOptions.__ne3c397ebd713fa8e9fa07982() && analog));
-		this.formatLabel.Visible = (this.deviceComboBox.Visible = (analogOptions.__n773d6879862ee91bb7ceaa6e() && analog));
-		this.byteOrderLabel.Visible = (this.parityComboBox.Visible = (analogOptions.__nea6c851209af65892020e2ca() && analog));
-		this.swapCheckBox.Visible = (analogOptions.__n657926f644a84436298977a5() && analog);
-		this.edgeLabel.Visible = (this.triggerComboBox.Visible = (analogOptions.__ne3c397ebd713fa8e9fa07982() && analog));
+		this.bitLabel.Visible = (this.formatComboBox.Visible = (analogOptions.HasFormat && analog));
+		this.formatLabel.Visible = (this.deviceComboBox.Visible = (analogOptions.HasDevice && analog));
+		this.byteOrderLabel.Visible = (this.parityComboBox.Visible = (analogOptions.HasParity && analog));
+		this.swapCheckBox.Visible = (analogOptions.HasSwap && analog);
+		this.edgeLabel.Visible = (this.triggerComboBox.Visible = (analogOptions.HasFormat && analog));
 		// These six controls share one option and always appear or disappear together.
-		this.sampleLabel.Visible = (this.intervalComboBox.Visible = (this.intervalLabel.Visible = (this.intervalNumeric.Visible = (this.limitLabel.Visible = (this.limitComboBox.Visible = (analogOptions.__nb8d070c10e6298259880741a() && analog))))));
-		if (analogOptions.__nb8d070c10e6298259880741a() && analog)
+		this.sampleLabel.Visible = (this.intervalComboBox.Visible = (this.intervalLabel.Visible = (this.intervalNumeric.Visible = (this.limitLabel.Visible = (this.limitComboBox.Visible = (analogOptions.HasInterval && analog))))));
+		if (analogOptions.HasInterval && analog)
 		{
 			// Each exchange carries a companion into the anchor row, so the second column of that
 			// row moves as well.
@@ -151,21 +151,21 @@ public sealed partial class OptionsPanel : UserControl
 			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205374), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205411), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570201878), true)));
 			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570201861), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570201916), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570201939), true)));
 		}
-		this.sourceSelectLabel.Visible = (this.sourceSelectComboBox.Visible = (analogOptions.__nd12acc591fb2b5830f41952f() && analog));
-		this.deviceLabel.Visible = (this.lengthComboBox.Visible = (analogOptions.__ne3c397ebd713fa8e9fa07982() && analog));
-		this.lengthLabel.Visible = (this.byteOrderComboBox.Visible = (analogOptions.__n6459a8c24c90caaab7128d81() && analog));
-		this.signedCheckBox.Visible = (analogOptions.__n05e404f8d17bc546a8e1857f() && analog);
-		this.triggerLabel.Visible = (this.holdComboBox.Visible = (analogOptions.__ne3c397ebd713fa8e9fa07982() && analog));
+		this.sourceSelectLabel.Visible = (this.sourceSelectComboBox.Visible = (analogOptions.HasSourceSelect && analog));
+		this.deviceLabel.Visible = (this.lengthComboBox.Visible = (analogOptions.HasFormat && analog));
+		this.lengthLabel.Visible = (this.byteOrderComboBox.Visible = (analogOptions.HasByteOrder && analog));
+		this.signedCheckBox.Visible = (analogOptions.HasSigned && analog);
+		this.triggerLabel.Visible = (this.holdComboBox.Visible = (analogOptions.HasFormat && analog));
 		// Both combo boxes are refilled from the same source, so they always offer the same items.
-		if (analogOptions.__ne3c397ebd713fa8e9fa07982())
+		if (analogOptions.HasFormat)
 		{
 			this.formatComboBox.Items.Clear();
-			this.formatComboBox.Items.AddRange(this.analogOptions.__n188390472fc6b1002fddb703().blm());
+			this.formatComboBox.Items.AddRange(this.analogOptions.FormatRule.blm());
 			this.lengthComboBox.Items.Clear();
-			this.lengthComboBox.Items.AddRange(this.analogOptions.__n188390472fc6b1002fddb703().blm());
+			this.lengthComboBox.Items.AddRange(this.analogOptions.FormatRule.blm());
 			// DropDown lets the user type a value outside the list. DropDownList limits the choice
 			// to the listed items.
-			if (analogOptions.__n188390472fc6b1002fddb703().CustomizeEnable)
+			if (analogOptions.FormatRule.CustomizeEnable)
 			{
 				this.formatComboBox.DropDownStyle = ComboBoxStyle.DropDown;
 				this.lengthComboBox.DropDownStyle = ComboBoxStyle.DropDown;
@@ -222,46 +222,46 @@ public sealed partial class OptionsPanel : UserControl
 	private void UpdateMixedVisibility()
 	{
 		this.ApplyMaximum(false);
-		this.alarmLabel.Visible = (this.minNumeric.Visible = digitalOptions.__n1aa17417b8c7bb1b46c6e7ce());
-		this.commentLabel.Visible = (this.alarmComboBox.Visible = digitalOptions.__n6fb9757f6672a6e266cc717e());
-		this.readOnlyCheckBox.Visible = digitalOptions.__ncc9d11e0bd9219a1a50bde66();
-		this.visibleCheckBox.Visible = digitalOptions.__nca445d194e040af1e970f136();
-		this.groupLabel.Visible = (this.groupSelectComboBox.Visible = digitalOptions.__na56db8eade6c271c0e7e17f5());
-		this.latchCheckBox.Visible = digitalOptions.__nbc05d435097dbb7a573d5f10();
-		this.resetCheckBox.Visible = digitalOptions.__nc5c86d6e6ab9c841b0d576d5();
-		this.eventLabel.Visible = (this.eventComboBox.Visible = digitalOptions.__n04dcc7007e6e9e70c89c5d0b());
-		this.counterLabel.Visible = (this.counterComboBox.Visible = digitalOptions.__n85ec8a12ee652917cde7d188());
-		this.rateLabel.Visible = (this.rateComboBox.Visible = digitalOptions.__n1386e5848767d6be35a0a01f());
-		this.pulseLabel.Visible = (this.pulseComboBox.Visible = digitalOptions.__nc5c86d6e6ab9c841b0d576d5());
+		this.alarmLabel.Visible = (this.minNumeric.Visible = digitalOptions.HasMin);
+		this.commentLabel.Visible = (this.alarmComboBox.Visible = digitalOptions.HasAlarmLevel);
+		this.readOnlyCheckBox.Visible = digitalOptions.HasReadOnly;
+		this.visibleCheckBox.Visible = digitalOptions.HasVisible;
+		this.groupLabel.Visible = (this.groupSelectComboBox.Visible = digitalOptions.HasGroupSelect);
+		this.latchCheckBox.Visible = digitalOptions.HasLatch;
+		this.resetCheckBox.Visible = digitalOptions.HasValueRange;
+		this.eventLabel.Visible = (this.eventComboBox.Visible = digitalOptions.HasEvent);
+		this.counterLabel.Visible = (this.counterComboBox.Visible = digitalOptions.HasCounter);
+		this.rateLabel.Visible = (this.rateComboBox.Visible = digitalOptions.HasRate);
+		this.pulseLabel.Visible = (this.pulseComboBox.Visible = digitalOptions.HasResetMode);
 		// These two check boxes are always hidden in this layout.
 		this.noiseCheckBox.Visible = (this.filterCheckBox.Visible = false);
 		this.valueLabel.Visible = (this.valueComboBox.Visible = digitalOptions.bbf());
-		this.scaleLabel.Visible = (this.displayComboBox.Visible = digitalOptions.__n9910d4099333582d723489a6());
-		this.enableCheckBox.Visible = digitalOptions.__necdcbc3df6fd8b29146301f2();
-		this.invertCheckBox.Visible = digitalOptions.__n688a58b9a12182b4bb772951();
-		this.simulateCheckBox.Visible = digitalOptions.__n8123f5b3eed6cedacd49f40c();
-		if (digitalOptions.__n688a58b9a12182b4bb772951())
+		this.scaleLabel.Visible = (this.displayComboBox.Visible = digitalOptions.HasDisplay);
+		this.enableCheckBox.Visible = digitalOptions.HasEnable;
+		this.invertCheckBox.Visible = digitalOptions.HasInvert;
+		this.simulateCheckBox.Visible = digitalOptions.HasSimulate;
+		if (digitalOptions.HasInvert)
 		{
 			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205332), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205322), true)), null);
 		}
-		if (digitalOptions.__n8123f5b3eed6cedacd49f40c())
+		if (digitalOptions.HasSimulate)
 		{
 			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205374), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205355), true)), null);
 		}
-		this.offsetLabel.Visible = (this.callTypeComboBox.Visible = digitalOptions.__n4cd44cc7aa567496418a3d16());
-		this.widthLabel.Visible = (this.groupComboBox.Visible = digitalOptions.__n8633e38a4acc80da22be2ca4());
-		this.swapLabel.Visible = (this.sourceComboBox.Visible = digitalOptions.__n5f7d3ab2665bb7138dfa8680());
-		this.retainCheckBox.Visible = digitalOptions.__n3239ebc3c2a932a3a3c2418b();
-		this.stepLabel.Visible = (this.filterComboBox.Visible = digitalOptions.__n0b3e81918438e77c4f5111d3());
-		if (projectContext.__n0a972051a3507091fcb02495().__n2aa37d37b2afa9ebf3358ed7().__nc45bafce91df889133d75f48())
+		this.offsetLabel.Visible = (this.callTypeComboBox.Visible = digitalOptions.HasCallType);
+		this.widthLabel.Visible = (this.groupComboBox.Visible = digitalOptions.HasGroup);
+		this.swapLabel.Visible = (this.sourceComboBox.Visible = digitalOptions.HasSource);
+		this.retainCheckBox.Visible = digitalOptions.HasRetain;
+		this.stepLabel.Visible = (this.filterComboBox.Visible = digitalOptions.HasSignalKind);
+		if (projectContext.GetFactory().CreateDocument().__nc45bafce91df889133d75f48())
 		{
-			this.debounceCheckBox.Visible = digitalOptions.__ne59761b74cd446d382814e01();
-			this.debounceLabel.Visible = (this.mappingComboBox.Visible = digitalOptions.__n3dfbbcc49ef67f582c85aa19());
+			this.debounceCheckBox.Visible = digitalOptions.HasMapping;
+			this.debounceLabel.Visible = (this.mappingComboBox.Visible = digitalOptions.HasMappingValue);
 			this.statusLabel.Visible = (this.mappingSourceComboBox.Visible = digitalOptions.__n96c11f9320b73063d84232f9());
-			this.autoCheckBox.Visible = digitalOptions.__ne59761b74cd446d382814e01();
+			this.autoCheckBox.Visible = digitalOptions.HasMapping;
 			this.manualCheckBox.Visible = digitalOptions.__nf6118f7e77bc8d3b17bd2366();
-			this.holdCheckBox.Visible = digitalOptions.__n264db7b8762862b41b8c55ed();
-			this.mappingLabel.Visible = (this.mappingTargetComboBox.Visible = defaultOptions.__ndfabf263b475e168afa13180());
+			this.holdCheckBox.Visible = digitalOptions.HasHold;
+			this.mappingLabel.Visible = (this.mappingTargetComboBox.Visible = digitalOptions.__n29c25c478c9a89997745ae18());
 			this.UpdateControlStates(null, null);
 		}
 		else
@@ -277,37 +277,37 @@ public sealed partial class OptionsPanel : UserControl
 			this.mappingLabel.Visible = false;
 			this.mappingTargetComboBox.Visible = false;
 		}
-		this.modeLabel.Visible = (this.modeComboBox.Visible = digitalOptions.__nceeaa601a6b7ab7d44169384());
-		this.minLabel.Visible = (this.minComboBox.Visible = digitalOptions.__n845694ca23d7a3dad37ef901());
-		this.rangeLabel.Visible = (this.maxComboBox.Visible = digitalOptions.__n7cd265a662f9de78af3c2014());
-		this.unitLabel.Visible = (this.typeComboBox.Visible = digitalOptions.__n7b23dbc11cf730f8337d1ba2());
-		this.dataLabel.Visible = (this.addressComboBox.Visible = digitalOptions.__n838762cb3b95cbb10f21bcba());
-		this.rangeCheckBox.Visible = (this.offsetNumeric.Visible = digitalOptions.__ndc72c285bb05b983d0c6012e());
-		this.extendedCheckBox.Visible = digitalOptions.__n84121cdf0de62bb5b0b09e11();
-		this.priorityLabel.Visible = (this.categoryComboBox.Visible = digitalOptions.__nd2edaececde86cd48b10bc8f());
-		this.categoryLabel.Visible = (this.categoryValueComboBox.Visible = digitalOptions.__na07822974f8008e2876e6274());
+		this.modeLabel.Visible = (this.modeComboBox.Visible = digitalOptions.HasMode);
+		this.minLabel.Visible = (this.minComboBox.Visible = digitalOptions.HasMinSelect);
+		this.rangeLabel.Visible = (this.maxComboBox.Visible = digitalOptions.HasMaxSelect);
+		this.unitLabel.Visible = (this.typeComboBox.Visible = digitalOptions.HasType);
+		this.dataLabel.Visible = (this.addressComboBox.Visible = digitalOptions.HasAddress);
+		this.rangeCheckBox.Visible = (this.offsetNumeric.Visible = digitalOptions.HasRange);
+		this.extendedCheckBox.Visible = digitalOptions.HasScan;
+		this.priorityLabel.Visible = (this.categoryComboBox.Visible = digitalOptions.HasCategory);
+		this.categoryLabel.Visible = (this.categoryValueComboBox.Visible = digitalOptions.HasSubCategory);
 		// The reduced two-entry interval list is used for this layout.
 		this.FillIntervalItems(false);
-		this.sourceSelectLabel.Visible = (this.sourceSelectComboBox.Visible = digitalOptions.__n7ec35f5df78b239835c65835());
-		this.bitLabel.Visible = (this.formatComboBox.Visible = digitalOptions.__n45273f2e14081a65a1e1b975());
-		this.formatLabel.Visible = (this.deviceComboBox.Visible = digitalOptions.__n2c076bb13c9554e7618124b5());
-		this.byteOrderLabel.Visible = (this.parityComboBox.Visible = digitalOptions.__ne5df453eff38655ca33b0b45());
-		this.swapCheckBox.Visible = digitalOptions.__n3dd8316cee1f7168e37530b9();
-		this.edgeLabel.Visible = (this.triggerComboBox.Visible = digitalOptions.__n45273f2e14081a65a1e1b975());
-		this.sampleLabel.Visible = (this.intervalComboBox.Visible = (this.intervalLabel.Visible = (this.intervalNumeric.Visible = (this.limitLabel.Visible = (this.limitComboBox.Visible = digitalOptions.__nf45201ca972b93da5d47eb95())))));
-		this.deviceLabel.Visible = (this.lengthComboBox.Visible = digitalOptions.__n45273f2e14081a65a1e1b975());
-		this.lengthLabel.Visible = (this.byteOrderComboBox.Visible = digitalOptions.__ne4d3132c2574a3bc2f356e11());
-		this.signedCheckBox.Visible = digitalOptions.__ne9e8bd4f5a1d2d3e21b14c2e();
-		this.triggerLabel.Visible = (this.holdComboBox.Visible = digitalOptions.__n45273f2e14081a65a1e1b975());
+		this.sourceSelectLabel.Visible = (this.sourceSelectComboBox.Visible = digitalOptions.HasSourceSelect);
+		this.bitLabel.Visible = (this.formatComboBox.Visible = digitalOptions.HasFormat);
+		this.formatLabel.Visible = (this.deviceComboBox.Visible = digitalOptions.HasDevice);
+		this.byteOrderLabel.Visible = (this.parityComboBox.Visible = digitalOptions.HasParity);
+		this.swapCheckBox.Visible = digitalOptions.HasSwap;
+		this.edgeLabel.Visible = (this.triggerComboBox.Visible = digitalOptions.HasFormat);
+		this.sampleLabel.Visible = (this.intervalComboBox.Visible = (this.intervalLabel.Visible = (this.intervalNumeric.Visible = (this.limitLabel.Visible = (this.limitComboBox.Visible = digitalOptions.HasInterval)))));
+		this.deviceLabel.Visible = (this.lengthComboBox.Visible = digitalOptions.HasFormat);
+		this.lengthLabel.Visible = (this.byteOrderComboBox.Visible = digitalOptions.HasByteOrder);
+		this.signedCheckBox.Visible = digitalOptions.HasSigned;
+		this.triggerLabel.Visible = (this.holdComboBox.Visible = digitalOptions.HasFormat);
 		// Both combo boxes are refilled from one source. The drop-down style then decides whether
 		// values outside the list may be typed.
-		if (digitalOptions.__n45273f2e14081a65a1e1b975())
+		if (digitalOptions.HasFormat)
 		{
 			this.formatComboBox.Items.Clear();
-			this.formatComboBox.Items.AddRange(this.digitalOptions.__nceeaa601a6b7ab7d44169384().blm());
+			this.formatComboBox.Items.AddRange(this.digitalOptions.FormatRule.blm());
 			this.lengthComboBox.Items.Clear();
-			this.lengthComboBox.Items.AddRange(this.digitalOptions.__nceeaa601a6b7ab7d44169384().blm());
-			if (digitalOptions.__nceeaa601a6b7ab7d44169384().CustomizeEnable)
+			this.lengthComboBox.Items.AddRange(this.digitalOptions.FormatRule.blm());
+			if (digitalOptions.FormatRule.CustomizeEnable)
 			{
 				this.formatComboBox.DropDownStyle = ComboBoxStyle.DropDown;
 				this.lengthComboBox.DropDownStyle = ComboBoxStyle.DropDown;
@@ -343,14 +343,14 @@ public sealed partial class OptionsPanel : UserControl
 		}
 		this.intervalComboBox.SelectedIndex = 0;
 	}
-	private void RebindFilterList(int defaultValue)
+	private void SetSignalType(int defaultValue)
 	{
 		this.resultItems.Clear();
 		if (this.GetSignalType().Equals(SignalTypes.Analog))
 		{
 			// Value 0 is offered for analog signals only when this option is enabled. Values 1 and
 			// 2 are always present.
-			if (this.analogOptions.__ne3c397ebd713fa8e9fa07982())
+			if (this.analogOptions.HasFormat)
 			{
 				this.resultItems.Add(new ResultItem(0, ResourceText.ekx(3656)));
 			}
@@ -361,7 +361,7 @@ public sealed partial class OptionsPanel : UserControl
 		{
 			this.resultItems.Add(new ResultItem(0, ResourceText.ekx(3615)));
 			// Value 1 is offered unless this option is enabled and visibleCheckBox is checked.
-			if (!defaultOptions.__n9acaac57b3c0f2117fd2de09() || !this.visibleCheckBox.Checked)
+			if (!defaultOptions.HasVisible || !this.visibleCheckBox.Checked)
 			{
 				this.resultItems.Add(new ResultItem(1, ResourceText.ekx(3616)));
 			}

@@ -394,6 +394,16 @@ public sealed class ConfigEntry : System.IComparable
         this.gpsEnabled = value;
     }
 
+    public void SetId(int value)
+    {
+        this.Number(value);
+    }
+
+    public void SetEnabled(bool value)
+    {
+        this.GpsEnabled(value);
+    }
+
     /// <summary>
     /// Entries sort by display name. Any object that is not a ConfigEntry, including null, sorts
     /// before this entry. A null display name on this entry throws.
@@ -563,13 +573,13 @@ public sealed class KeyCodeMap
                 a = string.Empty;
                 break;
             }
-            // The group is read as two-character slices, and their count is the distance from "0x"
-            // to the comma halved. An odd distance drops the last character.
-            int num5 = (num4 - num2) / 2;
+            // The group is read as two-character slices, and their count is the distance from the
+            // end of "0x" to the comma halved. An odd distance drops the last character.
+            int num5 = (num4 - num2 - 2) / 2;
             num = 0;
             while (num < num5)
             {
-                string text = a.Substring(num2 + num * 2 + 1, 2);
+                string text = a.Substring(num2 + num * 2 + 2, 2);
                 if (text.Length >= 2)
                 {
                     bool prefixMatches = text.Substring(0, 1) == "0";

@@ -3129,7 +3129,7 @@ static class RadioUsbLink
 
       return true;
     }
-    else if (succeed && ReadNak(x))
+    else if (succeed)
     {
       SendStartFrame(x);
       return false;

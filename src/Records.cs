@@ -4,10 +4,13 @@ using System.Linq;
 using BFDX.DP015P2.BaseClass.Datas;
 
 /// <summary>A record of a configuration table, known by its ID and its name.</summary>
+[System.ComponentModel.TypeDescriptionProvider(typeof(BindingNameProvider))]
 public abstract class Record
 {
+    [BindingName(1570203810)]
     public int ID { get; set; }
 
+    [BindingName(1570203831)]
     public string Name { get; set; }
 
     public string GetName()
@@ -150,6 +153,10 @@ public class RecordTable<T> : RecordList<T> where T : Record
 /// <summary>An MDC entry.</summary>
 public sealed class Folder : Record
 {
+    /// <summary>The ID that stands for no entry in a pick list; a placeholder entry gets it.</summary>
+    public static int afy() { return 0xFF; }
+    public static int NewId() { return afy(); }
+
     private int field01, field02, field03, field04, field05, field06, field07, field08, field09, field10, field11, field12, field13;
     private bool flag01, flag02, flag03;
 
@@ -190,6 +197,10 @@ public sealed class Folder : Record
 /// <summary>A digital red alert entry.</summary>
 public sealed class GroupItem : Record
 {
+    /// <summary>The ID that stands for no entry in a pick list; a placeholder entry gets it.</summary>
+    public static int za() { return 0xFF; }
+    public static int NewId() { return za(); }
+
     private int field01, field02, field03, field04, field05, field06;
 
     public int Field01() { return field01; }
@@ -209,6 +220,10 @@ public sealed class GroupItem : Record
 /// <summary>A receive group: the contacts it holds, in order.</summary>
 public sealed class Channel : Record
 {
+    /// <summary>The ID that stands for no entry in a pick list; a placeholder entry gets it.</summary>
+    public static int eku() { return 0xFF; }
+    public static int NewId() { return eku(); }
+
     private readonly List<int> members = new List<int>();
 
     public List<int> Members() { return members; }
@@ -218,6 +233,10 @@ public sealed class Channel : Record
 /// <summary>A scan list: the channels it holds, in order, the first being Defaults.FirstId().</summary>
 public sealed class ChannelItem : Record
 {
+    /// <summary>The ID that stands for no list in a pick list; a placeholder entry gets it.</summary>
+    public static int um() { return 0xFF; }
+    public static int NewId() { return um(); }
+
     private readonly List<int> members = new List<int>();
     private int field01, field02, field03, field05;
     private bool field04;
@@ -249,21 +268,40 @@ public sealed class FieldSet
     public void Field03(int value) { field03 = value; }
     public int Field04() { return field04; }
     public void Field04(int value) { field04 = value; }
+    public int akp() { return Field01(); }
+    public void akp(int value) { Field01(value); }
+    public int akq() { return Field02(); }
+    public void akq(int value) { Field02(value); }
+    public int akr() { return Field03(); }
+    public void akr(int value) { Field03(value); }
+    public int aks() { return Field04(); }
+    public void aks(int value) { Field04(value); }
+    public void SetCode(int value) { Field01(value); }
+    public void SetRank(int value) { Field02(value); }
+    public void SetSelectedId(int value) { Field03(value); }
+    public void SetInput(int value) { Field01(value); }
+    public void SetOutput(int value) { Field02(value); }
+    public void SetOwnerLevel(int value) { Field01(value); }
+    public void SetAdminLevel(int value) { Field02(value); }
+    public void SetSuperUserLevel(int value) { Field03(value); }
+    public void SetDefaultLevel(int value) { Field04(value); }
+    public void SetStart(int value) { Field01(value); }
+    public void SetStop(int value) { Field02(value); }
+    public void SetPeriod(int value) { Field03(value); }
 }
 
-/// <summary>One entry of a five-tone decoder: a number, a signed word and a key text.</summary>
-public sealed class FieldEntry
+/// <summary>One entry of a five-tone decoder: a number, a signed word and a key text, the retries, priority and label of the ChannelOptions2 that ItemEditor edits.</summary>
+public sealed class FieldEntry : ChannelOptions2
 {
-    private int field01;
-    private short word01;
-    private string text01;
-
-    public int Field01() { return field01; }
-    public void Field01(int value) { field01 = value; }
-    public short Field01Short() { return word01; }
-    public void Field01(short value) { word01 = value; }
-    public string Field01Text() { return text01; }
-    public void Field01(string value) { text01 = value; }
+    public int Field01() { return GetRetries(); }
+    public void Field01(int value) { SetRetries(value); }
+    public short Field01Short() { return GetPriority(); }
+    public void Field01(short value) { SetPriority(value); }
+    public string Field01Text() { return GetLabel(); }
+    public void Field01(string value) { SetLabel(value); }
+    public void SetValue(int value) { Field01(value); }
+    public void SetLevel(short value) { Field01(value); }
+    public void SetText(string value) { Field01(value); }
 }
 
 /// <summary>A two-tone system; its ID is Field01(int) and its name Field01(string).</summary>
@@ -301,6 +339,20 @@ public sealed class ProductRecord2 : Record
     public decimal Field09() { return value09; }
     public void Field09(decimal value) { value09 = value; }
     public FieldSet[] Items() { return items; }
+    public void SetId(int value) { ID = value; }
+    public void SetName(string value) { Name = value; }
+    public void SetValue(decimal value) { Field01(value); }
+    public void SetFactor(decimal value) { Field02(value); }
+    public void SetMinimum(decimal value) { Field03(value); }
+    public void SetMaximum(decimal value) { Field04(value); }
+    public void SetMode(int value) { Field02(value); }
+    public void SetOffset(decimal value) { Field05(value); }
+    public void SetEnabled(bool value) { Field01(value); }
+    public void SetGain(decimal value) { Field06(value); }
+    public void SetScale(decimal value) { Field07(value); }
+    public void SetLowerLimit(decimal value) { Field08(value); }
+    public void SetUpperLimit(decimal value) { Field09(value); }
+    public FieldSet[] GetStages() { return Items(); }
 }
 
 /// <summary>A two-tone contact; its ID is Field01(int) and its name Field01(string).</summary>
@@ -321,6 +373,12 @@ public sealed class Counter : Record
     public void Field02(decimal value) { value02 = value; }
     public int Field03() { return field03; }
     public void Field03(int value) { field03 = value; }
+    public void SetId(int value) { ID = value; }
+    public void SetName(string value) { Name = value; }
+    public void SetStart(int value) { Field02(value); }
+    public void SetStep(int value) { Field03(value); }
+    public void SetFactor(decimal value) { Field01(value); }
+    public void SetOffset(decimal value) { Field02(value); }
 }
 
 /// <summary>A two-tone property set.</summary>
@@ -330,6 +388,8 @@ public sealed class Actuator : Record
 
     public void SetId(int value) { ID = value; }
     public FieldSet[] Channels() { return channels; }
+    public void SetName(string value) { Name = value; }
+    public FieldSet[] GetChannels() { return Channels(); }
 }
 
 /// <summary>A five-tone sequence.</summary>
@@ -345,6 +405,9 @@ public sealed class Controller : Record
     public void Field01(string value) { text01 = value; }
     public int Field02() { return field02; }
     public void Field02(int value) { field02 = value; }
+    public void SetTarget(int value) { Field01(value); }
+    public void SetFactor(int value) { Field02(value); }
+    public void SetText(string value) { Field01(value); }
 }
 
 /// <summary>A five-tone decoder.</summary>
@@ -356,6 +419,11 @@ public sealed class ItemModel : Record
     public void SetId(int value) { ID = value; }
     public FieldSet Settings() { return settings; }
     public FieldEntry[] Entries() { return entries; }
+    public string gnx() { return GetName(); }
+    public FieldSet gny() { return Settings(); }
+    public ChannelOptions2[] gnz() { return Entries(); }
+    public FieldSet GetAccess() { return Settings(); }
+    public FieldEntry[] GetEntries() { return Entries(); }
 }
 
 /// <summary>A five-tone auto-reply; its ID is Field01(int).</summary>
@@ -372,6 +440,9 @@ public sealed class Ledger : Record
     public void Field02(int value) { field02 = value; }
     public int Field03() { return field03; }
     public void Field03(int value) { field03 = value; }
+    public void SetId(int value) { ID = value; }
+    public void SetLimit(int value) { Field03(value); }
+    public void SetEnabled(bool value) { Field01(value); }
 }
 
 /// <summary>A five-tone contact; its ID is Field01(int) and its name Field02(string).</summary>
@@ -385,6 +456,9 @@ public sealed class Account : Record
     public void Field01(string value) { text01 = value; }
     public string Field02() { return Name; }
     public void Field02(string value) { Name = value; }
+    public void SetId(int value) { ID = value; }
+    public void SetName(string value) { Name = value; }
+    public void SetNote(string value) { Field01(value); }
 }
 
 /// <summary>A five-tone property set.</summary>
@@ -399,6 +473,9 @@ public sealed class Motor : Record
     public FieldSet[] Channels() { return channels; }
     public int Field01() { return field01; }
     public void Field01(int value) { field01 = value; }
+    public void SetName(string value) { Name = value; }
+    public FieldSet GetSchedule() { return Settings(); }
+    public FieldSet[] GetChannels() { return Channels(); }
 }
 
 /// <summary>A DTMF encoder; its ID is Field01(int).</summary>
@@ -424,6 +501,14 @@ public sealed class Fan : Record
     public void Field05(int value) { field05 = value; }
     public int Field06() { return field06; }
     public void Field06(int value) { field06 = value; }
+    public void SetId(int value) { ID = value; }
+    public void SetSpeed(int value) { Field02(value); }
+    public void SetValue(int value) { Field03(value); }
+    public void SetFactor(int value) { Field04(value); }
+    public void SetText(string value) { Field02(value); }
+    public void SetInterval(int value) { Field05(value); }
+    public void SetDelay(int value) { Field06(value); }
+    public void SetEnabled(bool value) { Field01(value); }
 }
 
 /// <summary>A DTMF decoder; its ID is Field01(int).</summary>
@@ -440,6 +525,9 @@ public sealed class Heater : Record
     public string Field02() { return text02; }
     public void Field02(string value) { text02 = value; }
     public FieldSet Settings() { return settings; }
+    public void SetId(int value) { ID = value; }
+    public FieldSet GetAccess() { return Settings(); }
+    public void SetText(string value) { Field02(value); }
 }
 
 /// <summary>A DTMF system.</summary>
@@ -458,6 +546,11 @@ public sealed class Camera : Record
     public void Field04(int value) { field04 = value; }
     public int Field05() { return field05; }
     public void Field05(int value) { field05 = value; }
+    public void SetWidth(int value) { Field01(value); }
+    public void SetBatch(int value) { Field02(value); }
+    public void SetHeight(int value) { Field03(value); }
+    public void SetExposure(int value) { Field04(value); }
+    public void SetGain(int value) { Field05(value); }
 }
 
 /// <summary>A DTMF contact; its ID is Field01(int) and its name Field02(string).</summary>
@@ -471,6 +564,9 @@ public sealed class Probe : Record
     public void Field01(string value) { text01 = value; }
     public string Field02() { return Name; }
     public void Field02(string value) { Name = value; }
+    public void SetId(int value) { ID = value; }
+    public void SetName(string value) { Name = value; }
+    public void SetNote(string value) { Field01(value); }
 }
 
 /// <summary>A DTMF property set.</summary>
@@ -594,6 +690,16 @@ public sealed class Defaults : Record
     public static int fvl()
     {
         return FirstId();
+    }
+
+    public static int NoneValue()
+    {
+        return FirstId();
+    }
+
+    public int GetId()
+    {
+        return ID;
     }
 
     public SignalTypes SignalType { get; set; }
@@ -729,6 +835,81 @@ public sealed class Defaults : Record
     public bool Field37() { return flag37; }
     public void Field37(bool value) { flag37 = value; }
 
+    // The channel editor's names: those the radio record carries lead to the members above.
+    public string Title { get { return Name; } }
+    public SignalTypes Edge { get { return Signal(); } set { Signal(value); } }
+    public bool LogEnabled { get { return IsSignal(); } set { Signal(value); } }
+    public decimal LowLimit { get { return SignalDecimal(); } set { Signal(value); } }
+    public decimal HighLimit { get { return SequenceDecimal(); } set { Sequence(value); } }
+    public string FormatName { get { return SequenceText(); } set { Sequence(value); } }
+    public bool AlarmEnabled { get { return IsAttenuation(); } set { Attenuation(value); } }
+    public string LengthName { get { return AttenuationText(); } set { Attenuation(value); } }
+    public int MaxValue { get { return Field13(); } set { Field13(value); } }
+    public bool Simulate { get { return IsField13(); } set { Field13(value); } }
+    public bool Pulse { get { return IsField19(); } set { Field19(value); } }
+    public int Bit { get { return Field19(); } set { Field19(value); } }
+    public bool Hidden { get; set; }
+    public bool AutoStart { get; set; }
+    public bool AutoStop { get; set; }
+    public int Scale { get; set; }
+    public int ScaleMode { get; set; }
+    public int SignalTypeId { get; set; }
+    public int Step { get; set; }
+    public int GroupId { get; set; }
+    public int RangeId { get; set; }
+    public int MinValue { get; set; }
+    public int AlarmLevel { get; set; }
+    public bool ReadOnly { get; set; }
+    public bool ShowValue { get; set; }
+    public int GroupIndex { get; set; }
+    public bool Latch { get; set; }
+    public int EventIndex { get; set; }
+    public int CounterIndex { get; set; }
+    public int RateIndex { get; set; }
+    public int ResetModeIndex { get; set; }
+    public bool Filter { get; set; }
+    public int CounterMode { get; set; }
+    public bool IsEnabled { get; set; }
+    public bool Invert { get; set; }
+    public bool Retain { get; set; }
+    public int SignalKind { get; set; }
+    public bool Debounce { get; set; }
+    public int MappingId { get; set; }
+    public int MappingSourceId { get; set; }
+    public bool Auto { get; set; }
+    public bool Manual { get; set; }
+    public bool Hold { get; set; }
+    public int DeviceFolderId { get; set; }
+    public int ByteOrderId { get; set; }
+    public int SourceFolderId { get; set; }
+    public int ModeId { get; set; }
+    public int MinId { get; set; }
+    public int MaxId { get; set; }
+    public int TypeIndex { get; set; }
+    public int AddressIndex { get; set; }
+    public bool RangeEnabled { get; set; }
+    public int Offset { get; set; }
+    public bool Scan { get; set; }
+    public int CategoryIndex { get; set; }
+    public int SubCategoryIndex { get; set; }
+    public int TriggerIndex { get; set; }
+    public int HoldIndex { get; set; }
+    public int ParityIndex { get; set; }
+    public bool Swap { get; set; }
+    public bool Signed { get; set; }
+    public int IntervalIndex { get; set; }
+    public int Interval { get; set; } = 1;
+    public int LimitIndex { get; set; }
+    private bool roamList, reset, counterFlag, rateFlag;
+    private int mappingTarget;
+    public bool __n89e78a1e4e193dd355d4bbc4() { return roamList; }
+    public void __n89e78a1e4e193dd355d4bbc4(bool value) { roamList = value; }
+    public bool __na301dc59b3c8525193bd563d() { return reset; }
+    public void __na301dc59b3c8525193bd563d(bool value) { reset = value; }
+    public void __nd94cc5e8ea31c40768c501e1(bool value) { counterFlag = value; }
+    public void __n883c10e82f8b46cec923a98e(bool value) { rateFlag = value; }
+    public void __n6246b8b9e15e760c2b96d6ad(int value) { mappingTarget = value; }
+
     /// <summary>The receive group the channel uses.</summary>
     public int ChannelId { get; set; }
 
@@ -768,7 +949,8 @@ public sealed class SignalList : RecordTable<Defaults>
 
     public Defaults CreateNew()
     {
-        return new Defaults();
+        // The lowest time-out the channel editor offers; a channel has no time-out of 0.
+        return new Defaults { MaxValue = 15 };
     }
 
     public Defaults GetBy(string name)

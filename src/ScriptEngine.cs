@@ -19,6 +19,9 @@ public sealed class ScriptEngine
         { "TE;!gUnsrd", a => { ((MainForm)a[0]).NewConfiguration(); return null; } },
         { "B*+s.Unsrd", a => { ((MainForm)a[0]).ConnectRadio(ConnectionMode.Read); return null; } },
         { ")@`RAUnsrd", a => { ((MainForm)a[0]).ConnectRadio(ConnectionMode.Write); return null; } },
+        { "CCI)<Unsrd", a => { ((MainForm)a[0]).LoadXml(); return null; } },
+        { "TFRisUnsrd", a => { ((MainForm)a[0]).UploadFile(true); return null; } },
+        { "W<oH\"Unsrd", a => { ((MainForm)a[0]).UploadFile(false); return null; } },
         { "NMr_PUnsrd", a => { ((MainForm)a[0]).Close(); return null; } },
     };
 

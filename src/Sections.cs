@@ -386,6 +386,11 @@ public sealed class Meter
     public void Field04(int value) { field04 = value; }
     public int Field05() { return field05; }
     public void Field05(int value) { field05 = value; }
+    public void SetRate(int value) { Field01(value); }
+    public void SetDepth(int value) { Field02(value); }
+    public void SetWidth(int value) { Field03(value); }
+    public void SetLength(int value) { Field04(value); }
+    public void SetDelay(int value) { Field05(value); }
 }
 
 /// <summary>The DTMF parameters.</summary>
@@ -401,6 +406,10 @@ public sealed class MapTable
     public void Field03(int value) { field03 = value; }
     public int Field04() { return field04; }
     public void Field04(int value) { field04 = value; }
+    public void SetLength(int value) { Field01(value); }
+    public void SetHeight(int value) { Field02(value); }
+    public void SetDepth(int value) { Field03(value); }
+    public void SetMargin(int value) { Field04(value); }
 }
 
 /// <summary>Remote shutdown.</summary>

@@ -34,6 +34,7 @@ internal sealed partial class ServiceHost
         public override FeatureFlags CreateFeatureFlags() { return Features; }
         public override IShipmentRules CreateShipmentRules() { return ShipmentRules; }
         public override OptionFlags CreateOptionFlags() { return Options; }
+        public override ISectionRules CreateSectionRules() { return sectionRules; }
 
         /// <summary>
         /// Switches on exactly the sections this host builds.

@@ -34,6 +34,7 @@ internal sealed partial class SessionHost
         public override FeatureFlags CreateFeatureFlags() { return probeSet; }
         public override IShipmentRules CreateShipmentRules() { return counterSet; }
         public override OptionFlags CreateOptionFlags() { return notifySet; }
+        public override ISectionRules CreateSectionRules() { return nodeSet; }
 
         /// <summary>
         /// Switches on exactly the sections this host builds. PolicyRegistry's sets derive from it.

@@ -27,6 +27,52 @@ public abstract class Placeholders : CustomizationBase
 
 	public abstract string[] listDCS { get; }
 
+	/// <summary>The text a tone list shows for no tone, as ReadLevel gives it.</summary>
+	public static readonly string DefaultText = string.Empty;
+
+	private static readonly Placeholders custom = new CustomToneOptions();
+
+	/// <summary>The tone options that take any tone typed in, the lists being empty.</summary>
+	public static Placeholders Custom() { return custom; }
+
+	/// <summary>Whether the text is a tone, that is neither empty nor the no-tone text.</summary>
+	public static bool bln(string text) { return !string.IsNullOrEmpty(text) && text != DefaultText; }
+
+	/// <summary>Whether the text is a DCS code, such as "D023N".</summary>
+	public static bool gjg(string text) { return bln(text) && text[0] == 'D'; }
+
+	/// <summary>The CTCSS and then the DCS list, for a tone combo box.</summary>
+	public object[] blm()
+	{
+		var items = new System.Collections.Generic.List<object>();
+		items.AddRange(listCTCS ?? new string[0]);
+		items.AddRange(listDCS ?? new string[0]);
+		return items.ToArray();
+	}
+
+	/// <summary>
+	/// The tone text as ReadLevel writes it: "d23" gives "D023N", "67" gives "67.0"; a text that is
+	/// neither stays as it is.
+	/// </summary>
+	public string FormatValue(string text)
+	{
+		decimal frequency;
+		int code;
+		text = (text ?? string.Empty).Trim().ToUpperInvariant();
+		if (text.Length > 1 && text[0] == 'D')
+		{
+			char polarity = text[text.Length - 1] == 'I' ? 'I' : 'N';
+			string digits = text.Substring(1).TrimEnd('N', 'I');
+			if (int.TryParse(digits, out code))
+				return "D" + digits.PadLeft(3, '0') + polarity;
+		}
+		else if (decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out frequency))
+		{
+			return frequency.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture);
+		}
+		return text;
+	}
+
 	/// <summary>
 	/// The tone of a channel record's 2-byte field at offset, as the tone lists show it: no tone
 	/// (0 or an erased 0xFFFF) gives an empty text; bit 15 marks a DCS code, held in the low 14 bits
@@ -79,4 +125,14 @@ public abstract class Placeholders : CustomizationBase
 /// </summary>
 public enum SubAudioKind
 {
+}
+
+/// <summary>Tone options with customization on and empty lists: any tone may be typed in.</summary>
+public sealed class CustomToneOptions : Placeholders
+{
+	public override SubAudioKind SubAudioChip { get { return default(SubAudioKind); } }
+	public override bool NoneEnable { get { return true; } }
+	public override bool InvertEnable { get { return true; } }
+	public override string[] listCTCS { get { return new string[0]; } }
+	public override string[] listDCS { get { return new string[0]; } }
 }

@@ -165,7 +165,7 @@ internal static class ValueWrapperFactory
 		return node;
 	}
 }
-public sealed class ChannelOptions2
+public class ChannelOptions2
 {
 	private int retries;
 

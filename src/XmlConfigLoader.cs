@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 
 internal sealed partial class XmlConfigLoader
@@ -69,27 +70,27 @@ internal sealed partial class XmlConfigLoader
             if (rules.HasValue())
             {
                 value = ReadValue(node, StringTable.Get(1570242275));
-                // Convert.ToDecimal parses with the current culture, so the decimal separator in
-                // the XML must match the machine's culture or the value throws or is misread.
-                target.SetValue(Convert.ToDecimal(value));
+                // Convert.ToDecimal parses with the invariant culture, so the decimal separator in
+                // the XML is a point whatever the machine's culture.
+                target.SetValue(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
             }
 
             if (rules.HasFactor())
             {
                 value = ReadValue(node, StringTable.Get(1570242285));
-                target.SetFactor(Convert.ToDecimal(value));
+                target.SetFactor(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
             }
 
             if (rules.HasMinimum())
             {
                 value = ReadValue(node, StringTable.Get(1570238749));
-                target.SetMinimum(Convert.ToDecimal(value));
+                target.SetMinimum(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
             }
 
             if (rules.HasMaximum())
             {
                 value = ReadValue(node, StringTable.Get(1570238770));
-                target.SetMaximum(Convert.ToDecimal(value));
+                target.SetMaximum(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
             }
 
             if (rules.HasMode())
@@ -101,7 +102,7 @@ internal sealed partial class XmlConfigLoader
             if (rules.HasOffset())
             {
                 value = ReadValue(node, StringTable.Get(1570238801));
-                target.SetOffset(Convert.ToDecimal(value));
+                target.SetOffset(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
             }
 
             if (rules.HasEnabled())
@@ -116,25 +117,25 @@ internal sealed partial class XmlConfigLoader
             if (rules.HasGain())
             {
                 value = ReadValue(node, StringTable.Get(1570238842));
-                target.SetGain(Convert.ToDecimal(value));
+                target.SetGain(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
             }
 
             if (rules.HasScale())
             {
                 value = ReadValue(node, StringTable.Get(1570238826));
-                target.SetScale(Convert.ToDecimal(value));
+                target.SetScale(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
             }
 
             if (rules.HasLowerLimit())
             {
                 value = ReadValue(node, StringTable.Get(1570238874));
-                target.SetLowerLimit(Convert.ToDecimal(value));
+                target.SetLowerLimit(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
             }
 
             if (rules.HasUpperLimit())
             {
                 value = ReadValue(node, StringTable.Get(1570238858));
-                target.SetUpperLimit(Convert.ToDecimal(value));
+                target.SetUpperLimit(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
             }
 
             // This repeats the read done under the first HasValue check, so the stored value is
@@ -142,7 +143,7 @@ internal sealed partial class XmlConfigLoader
             if (rules.HasValue())
             {
                 value = ReadValue(node, StringTable.Get(1570242275));
-                target.SetValue(Convert.ToDecimal(value));
+                target.SetValue(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
             }
 
             // Stage nodes are looked up by a fixed prefix plus index 0 to 3, so all four must be
@@ -197,13 +198,13 @@ internal sealed partial class XmlConfigLoader
             if (rules.HasFactor())
             {
                 value = ReadValue(node, StringTable.Get(1570238965));
-                target.SetFactor(Convert.ToDecimal(value));
+                target.SetFactor(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
             }
 
             if (rules.HasOffset())
             {
                 value = ReadValue(node, StringTable.Get(1570238953));
-                target.SetOffset(Convert.ToDecimal(value));
+                target.SetOffset(Convert.ToDecimal(value, CultureInfo.InvariantCulture));
             }
 
             return true;
@@ -550,7 +551,7 @@ internal sealed partial class XmlConfigLoader
                 // The price slot is chosen by the position of the node in the list, not by any
                 // attribute. More price nodes than GetPrices() holds throws out of range and the
                 // method returns false; fewer leaves the remaining slots as they were.
-                target.GetPrices()[index] = Convert.ToDecimal(value);
+                target.GetPrices()[index] = Convert.ToDecimal(value, CultureInfo.InvariantCulture);
 
                 index++;
             }
@@ -604,7 +605,7 @@ internal sealed partial class XmlConfigLoader
 
             // The schedule start, stop and period are read together under one rule, so either all
             // three elements must be present or the rule must be off.
-            if (rules.CanCancel())
+            if (rules.CanCancel)
             {
                 value = ReadValue(node, StringTable.Get(1570239464));
                 target.GetSchedule().SetStart(Convert.ToInt32(value));

@@ -159,8 +159,8 @@ public sealed class OneTouchNameEditor : System.Windows.Forms.UserControl
     /// <summary>
     /// Resets one-touch call actions that point at a slot whose label is now empty or missing. An
     /// action whose slot equals TextRecord.GetMaxLength() is never touched while any label is
-    /// non-empty. If no label has text at all, every action's slot is set to 0, whatever its
-    /// current slot.
+    /// non-empty. If no label has text at all, every action's slot is cleared to
+    /// TextRecord.GetMaxLength(), the empty slot, whatever its current slot.
     /// </summary>
     private void UpdateDefaultGroupCallKeySettings()
     {
@@ -195,7 +195,7 @@ public sealed class OneTouchNameEditor : System.Windows.Forms.UserControl
                         // Clearing the slot comes first; the call type is then rebuilt from the
                         // entry's own call item so the key keeps calling the same contact without
                         // a label.
-                        Action.SetSlot(0);
+                        Action.SetSlot(TextRecord.GetMaxLength());
                         CallItem DataEditor = mDB.GetDataSet().GetLabelTable().FindCallItem(Action.GetEntryId());
 
                         if (DataEditor != null)
@@ -231,7 +231,7 @@ public sealed class OneTouchNameEditor : System.Windows.Forms.UserControl
             {
                 // With no named labels left, no slot can be valid, so every action's slot is
                 // cleared without looking at its call entry.
-                Action.SetSlot(0);
+                Action.SetSlot(TextRecord.GetMaxLength());
             }
         }
     }

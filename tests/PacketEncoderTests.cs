@@ -178,12 +178,12 @@ public class PacketEncoderTests
         ItemModel decoder = new ItemModel();
         decoder.SetId(2);
         decoder.Entries()[1].Field01((short)-2);
-        decoder.Entries()[1].Field01("12#*");
+        decoder.Entries()[1].Field01("10x03,#*");
         SceneTable decoders = new SceneTable("Decode 0", 8);
         Assert.True(Translator.DispatchSceneField(0, PacketEncoder.Encode(0, decoder), decoders));
         ItemModel readDecoder = decoders.FindItem(2);
         Assert.Equal(-2, readDecoder.Entries()[1].Field01Short());
-        Assert.Equal("12#*", readDecoder.Entries()[1].Field01Text());
+        Assert.Equal("10x03,#*", readDecoder.Entries()[1].Field01Text());
     }
 
     [Fact]

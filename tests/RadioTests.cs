@@ -265,8 +265,7 @@ public class RadioTests
                 }
                 else if (form.GetType().Name == "DialogForm")
                 {
-                    form.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = files.Dequeue();
-                    ((Button)form.AcceptButton).PerformClick();
+                    UiDriver.ChooseFile(form, files.Dequeue());
                 }
                 return selection != null || form.GetType().Name == "DialogForm";
             };
@@ -288,6 +287,41 @@ public class RadioTests
             Assert.Equal(new[] { 0x1F41, 0x1F42 }, numbers);
             // The refused file was closed again.
             new System.IO.FileStream(bad, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None).Dispose();
+            main.Dispose();
+        });
+    }
+
+    [Fact]
+    public void AFileUploadedToTheRadioArrivesWhole()
+    {
+        byte[] firmware = new byte[5000];
+        new Random(7).NextBytes(firmware);
+        string path = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllBytes(path, firmware);
+        UiDriver.OnUiThread(() =>
+        {
+            StandInRadio.Reset();
+            MainForm main = new MainForm();
+            main.Show();
+            List<string> messages = new List<string>();
+            UiDriver.WhileIdle(() =>
+            {
+                UiDriver.MenuEntry(main, "Upload &firmware...").PerformClick();
+                UiDriver.PumpUntil(() => messages.Count > 0);
+            }, form =>
+            {
+                if (form.GetType().Name == "DialogForm")
+                {
+                    UiDriver.ChooseFile(form, path);
+                }
+                else if (form.GetType().Name == "MessageBoxForm")
+                {
+                    messages.Add(UiDriver.Field<string>(form, "msgbox_text"));
+                    form.Close();
+                }
+            });
+            Assert.Equal(new[] { ResourceText.ekx(5632) }, messages);
+            Assert.Equal(firmware, Assert.Single(StandInRadio.Current.Uploads));
             main.Dispose();
         });
     }

@@ -73,6 +73,42 @@ internal static class UiDriver
 
     private static System.Threading.Thread uiThread;
 
+    /// <summary>
+    /// Lets the program's window messages run until the condition holds, for ten seconds at most,
+    /// in a modal loop of a small form of its own (Mono raises no Idle inside DoEvents).
+    /// </summary>
+    public static void PumpUntil(Func<bool> condition)
+    {
+        DateTime end = DateTime.Now.AddSeconds(10);
+        using (Form waiter = new Form())
+        {
+            waiter.ShowInTaskbar = false;
+            EventHandler check = (sender, e) =>
+            {
+                if ((condition() || DateTime.Now > end) && waiter.Visible)
+                {
+                    waiter.Close();
+                }
+            };
+            Application.Idle += check;
+            try
+            {
+                waiter.ShowDialog();
+            }
+            finally
+            {
+                Application.Idle -= check;
+            }
+        }
+    }
+
+    /// <summary>Picks the file in the open file dialog form and accepts it.</summary>
+    public static void ChooseFile(Form dialog, string path)
+    {
+        dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+        ((Button)dialog.AcceptButton).PerformClick();
+    }
+
     public static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
