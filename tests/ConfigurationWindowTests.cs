@@ -134,4 +134,39 @@ public class ConfigurationWindowTests
             window.Close();
         });
     }
+
+    [Fact]
+    public void LoadXmlPutsTheFilesRecordsInTheOpenConfigurationAndItsTree()
+    {
+        string[] fields = { "ID1570203810", "ID1570239059", "ID1570242275", "ID1570242285", "ID1570238600", "ID1570240736", "ID1570239065", "ID1570238692" };
+        string[] values = { "3", "1", "2", "4", "12", "5", "6", "True" };
+        string file = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(file, "<Records><Fan>" + string.Concat(fields.Select((field, i) => "<" + field + ">" + values[i] + "</" + field + ">")) + "</Fan></Records>");
+        UiDriver.OnUiThread(() =>
+        {
+            MainForm main = new MainForm();
+            main.Show();
+            DeviceDescriptor device = DeviceCatalog.GetBaseDevice();
+            main.ShowConfiguration(new MainForm2(AppContext.dxu(device, device.DeviceAllPapers()[0], device.allOptions()[0], true, new Version(0, 0, 0))));
+            MainForm2 window = (MainForm2)main.ActiveMdiChild;
+            List<string> messages = new List<string>();
+            UiDriver.WhileIdle(() => UiDriver.MenuEntry(main, "&Load XML...").PerformClick(), form =>
+            {
+                if (form.GetType().Name == "DialogForm")
+                {
+                    UiDriver.ChooseFile(form, file);
+                }
+                else if (form.GetType().Name == "MessageBoxForm")
+                {
+                    messages.Add(UiDriver.Field<string>(form, "msgbox_text"));
+                    form.Close();
+                }
+            });
+            Assert.Empty(messages);
+            Fan fan = Assert.Single(window.GetContext().GetRegistrar().EnergyTable);
+            Assert.Equal(3, fan.ID);
+            Assert.Equal(fan.Name, Assert.Single(Node(window, "FansNode").Nodes.Cast<TreeNode>()).Text);
+            main.Dispose();
+        });
+    }
 }
