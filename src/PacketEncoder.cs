@@ -606,19 +606,25 @@ static class PacketEncoder
     /// <summary>A five-tone contact (ReadLabel, 45 bytes).</summary>
     public static byte[] Encode(byte code, Account item)
     {
+        return EncodeContact(code, item, 8);
+    }
+
+    /// <summary>A contact: its ID, its number text of the given length, then its name.</summary>
+    private static byte[] EncodeContact(byte code, ContactRecord item, int numberLength)
+    {
         if (code != 0)
         {
             return null;
         }
-        byte[] data = new byte[45];
+        byte[] data = new byte[4 + numberLength + 33];
         data[0] = (byte)item.Field01();
-        ByteReader.WriteText(data, 4, 8, item.Field01Text());
-        ByteReader.WriteString(data, 12, 33, item.Field02());
+        ByteReader.WriteText(data, 4, numberLength, item.Field01Text());
+        ByteReader.WriteString(data, 4 + numberLength, 33, item.Field02());
         return data;
     }
 
-    /// <summary>A five-tone property set (ReadEvent, 22 bytes).</summary>
-    public static byte[] Encode(byte code, Motor item)
+    /// <summary>A five-tone or DTMF property set (ReadEvent, ReadHistory, 22 bytes).</summary>
+    public static byte[] Encode(byte code, PropertyRecord item)
     {
         if (code != 0)
         {
@@ -725,36 +731,7 @@ static class PacketEncoder
     /// <summary>A DTMF contact (ReadMessage, 53 bytes).</summary>
     public static byte[] Encode(byte code, Probe item)
     {
-        if (code != 0)
-        {
-            return null;
-        }
-        byte[] data = new byte[53];
-        data[0] = (byte)item.Field01();
-        ByteReader.WriteText(data, 4, 16, item.Field01Text());
-        ByteReader.WriteString(data, 20, 33, item.Field02());
-        return data;
-    }
-
-    /// <summary>A DTMF property set (ReadHistory, 22 bytes).</summary>
-    public static byte[] Encode(byte code, Relay2 item)
-    {
-        if (code != 0)
-        {
-            return null;
-        }
-        byte[] data = new byte[22];
-        data[0] = (byte)item.ID;
-        data[4] = (byte)item.Settings().Field01();
-        data[5] = (byte)item.Settings().Field02();
-        data[6] = (byte)item.Settings().Field03();
-        for (int i = 0; i < 5; i++)
-        {
-            data[i + 8] = (byte)item.Channels()[i].Field01();
-            data[i + 13] = (byte)item.Channels()[i].Field02();
-        }
-        ByteReader.WriteWord(data, 20, item.Field01());
-        return data;
+        return EncodeContact(code, item, 16);
     }
 
     /// <summary>A phone book entry (ReadDeviceName, 54 bytes): a word ID, the name, the 20-character number.</summary>

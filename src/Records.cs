@@ -17,6 +17,16 @@ public abstract class Record
     {
         return Name;
     }
+
+    public void SetId(int value)
+    {
+        ID = value;
+    }
+
+    public void SetName(string value)
+    {
+        Name = value;
+    }
 }
 
 /// <summary>
@@ -339,8 +349,6 @@ public sealed class ProductRecord2 : Record
     public decimal Field09() { return value09; }
     public void Field09(decimal value) { value09 = value; }
     public FieldSet[] Items() { return items; }
-    public void SetId(int value) { ID = value; }
-    public void SetName(string value) { Name = value; }
     public void SetValue(decimal value) { Field01(value); }
     public void SetFactor(decimal value) { Field02(value); }
     public void SetMinimum(decimal value) { Field03(value); }
@@ -373,8 +381,6 @@ public sealed class Counter : Record
     public void Field02(decimal value) { value02 = value; }
     public int Field03() { return field03; }
     public void Field03(int value) { field03 = value; }
-    public void SetId(int value) { ID = value; }
-    public void SetName(string value) { Name = value; }
     public void SetStart(int value) { Field02(value); }
     public void SetStep(int value) { Field03(value); }
     public void SetFactor(decimal value) { Field01(value); }
@@ -386,9 +392,7 @@ public sealed class Actuator : Record
 {
     private readonly FieldSet[] channels = { new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet() };
 
-    public void SetId(int value) { ID = value; }
     public FieldSet[] Channels() { return channels; }
-    public void SetName(string value) { Name = value; }
     public FieldSet[] GetChannels() { return Channels(); }
 }
 
@@ -398,7 +402,6 @@ public sealed class Controller : Record
     private int field01, field02;
     private string text01;
 
-    public void SetId(int value) { ID = value; }
     public int Field01() { return field01; }
     public void Field01(int value) { field01 = value; }
     public string Field01Text() { return text01; }
@@ -416,7 +419,6 @@ public sealed class ItemModel : Record
     private readonly FieldSet settings = new FieldSet();
     private readonly FieldEntry[] entries = { new FieldEntry(), new FieldEntry(), new FieldEntry() };
 
-    public void SetId(int value) { ID = value; }
     public FieldSet Settings() { return settings; }
     public FieldEntry[] Entries() { return entries; }
     public string gnx() { return GetName(); }
@@ -440,13 +442,12 @@ public sealed class Ledger : Record
     public void Field02(int value) { field02 = value; }
     public int Field03() { return field03; }
     public void Field03(int value) { field03 = value; }
-    public void SetId(int value) { ID = value; }
     public void SetLimit(int value) { Field03(value); }
     public void SetEnabled(bool value) { Field01(value); }
 }
 
-/// <summary>A five-tone contact; its ID is Field01(int) and its name Field02(string).</summary>
-public sealed class Account : Record
+/// <summary>A five-tone or DTMF contact; its ID is Field01(int) and its name Field02(string).</summary>
+public abstract class ContactRecord : Record
 {
     private string text01;
 
@@ -456,24 +457,28 @@ public sealed class Account : Record
     public void Field01(string value) { text01 = value; }
     public string Field02() { return Name; }
     public void Field02(string value) { Name = value; }
-    public void SetId(int value) { ID = value; }
-    public void SetName(string value) { Name = value; }
     public void SetNote(string value) { Field01(value); }
 }
 
-/// <summary>A five-tone property set.</summary>
-public sealed class Motor : Record
+/// <summary>A five-tone contact.</summary>
+public sealed class Account : ContactRecord { }
+
+/// <summary>A five-tone or DTMF property set: its settings, five channel pairs and one word.</summary>
+public abstract class PropertyRecord : Record
 {
     private readonly FieldSet settings = new FieldSet();
     private readonly FieldSet[] channels = { new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet() };
     private int field01;
 
-    public void SetId(int value) { ID = value; }
     public FieldSet Settings() { return settings; }
     public FieldSet[] Channels() { return channels; }
     public int Field01() { return field01; }
     public void Field01(int value) { field01 = value; }
-    public void SetName(string value) { Name = value; }
+}
+
+/// <summary>A five-tone property set.</summary>
+public sealed class Motor : PropertyRecord
+{
     public FieldSet GetSchedule() { return Settings(); }
     public FieldSet[] GetChannels() { return Channels(); }
 }
@@ -501,7 +506,6 @@ public sealed class Fan : Record
     public void Field05(int value) { field05 = value; }
     public int Field06() { return field06; }
     public void Field06(int value) { field06 = value; }
-    public void SetId(int value) { ID = value; }
     public void SetSpeed(int value) { Field02(value); }
     public void SetValue(int value) { Field03(value); }
     public void SetFactor(int value) { Field04(value); }
@@ -525,7 +529,6 @@ public sealed class Heater : Record
     public string Field02() { return text02; }
     public void Field02(string value) { text02 = value; }
     public FieldSet Settings() { return settings; }
-    public void SetId(int value) { ID = value; }
     public FieldSet GetAccess() { return Settings(); }
     public void SetText(string value) { Field02(value); }
 }
@@ -535,7 +538,6 @@ public sealed class Camera : Record
 {
     private int field01, field02, field03, field04, field05;
 
-    public void SetId(int value) { ID = value; }
     public int Field01() { return field01; }
     public void Field01(int value) { field01 = value; }
     public int Field02() { return field02; }
@@ -553,42 +555,17 @@ public sealed class Camera : Record
     public void SetGain(int value) { Field05(value); }
 }
 
-/// <summary>A DTMF contact; its ID is Field01(int) and its name Field02(string).</summary>
-public sealed class Probe : Record
-{
-    private string text01;
-
-    public int Field01() { return ID; }
-    public void Field01(int value) { ID = value; }
-    public string Field01Text() { return text01; }
-    public void Field01(string value) { text01 = value; }
-    public string Field02() { return Name; }
-    public void Field02(string value) { Name = value; }
-    public void SetId(int value) { ID = value; }
-    public void SetName(string value) { Name = value; }
-    public void SetNote(string value) { Field01(value); }
-}
+/// <summary>A DTMF contact.</summary>
+public sealed class Probe : ContactRecord { }
 
 /// <summary>A DTMF property set.</summary>
-public sealed class Relay2 : Record
-{
-    private readonly FieldSet settings = new FieldSet();
-    private readonly FieldSet[] channels = { new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet(), new FieldSet() };
-    private int field01;
-
-    public void SetId(int value) { ID = value; }
-    public FieldSet Settings() { return settings; }
-    public FieldSet[] Channels() { return channels; }
-    public int Field01() { return field01; }
-    public void Field01(int value) { field01 = value; }
-}
+public sealed class Relay2 : PropertyRecord { }
 
 /// <summary>A phone book entry; its name is Field01(string), its number Field02(string).</summary>
 public sealed class Zone : Record
 {
     private string text02;
 
-    public void SetId(int value) { ID = value; }
     public string Field01() { return Name; }
     public void Field01(string value) { Name = value; }
     public string Field02() { return text02; }
@@ -621,7 +598,6 @@ public sealed class BlockEntry : Record
 {
     private int field01, field02, field03, field04, field05, field06;
 
-    public void SetId(int value) { ID = value; }
     public int Field01() { return field01; }
     public void Field01(int value) { field01 = value; }
     public int Field02() { return field02; }
@@ -990,16 +966,6 @@ public sealed class Device : Record
     public SignalList Members()
     {
         return signals;
-    }
-
-    public void SetId(int value)
-    {
-        ID = value;
-    }
-
-    public void SetName(string value)
-    {
-        Name = value;
     }
 
     public bool IsEnabled()
