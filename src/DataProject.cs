@@ -95,7 +95,7 @@ public sealed class DataProject
     public IEnumerable<CallItem> GetCalls() { return AllCalls(); }
     public IEnumerable<GroupItem> GetGroups() { return report.KeyValueRule.Groups; }
     public IEnumerable<Folder> GetFolders() { return report.KeyValueRule.Folders; }
-    public IEnumerable<RangeItem> GetRanges() { return new RangeItem[0]; }
+    public IEnumerable<RangeItem> GetRanges() { return report.RangeRule.Select(item => new RangeItem(item.ID, item.ID)); }
     public List<ChannelItem> ggi() { return report.RangeRule.GetItems(); }
     public List<Alarm> gmm() { return report.ChannelEntryList.ToList(); }
     public bool __n5f55e48c2d94568c3fd06611() { return true; }

@@ -26,7 +26,7 @@ public sealed class DeviceDescriptor
 
     public DeviceDescriptor(BFDX.IO.USB.DeviceInfo usbInfo, string identifier, string code, string vendorCodes, ConfigSource[] ranges, bool enabled,
         ServiceProfile[] profiles, string variant, PaletteIndex keyType, bool hasOptions, bool roamOption, DeviceDescriptor parent,
-        bool embeddedProfile, bool updateFirmwareVersion, bool matchesByPrefix)
+        bool embeddedProfile, bool matchesByPrefix, bool updateFirmwareVersion)
     {
         this.usbInfo = usbInfo;
         this.identifier = identifier;

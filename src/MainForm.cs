@@ -150,6 +150,7 @@ public sealed partial class MainForm
                 MessageBoxes.ShowMessage(this, ResourceText.ekx((bool)e.Result ? 5632 : 5633));
             }
         };
+        statusLabel1.Text = string.Empty;
         worker.RunWorkerAsync();
     }
 

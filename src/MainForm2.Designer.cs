@@ -157,6 +157,7 @@ public sealed partial class MainForm2 : Form
         NavigationTree.HideSelection = false;
         NavigationTree.ImageList = images;
         NavigationTree.ContextMenuStrip = treeMenu;
+        treeMenu.Opening += TreeMenuOpening;
         NavigationTree.AfterSelect += NavigationTree_AfterSelect;
         NavigationTree.NodeMouseClick += (sender, e) => NavigationTree.SelectedNode = e.Node;
         host.Dock = DockStyle.Fill;
@@ -183,6 +184,30 @@ public sealed partial class MainForm2 : Form
             components.Dispose();
         }
         base.Dispose(disposing);
+    }
+
+    /// <summary>Offers on the selected node the entries whose handlers act there, and no menu without a node.</summary>
+    private void TreeMenuOpening(object sender, CancelEventArgs e)
+    {
+        // The menu opens before the click selects the node under the mouse, so select it here.
+        TreeNode clicked = NavigationTree.GetNodeAt(NavigationTree.PointToClient(MousePosition));
+        if (clicked != null)
+        {
+            NavigationTree.SelectedNode = clicked;
+        }
+        TreeNode node = NavigationTree.SelectedNode;
+        bool zone = SignalsNode != null && node?.Parent == SignalsNode;
+        bool channel = SignalsNode != null && node?.Parent?.Parent == SignalsNode;
+        DataProject data = project.CementData().DataProject();
+        // Add on a zone binds its new channel to the first channel and the first call.
+        AddItem.Visible = !zone || (data.AllChannels().Any() && data.AllCalls().Any());
+        CopyItem.Visible = zone || channel;
+        PasteItem.Visible = Clipboard.Instance().GetTag() is Device || (zone && Clipboard.Instance().GetTag() is Defaults);
+        bool calls = node != null && node == CallsNode && node.Parent == CallTypesNode;
+        CallMenuItem.Visible = calls;
+        SignalMenuItem.Visible = zone;
+        treeMenu.Items[3].Visible = calls || zone;
+        e.Cancel = node == null;
     }
 
     /// <summary>Shows the selected node's page in the editor pane.</summary>

@@ -535,6 +535,7 @@ public class PlainReportFlags : PermissiveFlags2
     public override bool SupportsDtmfContacts() { return false; }
     public override bool SupportsDtmfProperties() { return false; }
     public override bool SupportsVirtualCluster() { return false; }
+    public override bool __n80ed640c68cd2ec1d812afb2() { return false; }
 }
 
 /// <summary>The sections of a report with encryption and tone signalling but no phone book or extended settings: every other switch answers true.</summary>
@@ -551,4 +552,5 @@ public class ToneReportFlags : PermissiveFlags2
     public override bool SupportsPatrol() { return false; }
     public override bool SupportsRfid() { return false; }
     public override bool SupportsVirtualCluster() { return false; }
+    public override bool __n80ed640c68cd2ec1d812afb2() { return false; }
 }

@@ -111,6 +111,9 @@ public sealed class OneTouchNameEditor : System.Windows.Forms.UserControl
                         LabelsListView[0, j].Value = null;
                     }
                 }
+                // With EditOnEnter the current cell may already be in edit mode; its editor takes
+                // the new value, or ending the edit would write the old text back.
+                LabelsListView.RefreshEdit();
             }
         }
     }

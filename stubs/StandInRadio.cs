@@ -58,7 +58,8 @@ namespace BFDX.IO.USB
 
         /// <summary>
         /// The radio of this process; the first use makes a fresh one from RADIO_STANDIN_MODEL (a
-        /// DeviceCatalog code, default "DY41U PC") and RADIO_STANDIN_PASSWORD (default empty),
+        /// catalog model's code with its last two characters the radio's function code, as the
+        /// program composes it, default "DY41U 03": GPS and record) and RADIO_STANDIN_PASSWORD (default empty),
         /// with band 400-480 (the first band of the catalog's listed models), version 1.0.0.0 and
         /// name "RADIO".
         /// </summary>
@@ -91,7 +92,7 @@ namespace BFDX.IO.USB
         {
             string model = Environment.GetEnvironmentVariable("RADIO_STANDIN_MODEL");
             string password = Environment.GetEnvironmentVariable("RADIO_STANDIN_PASSWORD");
-            return new StandInRadio(string.IsNullOrEmpty(model) ? "DY41U PC" : model, 400, 480, new Version(1, 0, 0, 0), "RADIO", password ?? string.Empty);
+            return new StandInRadio(string.IsNullOrEmpty(model) ? "DY41U 03" : model, 400, 480, new Version(1, 0, 0, 0), "RADIO", password ?? string.Empty);
         }
 
         /// <summary>The model code it reports (8 ASCII characters are sent).</summary>

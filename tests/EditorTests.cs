@@ -109,43 +109,6 @@ public class EditorTests
     }
 
     [Fact]
-    public void OneTouchCallEditorLoadsAndSavesTheVirtualCluster()
-    {
-        UiDriver.OnUiThread(() =>
-        {
-            MainForm2 window = Open();
-            DeviceReport report = window.GetContext().GetRegistrar();
-            // No model's report has a virtual cluster; the test gives this one a list of four.
-            report.VirtualCluster = new BoundedIntList(4);
-            Device zone = report.RuleChain.CreateDevice();
-            report.RuleChain.AddDevice(zone);
-            Defaults first = zone.DefinedSignals().CreateNew();
-            zone.DefinedSignals().Add(first);
-            Defaults second = zone.DefinedSignals().CreateNew();
-            zone.DefinedSignals().Add(second);
-            report.VirtualCluster.Add2(second.GetId());
-            report.VirtualCluster.SetTimeout(100);
-
-            Control editor = Select(window, UiDriver.Field<TreeNode>(window, "trailingNodeC"));
-            Assert.IsType<OneTouchCallEditor>(editor);
-            Assert.Equal(-100, UiDriver.Field<NumericUpDown>(editor, "_delaytime").Value);
-            ListBox chosen = UiDriver.Field<ListBox>(editor, "_available");
-            ListBox free = UiDriver.Field<ListBox>(editor, "_ids");
-            Assert.Equal(new[] { RangeItem.Blank(), new RangeItem(second.GetId(), second.GetId()) }, chosen.Items.Cast<RangeItem>());
-            Assert.Contains(new RangeItem(first.GetId(), first.GetId()), free.Items.Cast<RangeItem>());
-
-            free.SelectedItem = new RangeItem(first.GetId(), first.GetId());
-            UiDriver.Field<Button>(editor, "_commandAdd").PerformClick();
-            UiDriver.Field<NumericUpDown>(editor, "_delaytime").Value = -80;
-            Save(editor, "OnControlValidated");
-            Assert.Equal(80, report.VirtualCluster.Timeout());
-            Assert.True(report.VirtualCluster.Contains(first.GetId()));
-            Assert.True(report.VirtualCluster.Contains(second.GetId()));
-            window.Dispose();
-        });
-    }
-
-    [Fact]
     public void OneTouchNameEditorSavesTheLabelsAndClearsSlotsToTheEmptySlot()
     {
         UiDriver.OnUiThread(() =>

@@ -64,6 +64,9 @@ public class RadioTests
             Assert.Same(DeviceCatalog.GetBaseDevice(), metadata.GetModel());
             Assert.Equal(StandInRadio.Current.Name, metadata.GetTitle());
             Assert.Equal(StandInRadio.Current.Version, metadata.GetVersion());
+            UiDriver.Field<TreeView>(window, "NavigationTree").SelectedNode = UiDriver.Field<TreeNode>(window, "rootNode");
+            DeviceInfoPanel info = UiDriver.Field<DeviceInfoPanel>(window, "deviceInfoPanel");
+            Assert.Equal(new[] { true, true, false, false }, new[] { "chbGPS功能", "chb子母机功能", "chb冲顶功能", "chb单机功能" }.Select(box => UiDriver.Field<CheckBox>(info, box).Checked));
             main.Dispose();
         });
     }
@@ -82,16 +85,33 @@ public class RadioTests
         });
     }
 
+    /// <summary>The one-touch names page of the window, as its tree node shows it.</summary>
+    private static DataGridView OneTouchNames(MainForm2 window)
+    {
+        UiDriver.Field<TreeView>(window, "NavigationTree").SelectedNode = UiDriver.Field<TreeNode>(window, "thirdSectionNode");
+        Application.DoEvents();
+        return UiDriver.Field<DataGridView>(UiDriver.Field<OneTouchNameEditor>(window, "oneTouchNameEditor"), "LabelsListView");
+    }
+
+    /// <summary>What leaving the page does: the grid's edit ends and the page validates.</summary>
+    private static void SaveOneTouchNames(MainForm2 window)
+    {
+        OneTouchNameEditor page = UiDriver.Field<OneTouchNameEditor>(window, "oneTouchNameEditor");
+        UiDriver.Field<DataGridView>(page, "LabelsListView").EndEdit();
+        typeof(OneTouchNameEditor).GetMethod("ControlValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, new object[] { page, EventArgs.Empty });
+    }
+
     [Fact]
-    public void AConfigurationWrittenToTheRadioReadsBackTheSame()
+    public void ANewConfigurationWrittenToTheRadioReadsBackTheSame()
     {
         UiDriver.OnUiThread(() =>
         {
             StandInRadio.Reset();
             MainForm main = new MainForm();
             main.Show();
+            // As New makes it: the stand-in's model and band, with GPS and record ticked as the radio has them.
             DeviceDescriptor device = DeviceCatalog.GetBaseDevice();
-            AppContext context = AppContext.dxu(device, device.DeviceAllPapers()[0], DeviceCatalog.ParseDeviceType(device.GetCode()), true, StandInRadio.Current.Version);
+            AppContext context = AppContext.dxu(device, device.DeviceAllPapers()[0], new FunctionDescriptor(System.Text.Encoding.ASCII.GetBytes("03")), true, new Version(0, 0, 0));
             DataProject data = context.CementData().DataProject();
             Device zone = data.createDevice();
             data.addDevice(zone);
@@ -100,7 +120,16 @@ public class RadioTests
             zone.DefinedSignals().Add(channel);
             context.GetRegistrar().Defaults.TransmitTimeout = 480;
             context.GetRegistrar().GetMetadata().SetPassword("1234");
-            main.ShowConfiguration(new MainForm2(context));
+            MainForm2 window = new MainForm2(context);
+            main.ShowConfiguration(window);
+            DataGridView names = OneTouchNames(window);
+            foreach (var name in new[] { Tuple.Create(0, "One"), Tuple.Create(3, "Four") })
+            {
+                names.CurrentCell = names[0, name.Item1];
+                names.BeginEdit(true);
+                names.EditingControl.Text = name.Item2;
+            }
+            SaveOneTouchNames(window);
 
             List<string> written = Transfer(main, "&Write...", string.Empty);
             Assert.Equal(new[] { ResourceText.ekx(5632) }, written);
@@ -110,7 +139,8 @@ public class RadioTests
             List<string> read = Transfer(main, "&Read...", "1234");
             Assert.Equal(new[] { ResourceText.ekx(5634) }, read);
 
-            DeviceReport report = ((MainForm2)main.ActiveMdiChild).GetContext().GetRegistrar();
+            MainForm2 readWindow = (MainForm2)main.ActiveMdiChild;
+            DeviceReport report = readWindow.GetContext().GetRegistrar();
             Device readZone = report.RuleChain.Single();
             Assert.Equal(zone.Name, readZone.Name);
             Defaults readChannel = readZone.DefinedSignals().Single();
@@ -118,6 +148,12 @@ public class RadioTests
             Assert.Equal(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Analog, readChannel.SignalType);
             Assert.Equal(480, report.Defaults.TransmitTimeout);
             Assert.Equal("1234", report.GetMetadata().GetPassword());
+            Assert.Equal("03", report.GetMetadata().GetFunctions().Code);
+            DataGridView readNames = OneTouchNames(readWindow);
+            SaveOneTouchNames(readWindow);
+            Assert.Equal(new object[] { "One", null, null, "Four" }, Enumerable.Range(0, 4).Select(row => readNames[0, row].Value));
+            Assert.Equal("One", report.GetLabelTable().GetLabel(0).Text);
+            Assert.Equal("Four", report.GetLabelTable().GetLabel(3).Text);
             main.Dispose();
         });
     }
@@ -126,7 +162,7 @@ public class RadioTests
     private static AppContext OpenForTheRadio(MainForm main)
     {
         DeviceDescriptor device = DeviceCatalog.GetBaseDevice();
-        AppContext context = AppContext.dxu(device, device.DeviceAllPapers()[0], DeviceCatalog.ParseDeviceType(device.GetCode()), true, StandInRadio.Current.Version);
+        AppContext context = AppContext.dxu(device, device.DeviceAllPapers()[0], DeviceCatalog.ParseDeviceType(StandInRadio.Current.Model), true, StandInRadio.Current.Version);
         main.ShowConfiguration(new MainForm2(context));
         return context;
     }
@@ -222,7 +258,7 @@ public class RadioTests
     private static string StandInFunctionsMessage()
     {
         string message;
-        RadioUsbLink.CompareRadioCodes(ProviderRegistry.Provider07, DeviceCatalog.ParseDeviceType(DeviceCatalog.GetBaseDevice().GetCode()), false, true, out message);
+        RadioUsbLink.CompareRadioCodes(ProviderRegistry.Provider07, DeviceCatalog.ParseDeviceType(StandInRadio.Current.Model), false, true, out message);
         return message;
     }
 
