@@ -94,22 +94,12 @@ public class ChannelOptions
     public virtual bool HasTag { get { return false; } }
     public virtual bool HasMax { get { return false; } }
     public virtual bool HasStep { get { return false; } }
-}
-
-/// <summary>
-/// Options of the analog signal type; each answers false unless a subclass overrides it.
-/// </summary>
-public class AnalogOptions : ChannelOptions
-{
     public virtual Placeholders FormatRule { get { return Placeholders.Custom(); } }
-    public virtual bool HasModeSelection() { return false; }
-    public virtual bool HasBitSelection() { return false; }
-    public virtual bool HasNumericBits() { return false; }
-    public virtual bool HasDevice { get { return false; } }
-    public virtual bool HasByteOrder { get { return false; } }
     public virtual bool HasMode { get { return false; } }
     public virtual bool HasMinSelect { get { return false; } }
     public virtual bool HasMaxSelect { get { return false; } }
+    public virtual bool HasDevice { get { return false; } }
+    public virtual bool HasByteOrder { get { return false; } }
     public virtual bool HasType { get { return false; } }
     public virtual bool HasAddress { get { return false; } }
     public virtual bool HasRange { get { return false; } }
@@ -125,15 +115,21 @@ public class AnalogOptions : ChannelOptions
 }
 
 /// <summary>
+/// Options of the analog signal type; each answers false unless a subclass overrides it.
+/// </summary>
+public class AnalogOptions : ChannelOptions
+{
+    public virtual bool HasModeSelection() { return false; }
+    public virtual bool HasBitSelection() { return false; }
+    public virtual bool HasNumericBits() { return false; }
+}
+
+/// <summary>
 /// Options of the mixed signal types; each answers false unless a subclass overrides it.
 /// </summary>
 public class DigitalOptions : ChannelOptions
 {
-    public virtual Placeholders FormatRule { get { return Placeholders.Custom(); } }
     public virtual bool bbf() { return false; }
-    public virtual bool HasMode { get { return false; } }
-    public virtual bool HasMinSelect { get { return false; } }
-    public virtual bool HasMaxSelect { get { return false; } }
     public virtual bool __n96c11f9320b73063d84232f9() { return false; }
     public virtual bool __n72f56c644bb474a278cb6592() { return false; }
     public virtual bool __nf6118f7e77bc8d3b17bd2366() { return false; }
@@ -162,20 +158,6 @@ public class DigitalOptions : ChannelOptions
     public virtual bool HasMapping { get { return false; } }
     public virtual bool HasMappingValue { get { return false; } }
     public virtual bool HasHold { get { return false; } }
-    public virtual bool HasDevice { get { return false; } }
-    public virtual bool HasByteOrder { get { return false; } }
-    public virtual bool HasType { get { return false; } }
-    public virtual bool HasAddress { get { return false; } }
-    public virtual bool HasRange { get { return false; } }
-    public virtual bool HasScan { get { return false; } }
-    public virtual bool HasCategory { get { return false; } }
-    public virtual bool HasSubCategory { get { return false; } }
-    public virtual bool HasFormat { get { return false; } }
-    public virtual bool HasParity { get { return false; } }
-    public virtual bool HasSwap { get { return false; } }
-    public virtual bool HasInterval { get { return false; } }
-    public virtual bool HasSourceSelect { get { return false; } }
-    public virtual bool HasSigned { get { return false; } }
 }
 
 /// <summary>
@@ -261,7 +243,7 @@ public partial class AccessPolicy
     public virtual bool IsFeatureEnabledQj04 { get { return false; } }
 }
 
-/// <summary>Every FeatureFlags2 switch answers true.</summary>
+/// <summary>Every FeatureFlags2 switch answers true but the virtual cluster's and its #4133 node's: no report has that list.</summary>
 public class PermissiveFlags2 : FeatureFlags2
 {
     public override bool __na75ed24b2bdba88e36064f01() { return true; }
@@ -275,7 +257,6 @@ public class PermissiveFlags2 : FeatureFlags2
     public override bool __nc3aaf9d224d4cca791aa7337() { return true; }
     public override bool __n13e96fa305917f8ce4310107() { return true; }
     public override bool __nd536d11a9d3de051531b3775() { return true; }
-    public override bool __n80ed640c68cd2ec1d812afb2() { return true; }
     public override bool __nc45bafce91df889133d75f48() { return true; }
     public override bool IsEnabled() { return true; }
     public override bool SupportsAreaMonitor() { return true; }
@@ -314,7 +295,6 @@ public class PermissiveFlags2 : FeatureFlags2
     public override bool SupportsTwoToneProperties() { return true; }
     public override bool SupportsTwoToneSystem() { return true; }
     public override bool SupportsUserConfig() { return true; }
-    public override bool SupportsVirtualCluster() { return true; }
     public override bool is显示APP版本() { return true; }
     public override bool is显示主板系列号() { return true; }
     public override bool is显示本机系列号() { return true; }
@@ -534,8 +514,6 @@ public class PlainReportFlags : PermissiveFlags2
     public override bool SupportsDtmfSystem() { return false; }
     public override bool SupportsDtmfContacts() { return false; }
     public override bool SupportsDtmfProperties() { return false; }
-    public override bool SupportsVirtualCluster() { return false; }
-    public override bool __n80ed640c68cd2ec1d812afb2() { return false; }
 }
 
 /// <summary>The sections of a report with encryption and tone signalling but no phone book or extended settings: every other switch answers true.</summary>
@@ -551,6 +529,4 @@ public class ToneReportFlags : PermissiveFlags2
     public override bool SupportsMoveMonitor() { return false; }
     public override bool SupportsPatrol() { return false; }
     public override bool SupportsRfid() { return false; }
-    public override bool SupportsVirtualCluster() { return false; }
-    public override bool __n80ed640c68cd2ec1d812afb2() { return false; }
 }
