@@ -16,13 +16,6 @@ public class EditorTests
         return window;
     }
 
-    private static Control Select(MainForm2 window, TreeNode node)
-    {
-        UiDriver.Field<TreeView>(window, "NavigationTree").SelectedNode = node;
-        Application.DoEvents();
-        return UiDriver.Field<SplitContainer>(window, "splitContainer").Panel1.Controls.Cast<Control>().Single(control => control.Visible);
-    }
-
     /// <summary>Adds an entry under the list node; the window selects it and shows its editor.</summary>
     private static TreeNode Add(MainForm2 window, string list)
     {
@@ -30,11 +23,6 @@ public class EditorTests
         UiDriver.Field<TreeView>(window, "NavigationTree").SelectedNode = node;
         UiDriver.Field<ToolStripMenuItem>(window, "AddItem").PerformClick();
         return node.Nodes[node.Nodes.Count - 1];
-    }
-
-    private static void Save(Control editor, string handler)
-    {
-        editor.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { editor, EventArgs.Empty });
     }
 
     private static T Find<T>(Control parent, string name) where T : Control
@@ -48,7 +36,7 @@ public class EditorTests
         UiDriver.OnUiThread(() =>
         {
             MainForm2 window = Open();
-            Control page = Select(window, UiDriver.Field<TreeNode>(window, "rootNode"));
+            Control page = UiDriver.ShowPage(window, UiDriver.Field<TreeNode>(window, "rootNode"));
             Assert.IsType<DeviceInfoPanel>(page);
             Assert.Equal(DeviceCatalog.GetBaseDevice().GetCode(), UiDriver.Field<TextBox>(page, "txt主板系列号").Text);
             Assert.Equal("1.2.3", UiDriver.Field<TextBox>(page, "txtAPP版本").Text);
@@ -67,8 +55,8 @@ public class EditorTests
             decoder.Settings().Field01(3);
             decoder.Entries()[1].Field01(1);
             decoder.Entries()[2].Field01("10x03,#");
-            Select(window, UiDriver.Field<TreeNode>(window, "rootNode"));
-            Control editor = Select(window, node);
+            UiDriver.ShowPage(window, UiDriver.Field<TreeNode>(window, "rootNode"));
+            Control editor = UiDriver.ShowPage(window, node);
             Assert.IsType<ItemEditor>(editor);
             Assert.Equal(3, UiDriver.Field<ComboBox>(editor, "comColorMap").SelectedValue);
             Control third = Find<Control>(editor, "radCptrAVG");
@@ -79,7 +67,7 @@ public class EditorTests
             Find<NumericUpDown>(Find<Control>(editor, "radAVGFixed"), "numberBox").Value = 0;
             Assert.False(third.Enabled);
             UiDriver.Field<ComboBox>(editor, "comColorMap").SelectedValue = 7;
-            Save(editor, "ItemEditor_Validated");
+            UiDriver.Handle(editor, "ItemEditor_Validated");
             Assert.Equal(7, decoder.Settings().Field01());
             Assert.Equal("0x0102,*", decoder.Entries()[0].Field01Text());
             Assert.Equal(0, decoder.Entries()[1].Field01());
@@ -96,13 +84,13 @@ public class EditorTests
             TreeNode node = Add(window, "LightsNode");
             ConfigEntry reply = window.GetContext().GetRegistrar().PointTable.Find(node.Text);
             reply.Limit(100);
-            Select(window, UiDriver.Field<TreeNode>(window, "rootNode"));
-            Control panel = Select(window, node);
+            UiDriver.ShowPage(window, UiDriver.Field<TreeNode>(window, "rootNode"));
+            Control panel = UiDriver.ShowPage(window, node);
             Assert.IsType<SettingsPanel>(panel);
             NumericUpDown markLevel = UiDriver.Field<NumericUpDown>(panel, "markLevelUpDown");
             Assert.Equal(100, markLevel.Value);
             markLevel.Value = 5100;
-            Save(panel, "SettingsPanel_Validated");
+            UiDriver.Handle(panel, "SettingsPanel_Validated");
             Assert.Equal(5100, reply.Limit());
             window.Dispose();
         });
@@ -116,7 +104,7 @@ public class EditorTests
             MainForm2 window = Open();
             DeviceReport report = window.GetContext().GetRegistrar();
             report.GetLabelTable().GetLabel(0).Text = "A";
-            Control editor = Select(window, UiDriver.Field<TreeNode>(window, "thirdSectionNode"));
+            Control editor = UiDriver.ShowPage(window, UiDriver.Field<TreeNode>(window, "thirdSectionNode"));
             Assert.IsType<OneTouchNameEditor>(editor);
             DataGridView grid = UiDriver.Field<DataGridView>(editor, "LabelsListView");
             Assert.Equal("A", grid[0, 0].Value);
@@ -125,13 +113,13 @@ public class EditorTests
             key.SetSlot(0);
             grid[0, 0].Value = null;
             grid[0, 1].Value = "B";
-            Save(editor, "ControlValidated");
+            UiDriver.Handle(editor, "ControlValidated");
             Assert.Equal("B", report.GetLabelTable().GetLabel(1).Text);
             // The key's slot 0 lost its label, so it is cleared to the empty slot.
             Assert.Equal(TextRecord.GetMaxLength(), key.GetSlot());
             grid[0, 1].Value = null;
             key.SetSlot(1);
-            Save(editor, "ControlValidated");
+            UiDriver.Handle(editor, "ControlValidated");
             Assert.Equal(TextRecord.GetMaxLength(), key.GetSlot());
             window.Dispose();
         });

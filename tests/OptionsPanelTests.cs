@@ -35,11 +35,6 @@ public class OptionsPanelTests
         return panel;
     }
 
-    private static void Run(OptionsPanel panel, string handler)
-    {
-        typeof(OptionsPanel).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
-    }
-
     [Fact]
     public void ADigitalChannelLoadsIntoThePanelAndIsSavedWhenThePanelIsLeft()
     {
@@ -56,7 +51,7 @@ public class OptionsPanelTests
 
             UiDriver.Field<NumericUpDown>(panel, "minNumeric").Value = 3;
             UiDriver.Field<CheckBox>(panel, "hiddenCheckBox").Checked = false;
-            Run(panel, "HandleApply");
+            UiDriver.Handle(panel, "HandleApply");
             Assert.Equal(3, signal.MinValue);
             Assert.False(signal.Hidden);
             Assert.Equal(SignalTypes.Digital, signal.Edge);
@@ -81,7 +76,7 @@ public class OptionsPanelTests
             UiDriver.Field<ComboBox>(panel, "formatComboBox").Text = "D23N";
             UiDriver.Field<ComboBox>(panel, "typeComboBox").SelectedIndex = 0;
             UiDriver.Field<ComboBox>(panel, "holdComboBox").SelectedIndex = 2;
-            Run(panel, "HandleApply");
+            UiDriver.Handle(panel, "HandleApply");
             Assert.Equal("D23N", signal.FormatName);
             Assert.Equal(0, signal.TypeIndex);
             Assert.Equal(2, signal.HoldIndex);
@@ -102,13 +97,13 @@ public class OptionsPanelTests
             low.Text = (band.bwp() - 2).ToString();
             typeof(OptionsPanel).GetMethod("OnAmountValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { low, new System.ComponentModel.CancelEventArgs() });
             offset.Text = "1.5";
-            Run(panel, "RecalculateTotals");
+            UiDriver.Handle(panel, "RecalculateTotals");
             Assert.Equal((band.bwp() - 0.5m).ToString("0.####"), UiDriver.Field<TextBox>(panel, "descriptionTextBox").Text);
             offset.Text = "5";
-            Run(panel, "RecalculateTotals");
+            UiDriver.Handle(panel, "RecalculateTotals");
             Assert.Equal(band.bwp().ToString("0.####"), UiDriver.Field<TextBox>(panel, "descriptionTextBox").Text);
             Assert.Equal("2", offset.Text);
-            Run(panel, "HandleApply");
+            UiDriver.Handle(panel, "HandleApply");
             Assert.Equal(band.bwp() - 2, signal.LowLimit);
             Assert.Equal(band.bwp(), signal.HighLimit);
             window.Dispose();

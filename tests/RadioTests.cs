@@ -64,8 +64,7 @@ public class RadioTests
             Assert.Same(DeviceCatalog.GetBaseDevice(), metadata.GetModel());
             Assert.Equal(StandInRadio.Current.Name, metadata.GetTitle());
             Assert.Equal(StandInRadio.Current.Version, metadata.GetVersion());
-            UiDriver.Field<TreeView>(window, "NavigationTree").SelectedNode = UiDriver.Field<TreeNode>(window, "rootNode");
-            DeviceInfoPanel info = UiDriver.Field<DeviceInfoPanel>(window, "deviceInfoPanel");
+            Control info = UiDriver.ShowPage(window, UiDriver.Field<TreeNode>(window, "rootNode"));
             Assert.Equal(new[] { true, true, false, false }, new[] { "chbGPS功能", "chb子母机功能", "chb冲顶功能", "chb单机功能" }.Select(box => UiDriver.Field<CheckBox>(info, box).Checked));
             main.Dispose();
         });
@@ -85,12 +84,10 @@ public class RadioTests
         });
     }
 
-    /// <summary>The one-touch names page of the window, as its tree node shows it.</summary>
+    /// <summary>The one-touch names grid of the window, as its tree node shows it.</summary>
     private static DataGridView OneTouchNames(MainForm2 window)
     {
-        UiDriver.Field<TreeView>(window, "NavigationTree").SelectedNode = UiDriver.Field<TreeNode>(window, "thirdSectionNode");
-        Application.DoEvents();
-        return UiDriver.Field<DataGridView>(UiDriver.Field<OneTouchNameEditor>(window, "oneTouchNameEditor"), "LabelsListView");
+        return UiDriver.Field<DataGridView>(UiDriver.ShowPage(window, UiDriver.Field<TreeNode>(window, "thirdSectionNode")), "LabelsListView");
     }
 
     /// <summary>What leaving the page does: the grid's edit ends and the page validates.</summary>
@@ -98,7 +95,7 @@ public class RadioTests
     {
         OneTouchNameEditor page = UiDriver.Field<OneTouchNameEditor>(window, "oneTouchNameEditor");
         UiDriver.Field<DataGridView>(page, "LabelsListView").EndEdit();
-        typeof(OneTouchNameEditor).GetMethod("ControlValidated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(page, new object[] { page, EventArgs.Empty });
+        UiDriver.Handle(page, "ControlValidated");
     }
 
     [Fact]

@@ -109,6 +109,20 @@ internal static class UiDriver
         ((Button)dialog.AcceptButton).PerformClick();
     }
 
+    /// <summary>Selects the node in the configuration window's tree and returns the page the window shows for it.</summary>
+    public static Control ShowPage(MainForm2 window, TreeNode node)
+    {
+        Field<TreeView>(window, "NavigationTree").SelectedNode = node;
+        Application.DoEvents();
+        return Field<SplitContainer>(window, "splitContainer").Panel1.Controls.Cast<Control>().Single(control => control.Visible);
+    }
+
+    /// <summary>Runs the control's own event handler of that name, as its event would.</summary>
+    public static void Handle(Control control, string handler)
+    {
+        control.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { control, EventArgs.Empty });
+    }
+
     public static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
