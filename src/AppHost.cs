@@ -699,6 +699,7 @@ internal sealed partial class AppHost : AppContext {
             this.Register(new NetworkSettings());
             this.Register(new Noop());
             this.Register(new DeviceNameTable(ResourceText.Get(8193), context.GetCatalog().DeviceNameLength()));
+            this.Register(new BoundedIntList(context.GetCatalog().VirtualClusterCount()));
             // ServiceSet is registered last, after all catalog-sized tables exist.
             this.Register(new ServiceSet());
         }

@@ -50,10 +50,13 @@ public sealed class CallItem
         return new Bits(16777215);
     }
 
-    /// <summary>The ID of the entry a one-touch key calls when none is chosen.</summary>
+    /// <summary>
+    /// The ID a one-touch key or a virtual cluster holds when it calls no entry: a pick list's
+    /// placeholder ID, which no call of the address book has.
+    /// </summary>
     public static int DefaultId()
     {
-        return 0;
+        return NewId();
     }
 
     /// <summary>The member ID that ends a receive group; a group must not hold it.</summary>

@@ -18,6 +18,7 @@ public abstract class CatalogBase
     public virtual int GetChannelEntryCount() { return 32; }
     public virtual int GetChannelEntryLength() { return 1; }
     public virtual int GetDeviceNameCount() { return 200; }
+    public virtual int GetVirtualClusterCount() { return 16; }
 
     public int PrimaryCount() { return GetPrimaryBufferCount(); }
     public int SecondaryCount() { return GetSecondaryBufferCount(); }
@@ -33,6 +34,7 @@ public abstract class CatalogBase
     public int EntryCount() { return GetChannelEntryCount(); }
     public int EntrySize() { return GetChannelEntryLength(); }
     public int DeviceNameLength() { return GetDeviceNameCount(); }
+    public int VirtualClusterCount() { return GetVirtualClusterCount(); }
 }
 
 internal sealed class ValueCatalog : CatalogBase
@@ -134,6 +136,7 @@ public abstract class OptionsBase
     public virtual int ZoneCount { get { return 16; } }
     public virtual int MessageCount { get { return 16; } }
     public virtual int HistoryCount { get { return 16; } }
+    public virtual int VirtualClusterCount { get { return 16; } }
 }
 
 internal sealed class OptionsStore : OptionsBase

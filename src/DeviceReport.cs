@@ -17,7 +17,7 @@ public abstract class DeviceReport
         set { metadata = value; value.Report = this; }
     }
 
-    /// <summary>The virtual clusters; no model's report has them.</summary>
+    /// <summary>The virtual clusters, sized by the model's count.</summary>
     public BoundedIntList VirtualCluster { get; set; }
     private DefaultsBase defaults;
 
@@ -225,6 +225,7 @@ public abstract class DeviceReport
     public void Register(Noop value) { Noop = value; }
     public void Register(DeviceNameTable value) { DeviceNames = value; }
     public void Register(ComponentHost value) { Components = value; }
+    public void Register(BoundedIntList value) { VirtualCluster = value; }
 
     public void SetContext(AppContext value) { Context = value; }
     public void SetMetadata(ModelMetadata value) { Metadata = value; }
@@ -242,4 +243,5 @@ public abstract class DeviceReport
     public void SetNoop(Noop value) { Noop = value; }
     public void SetDeviceNames(DeviceNameTable value) { DeviceNames = value; }
     public void SetComponents(ComponentHost value) { Components = value; }
+    public void SetVirtualCluster(BoundedIntList value) { VirtualCluster = value; }
 }

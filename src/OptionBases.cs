@@ -243,7 +243,7 @@ public partial class AccessPolicy
     public virtual bool IsFeatureEnabledQj04 { get { return false; } }
 }
 
-/// <summary>Every FeatureFlags2 switch answers true but the virtual cluster's and its #4133 node's: no report has that list.</summary>
+/// <summary>Every FeatureFlags2 switch answers true.</summary>
 public class PermissiveFlags2 : FeatureFlags2
 {
     public override bool __na75ed24b2bdba88e36064f01() { return true; }
@@ -257,6 +257,7 @@ public class PermissiveFlags2 : FeatureFlags2
     public override bool __nc3aaf9d224d4cca791aa7337() { return true; }
     public override bool __n13e96fa305917f8ce4310107() { return true; }
     public override bool __nd536d11a9d3de051531b3775() { return true; }
+    public override bool __n80ed640c68cd2ec1d812afb2() { return true; }
     public override bool __nc45bafce91df889133d75f48() { return true; }
     public override bool IsEnabled() { return true; }
     public override bool SupportsAreaMonitor() { return true; }
@@ -295,6 +296,7 @@ public class PermissiveFlags2 : FeatureFlags2
     public override bool SupportsTwoToneProperties() { return true; }
     public override bool SupportsTwoToneSystem() { return true; }
     public override bool SupportsUserConfig() { return true; }
+    public override bool SupportsVirtualCluster() { return true; }
     public override bool is显示APP版本() { return true; }
     public override bool is显示主板系列号() { return true; }
     public override bool is显示本机系列号() { return true; }

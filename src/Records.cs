@@ -31,8 +31,8 @@ public abstract class Record
 
 /// <summary>
 /// A titled table of at most a given number of records. An added record keeps its ID and name
-/// unless they are taken or empty: it then gets the lowest free ID, and a name made from that
-/// ID with the title as its number format.
+/// unless they are taken, below the table's lowest ID or empty: it then gets the lowest free ID,
+/// and a name numbered from that ID with the title as its number format.
 /// </summary>
 public abstract class RecordList<T> : IEnumerable<T> where T : class
 {
@@ -45,6 +45,9 @@ public abstract class RecordList<T> : IEnumerable<T> where T : class
         this.title = title;
         this.capacity = capacity;
     }
+
+    /// <summary>The lowest ID the table gives an added record.</summary>
+    protected virtual int LowestId() { return 0; }
 
     protected abstract int IdOf(T item);
     protected abstract void SetId(T item, int id);
@@ -83,9 +86,9 @@ public abstract class RecordList<T> : IEnumerable<T> where T : class
             return false;
         }
         int id = IdOf(item);
-        if (ContainsId(id))
+        if (id < LowestId() || ContainsId(id))
         {
-            for (id = 0; ContainsId(id); id++)
+            for (id = LowestId(); ContainsId(id); id++)
             {
             }
             SetId(item, id);
@@ -93,7 +96,7 @@ public abstract class RecordList<T> : IEnumerable<T> where T : class
         string name = NameOf(item);
         if (string.IsNullOrEmpty(name) || Find(name) != null)
         {
-            int number = id + 1;
+            int number = id + 1 - LowestId();
             for (name = number.ToString(title); Find(name) != null; name = (++number).ToString(title))
             {
             }
@@ -912,6 +915,12 @@ public sealed class SignalList : RecordTable<Defaults>
 
     /// <summary>The chain of zones the list is part of, once its zone is added to one.</summary>
     internal RuleChain Chain { get; set; }
+
+    /// <summary>
+    /// Channels are numbered from 1: Defaults.FirstId() heads every scan list and fills the empty
+    /// places of the virtual clusters, standing for no channel of its own.
+    /// </summary>
+    protected override int LowestId() { return Defaults.FirstId() + 1; }
 
     public override bool ContainsId(int id)
     {

@@ -100,6 +100,7 @@ internal sealed partial class ServiceHost : AppContext
 			this.SetNoop(new Noop());
 			// Device names take a count only; no length is passed here.
 			this.SetDeviceNames(new DeviceNameTable(ResourceText.GetText(8193), context.GetCatalog().GetDeviceNameCount()));
+			this.SetVirtualCluster(new BoundedIntList(context.GetCatalog().GetVirtualClusterCount()));
 			this.SetComponents(new ServiceSet());
 		}
 

@@ -1538,6 +1538,7 @@ internal sealed partial class SessionHost : AppContext
 			ZoneSettings = new ZoneSettings(ResourceText.Get(6524), context.Options.ZoneCount);
 			MessageTable = new MessageTable(ResourceText.Get(6525), context.Options.MessageCount);
 			HistoryTable = new HistoryTable(ResourceText.Get(6526), context.Options.HistoryCount);
+			VirtualCluster = new BoundedIntList(context.Options.VirtualClusterCount);
 		}
 
 		internal sealed class ChannelBinding : ChannelCollection

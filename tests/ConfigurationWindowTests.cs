@@ -48,9 +48,6 @@ public class ConfigurationWindowTests
             Assert.Null(Node(session, "ZonesNode"));
             Assert.Null(Node(plain, "sectionANode"));
             Assert.NotNull(Node(plain, "ZonesNode").TreeView);
-            // No model's report has the virtual-cluster list that the #4133 page edits.
-            Assert.Null(Node(session, "trailingNodeC"));
-            Assert.Null(Node(plain, "trailingNodeC"));
             // A new configuration starts with the all call and one receive group, listed in the tree.
             Assert.Single(Node(session, "CallsNode").Nodes.Cast<TreeNode>());
             Assert.Single(Node(session, "ChannelsNode").Nodes.Cast<TreeNode>());

@@ -155,6 +155,57 @@ public class RadioTests
         });
     }
 
+    /// <summary>The #4133 page of the window, as its tree node shows it.</summary>
+    private static Control VirtualClusters(MainForm2 window)
+    {
+        return UiDriver.ShowPage(window, UiDriver.Field<TreeNode>(window, "trailingNodeC"));
+    }
+
+    [Fact]
+    public void TheVirtualClustersChosenOnTheirPageReadBackFromTheRadio()
+    {
+        UiDriver.OnUiThread(() =>
+        {
+            StandInRadio.Reset();
+            MainForm main = new MainForm();
+            main.Show();
+            DataProject data = OpenForTheRadio(main).CementData().DataProject();
+            Device zone = data.createDevice();
+            data.addDevice(zone);
+            for (int count = 0; count < 3; count++)
+            {
+                zone.DefinedSignals().Add(zone.DefinedSignals().CreateNew());
+            }
+            CallItem call = data.AddCall(BFDX.DP015P2.BaseClass.Datas.CallTypes.Group, false);
+            data.AddCall(call);
+            int[] channels = zone.DefinedSignals().Select(channel => channel.ID).ToArray();
+
+            Control page = VirtualClusters((MainForm2)main.ActiveMdiChild);
+            Button add = UiDriver.Field<Button>(page, "_commandAdd");
+            add.PerformClick();
+            add.PerformClick();
+            UiDriver.Field<ListBox>(page, "_available").SelectedItem = new RangeItem(channels[1], channels[1]);
+            UiDriver.Field<Button>(page, "_commandRemove").PerformClick();
+            UiDriver.Field<ListBox>(page, "_ids").SelectedItem = new RangeItem(channels[2], channels[2]);
+            add.PerformClick();
+            UiDriver.Field<ComboBox>(page, "_callTypes").SelectedValue = call.ID;
+            UiDriver.Field<NumericUpDown>(page, "_delaytime").Value = -100m;
+            UiDriver.Field<TextBox>(page, "_idm").Text = "12AB";
+            UiDriver.Handle(page, "_idm_Validated");
+            UiDriver.Handle(page, "OnControlValidated");
+            Assert.Equal(new[] { ResourceText.ekx(5632) }, Transfer(main, "&Write...", string.Empty));
+            main.ActiveMdiChild.Close();
+            Assert.Equal(new[] { ResourceText.ekx(5634) }, Transfer(main, "&Read...", string.Empty));
+
+            page = VirtualClusters((MainForm2)main.ActiveMdiChild);
+            Assert.Equal(new[] { Defaults.NoneValue(), channels[0], channels[2] }, UiDriver.Field<ListBox>(page, "_available").Items.Cast<RangeItem>().Select(item => item.ID));
+            Assert.Equal(call.ID, UiDriver.Field<ComboBox>(page, "_callTypes").SelectedValue);
+            Assert.Equal(-100m, UiDriver.Field<NumericUpDown>(page, "_delaytime").Value);
+            Assert.Equal("12AB".PadRight(32, 'F'), UiDriver.Field<TextBox>(page, "_idm").Text);
+            main.Dispose();
+        });
+    }
+
     /// <summary>A configuration of the stand-in radio's model, open in the main window.</summary>
     private static AppContext OpenForTheRadio(MainForm main)
     {
