@@ -29,11 +29,10 @@ internal sealed partial class AppHost : AppContext {
     }
 
     /// <summary>
-    /// The "as" cast means any DeviceReport that is not a ServiceRegistrar is stored as null.
-    /// GetRegistrar() then returns null instead of the object passed in.
+    /// A DeviceReport that is not a ServiceRegistrar is ignored and the current registrar is kept.
     /// </summary>
     public override void SetRegistrar(DeviceReport registrar) {
-        this.registrar = registrar as ServiceRegistrar;
+        this.registrar = registrar as ServiceRegistrar ?? this.registrar;
     }
 
     public override OptionsBase GetOptions() {

@@ -297,8 +297,11 @@ public sealed class ProductSelector : UserControl
         this.comboBoxDevice.DisplayMember = StringTable.Get(1570187814);
         this.comboBoxDevice.DataSource = DeviceCatalog.GetSortedEnabledDevices();
         // Setting the restored index fires comboBoxDevice_SelectedIndexChanged, which fills the
-        // other lists. A saved index past the end of the list throws.
-        this.comboBoxDevice.SelectedIndex = BFDX.DP015P2.Properties.Settings.Default.BatchLastModel;
+        // other lists. A saved index past the end of the list keeps the first device.
+        if (BFDX.DP015P2.Properties.Settings.Default.BatchLastModel < this.comboBoxDevice.Items.Count)
+        {
+            this.comboBoxDevice.SelectedIndex = BFDX.DP015P2.Properties.Settings.Default.BatchLastModel;
+        }
         this.gpsInfo.Text = ResourceText.GetText(4614);
         this.checkBoxLogInformation.Text = ResourceText.GetText(4615);
         this.checkBoxWorkAlone.Text = ResourceText.GetText(4617);

@@ -327,11 +327,11 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		{
 			total -= appContext.GetRegistrar().GetAddressBook().CountEmpty();
 		}
-		// Exceeding capacity is logged but does not stop completion; the event still fires and the
-		// dialog may still close with OK.
+		// Exceeding capacity is logged and stops completion; the dialog stays open.
 		if (total > appContext.GetRegistrar().GetAddressBook().GetCapacity())
 		{
 			LogError(ResourceText.ekx(5719));
+			return;
 		}
 		OnCompleted();
 		if (IsAcceptOnSuccess())

@@ -176,7 +176,9 @@ public sealed class ItemEditor : UserControl {
 		if(comColorMap.SelectedValue != null) {
 			int aVGAsID = (int)(comColorMap.SelectedValue);
 			if(aVGAsID == 7) {
-				comParamAVG.SelectedIndex = 0;
+				if(comParamAVG.Items.Count > 0) {
+					comParamAVG.SelectedIndex = 0;
+				}
 				comParamAVG.Enabled = false;
 			}
 			else {

@@ -121,11 +121,10 @@ public sealed partial class MainForm2 : Form
             {
                 var signal = by.DefinedSignals().CreateNew();
                 signal.SignalType = SignalTypes.Digital;
-                // First() throws if the project has no channels or no calls, so this branch needs
-                // at least one of each. The new signal is bound to whichever channel and call come
-                // first.
-                signal.ChannelId = this.GetContext().CementData().DataProject().AllChannels().First().ID;
-                signal.CallId = this.GetContext().CementData().DataProject().AllCalls().First().ID;
+                // The new signal is bound to whichever channel and call come first, or to none
+                // when the project has no channels or no calls.
+                signal.ChannelId = this.GetContext().CementData().DataProject().AllChannels().Select(c => c.ID).DefaultIfEmpty(Channel.eku()).First();
+                signal.CallId = this.GetContext().CementData().DataProject().AllCalls().Select(c => c.ID).DefaultIfEmpty(CallItem.bkk()).First();
                 // Byte width follows the machine kind: 4 for IsGenericFirm, 3 for
                 // IsGenericFirmLite, 2 for IsSimpleFirm. The checks run in this order and the
                 // first match wins; if none matches, BytesOccupied keeps whatever CreateNew gave

@@ -198,9 +198,6 @@ public sealed partial class MainForm2 : Form
         TreeNode node = NavigationTree.SelectedNode;
         bool zone = SignalsNode != null && node?.Parent == SignalsNode;
         bool channel = SignalsNode != null && node?.Parent?.Parent == SignalsNode;
-        DataProject data = project.CementData().DataProject();
-        // Add on a zone binds its new channel to the first channel and the first call.
-        AddItem.Visible = !zone || (data.AllChannels().Any() && data.AllCalls().Any());
         CopyItem.Visible = zone || channel;
         PasteItem.Visible = Clipboard.Instance().GetTag() is Device || (zone && Clipboard.Instance().GetTag() is Defaults);
         bool calls = node != null && node == CallsNode && node.Parent == CallTypesNode;

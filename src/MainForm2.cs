@@ -208,7 +208,7 @@ public sealed partial class MainForm2
 				this.sectionBNode.Nodes.Add(this.sectionBSubGroupNode);
 				if (this.project.GetFactory().CreateDocument().SupportsFiveToneDecode())
 				{
-					this.RecipesNode = new TreeNode(ResourceText.ekx(6535));
+					this.RecipesNode = new TreeNode(ResourceText.ekx(6437));
 					this.RecipesNode.Name = StringTable.evo(1570232421);
 					this.sectionBSubGroupNode.Nodes.Add(this.RecipesNode);
 				}
@@ -267,13 +267,13 @@ public sealed partial class MainForm2
 				this.sectionCNode.Nodes.Add(this.sectionCSubGroupNode);
 				if (this.project.GetFactory().CreateDocument().SupportsDtmfDecode())
 				{
-					this.HeatersNode = new TreeNode(ResourceText.ekx(6535));
+					this.HeatersNode = new TreeNode(ResourceText.ekx(6506));
 					this.HeatersNode.Name = StringTable.evo(1570233247);
 					this.sectionCSubGroupNode.Nodes.Add(this.HeatersNode);
 				}
 				if (this.project.GetFactory().CreateDocument().SupportsDtmfAutoReply())
 				{
-					this.LightsNode = new TreeNode(ResourceText.ekx(6438));
+					this.LightsNode = new TreeNode(ResourceText.ekx(6507));
 					this.LightsNode.Name = StringTable.evo(1570233268);
 					this.sectionCSubGroupNode.Nodes.Add(this.LightsNode);
 				}

@@ -118,10 +118,9 @@ public sealed class NumberingControl : UserControl
                 ResourceText.GetText(4922),
                 ResourceText.GetText(4923)
             });
-            // Setting SelectedIndex normally raises combo_MethodHandler too, so the panel layout
-            // is then refreshed twice; baseSettingMethod must be 0..4 or this throws.
+            // Setting SelectedIndex raises combo_MethodHandler, which lays the panel out for the
+            // mode once; baseSettingMethod must be 0..4 or this throws.
             this.cmb_Method.SelectedIndex = this.baseSettingMethod;
-            this.cleanControlForPromoter();
             this.grpBtnMain.ResumeLayout(false);
             this.grpBtnMain.PerformLayout();
         }

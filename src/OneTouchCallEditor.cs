@@ -336,8 +336,8 @@ public sealed class OneTouchCallEditor : UserControl
     }
 
     /// <summary>
-    /// Lets Alt combos and navigation/edit keys through; in the ID box only 0-9 and A-F get in, all
-    /// other keys are swallowed.
+    /// Lets Alt combos, navigation/edit keys and the dialog keys Tab, Enter and Escape through; in
+    /// the ID box only 0-9 and A-F get in, all other keys are swallowed.
     /// </summary>
     protected override bool ProcessCmdKey(ref Message message, Keys keys)
     {
@@ -352,7 +352,7 @@ public sealed class OneTouchCallEditor : UserControl
             return base.ProcessCmdKey(ref message, keys);
         }
         // 按条件，透传特定按键。
-        if (args.KeyCode >= Keys.End && args.KeyCode <= Keys.Down || args.KeyCode == Keys.Delete || args.KeyCode == Keys.Back)
+        if (args.KeyCode >= Keys.End && args.KeyCode <= Keys.Down || args.KeyCode == Keys.Delete || args.KeyCode == Keys.Back || args.KeyCode == Keys.Tab || args.KeyCode == Keys.Enter || args.KeyCode == Keys.Escape)
         {
             return base.ProcessCmdKey(ref message, keys);
         }

@@ -419,7 +419,7 @@ public sealed partial class OptionsPanel : UserControl
         if (analogOptions.HasMode)
         {
             modeComboBox.SelectedValue = tagSource.ModeId;
-            if (modeComboBox.SelectedValue == null && modeComboBox.Items.Count > 1)
+            if (modeComboBox.SelectedValue == null && modeComboBox.Items.Count > 0)
             {
                 modeComboBox.SelectedIndex = 0;
             }
@@ -792,18 +792,18 @@ public sealed partial class OptionsPanel : UserControl
 
         RebindSignalList();
 
-        if (analogOptions.HasMode)
+        if (digitalOptions.HasMode)
         {
             modeComboBox.SelectedValue = tagSource.ModeId;
             LoadDataSources(modeComboBox, null);
         }
 
-        if (analogOptions.HasMinSelect && modeComboBox.SelectedIndex != 0)
+        if (digitalOptions.HasMinSelect && modeComboBox.SelectedIndex != 0)
         {
             minComboBox.SelectedValue = tagSource.MinId;
         }
 
-        if (analogOptions.HasMaxSelect && modeComboBox.SelectedIndex != 0)
+        if (digitalOptions.HasMaxSelect && modeComboBox.SelectedIndex != 0)
         {
             maxComboBox.SelectedValue = tagSource.MaxId;
         }

@@ -581,15 +581,15 @@ public sealed partial class OptionsPanel : UserControl
 				this.tagSource.ByteOrderId = Folder.afy();
 			}
 		}
-		if (this.analogOptions.HasMode)
+		if (this.digitalOptions.HasMode)
 		{
 			this.tagSource.ModeId = (int)this.modeComboBox.SelectedValue;
 		}
-		if (this.analogOptions.HasMinSelect)
+		if (this.digitalOptions.HasMinSelect)
 		{
 			this.tagSource.MinId = (int)this.minComboBox.SelectedValue;
 		}
-		if (this.analogOptions.HasMaxSelect)
+		if (this.digitalOptions.HasMaxSelect)
 		{
 			this.tagSource.MaxId = (int)this.maxComboBox.SelectedValue;
 		}

@@ -2781,7 +2781,7 @@ static class RadioUsbLink
 
     // Отправить код доступа
     Logger.Write(StringTable.Get(1570235877));
-    if (send || SendPassword(descriptor.GetRegistrar().GetRadioSettings().GetPassword(), usb))
+    if (send || SendPassword(descriptor.GetRegistrar().GetRadioSettings()?.GetPassword(), usb))
     {
       Logger.Succeed(send);
     }

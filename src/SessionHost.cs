@@ -1728,9 +1728,8 @@ internal sealed partial class SessionHost : AppContext
 	public override DeviceReport Pipeline
 	{
 		get { return pipeline; }
-		// The "as" cast means assigning a DeviceReport that is not a SessionSetup stores null
-		// rather than throwing. The getter then returns null.
-		set { pipeline = value as SessionSetup; }
+		// A DeviceReport that is not a SessionSetup is ignored and the current pipeline is kept.
+		set { pipeline = value as SessionSetup ?? pipeline; }
 	}
 
 	public override OptionsBase Options

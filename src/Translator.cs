@@ -2086,10 +2086,9 @@ static class Translator
         }
 
         DateTimeOffset now = DateTimeOffset.UtcNow;
-        // The offset built from the zone fields has its hour negated while its minutes are not.
-        // Because the instant is current UTC, the UTC date parts stored below come out as the
-        // current UTC time whatever the zone is.
-        DateTimeOffset deviceTime = new DateTimeOffset(now.Ticks, new TimeSpan(-target.TimeZoneHours(), target.TimeZoneMinutes(), 0));
+        // The offset built from the zone fields is the zone negated, hours and minutes alike, so
+        // the UTC date parts stored below are the current time in the radio's zone.
+        DateTimeOffset deviceTime = new DateTimeOffset(now.Ticks, new TimeSpan(-target.TimeZoneHours(), -target.TimeZoneMinutes(), 0));
         target.Setting01((short)deviceTime.UtcDateTime.Year);
         target.Setting02((short)deviceTime.UtcDateTime.Month);
         target.Setting05((short)deviceTime.UtcDateTime.Day);

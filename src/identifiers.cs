@@ -138,7 +138,7 @@ public sealed class OneTouchNameEditor : System.Windows.Forms.UserControl
                 // silently dropped.
                 if (Label != null)
                 {
-                    if (LabelsListView[0, j].Value != null)
+                    if (LabelsListView[0, j].Value is string)
                     {
                         // An empty cell is stored as null rather than an empty string, so
                         // FindLabelsNotEmpty sees the same state for cleared and never-set names.

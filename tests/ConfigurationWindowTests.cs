@@ -51,6 +51,8 @@ public class ConfigurationWindowTests
             // A new configuration starts with the all call and one receive group, listed in the tree.
             Assert.Single(Node(session, "CallsNode").Nodes.Cast<TreeNode>());
             Assert.Single(Node(session, "ChannelsNode").Nodes.Cast<TreeNode>());
+            // Each list has its own label.
+            Assert.Equal(new[] { 6437, 6506, 6507 }.Select(ResourceText.ekx), new[] { "RecipesNode", "HeatersNode", "LightsNode" }.Select(name => Node(session, name).Text));
             session.Close();
             plain.Close();
         });

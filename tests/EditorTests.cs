@@ -111,7 +111,8 @@ public class EditorTests
 
             OneTouchCallSettings key = report.GetLabelTable().GetOneTouchCallSettings()[0];
             key.SetSlot(0);
-            grid[0, 0].Value = null;
+            // A name the user cleared: the grid holds DBNull for an emptied cell.
+            grid[0, 0].Value = DBNull.Value;
             grid[0, 1].Value = "B";
             UiDriver.Handle(editor, "ControlValidated");
             Assert.Equal("B", report.GetLabelTable().GetLabel(1).Text);

@@ -28,6 +28,8 @@ public class NewConfigurationTests
 
     private static void OpenThroughTheDialog(MainForm main)
     {
+        // The model saved last is past the end of the list, as after a model was disabled: the first is chosen.
+        BFDX.DP015P2.Properties.Settings.Default.BatchLastModel = DeviceCatalog.GetSortedEnabledDevices().Length;
         List<string> messages = new List<string>();
         DeviceDescriptor device = null;
         int okClicks = 0;

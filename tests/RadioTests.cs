@@ -66,6 +66,17 @@ public class RadioTests
             Assert.Equal(StandInRadio.Current.Version, metadata.GetVersion());
             Control info = UiDriver.ShowPage(window, UiDriver.Field<TreeNode>(window, "rootNode"));
             Assert.Equal(new[] { true, true, false, false }, new[] { "chbGPS功能", "chb子母机功能", "chb冲顶功能", "chb单机功能" }.Select(box => UiDriver.Field<CheckBox>(info, box).Checked));
+
+            // The radio has no receive groups; a zone added to its configuration still takes a channel, bound to none.
+            DataProject data = window.GetContext().CementData().DataProject();
+            Assert.Empty(data.AllChannels());
+            TreeView tree = UiDriver.Field<TreeView>(window, "NavigationTree");
+            TreeNode zones = UiDriver.Field<TreeNode>(window, "SignalsNode");
+            tree.SelectedNode = zones;
+            UiDriver.Field<ToolStripMenuItem>(window, "AddItem").PerformClick();
+            tree.SelectedNode = zones.Nodes[0];
+            UiDriver.Field<ToolStripMenuItem>(window, "AddItem").PerformClick();
+            Assert.Equal(Channel.eku(), data[zones.Nodes[0].Text].DefinedSignals().Single().ChannelId);
             main.Dispose();
         });
     }
@@ -325,10 +336,16 @@ public class RadioTests
             List<string> logs = new List<string>();
             bool importing = false;
             List<int> numbers = new List<int>();
+            int oks = 0;
             StandInRadio.Reset();
             MainForm main = new MainForm();
             main.Show();
-            OpenForTheRadio(main);
+            // The address book has room for the two radios and not for their group as well.
+            ChannelCollection book = OpenForTheRadio(main).GetRegistrar().GetAddressBook();
+            while (book.GetChannelCount() < book.GetCapacity() - 2)
+            {
+                book.TryAddChannel(book.AddChannel(BFDX.DP015P2.BaseClass.Datas.CallTypes.Private, false));
+            }
             Func<Form, bool> pick = form =>
             {
                 CallSelectionForm selection = form as CallSelectionForm;
@@ -341,11 +358,15 @@ public class RadioTests
                 }
                 else if (selection != null && !importing)
                 {
-                    foreach (TreeNode radio in UiDriver.Field<TreeView>(selection, "contactTree").Nodes[0].Nodes[0].Nodes)
+                    TreeNode group = UiDriver.Field<TreeView>(selection, "contactTree").Nodes[0].Nodes[0];
+                    // First with the group ticked too: over the capacity, refused, and the dialog stays open.
+                    group.Checked = oks++ == 0;
+                    foreach (TreeNode radio in group.Nodes)
                     {
                         radio.Checked = true;
                     }
                     UiDriver.Field<Button>(selection, "okButton").PerformClick();
+                    logs.Add(UiDriver.Field<RichTextBox>(selection, "logBox").Text);
                 }
                 else if (form.GetType().Name == "DialogForm")
                 {
@@ -368,6 +389,8 @@ public class RadioTests
             Assert.Contains(ResourceText.ekx(5718), logs[0]);
             Assert.DoesNotContain(ResourceText.ekx(5690), logs[0]);
             Assert.Contains(ResourceText.ekx(5690), logs[1]);
+            Assert.Contains(ResourceText.ekx(5719), logs[2]);
+            Assert.Equal(2, oks);
             Assert.Equal(new[] { 0x1F41, 0x1F42 }, numbers);
             // The refused file was closed again.
             new System.IO.FileStream(bad, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None).Dispose();

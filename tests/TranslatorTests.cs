@@ -103,6 +103,15 @@ public class TranslatorTests
         Assert.Equal("123456", settings.Remark);
         DateTime clock = new DateTime(settings.Year, settings.Month, settings.Day, settings.Hour, settings.Minute, settings.Second);
         Assert.InRange(clock, before.AddSeconds(-1), after);
+
+        // A zone of 5 hours 30 minutes puts the clock 5:30 ahead of UTC.
+        data[67] = 5;
+        data[68] = 30;
+        before = DateTime.UtcNow.AddMinutes(330);
+        Assert.True(Translator.DispatchTimedConfigField(2, data, settings));
+        after = DateTime.UtcNow.AddMinutes(330);
+        clock = new DateTime(settings.Year, settings.Month, settings.Day, settings.Hour, settings.Minute, settings.Second);
+        Assert.InRange(clock, before.AddSeconds(-1), after);
     }
 
     [Fact]
