@@ -62,7 +62,8 @@ public sealed class BindingNameProvider : TypeDescriptionProvider
         }
     }
 
-    private sealed class Alias : PropertyDescriptor
+    /// <summary>A read-only second name for a property.</summary>
+    internal sealed class Alias : PropertyDescriptor
     {
         private readonly PropertyDescriptor property;
 

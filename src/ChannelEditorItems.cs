@@ -123,29 +123,10 @@ public sealed class PairBindingNames : TypeDescriptionProvider
         public override PropertyDescriptorCollection GetProperties(Attribute[] attributes)
         {
             var all = new List<PropertyDescriptor>(base.GetProperties(attributes).Cast<PropertyDescriptor>());
-            all.Add(new Alias(StringTable.Get(1570205193), all.First(property => property.Name == "Key")));
-            all.Add(new Alias(StringTable.Get(1570205239), all.First(property => property.Name == "Value")));
+            all.Add(new BindingNameProvider.Alias(StringTable.Get(1570205193), all.First(property => property.Name == "Key")));
+            all.Add(new BindingNameProvider.Alias(StringTable.Get(1570205239), all.First(property => property.Name == "Value")));
             return new PropertyDescriptorCollection(all.ToArray(), true);
         }
-    }
-
-    private sealed class Alias : PropertyDescriptor
-    {
-        private readonly PropertyDescriptor property;
-
-        public Alias(string name, PropertyDescriptor property) : base(name, null)
-        {
-            this.property = property;
-        }
-
-        public override Type ComponentType { get { return property.ComponentType; } }
-        public override bool IsReadOnly { get { return true; } }
-        public override Type PropertyType { get { return property.PropertyType; } }
-        public override bool CanResetValue(object component) { return false; }
-        public override object GetValue(object component) { return property.GetValue(component); }
-        public override void ResetValue(object component) { }
-        public override void SetValue(object component, object value) { }
-        public override bool ShouldSerializeValue(object component) { return false; }
     }
 }
 
