@@ -133,10 +133,10 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 	private void OnFormLoad(object sender, global::System.EventArgs e)
 	{
 		ApplyLanguage();
-		LogInfo(ResourceText.ekx(5703));
-		LogInfo(ResourceText.ekx(5704));
-		LogInfo(ResourceText.ekx(5705));
-		LogInfo(StringTable.evo(1570231296));
+		LogInfo(ResourceText.GetText(5703));
+		LogInfo(ResourceText.GetText(5704));
+		LogInfo(ResourceText.GetText(5705));
+		LogInfo(StringTable.Get(1570231296));
 	}
 
 	public void SetHost(AppContext context)
@@ -161,11 +161,11 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		else if (IsHandleCreated)
 		{
 			SuspendLayout();
-			Text = ResourceText.ekx(4928);
-			enforceLimitCheckBox.Text = ResourceText.ekx(4929);
-			importButton.Text = ResourceText.ekx(4931);
-			okButton.Text = ResourceText.ekx(5120);
-			cancelButton.Text = ResourceText.ekx(5128);
+			Text = ResourceText.GetText(4928);
+			enforceLimitCheckBox.Text = ResourceText.GetText(4929);
+			importButton.Text = ResourceText.GetText(4931);
+			okButton.Text = ResourceText.GetText(5120);
+			cancelButton.Text = ResourceText.GetText(5128);
 			ResumeLayout(false);
 			PerformLayout();
 		}
@@ -181,7 +181,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			// The old tree is cleared only on success; a failed or canceled import keeps the
 			// previous tree.
 			contactTree.Nodes.Clear();
-			global::System.Windows.Forms.TreeNode rootNode = new global::System.Windows.Forms.TreeNode(ResourceText.ekx(4930));
+			global::System.Windows.Forms.TreeNode rootNode = new global::System.Windows.Forms.TreeNode(ResourceText.GetText(4930));
 			foreach (ContactStore.Organization organization in contacts.Organizations)
 			{
 				// A group that fails validation is skipped together with all of its radios, even
@@ -209,13 +209,13 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 				contactTree.Nodes.Add(rootNode);
 				contactTree.ExpandAll();
 				rootNode.EnsureVisible();
-				LogInfo(ResourceText.ekx(5690));
-				LogInfo(string.Format(StringTable.evo(1570231335), contacts.Supplier, contacts.Time));
+				LogInfo(ResourceText.GetText(5690));
+				LogInfo(string.Format(StringTable.Get(1570231335), contacts.Supplier, contacts.Time));
 			}
 		}
 		else if (result != ContactStore.ImportResult.ProgressStop)
 		{
-			LogError(ResourceText.ekx(5718));
+			LogError(ResourceText.GetText(5718));
 		}
 	}
 
@@ -225,15 +225,15 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 	/// </summary>
 	private bool IsValidEntry(BFDX.DP015P2.BaseClass.Datas.CallTypes callType, string name, int number)
 	{
-		string typeText = ((callType == BFDX.DP015P2.BaseClass.Datas.CallTypes.Group) ? ResourceText.ekx(2817) : ResourceText.ekx(2818));
+		string typeText = ((callType == BFDX.DP015P2.BaseClass.Datas.CallTypes.Group) ? ResourceText.GetText(2817) : ResourceText.GetText(2818));
 		if (string.IsNullOrWhiteSpace(name))
 		{
-			LogError(string.Format(ResourceText.ekx(5714), typeText, name, number));
+			LogError(string.Format(ResourceText.GetText(5714), typeText, name, number));
 			return false;
 		}
 		if (!IsValidNumber(number))
 		{
-			LogError(string.Format(ResourceText.ekx(5715), typeText, name, number));
+			LogError(string.Format(ResourceText.GetText(5715), typeText, name, number));
 			return false;
 		}
 		return true;
@@ -246,7 +246,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 	/// </summary>
 	private bool CanAddTarget(BFDX.DP015P2.BaseClass.Datas.CallTypes callType, string name, int number)
 	{
-		string typeText = ((callType == BFDX.DP015P2.BaseClass.Datas.CallTypes.Group) ? ResourceText.ekx(2817) : ResourceText.ekx(2818));
+		string typeText = ((callType == BFDX.DP015P2.BaseClass.Datas.CallTypes.Group) ? ResourceText.GetText(2817) : ResourceText.GetText(2818));
 		if (IsBypassValidation())
 		{
 			return true;
@@ -263,7 +263,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 					return true;
 				}
 			}
-			LogError(string.Format(ResourceText.ekx(5716), typeText, name, number));
+			LogError(string.Format(ResourceText.GetText(5716), typeText, name, number));
 			return false;
 		}
 		if (appContext.GetRegistrar().GetAddressBook().HasChannel(callType, number))
@@ -276,7 +276,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 					return true;
 				}
 			}
-			LogError(string.Format(ResourceText.ekx(5717), typeText, name, number));
+			LogError(string.Format(ResourceText.GetText(5717), typeText, name, number));
 			return false;
 		}
 		return true;
@@ -286,7 +286,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 	{
 		if (contactTree.Nodes.Count <= 0)
 		{
-			LogError(ResourceText.ekx(5720));
+			LogError(ResourceText.GetText(5720));
 			return;
 		}
 		// A fresh list is made on every OK, so earlier results are dropped even if this pass adds
@@ -297,13 +297,13 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		if (enforceLimitCheckBox.Checked)
 		{
 			SetEnforceLimit(true);
-			LogInfo(ResourceText.ekx(5707));
-			LogInfo(ResourceText.ekx(5708));
+			LogInfo(ResourceText.GetText(5707));
+			LogInfo(ResourceText.GetText(5708));
 		}
 		else
 		{
 			SetEnforceLimit(false);
-			LogInfo(ResourceText.ekx(5709));
+			LogInfo(ResourceText.GetText(5709));
 		}
 		// Only the first root node is walked; a radio is examined whether or not its group was
 		// checked or accepted.
@@ -330,7 +330,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		// Exceeding capacity is logged and stops completion; the dialog stays open.
 		if (total > appContext.GetRegistrar().GetAddressBook().GetCapacity())
 		{
-			LogError(ResourceText.ekx(5719));
+			LogError(ResourceText.GetText(5719));
 			return;
 		}
 		OnCompleted();
@@ -354,7 +354,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			ContactStore.Organization organization = contacts.Organizations.csm(node.Text);
 			if (organization == null)
 			{
-				LogError(string.Format(ResourceText.ekx(5712), node.Text));
+				LogError(string.Format(ResourceText.GetText(5712), node.Text));
 				return false;
 			}
 			if (CanAddTarget(BFDX.DP015P2.BaseClass.Datas.CallTypes.Group, organization.Name, organization.Number))
@@ -378,7 +378,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			ContactStore.Device device = contacts.Devices.goi(node.Text);
 			if (device == null)
 			{
-				LogError(string.Format(ResourceText.ekx(5713), node.Text));
+				LogError(string.Format(ResourceText.GetText(5713), node.Text));
 				return false;
 			}
 			if (CanAddTarget(BFDX.DP015P2.BaseClass.Datas.CallTypes.Private, device.Name, device.Number))
@@ -501,7 +501,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		SuspendLayout();
 		splitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
 		splitContainer.Location = new System.Drawing.Point(0, 0);
-		splitContainer.Name = StringTable.evo(1570233080);
+		splitContainer.Name = StringTable.Get(1570233080);
 		splitContainer.Panel1.Controls.Add(contactTree);
 		splitContainer.Panel2.Controls.Add(logBox);
 		splitContainer.Size = new System.Drawing.Size(684, 400);
@@ -509,10 +509,10 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		splitContainer.TabIndex = 0;
 		contactTree.CheckBoxes = true;
 		contactTree.Dock = System.Windows.Forms.DockStyle.Fill;
-		contactTree.Font = new System.Drawing.Font(StringTable.evo(1570204471), 12f);
+		contactTree.Font = new System.Drawing.Font(StringTable.Get(1570204471), 12f);
 		contactTree.ItemHeight = 18;
 		contactTree.Location = new System.Drawing.Point(0, 0);
-		contactTree.Name = StringTable.evo(1570231380);
+		contactTree.Name = StringTable.Get(1570231380);
 		contactTree.Size = new System.Drawing.Size(430, 400);
 		contactTree.TabIndex = 0;
 		contactTree.BeforeCheck += OnBeforeCheck;
@@ -521,7 +521,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		logBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
 		logBox.Dock = System.Windows.Forms.DockStyle.Fill;
 		logBox.Location = new System.Drawing.Point(0, 0);
-		logBox.Name = StringTable.evo(1570231364);
+		logBox.Name = StringTable.Get(1570231364);
 		logBox.ReadOnly = true;
 		logBox.Size = new System.Drawing.Size(250, 400);
 		logBox.TabIndex = 0;
@@ -540,7 +540,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		buttonPanel.Controls.Add(enforceLimitCheckBox, 3, 0);
 		buttonPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
 		buttonPanel.Location = new System.Drawing.Point(0, 400);
-		buttonPanel.Name = StringTable.evo(1570203819);
+		buttonPanel.Name = StringTable.Get(1570203819);
 		buttonPanel.RowCount = 2;
 		buttonPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
 		buttonPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20f));
@@ -548,47 +548,47 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		buttonPanel.TabIndex = 0;
 		importButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
 		importButton.Location = new System.Drawing.Point(213, 25);
-		importButton.Name = StringTable.evo(1570231419);
+		importButton.Name = StringTable.Get(1570231419);
 		importButton.Size = new System.Drawing.Size(75, 34);
 		importButton.TabIndex = 2;
-		importButton.Text = StringTable.evo(1570231403);
+		importButton.Text = StringTable.Get(1570231403);
 		importButton.UseVisualStyleBackColor = true;
 		importButton.Click += OnImportClick;
 		okButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
 		okButton.Location = new System.Drawing.Point(314, 25);
-		okButton.Name = StringTable.evo(1570230635);
+		okButton.Name = StringTable.Get(1570230635);
 		okButton.Size = new System.Drawing.Size(75, 34);
 		okButton.TabIndex = 0;
-		okButton.Text = StringTable.evo(1570230694);
+		okButton.Text = StringTable.Get(1570230694);
 		okButton.UseVisualStyleBackColor = true;
 		okButton.Click += OnOkClick;
 		cancelButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
 		cancelButton.Location = new System.Drawing.Point(395, 25);
-		cancelButton.Name = StringTable.evo(1570231446);
+		cancelButton.Name = StringTable.Get(1570231446);
 		cancelButton.Size = new System.Drawing.Size(75, 34);
 		cancelButton.TabIndex = 1;
-		cancelButton.Text = StringTable.evo(1570231424);
+		cancelButton.Text = StringTable.Get(1570231424);
 		cancelButton.UseVisualStyleBackColor = true;
 		cancelButton.Click += OnCancelClick;
 		enforceLimitCheckBox.AutoSize = true;
 		enforceLimitCheckBox.Checked = true;
 		enforceLimitCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
 		enforceLimitCheckBox.Location = new System.Drawing.Point(314, 3);
-		enforceLimitCheckBox.Name = StringTable.evo(1570231439);
+		enforceLimitCheckBox.Name = StringTable.Get(1570231439);
 		enforceLimitCheckBox.Size = new System.Drawing.Size(72, 16);
 		enforceLimitCheckBox.TabIndex = 3;
-		enforceLimitCheckBox.Text = StringTable.evo(1570231458);
+		enforceLimitCheckBox.Text = StringTable.Get(1570231458);
 		enforceLimitCheckBox.UseVisualStyleBackColor = true;
 		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
 		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		base.ClientSize = new System.Drawing.Size(684, 462);
 		base.Controls.Add(splitContainer);
 		base.Controls.Add(buttonPanel);
-		base.Name = StringTable.evo(1570231469);
+		base.Name = StringTable.Get(1570231469);
 		base.ShowIcon = false;
 		base.ShowInTaskbar = false;
 		base.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-		Text = StringTable.evo(1570231489);
+		Text = StringTable.Get(1570231489);
 		base.Load += OnFormLoad;
 		splitContainer.Panel1.ResumeLayout(false);
 		splitContainer.Panel2.ResumeLayout(false);

@@ -8,13 +8,13 @@ public sealed class DefaultFunctionModel : ServiceProfile
 {
 	public DefaultFunctionModel()
 	{
-		base.Name = StringTable.evo(1570206042);
-		base.Code = StringTable.evo(1570206986);
+		base.Name = StringTable.Get(1570206042);
+		base.Code = StringTable.Get(1570206986);
 		base.GPSFunction = true;
 		base.RecordFunction = true;
 		base.UpendFunction = true;
 		base.WorkAloneFunction = true;
 		// The description is built after Name is set, because Name is one of its format arguments.
-		base.Description = string.Format(StringTable.evo(1570206027), base.Name, ResourceText.ekx(4618));
+		base.Description = string.Format(StringTable.Get(1570206027), base.Name, ResourceText.GetText(4618));
 	}
 }

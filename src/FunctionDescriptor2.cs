@@ -7,11 +7,11 @@ public sealed class FunctionDescriptor2 : ServiceProfile
 {
     public FunctionDescriptor2()
     {
-        Name = StringTable.evo(1570206409);
-        Code = StringTable.evo(1570207005);
+        Name = StringTable.Get(1570206409);
+        Code = StringTable.Get(1570207005);
         RecordFunction = true;
         RoamFunction = true;
         // Description reads Name, so this line must follow the assignment of Name.
-        Description = String.Format(StringTable.evo(1570206027), Name, ResourceText.ekx(4615));
+        Description = String.Format(StringTable.Get(1570206027), Name, ResourceText.GetText(4615));
     }
 }

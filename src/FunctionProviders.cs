@@ -14,7 +14,7 @@ public sealed class ProviderOne : ServiceProfile
 	public ProviderOne()
 	{
 		base.Code = "00";
-		base.Description = string.Format(StringTable.evo(1570206027), base.Name, ResourceText.ekx(4613));
+		base.Description = string.Format(StringTable.Get(1570206027), base.Name, ResourceText.GetText(4613));
 	}
 }
 
@@ -24,7 +24,7 @@ public sealed class ProviderTwo : ServiceProfile
 	{
 		base.Code = "01";
 		base.GPSFunction = true;
-		base.Description = string.Format(StringTable.evo(1570206027), base.Name, ResourceText.ekx(4614));
+		base.Description = string.Format(StringTable.Get(1570206027), base.Name, ResourceText.GetText(4614));
 	}
 }
 
@@ -34,7 +34,7 @@ public sealed class ProviderThree : ServiceProfile
 	{
 		base.Code = "02";
 		base.RecordFunction = true;
-		base.Description = string.Format(StringTable.evo(1570206027), base.Name, ResourceText.ekx(4615));
+		base.Description = string.Format(StringTable.Get(1570206027), base.Name, ResourceText.GetText(4615));
 	}
 }
 
@@ -43,7 +43,7 @@ public sealed class ProviderFour : ServiceProfile
 	public ProviderFour()
 	{
 		base.Code = "00";
-		base.Description = string.Format(StringTable.evo(1570206027), base.Name, ResourceText.ekx(4619));
+		base.Description = string.Format(StringTable.Get(1570206027), base.Name, ResourceText.GetText(4619));
 	}
 }
 
@@ -52,7 +52,7 @@ public sealed class ProviderFive : ServiceProfile
 	public ProviderFive()
 	{
 		base.Code = "00";
-		base.Description = string.Format(StringTable.evo(1570206027), base.Name, "-");
+		base.Description = string.Format(StringTable.Get(1570206027), base.Name, "-");
 	}
 }
 
@@ -62,7 +62,7 @@ public sealed class ProviderSix : ServiceProfile
 	{
 		base.Code = "10";
 		base.RoamFunction = true;
-		base.Description = string.Format(StringTable.evo(1570206027), base.Name, ResourceText.ekx(1328));
+		base.Description = string.Format(StringTable.Get(1570206027), base.Name, ResourceText.GetText(1328));
 	}
 }
 
@@ -75,7 +75,7 @@ public sealed class ProviderSeven : ServiceProfile
 		base.RecordFunction = true;
 		base.UpendFunction = true;
 		base.WorkAloneFunction = true;
-		base.Description = string.Format(StringTable.evo(1570206027), base.Name, ResourceText.ekx(4618));
+		base.Description = string.Format(StringTable.Get(1570206027), base.Name, ResourceText.GetText(4618));
 	}
 }
 
@@ -84,7 +84,7 @@ public sealed class ProviderEight : ServiceProfile
 	public ProviderEight()
 	{
 		base.Code = "00";
-		base.Description = string.Format(StringTable.evo(1570206027), base.Name, "-");
+		base.Description = string.Format(StringTable.Get(1570206027), base.Name, "-");
 	}
 }
 
@@ -93,7 +93,7 @@ public sealed class ProviderTwelve : ServiceProfile
 	public ProviderTwelve()
 	{
 		base.Code = "00";
-		base.Description = string.Format(StringTable.evo(1570206027), base.Name, "-");
+		base.Description = string.Format(StringTable.Get(1570206027), base.Name, "-");
 	}
 }
 
@@ -102,6 +102,6 @@ public sealed class ProviderThirteen : ServiceProfile
 	public ProviderThirteen()
 	{
 		base.Code = "00";
-		base.Description = string.Format(StringTable.evo(1570206027), base.Name, "-");
+		base.Description = string.Format(StringTable.Get(1570206027), base.Name, "-");
 	}
 }

@@ -51,23 +51,23 @@ public sealed class ItemEditor : UserControl {
 		// Setting DataSource below can raise SelectedIndexChanged; the flag keeps that handler
 		// from acting on a half-built panel.
 		suppressEvents = true;
-		labColorMapDescription.Text = ResourceText.ekx(6500);
+		labColorMapDescription.Text = ResourceText.GetText(6500);
 		// Each control is shown only for the access right that also gates loading and saving the
 		// same value in update and applyChanges.
 		labParamColorMap.Visible = comColorMap.Visible = this._mdlParamEdit.IsOwner();
-		labParamColorMap.Text = ResourceText.ekx(6457);
+		labParamColorMap.Text = ResourceText.GetText(6457);
 		comColorMap.DataSource = DataCatalog.ggp();
-		comColorMap.DisplayMember = StringTable.evo(1570205239);
-		comColorMap.ValueMember = StringTable.evo(1570205193);
+		comColorMap.DisplayMember = StringTable.Get(1570205239);
+		comColorMap.ValueMember = StringTable.Get(1570205193);
 		chkAutoExpTimeOn.Visible = this._mdlParamEdit.IsSuperUser();
-		chkAutoExpTimeOn.Text = ResourceText.ekx(6465);
+		chkAutoExpTimeOn.Text = ResourceText.GetText(6465);
 		chkAGCon.Visible = this._mdlParamEdit.IsDefaultGranted();
-		chkAGCon.Text = ResourceText.ekx(6466);
+		chkAGCon.Text = ResourceText.GetText(6466);
 		labParamAVG.Visible = comParamAVG.Visible = this._mdlParamEdit.IsAdministrator();
-		labParamAVG.Text = ResourceText.ekx(6464);
-		comParamAVG.DisplayMember = StringTable.evo(1570205239);
-		comParamAVG.ValueMember = StringTable.evo(1570205193);
-		labTitleAVG.Text = ResourceText.ekx(6501);
+		labParamAVG.Text = ResourceText.GetText(6464);
+		comParamAVG.DisplayMember = StringTable.Get(1570205239);
+		comParamAVG.ValueMember = StringTable.Get(1570205193);
+		labTitleAVG.Text = ResourceText.GetText(6501);
 		// Registers the handler that forwards a change in the second selector to the third.
 		radAVG1.ers(new SelectorPanel.SlotChangedHandler(radAVG_IndexChanged));
 		suppressEvents = false;

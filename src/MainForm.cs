@@ -95,7 +95,7 @@ public sealed partial class MainForm
         MainForm2 target = ActiveMdiChild as MainForm2;
         if (target == null)
         {
-            MessageBoxes.ShowMessage(this, ResourceText.ekx(5648));
+            MessageBoxes.ShowMessage(this, ResourceText.GetText(5648));
             return;
         }
         using (OpenFileDialog dialog = new OpenFileDialog())
@@ -106,7 +106,7 @@ public sealed partial class MainForm
             }
             if (!XmlConfigLoader.LoadFile(dialog.FileName, target.GetContext()))
             {
-                MessageBoxes.ShowMessage(this, ResourceText.ekx(5718));
+                MessageBoxes.ShowMessage(this, ResourceText.GetText(5718));
             }
             target.ReloadTree();
         }
@@ -130,7 +130,7 @@ public sealed partial class MainForm
         BFDX.IO.USB.ProUSB usb;
         if (!RadioUsbLink.ScanForDevice(Handle, out usb))
         {
-            MessageBoxes.ShowMessage(this, ResourceText.ekx(5659));
+            MessageBoxes.ShowMessage(this, ResourceText.GetText(5659));
             return;
         }
         MainForm2 active = ActiveMdiChild as MainForm2;
@@ -147,7 +147,7 @@ public sealed partial class MainForm
             // UploadData reports its own success; UploadBlocks does not.
             if (!(bool)e.Result || firmware)
             {
-                MessageBoxes.ShowMessage(this, ResourceText.ekx((bool)e.Result ? 5632 : 5633));
+                MessageBoxes.ShowMessage(this, ResourceText.GetText((bool)e.Result ? 5632 : 5633));
             }
         };
         statusLabel1.Text = string.Empty;

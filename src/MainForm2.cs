@@ -15,26 +15,26 @@ public sealed partial class MainForm2
 		// new one; the new root is not added to the tree here, RefreshTree does that.
 		this.NavigationTree.Nodes.Clear();
 		this.rootNode = new TreeNode(this.project.GetRegistrar().GetMetadata().GetModel().ProductName);
-		this.rootNode.Name = StringTable.evo(1570236235);
+		this.rootNode.Name = StringTable.Get(1570236235);
 		// Each top-level section is created only when its capability check returns true, so the
 		// number and order of root children change with the device. Code that inserts at fixed
 		// indexes depends on this order.
 		if (this.project.GetFactory().CreateDocument().__na75ed24b2bdba88e36064f01())
 		{
-			this.firstSectionNode = new TreeNode(ResourceText.ekx(1281));
-			this.firstSectionNode.Name = StringTable.evo(1570236256);
+			this.firstSectionNode = new TreeNode(ResourceText.GetText(1281));
+			this.firstSectionNode.Name = StringTable.Get(1570236256);
 			this.rootNode.Nodes.Add(this.firstSectionNode);
 		}
 		if (this.project.GetFactory().CreateDocument().__n46c00f04cb2fd35824d0e17c())
 		{
-			this.secondSectionNode = new TreeNode(ResourceText.ekx(1282));
-			this.secondSectionNode.Name = StringTable.evo(1570236290);
+			this.secondSectionNode = new TreeNode(ResourceText.GetText(1282));
+			this.secondSectionNode.Name = StringTable.Get(1570236290);
 			this.rootNode.Nodes.Add(this.secondSectionNode);
 		}
 		if (this.project.GetFactory().CreateDocument().__n52fe126176448328a4d2a7c5())
 		{
-			this.thirdSectionNode = new TreeNode(ResourceText.ekx(1313));
-			this.thirdSectionNode.Name = StringTable.evo(1570236351);
+			this.thirdSectionNode = new TreeNode(ResourceText.GetText(1313));
+			this.thirdSectionNode.Name = StringTable.Get(1570236351);
 			// Image index 2 must exist in the tree's image list; other nodes keep the tree's
 			// default image.
 			this.thirdSectionNode.ImageIndex = 2;
@@ -45,78 +45,78 @@ public sealed partial class MainForm2
 		// its parent even when its own check would pass.
 		if (this.project.GetFactory().CreateDocument().SupportsEncryption())
 		{
-			this.toolsNode = new TreeNode(ResourceText.ekx(4353));
-			this.toolsNode.Name = StringTable.evo(1570236378);
+			this.toolsNode = new TreeNode(ResourceText.GetText(4353));
+			this.toolsNode.Name = StringTable.Get(1570236378);
 			this.rootNode.Nodes.Add(this.toolsNode);
 			if (this.project.GetFactory().CreateDocument().IsEnabled())
 			{
-				this.toolsItemNode = new TreeNode(ResourceText.ekx(3707) + StringTable.evo(1570196867) + ResourceText.ekx(3706));
-				this.toolsItemNode.Name = StringTable.evo(1570236404);
+				this.toolsItemNode = new TreeNode(ResourceText.GetText(3707) + StringTable.Get(1570196867) + ResourceText.GetText(3706));
+				this.toolsItemNode.Name = StringTable.Get(1570236404);
 				this.toolsNode.Nodes.Add(this.toolsItemNode);
 			}
 			// This check is made on a different object from the one above, so the second child can
 			// appear without the first.
 			if (this.project.GetFactory().CreatePageEntry().IsEnabled())
 			{
-				this.toolsSubItemNode = new TreeNode(ResourceText.ekx(3708) + StringTable.evo(1570196875));
-				this.toolsSubItemNode.Name = StringTable.evo(1570235922);
+				this.toolsSubItemNode = new TreeNode(ResourceText.GetText(3708) + StringTable.Get(1570196875));
+				this.toolsSubItemNode.Name = StringTable.Get(1570235922);
 				this.toolsNode.Nodes.Add(this.toolsSubItemNode);
 			}
 		}
 		if (this.project.GetFactory().CreateDocument().__n0b06c8b5871711780ecb5e6d())
 		{
-			this.fourthSectionNode = new TreeNode(ResourceText.ekx(1283));
-			this.fourthSectionNode.Name = StringTable.evo(1570235915);
+			this.fourthSectionNode = new TreeNode(ResourceText.GetText(1283));
+			this.fourthSectionNode.Name = StringTable.Get(1570235915);
 			this.rootNode.Nodes.Add(this.fourthSectionNode);
 		}
 		// Unlike most sections, this one follows a form flag rather than a capability check;
 		// RefreshTree adds or removes it later when the flag changes.
 		if (this.showHistory)
 		{
-			this.historyNode = new TreeNode(ResourceText.ekx(1310));
-			this.historyNode.Name = StringTable.evo(1570235942);
+			this.historyNode = new TreeNode(ResourceText.GetText(1310));
+			this.historyNode.Name = StringTable.Get(1570235942);
 			this.rootNode.Nodes.Add(this.historyNode);
 		}
 		if (this.project.GetFactory().CreateDocument().SupportsSignaling())
 		{
-			this.groupNode = new TreeNode(ResourceText.ekx(1314));
-			this.groupNode.Name = StringTable.evo(1570235996);
+			this.groupNode = new TreeNode(ResourceText.GetText(1314));
+			this.groupNode.Name = StringTable.Get(1570235996);
 			this.rootNode.Nodes.Add(this.groupNode);
 			if (this.project.GetFactory().CreateDocument().SupportsMdc())
 			{
-				this.FoldersNode = new TreeNode(ResourceText.ekx(1311));
-				this.FoldersNode.Name = StringTable.evo(1570236025);
+				this.FoldersNode = new TreeNode(ResourceText.GetText(1311));
+				this.FoldersNode.Name = StringTable.Get(1570236025);
 				this.groupNode.Nodes.Add(this.FoldersNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsDigitalRedAlert())
 			{
-				this.SectionsNode = new TreeNode(ResourceText.ekx(1316));
-				this.SectionsNode.Name = StringTable.evo(1570236015);
+				this.SectionsNode = new TreeNode(ResourceText.GetText(1316));
+				this.SectionsNode.Name = StringTable.Get(1570236015);
 				this.groupNode.Nodes.Add(this.SectionsNode);
 			}
 		}
 		if (this.project.GetFactory().CreateDocument().__n32715fd15922d9d48453b816())
 		{
-			this.CallTypesNode = new TreeNode(ResourceText.ekx(1286));
-			this.CallTypesNode.Name = StringTable.evo(1570236041);
+			this.CallTypesNode = new TreeNode(ResourceText.GetText(1286));
+			this.CallTypesNode.Name = StringTable.Get(1570236041);
 			this.rootNode.Nodes.Add(this.CallTypesNode);
 			if (this.project.GetFactory().CreateDocument().__necf718aad12b86d75fbbf595())
 			{
-				this.groupTwoItemNode = new TreeNode(ResourceText.ekx(1318));
-				this.groupTwoItemNode.Name = StringTable.evo(1570236071);
+				this.groupTwoItemNode = new TreeNode(ResourceText.GetText(1318));
+				this.groupTwoItemNode.Name = StringTable.Get(1570236071);
 				this.CallTypesNode.Nodes.Add(this.groupTwoItemNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsDigitalAddress())
 			{
-				this.CallsNode = new TreeNode(ResourceText.ekx(1319));
-				this.CallsNode.Name = StringTable.evo(1570236099);
+				this.CallsNode = new TreeNode(ResourceText.GetText(1319));
+				this.CallsNode.Name = StringTable.Get(1570236099);
 				this.CallTypesNode.Nodes.Add(this.CallsNode);
 			}
 		}
 		if (this.project.GetFactory().CreateDocument().__n07681f03c184891f4ee574a3())
 		{
-			this.ChannelsNode = new TreeNode(ResourceText.ekx(1288));
-			this.ChannelsNode.Name = StringTable.evo(1570236156);
+			this.ChannelsNode = new TreeNode(ResourceText.GetText(1288));
+			this.ChannelsNode.Name = StringTable.Get(1570236156);
 			this.rootNode.Nodes.Add(this.ChannelsNode);
 		}
 		// Both conditions must hold for SignalsNode to be created; RefreshTree tests the same pair
@@ -125,48 +125,48 @@ public sealed partial class MainForm2
 		{
 			if (this.project.GetFactory().CreateDocument().__nc3aaf9d224d4cca791aa7337() || this.project.GetFactory().CreateDocument().__nc3aaf9d224d4cca791aa7337())
 			{
-				this.SignalsNode = new TreeNode(ResourceText.ekx(1290));
-				this.SignalsNode.Name = StringTable.evo(1570232602);
+				this.SignalsNode = new TreeNode(ResourceText.GetText(1290));
+				this.SignalsNode.Name = StringTable.Get(1570232602);
 				this.rootNode.Nodes.Add(this.SignalsNode);
 			}
 		}
 		if (this.project.GetFactory().CreateDocument().__n13e96fa305917f8ce4310107())
 		{
-			this.GroupsNode = new TreeNode(ResourceText.ekx(1293));
-			this.GroupsNode.Name = StringTable.evo(1570232624);
+			this.GroupsNode = new TreeNode(ResourceText.GetText(1293));
+			this.GroupsNode.Name = StringTable.Get(1570232624);
 			this.rootNode.Nodes.Add(this.GroupsNode);
 		}
 		// Driven by the showExport flag; RefreshTree keeps the node in step with the flag by Name
 		// lookup.
 		if (this.showExport)
 		{
-			this.AlarmsNode = new TreeNode(ResourceText.ekx(1328));
-			this.AlarmsNode.Name = StringTable.evo(1570232623);
+			this.AlarmsNode = new TreeNode(ResourceText.GetText(1328));
+			this.AlarmsNode.Name = StringTable.Get(1570232623);
 			this.rootNode.Nodes.Add(this.AlarmsNode);
 		}
 		// The group node appears when any of its three child checks is true, so it always has at
 		// least one child.
 		if (this.project.GetFactory().CreateDocument().SupportsTwoToneSystem() || this.project.GetFactory().CreateDocument().SupportsTwoToneContacts() || this.project.GetFactory().CreateDocument().SupportsTwoToneProperties())
 		{
-			this.sectionANode = new TreeNode(ResourceText.ekx(6494));
-			this.sectionANode.Name = StringTable.evo(1570232650);
+			this.sectionANode = new TreeNode(ResourceText.GetText(6494));
+			this.sectionANode.Name = StringTable.Get(1570232650);
 			this.rootNode.Nodes.Add(this.sectionANode);
 			if (this.project.GetFactory().CreateDocument().SupportsTwoToneSystem())
 			{
-				this.ReportsNode = new TreeNode(ResourceText.ekx(6401));
-				this.ReportsNode.Name = StringTable.evo(1570232700);
+				this.ReportsNode = new TreeNode(ResourceText.GetText(6401));
+				this.ReportsNode.Name = StringTable.Get(1570232700);
 				this.sectionANode.Nodes.Add(this.ReportsNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsTwoToneContacts())
 			{
-				this.SensorsNode = new TreeNode(ResourceText.ekx(6402));
-				this.SensorsNode.Name = StringTable.evo(1570232728);
+				this.SensorsNode = new TreeNode(ResourceText.GetText(6402));
+				this.SensorsNode.Name = StringTable.Get(1570232728);
 				this.sectionANode.Nodes.Add(this.SensorsNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsTwoToneProperties())
 			{
-				this.ActuatorsNode = new TreeNode(ResourceText.ekx(6403));
-				this.ActuatorsNode.Name = StringTable.evo(1570232757);
+				this.ActuatorsNode = new TreeNode(ResourceText.GetText(6403));
+				this.ActuatorsNode.Name = StringTable.Get(1570232757);
 				this.sectionANode.Nodes.Add(this.ActuatorsNode);
 			}
 		}
@@ -174,126 +174,126 @@ public sealed partial class MainForm2
 		// subgroup below follow the same rule, so none of them is added empty.
 		if (this.project.GetFactory().CreateDocument().SupportsFiveToneSignal() || this.project.GetFactory().CreateDocument().SupportsFiveToneSequence() || this.project.GetFactory().CreateDocument().SupportsFiveToneEncode() || this.project.GetFactory().CreateDocument().SupportsFiveToneDecode() || this.project.GetFactory().CreateDocument().SupportsFiveToneAutoReply() || this.project.GetFactory().CreateDocument().SupportsFiveToneSystem() || this.project.GetFactory().CreateDocument().SupportsFiveToneContacts() || this.project.GetFactory().CreateDocument().SupportsFiveToneProperties())
 		{
-			this.sectionBNode = new TreeNode(ResourceText.ekx(6495));
-			this.sectionBNode.Name = StringTable.evo(1570232791);
+			this.sectionBNode = new TreeNode(ResourceText.GetText(6495));
+			this.sectionBNode.Name = StringTable.Get(1570232791);
 			this.rootNode.Nodes.Add(this.sectionBNode);
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneSignal())
 			{
-				this.sectionBFirstNode = new TreeNode(ResourceText.ekx(6434));
-				this.sectionBFirstNode.Name = StringTable.evo(1570232782);
+				this.sectionBFirstNode = new TreeNode(ResourceText.GetText(6434));
+				this.sectionBFirstNode.Name = StringTable.Get(1570232782);
 				this.sectionBNode.Nodes.Add(this.sectionBFirstNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneSequence() || this.project.GetFactory().CreateDocument().SupportsFiveToneEncode())
 			{
-				this.sectionBGroupNode = new TreeNode(ResourceText.ekx(6534));
-				this.sectionBGroupNode.Name = StringTable.evo(1570232811);
+				this.sectionBGroupNode = new TreeNode(ResourceText.GetText(6534));
+				this.sectionBGroupNode.Name = StringTable.Get(1570232811);
 				this.sectionBNode.Nodes.Add(this.sectionBGroupNode);
 				if (this.project.GetFactory().CreateDocument().SupportsFiveToneSequence())
 				{
-					this.ControllersNode = new TreeNode(ResourceText.ekx(6435));
-					this.ControllersNode.Name = StringTable.evo(1570232328);
+					this.ControllersNode = new TreeNode(ResourceText.GetText(6435));
+					this.ControllersNode.Name = StringTable.Get(1570232328);
 					this.sectionBGroupNode.Nodes.Add(this.ControllersNode);
 				}
 				if (this.project.GetFactory().CreateDocument().SupportsFiveToneEncode())
 				{
-					this.MetersNode = new TreeNode(ResourceText.ekx(6436));
-					this.MetersNode.Name = StringTable.evo(1570232363);
+					this.MetersNode = new TreeNode(ResourceText.GetText(6436));
+					this.MetersNode.Name = StringTable.Get(1570232363);
 					this.sectionBGroupNode.Nodes.Add(this.MetersNode);
 				}
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneDecode() || this.project.GetFactory().CreateDocument().SupportsFiveToneAutoReply())
 			{
-				this.sectionBSubGroupNode = new TreeNode(ResourceText.ekx(6535));
-				this.sectionBSubGroupNode.Name = StringTable.evo(1570232388);
+				this.sectionBSubGroupNode = new TreeNode(ResourceText.GetText(6535));
+				this.sectionBSubGroupNode.Name = StringTable.Get(1570232388);
 				this.sectionBNode.Nodes.Add(this.sectionBSubGroupNode);
 				if (this.project.GetFactory().CreateDocument().SupportsFiveToneDecode())
 				{
-					this.RecipesNode = new TreeNode(ResourceText.ekx(6437));
-					this.RecipesNode.Name = StringTable.evo(1570232421);
+					this.RecipesNode = new TreeNode(ResourceText.GetText(6437));
+					this.RecipesNode.Name = StringTable.Get(1570232421);
 					this.sectionBSubGroupNode.Nodes.Add(this.RecipesNode);
 				}
 				if (this.project.GetFactory().CreateDocument().SupportsFiveToneAutoReply())
 				{
-					this.SchedulesNode = new TreeNode(ResourceText.ekx(6438));
-					this.SchedulesNode.Name = StringTable.evo(1570232454);
+					this.SchedulesNode = new TreeNode(ResourceText.GetText(6438));
+					this.SchedulesNode.Name = StringTable.Get(1570232454);
 					this.sectionBSubGroupNode.Nodes.Add(this.SchedulesNode);
 				}
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneSystem())
 			{
-				this.ValvesNode = new TreeNode(ResourceText.ekx(6439));
-				this.ValvesNode.Name = StringTable.evo(1570232486);
+				this.ValvesNode = new TreeNode(ResourceText.GetText(6439));
+				this.ValvesNode.Name = StringTable.Get(1570232486);
 				this.sectionBNode.Nodes.Add(this.ValvesNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneContacts())
 			{
-				this.PumpsNode = new TreeNode(ResourceText.ekx(6440));
-				this.PumpsNode.Name = StringTable.evo(1570232515);
+				this.PumpsNode = new TreeNode(ResourceText.GetText(6440));
+				this.PumpsNode.Name = StringTable.Get(1570232515);
 				this.sectionBNode.Nodes.Add(this.PumpsNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneProperties())
 			{
-				this.MotorsNode = new TreeNode(ResourceText.ekx(6441));
-				this.MotorsNode.Name = StringTable.evo(1570232573);
+				this.MotorsNode = new TreeNode(ResourceText.GetText(6441));
+				this.MotorsNode.Name = StringTable.Get(1570232573);
 				this.sectionBNode.Nodes.Add(this.MotorsNode);
 			}
 		}
 		if (this.project.GetFactory().CreateDocument().SupportsDtmfSignal() || this.project.GetFactory().CreateDocument().SupportsDtmfEncode() || this.project.GetFactory().CreateDocument().SupportsDtmfDecode() || this.project.GetFactory().CreateDocument().SupportsDtmfAutoReply() || this.project.GetFactory().CreateDocument().SupportsDtmfSystem() || this.project.GetFactory().CreateDocument().SupportsDtmfContacts() || this.project.GetFactory().CreateDocument().SupportsDtmfProperties())
 		{
-			this.sectionCNode = new TreeNode(ResourceText.ekx(6496));
-			this.sectionCNode.Name = StringTable.evo(1570233116);
+			this.sectionCNode = new TreeNode(ResourceText.GetText(6496));
+			this.sectionCNode.Name = StringTable.Get(1570233116);
 			this.rootNode.Nodes.Add(this.sectionCNode);
 			if (this.project.GetFactory().CreateDocument().SupportsDtmfSignal())
 			{
-				this.sectionCFirstNode = new TreeNode(ResourceText.ekx(6504));
-				this.sectionCFirstNode.Name = StringTable.evo(1570233139);
+				this.sectionCFirstNode = new TreeNode(ResourceText.GetText(6504));
+				this.sectionCFirstNode.Name = StringTable.Get(1570233139);
 				this.sectionCNode.Nodes.Add(this.sectionCFirstNode);
 			}
 			// Here the group node and its single child come from the same check, so the group
 			// never exists without FansNode.
 			if (this.project.GetFactory().CreateDocument().SupportsDtmfEncode())
 			{
-				this.sectionCGroupNode = new TreeNode(ResourceText.ekx(6534));
-				this.sectionCGroupNode.Name = StringTable.evo(1570233128);
+				this.sectionCGroupNode = new TreeNode(ResourceText.GetText(6534));
+				this.sectionCGroupNode.Name = StringTable.Get(1570233128);
 				this.sectionCNode.Nodes.Add(this.sectionCGroupNode);
-				this.FansNode = new TreeNode(ResourceText.ekx(6505));
-				this.FansNode.Name = StringTable.evo(1570233157);
+				this.FansNode = new TreeNode(ResourceText.GetText(6505));
+				this.FansNode.Name = StringTable.Get(1570233157);
 				this.sectionCGroupNode.Nodes.Add(this.FansNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsDtmfDecode() || this.project.GetFactory().CreateDocument().SupportsDtmfAutoReply())
 			{
-				this.sectionCSubGroupNode = new TreeNode(ResourceText.ekx(6535));
-				this.sectionCSubGroupNode.Name = StringTable.evo(1570233186);
+				this.sectionCSubGroupNode = new TreeNode(ResourceText.GetText(6535));
+				this.sectionCSubGroupNode.Name = StringTable.Get(1570233186);
 				this.sectionCNode.Nodes.Add(this.sectionCSubGroupNode);
 				if (this.project.GetFactory().CreateDocument().SupportsDtmfDecode())
 				{
-					this.HeatersNode = new TreeNode(ResourceText.ekx(6506));
-					this.HeatersNode.Name = StringTable.evo(1570233247);
+					this.HeatersNode = new TreeNode(ResourceText.GetText(6506));
+					this.HeatersNode.Name = StringTable.Get(1570233247);
 					this.sectionCSubGroupNode.Nodes.Add(this.HeatersNode);
 				}
 				if (this.project.GetFactory().CreateDocument().SupportsDtmfAutoReply())
 				{
-					this.LightsNode = new TreeNode(ResourceText.ekx(6507));
-					this.LightsNode.Name = StringTable.evo(1570233268);
+					this.LightsNode = new TreeNode(ResourceText.GetText(6507));
+					this.LightsNode.Name = StringTable.Get(1570233268);
 					this.sectionCSubGroupNode.Nodes.Add(this.LightsNode);
 				}
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsDtmfSystem())
 			{
-				this.CamerasNode = new TreeNode(ResourceText.ekx(6508));
-				this.CamerasNode.Name = StringTable.evo(1570233296);
+				this.CamerasNode = new TreeNode(ResourceText.GetText(6508));
+				this.CamerasNode.Name = StringTable.Get(1570233296);
 				this.sectionCNode.Nodes.Add(this.CamerasNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsDtmfContacts())
 			{
-				this.ProbesNode = new TreeNode(ResourceText.ekx(6509));
-				this.ProbesNode.Name = StringTable.evo(1570233289);
+				this.ProbesNode = new TreeNode(ResourceText.GetText(6509));
+				this.ProbesNode.Name = StringTable.Get(1570233289);
 				this.sectionCNode.Nodes.Add(this.ProbesNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsDtmfProperties())
 			{
-				this.RelaysNode = new TreeNode(ResourceText.ekx(6510));
-				this.RelaysNode.Name = StringTable.evo(1570233319);
+				this.RelaysNode = new TreeNode(ResourceText.GetText(6510));
+				this.RelaysNode.Name = StringTable.Get(1570233319);
 				this.sectionCNode.Nodes.Add(this.RelaysNode);
 			}
 		}
@@ -301,22 +301,22 @@ public sealed partial class MainForm2
 		// node.
 		if (this.project.GetFactory().CreateDocument().SupportsPhoneBook())
 		{
-			this.ZonesNode = new TreeNode(ResourceText.ekx(8194));
-			this.ZonesNode.Name = StringTable.evo(1570232834);
+			this.ZonesNode = new TreeNode(ResourceText.GetText(8194));
+			this.ZonesNode.Name = StringTable.Get(1570232834);
 			this.ZonesNode.ImageIndex = 13;
 			this.ZonesNode.SelectedImageIndex = 13;
 			this.rootNode.Nodes.Add(this.ZonesNode);
 		}
 		if (this.project.GetFactory().CreateDocument().__nd536d11a9d3de051531b3775())
 		{
-			this.trailingNodeB = new TreeNode(ResourceText.ekx(8192));
-			this.trailingNodeB.Name = StringTable.evo(1570232886);
+			this.trailingNodeB = new TreeNode(ResourceText.GetText(8192));
+			this.trailingNodeB.Name = StringTable.Get(1570232886);
 			this.rootNode.Nodes.Add(this.trailingNodeB);
 		}
 		if (this.project.GetFactory().CreateDocument().__n80ed640c68cd2ec1d812afb2())
 		{
-			this.trailingNodeC = new TreeNode(ResourceText.ekx(4133));
-			this.trailingNodeC.Name = StringTable.evo(1570232878);
+			this.trailingNodeC = new TreeNode(ResourceText.GetText(4133));
+			this.trailingNodeC.Name = StringTable.Get(1570232878);
 			this.rootNode.Nodes.Add(this.trailingNodeC);
 		}
 	}
@@ -372,7 +372,7 @@ public sealed partial class MainForm2
 				// allowed only because break leaves the loop straight away.
 				foreach (TreeNode treeNode in this.rootNode.Nodes)
 				{
-					if (treeNode.Name == StringTable.evo(1570235942))
+					if (treeNode.Name == StringTable.Get(1570235942))
 					{
 						this.rootNode.Nodes.Remove(treeNode);
 						break;
@@ -386,18 +386,18 @@ public sealed partial class MainForm2
 				bool historyFound = false;
 				foreach (TreeNode treeNode2 in this.rootNode.Nodes)
 				{
-					if (treeNode2.Name == StringTable.evo(1570235942))
+					if (treeNode2.Name == StringTable.Get(1570235942))
 					{
-						Logger.ejz(StringTable.evo(1570232907));
+						Logger.ejz(StringTable.Get(1570232907));
 						historyFound = true;
 						break;
 					}
 				}
 				if (!historyFound)
 				{
-					Logger.ejz(StringTable.evo(1570232954));
-					this.historyNode = new TreeNode(ResourceText.ekx(1310));
-					this.historyNode.Name = StringTable.evo(1570235942);
+					Logger.ejz(StringTable.Get(1570232954));
+					this.historyNode = new TreeNode(ResourceText.GetText(1310));
+					this.historyNode.Name = StringTable.Get(1570235942);
 					// Position 3 with one extra slot when the fourthSectionNode check is true:
 					// with first, second and third sections present, history goes to index 3, or 4
 					// after fourthSectionNode. Insert throws if the root has fewer children than
@@ -426,39 +426,39 @@ public sealed partial class MainForm2
 				bool toolsFound = false;
 				foreach (TreeNode treeNode3 in this.rootNode.Nodes)
 				{
-					if (treeNode3.Name == StringTable.evo(1570236378))
+					if (treeNode3.Name == StringTable.Get(1570236378))
 					{
-						Logger.ejz(StringTable.evo(1570232932));
+						Logger.ejz(StringTable.Get(1570232932));
 						toolsFound = true;
 						break;
 					}
 				}
 				if (!toolsFound)
 				{
-					Logger.ejz(StringTable.evo(1570232987));
-					this.toolsNode = new TreeNode(ResourceText.ekx(4353));
-					this.toolsNode.Name = StringTable.evo(1570236378);
+					Logger.ejz(StringTable.Get(1570232987));
+					this.toolsNode = new TreeNode(ResourceText.GetText(4353));
+					this.toolsNode.Name = StringTable.Get(1570236378);
 					// Always inserted at index 3, so the root must already have at least three
 					// children or Insert throws.
 					this.rootNode.Nodes.Insert(3, this.toolsNode);
 					if (this.project.GetFactory().CreateDocument().IsEnabled())
 					{
-						this.toolsItemNode = new TreeNode(ResourceText.ekx(3707) + StringTable.evo(1570196867) + ResourceText.ekx(3706));
-						this.toolsItemNode.Name = StringTable.evo(1570236404);
+						this.toolsItemNode = new TreeNode(ResourceText.GetText(3707) + StringTable.Get(1570196867) + ResourceText.GetText(3706));
+						this.toolsItemNode.Name = StringTable.Get(1570236404);
 						this.toolsNode.Nodes.Add(this.toolsItemNode);
 					}
 					// These child checks use their own objects, so each child can be present
 					// alone; the extra child exists only in this path, not in BuildTree.
 					if (this.project.GetFactory().CreatePageEntry().IsEnabled())
 					{
-						this.toolsSubItemNode = new TreeNode(ResourceText.ekx(3708) + StringTable.evo(1570232969));
-						this.toolsSubItemNode.Name = StringTable.evo(1570235922);
+						this.toolsSubItemNode = new TreeNode(ResourceText.GetText(3708) + StringTable.Get(1570232969));
+						this.toolsSubItemNode.Name = StringTable.Get(1570235922);
 						this.toolsNode.Nodes.Add(this.toolsSubItemNode);
 					}
 					if (this.project.GetFactory().CreateRecord().IsEnabled())
 					{
-						this.toolsExtraNode = new TreeNode(ResourceText.ekx(3708) + StringTable.evo(1570233013));
-						this.toolsExtraNode.Name = StringTable.evo(1570232992);
+						this.toolsExtraNode = new TreeNode(ResourceText.GetText(3708) + StringTable.Get(1570233013));
+						this.toolsExtraNode.Name = StringTable.Get(1570232992);
 						this.toolsNode.Nodes.Add(this.toolsExtraNode);
 					}
 					// scanPanel being null is taken to mean scanResultPanel was not created
@@ -480,7 +480,7 @@ public sealed partial class MainForm2
 			{
 				foreach (TreeNode treeNode4 in this.rootNode.Nodes)
 				{
-					if (treeNode4.Name == StringTable.evo(1570236378))
+					if (treeNode4.Name == StringTable.Get(1570236378))
 					{
 						this.rootNode.Nodes.Remove(treeNode4);
 						break;
@@ -493,7 +493,7 @@ public sealed partial class MainForm2
 			{
 				foreach (TreeNode treeNode5 in this.rootNode.Nodes)
 				{
-					if (treeNode5.Name == StringTable.evo(1570232623))
+					if (treeNode5.Name == StringTable.Get(1570232623))
 					{
 						this.rootNode.Nodes.Remove(treeNode5);
 						break;
@@ -505,18 +505,18 @@ public sealed partial class MainForm2
 				bool alarmsFound = false;
 				foreach (TreeNode treeNode6 in this.rootNode.Nodes)
 				{
-					if (treeNode6.Name == StringTable.evo(1570232623))
+					if (treeNode6.Name == StringTable.Get(1570232623))
 					{
-						Logger.ejz(StringTable.evo(1570233049));
+						Logger.ejz(StringTable.Get(1570233049));
 						alarmsFound = true;
 						break;
 					}
 				}
 				if (!alarmsFound)
 				{
-					Logger.ejz(StringTable.evo(1570233033));
-					this.AlarmsNode = new TreeNode(ResourceText.ekx(1328));
-					this.AlarmsNode.Name = StringTable.evo(1570232623);
+					Logger.ejz(StringTable.Get(1570233033));
+					this.AlarmsNode = new TreeNode(ResourceText.GetText(1328));
+					this.AlarmsNode.Name = StringTable.Get(1570232623);
 					// The fixed index assumes the earlier root children are in place: index 9, or
 					// 10 when fourthSectionNode exists. With fewer children Insert throws.
 					int alarmsIndex = 9;

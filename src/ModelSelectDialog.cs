@@ -108,17 +108,17 @@ public sealed class ModelSelectDialog : global::System.Windows.Forms.Form
 			SuspendLayout();
 			if (isNew)
 			{
-				Text = ResourceText.ekx(4608);
+				Text = ResourceText.GetText(4608);
 			}
 			else
 			{
-				Text = ResourceText.ekx(4611);
+				Text = ResourceText.GetText(4611);
 				productSelector.SelectProduct(initialModel);
 				productSelector.SelectDescription(initialRange);
 				productSelector.SelectVariant(initialFunctions);
 			}
-			okButton.Text = ResourceText.ekx(5120);
-			cancelButton.Text = ResourceText.ekx(5121);
+			okButton.Text = ResourceText.GetText(5120);
+			cancelButton.Text = ResourceText.GetText(5121);
 			ResumeLayout(false);
 			PerformLayout();
 		}
@@ -146,7 +146,7 @@ public sealed class ModelSelectDialog : global::System.Windows.Forms.Form
 		}
 		else
 		{
-			MessageBoxes.ShowMessage(this, ResourceText.ekx(5656));
+			MessageBoxes.ShowMessage(this, ResourceText.GetText(5656));
 		}
 	}
 
@@ -188,7 +188,7 @@ public sealed class ModelSelectDialog : global::System.Windows.Forms.Form
 		layoutPanel.Controls.Add(okButton, 1, 2);
 		layoutPanel.Controls.Add(productSelector, 1, 1);
 		layoutPanel.Location = new global::System.Drawing.Point(0, 0);
-		layoutPanel.Name = StringTable.evo(1570187889);
+		layoutPanel.Name = StringTable.Get(1570187889);
 		layoutPanel.RowCount = 4;
 		layoutPanel.RowStyles.Add(new global::System.Windows.Forms.RowStyle(global::System.Windows.Forms.SizeType.Absolute, 20f));
 		layoutPanel.RowStyles.Add(new global::System.Windows.Forms.RowStyle());
@@ -201,25 +201,25 @@ public sealed class ModelSelectDialog : global::System.Windows.Forms.Form
 		cancelButton.AutoSize = true;
 		cancelButton.DialogResult = global::System.Windows.Forms.DialogResult.Cancel;
 		cancelButton.Location = new global::System.Drawing.Point(258, 228);
-		cancelButton.Name = StringTable.evo(1570230701);
+		cancelButton.Name = StringTable.Get(1570230701);
 		cancelButton.Size = new global::System.Drawing.Size(75, 23);
 		cancelButton.TabIndex = 3;
-		cancelButton.Text = StringTable.evo(1570229454);
+		cancelButton.Text = StringTable.Get(1570229454);
 		cancelButton.UseVisualStyleBackColor = true;
 		cancelButton.Click += CancelButton_Click;
 		okButton.AutoSize = true;
 		layoutPanel.SetColumnSpan(okButton, 2);
 		okButton.Location = new global::System.Drawing.Point(23, 228);
-		okButton.Name = StringTable.evo(1570230635);
+		okButton.Name = StringTable.Get(1570230635);
 		okButton.Size = new global::System.Drawing.Size(75, 23);
 		okButton.TabIndex = 2;
-		okButton.Text = StringTable.evo(1570229501);
+		okButton.Text = StringTable.Get(1570229501);
 		okButton.UseVisualStyleBackColor = true;
 		okButton.Click += OkButton_Click;
 		layoutPanel.SetColumnSpan(productSelector, 3);
 		productSelector.SetEnabled(true);
 		productSelector.Location = new global::System.Drawing.Point(23, 23);
-		productSelector.Name = StringTable.evo(1570230032);
+		productSelector.Name = StringTable.Get(1570230032);
 		productSelector.Size = new global::System.Drawing.Size(310, 199);
 		productSelector.TabIndex = 4;
 		AutoScaleDimensions = new global::System.Drawing.SizeF(6f, 12f);
@@ -230,10 +230,10 @@ public sealed class ModelSelectDialog : global::System.Windows.Forms.Form
 		ControlBox = false;
 		Controls.Add(layoutPanel);
 		FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedDialog;
-		Name = StringTable.evo(1570230019);
+		Name = StringTable.Get(1570230019);
 		ShowInTaskbar = false;
 		StartPosition = global::System.Windows.Forms.FormStartPosition.CenterParent;
-		Text = StringTable.evo(1570230066);
+		Text = StringTable.Get(1570230066);
 		Load += ModelSelectDialog_Load;
 		layoutPanel.ResumeLayout(false);
 		layoutPanel.PerformLayout();

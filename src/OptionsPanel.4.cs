@@ -478,7 +478,7 @@ public sealed partial class OptionsPanel : UserControl
             // This check must run before Maximum drops to 14, while 15 is still a valid value.
             if (minNumeric.Value == new decimal(15))
             {
-                MessageBox.Show(this, ResourceText.ekx(5682));
+                MessageBox.Show(this, ResourceText.GetText(5682));
 
                 minNumeric.Value = new decimal(0);
 

@@ -18,11 +18,11 @@ public sealed partial class OptionsPanel : UserControl
 		// type. Every other case uses the general text.
 		if (this.GetSignalType().Equals(SignalTypes.Digital) && defaultOptions.__nfcb8e11f2cec0ebcc3c89a3c() && defaultOptions.__n378c588993147283fd0d6767())
 		{
-			this.logLabel.Text = ResourceText.ekx(3684);
+			this.logLabel.Text = ResourceText.GetText(3684);
 		}
 		else
 		{
-			this.logLabel.Text = ResourceText.ekx(3584);
+			this.logLabel.Text = ResourceText.GetText(3584);
 		}
 		this.stopCheckBox.Visible = (this.isTagValid && channelOptions.HasAutoStop);
 		this.startCheckBox.Visible = (this.isTagValid && channelOptions.HasAutoStart);
@@ -40,13 +40,13 @@ public sealed partial class OptionsPanel : UserControl
 		}
 		else
 		{
-			this.maxNumeric.MaximumText = ResourceText.ekx(3655);
+			this.maxNumeric.MaximumText = ResourceText.GetText(3655);
 			this.maxNumeric.Maximum = 510m;
 		}
 		// These member names must match ResultItem's properties for RebindFilterList to select by
 		// value.
-		this.filterComboBox.DisplayMember = StringTable.evo(1570205239);
-		this.filterComboBox.ValueMember = StringTable.evo(1570205193);
+		this.filterComboBox.DisplayMember = StringTable.Get(1570205239);
+		this.filterComboBox.ValueMember = StringTable.Get(1570205193);
 		this.precisionLabel.Visible = (this.signalTypeComboBox.Visible = channelOptions.HasSignalType);
 	}
 	private void UpdateDigitalVisibility()
@@ -76,17 +76,17 @@ public sealed partial class OptionsPanel : UserControl
 		// Rows are exchanged only when the field is shown, moving it next to its related field.
 		if (defaultOptions.HasEnable && digital)
 		{
-			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205249), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205305), true)), null);
+			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205249), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205305), true)), null);
 		}
 		this.invertCheckBox.Visible = (defaultOptions.HasInvert && digital);
 		if (defaultOptions.HasInvert && digital)
 		{
-			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205332), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205322), true)), null);
+			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205332), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205322), true)), null);
 		}
 		this.simulateCheckBox.Visible = (defaultOptions.HasSimulate && digital);
 		if (defaultOptions.HasSimulate && digital)
 		{
-			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205374), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205355), true)), null);
+			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205374), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205355), true)), null);
 		}
 		this.offsetLabel.Visible = (this.callTypeComboBox.Visible = (defaultOptions.HasCallType && digital));
 		this.widthLabel.Visible = (this.groupComboBox.Visible = (defaultOptions.HasGroup && digital));
@@ -147,9 +147,9 @@ public sealed partial class OptionsPanel : UserControl
 		{
 			// Each exchange carries a companion into the anchor row, so the second column of that
 			// row moves as well.
-			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205332), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205377), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205424), true)));
-			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205374), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205411), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570201878), true)));
-			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570201861), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570201916), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570201939), true)));
+			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205332), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205377), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205424), true)));
+			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205374), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205411), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570201878), true)));
+			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570201861), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570201916), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570201939), true)));
 		}
 		this.sourceSelectLabel.Visible = (this.sourceSelectComboBox.Visible = (analogOptions.HasSourceSelect && analog));
 		this.deviceLabel.Visible = (this.lengthComboBox.Visible = (analogOptions.HasFormat && analog));
@@ -242,11 +242,11 @@ public sealed partial class OptionsPanel : UserControl
 		this.simulateCheckBox.Visible = digitalOptions.HasSimulate;
 		if (digitalOptions.HasInvert)
 		{
-			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205332), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205322), true)), null);
+			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205332), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205322), true)), null);
 		}
 		if (digitalOptions.HasSimulate)
 		{
-			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205374), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.evo(1570205355), true)), null);
+			this.SwapRows(ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205374), true)), ArrayUtil.FirstOrDefault<Control>(this.mainLayout.Controls.Find(StringTable.Get(1570205355), true)), null);
 		}
 		this.offsetLabel.Visible = (this.callTypeComboBox.Visible = digitalOptions.HasCallType);
 		this.widthLabel.Visible = (this.groupComboBox.Visible = digitalOptions.HasGroup);
@@ -326,19 +326,19 @@ public sealed partial class OptionsPanel : UserControl
 		{
 			this.intervalComboBox.Items.AddRange(new object[]
 			{
-				ResourceText.ekx(3687),
-				ResourceText.ekx(3688),
-				ResourceText.ekx(3689),
-				ResourceText.ekx(3690),
-				ResourceText.ekx(3691)
+				ResourceText.GetText(3687),
+				ResourceText.GetText(3688),
+				ResourceText.GetText(3689),
+				ResourceText.GetText(3690),
+				ResourceText.GetText(3691)
 			});
 		}
 		else
 		{
 			this.intervalComboBox.Items.AddRange(new object[]
 			{
-				ResourceText.ekx(3687),
-				ResourceText.ekx(3688)
+				ResourceText.GetText(3687),
+				ResourceText.GetText(3688)
 			});
 		}
 		this.intervalComboBox.SelectedIndex = 0;
@@ -352,20 +352,20 @@ public sealed partial class OptionsPanel : UserControl
 			// 2 are always present.
 			if (this.analogOptions.HasFormat)
 			{
-				this.resultItems.Add(new ResultItem(0, ResourceText.ekx(3656)));
+				this.resultItems.Add(new ResultItem(0, ResourceText.GetText(3656)));
 			}
-			this.resultItems.Add(new ResultItem(1, ResourceText.ekx(3616)));
-			this.resultItems.Add(new ResultItem(2, ResourceText.ekx(3617)));
+			this.resultItems.Add(new ResultItem(1, ResourceText.GetText(3616)));
+			this.resultItems.Add(new ResultItem(2, ResourceText.GetText(3617)));
 		}
 		else
 		{
-			this.resultItems.Add(new ResultItem(0, ResourceText.ekx(3615)));
+			this.resultItems.Add(new ResultItem(0, ResourceText.GetText(3615)));
 			// Value 1 is offered unless this option is enabled and visibleCheckBox is checked.
 			if (!defaultOptions.HasVisible || !this.visibleCheckBox.Checked)
 			{
-				this.resultItems.Add(new ResultItem(1, ResourceText.ekx(3616)));
+				this.resultItems.Add(new ResultItem(1, ResourceText.GetText(3616)));
 			}
-			this.resultItems.Add(new ResultItem(2, ResourceText.ekx(3617)));
+			this.resultItems.Add(new ResultItem(2, ResourceText.GetText(3617)));
 		}
 		// resultItems is the same list instance on every call, so reassigning DataSource does not
 		// rebind. The CurrencyManager refresh makes the combo box show the cleared and re-added

@@ -1,6 +1,6 @@
 /// <summary>
 /// The UI texts, looked up by number. Their resource files are not in the source: text number n
-/// stands as "#" followed by n's digits. GetText, Get, GetString and ekx are one lookup.
+/// stands as "#" followed by n's digits. GetText, Get and GetString are one lookup.
 /// </summary>
 public static class ResourceText
 {
@@ -15,11 +15,6 @@ public static class ResourceText
     }
 
     public static string GetString(int id)
-    {
-        return GetText(id);
-    }
-
-    public static string ekx(int id)
     {
         return GetText(id);
     }

@@ -1,7 +1,7 @@
 /// <summary>
 /// The program's hidden strings. Their text is not in the source: string number n stands as the
 /// opaque token "ID" followed by n's digits, a valid XML name and valid base64 text.
-/// Get, GetString, Lookup and evo are one lookup under four names.
+/// Get, GetString and Lookup are one lookup under three names.
 /// </summary>
 public static class StringTable
 {
@@ -16,11 +16,6 @@ public static class StringTable
     }
 
     public static string Lookup(int id)
-    {
-        return Get(id);
-    }
-
-    public static string evo(int id)
     {
         return Get(id);
     }

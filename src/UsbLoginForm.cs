@@ -182,11 +182,11 @@ public sealed class UsbLoginForm : Form
 			switch (GetMode())
 			{
 			case ConnectionMode.Write:
-				Text = ResourceText.ekx(4864);
+				Text = ResourceText.GetText(4864);
 				numberingControl.Visible = true;
 				break;
 			case ConnectionMode.Read:
-				Text = ResourceText.ekx(4865);
+				Text = ResourceText.GetText(4865);
 				numberingControl.Visible = false;
 				break;
 			// Any mode other than read or write closes the dialog.
@@ -194,11 +194,11 @@ public sealed class UsbLoginForm : Form
 				Close();
 				break;
 			}
-			passwordLabel.Text = ResourceText.ekx(4866);
-			connectedText = ResourceText.ekx(4867);
-			disconnectedText = ResourceText.ekx(4868);
-			okButton.Text = ResourceText.ekx(5120);
-			cancelButton.Text = ResourceText.ekx(5121);
+			passwordLabel.Text = ResourceText.GetText(4866);
+			connectedText = ResourceText.GetText(4867);
+			disconnectedText = ResourceText.GetText(4868);
+			okButton.Text = ResourceText.GetText(5120);
+			cancelButton.Text = ResourceText.GetText(5121);
 			ResumeLayout(false);
 			PerformLayout();
 		}
@@ -232,7 +232,7 @@ public sealed class UsbLoginForm : Form
 			}
 			else
 			{
-				MessageBoxes.ShowMessage(this, ResourceText.ekx(5648));
+				MessageBoxes.ShowMessage(this, ResourceText.GetText(5648));
 				Close();
 				return;
 			}
@@ -275,21 +275,21 @@ public sealed class UsbLoginForm : Form
 				}
 				else
 				{
-					MessageBoxes.ShowMessage(this, ResourceText.ekx(5657));
+					MessageBoxes.ShowMessage(this, ResourceText.GetText(5657));
 					cancelButton.Enabled = true;
 					okButton.Enabled = true;
 				}
 			}
 			else
 			{
-				MessageBoxes.ShowMessage(this, ResourceText.ekx(5659));
+				MessageBoxes.ShowMessage(this, ResourceText.GetText(5659));
 				cancelButton.Enabled = true;
 				okButton.Enabled = true;
 			}
 		}
 		else
 		{
-			MessageBoxes.ShowMessage(this, ResourceText.ekx(5662));
+			MessageBoxes.ShowMessage(this, ResourceText.GetText(5662));
 			cancelButton.Enabled = true;
 			okButton.Enabled = true;
 		}
@@ -337,13 +337,13 @@ public sealed class UsbLoginForm : Form
 			bool connected = (GetMode() == ConnectionMode.Write && RadioUsbLink.SendStatusCommand(usb)) || (GetMode() == ConnectionMode.Read && RadioUsbLink.SendIdentifyCommand(usb));
 			if (!connected)
 			{
-				MessageBoxes.ShowMessage(this, ResourceText.ekx(5637));
+				MessageBoxes.ShowMessage(this, ResourceText.GetText(5637));
 				return;
 			}
 			ModelMetadata radioModel = RadioUsbLink.LoginWithKey(usb);
 			if (radioModel == null)
 			{
-				MessageBoxes.ShowMessage(this, ResourceText.ekx(5638));
+				MessageBoxes.ShowMessage(this, ResourceText.GetText(5638));
 				return;
 			}
 			// A radio whose model is not in the catalog is stopped and reported with its model
@@ -351,7 +351,7 @@ public sealed class UsbLoginForm : Form
 			if (!DeviceCatalog.HasDevice(radioModel.GetModel().GetCode()))
 			{
 				RadioUsbLink.SendStopFrame(usb);
-				string message = string.Format(StringTable.evo(1570230097), ResourceText.ekx(5668), radioModel.GetModel().GetCode());
+				string message = string.Format(StringTable.Get(1570230097), ResourceText.GetText(5668), radioModel.GetModel().GetCode());
 				MessageBoxes.ShowMessage(this, message);
 				return;
 			}
@@ -374,7 +374,7 @@ public sealed class UsbLoginForm : Form
 		}
 		catch
 		{
-			MessageBoxes.ShowMessageWithTitle(this, ResourceText.ekx(5673), ResourceText.ekx(5674));
+			MessageBoxes.ShowMessageWithTitle(this, ResourceText.GetText(5673), ResourceText.GetText(5674));
 		}
 	}
 
@@ -406,7 +406,7 @@ public sealed class UsbLoginForm : Form
 					{
 						if (!radioFlag)
 						{
-							MessageBoxes.ShowMessage(this, ResourceText.ekx(5697));
+							MessageBoxes.ShowMessage(this, ResourceText.GetText(5697));
 							return false;
 						}
 						convertModel = true;
@@ -424,7 +424,7 @@ public sealed class UsbLoginForm : Form
 					// too, and only a base-device radio is accepted.
 					if (currentFlag != radioFlag)
 					{
-						MessageBoxes.ShowMessage(this, ResourceText.ekx(5697));
+						MessageBoxes.ShowMessage(this, ResourceText.GetText(5697));
 						return false;
 					}
 					if (radioDevice.Equals(DeviceCatalog.GetBaseDevice()))
@@ -441,7 +441,7 @@ public sealed class UsbLoginForm : Form
 			if (!deviceMatches)
 			{
 				RadioUsbLink.SendStopFrame(usb);
-				MessageBoxes.ShowMessage(this, ResourceText.ekx(5668));
+				MessageBoxes.ShowMessage(this, ResourceText.GetText(5668));
 				return false;
 			}
 			// Band range must match exactly; writing a configuration for another range is refused
@@ -449,7 +449,7 @@ public sealed class UsbLoginForm : Form
 			if (!current.GetRange().Equals(radioModel.GetRange()))
 			{
 				RadioUsbLink.SendStopFrame(usb);
-				MessageBoxes.ShowMessage(this, ResourceText.ekx(5665));
+				MessageBoxes.ShowMessage(this, ResourceText.GetText(5665));
 				return false;
 			}
 			if (current.GetModel().IsHasProductOptions())
@@ -467,23 +467,23 @@ public sealed class UsbLoginForm : Form
 			}
 			if (!RadioUsbLink.WriteFullConfig(this, targetForm.gal(), radioContext.GetOptions(), radioContext.GetFactory(), usb, false, convertModel))
 			{
-				MessageBoxes.ShowMessage(this, ResourceText.ekx(5633));
+				MessageBoxes.ShowMessage(this, ResourceText.GetText(5633));
 				return false;
 			}
 			// A successful write still succeeds when the radio lacks functions the configuration
 			// uses; the missing ones are only listed in the message.
-			string message = ResourceText.ekx(5632);
+			string message = ResourceText.GetText(5632);
 			if (current.GetModel().IsHasProductOptions())
 			{
 				string missing = GetMissingFunctions(current.GetFunctions(), radioModel.GetFunctions(), current.GetModel().voteOptionsForPhone());
 				if (!string.IsNullOrEmpty(missing))
 				{
-					string format = StringTable.evo(1570230132);
+					string format = StringTable.Get(1570230132);
 					object[] array = new object[4];
-					array[0] = ResourceText.ekx(5632);
-					array[1] = ResourceText.ekx(5688);
+					array[0] = ResourceText.GetText(5632);
+					array[1] = ResourceText.GetText(5688);
 					array[2] = missing;
-					array[3] = ResourceText.ekx(5689);
+					array[3] = ResourceText.GetText(5689);
 					message = string.Format(format, array);
 				}
 			}
@@ -492,7 +492,7 @@ public sealed class UsbLoginForm : Form
 		}
 		catch
 		{
-			MessageBoxes.ShowMessageWithTitle(this, ResourceText.ekx(5673), ResourceText.ekx(5675));
+			MessageBoxes.ShowMessageWithTitle(this, ResourceText.GetText(5673), ResourceText.GetText(5675));
 		}
 		return false;
 	}
@@ -502,19 +502,19 @@ public sealed class UsbLoginForm : Form
 		string text = string.Empty;
 		if (current.GPSFunction && !radio.GPSFunction)
 		{
-			text = text + ResourceText.ekx(4614) + StringTable.evo(1570235516);
+			text = text + ResourceText.GetText(4614) + StringTable.Get(1570235516);
 		}
 		if (current.RecordFunction && !radio.RecordFunction)
 		{
-			text = text + ResourceText.ekx(4615) + StringTable.evo(1570235516);
+			text = text + ResourceText.GetText(4615) + StringTable.Get(1570235516);
 		}
 		if (current.UpendFunction && !radio.UpendFunction)
 		{
-			text = ((!alternateText) ? (text + ResourceText.ekx(4616) + StringTable.evo(1570235516)) : (text + ResourceText.ekx(4623) + StringTable.evo(1570235516)));
+			text = ((!alternateText) ? (text + ResourceText.GetText(4616) + StringTable.Get(1570235516)) : (text + ResourceText.GetText(4623) + StringTable.Get(1570235516)));
 		}
 		if (current.WorkAloneFunction && !radio.WorkAloneFunction)
 		{
-			text = text + ResourceText.ekx(4617) + StringTable.evo(1570235516);
+			text = text + ResourceText.GetText(4617) + StringTable.Get(1570235516);
 		}
 		// Each name is followed by the same separator, so only the trailing one is trimmed; with
 		// no missing functions the result is empty and the plain success message is kept.
@@ -528,14 +528,14 @@ public sealed class UsbLoginForm : Form
 		array[1] = radioModel.GetRange().ToString();
 		array[2] = radioModel.GetVersion().ToString();
 		array[3] = radioModel.GetModel().ProductName;
-		string info = string.Format(StringTable.evo(1570230163), array);
+		string info = string.Format(StringTable.Get(1570230163), array);
 		try
 		{
 			DeviceDescriptor device = DeviceCatalog.FindDevice(radioModel.GetModel().GetCode());
 			if (!device.glr(radioModel.GetRange().glg(), radioModel.GetRange().bwp()))
 			{
 				RadioUsbLink.SendStopFrame(usb);
-				MessageBoxes.ShowMessage(this, string.Concat(ResourceText.ekx(5665), info));
+				MessageBoxes.ShowMessage(this, string.Concat(ResourceText.GetText(5665), info));
 				return false;
 			}
 			// With no active editing window the read always opens a new one. An existing window is
@@ -568,12 +568,12 @@ public sealed class UsbLoginForm : Form
 				report.GetMetadata().SetTitle(radioName);
 				return RadioUsbLink.WriteAllSettings(this, readContext, report, usb);
 			}
-			MessageBoxes.ShowMessage(this, string.Concat(ResourceText.ekx(5667), info));
+			MessageBoxes.ShowMessage(this, string.Concat(ResourceText.GetText(5667), info));
 			return false;
 		}
 		catch
 		{
-			MessageBoxes.ShowMessageWithTitle(this, string.Concat(ResourceText.ekx(5673), info), ResourceText.ekx(5676));
+			MessageBoxes.ShowMessageWithTitle(this, string.Concat(ResourceText.GetText(5673), info), ResourceText.GetText(5676));
 			return false;
 		}
 	}
@@ -691,7 +691,7 @@ public sealed class UsbLoginForm : Form
 		tableLayoutPanel.Controls.Add(okButton, 2, 2);
 		tableLayoutPanel.Controls.Add(cancelButton, 3, 2);
 		tableLayoutPanel.Location = new Point(2, 1);
-		tableLayoutPanel.Name = StringTable.evo(1570203819);
+		tableLayoutPanel.Name = StringTable.Get(1570203819);
 		tableLayoutPanel.RowCount = 4;
 		tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
 		tableLayoutPanel.RowStyles.Add(new RowStyle());
@@ -703,13 +703,13 @@ public sealed class UsbLoginForm : Form
 		tableLayoutPanel.SetColumnSpan(progressBar, 5);
 		progressBar.Dock = DockStyle.Bottom;
 		progressBar.Location = new Point(3, 79);
-		progressBar.Name = StringTable.evo(1570230644);
+		progressBar.Name = StringTable.Get(1570230644);
 		progressBar.Size = new Size(500, 23);
 		progressBar.TabIndex = 1;
 		passwordBox.ImeMode = ImeMode.Disable;
 		passwordBox.Location = new Point(383, 23);
 		passwordBox.MaxLength = 8;
-		passwordBox.Name = StringTable.evo(1570191636);
+		passwordBox.Name = StringTable.Get(1570191636);
 		passwordBox.PasswordFixedLength = false;
 		passwordBox.PasswordType = (PasswordTypes)1;
 		passwordBox.ShortcutsEnabled = false;
@@ -719,34 +719,34 @@ public sealed class UsbLoginForm : Form
 		passwordLabel.Anchor = AnchorStyles.Right;
 		passwordLabel.AutoSize = true;
 		passwordLabel.Location = new Point(318, 27);
-		passwordLabel.Name = StringTable.evo(1570191626);
+		passwordLabel.Name = StringTable.Get(1570191626);
 		passwordLabel.Size = new Size(59, 12);
 		passwordLabel.TabIndex = 0;
-		passwordLabel.Text = StringTable.evo(1570230256);
+		passwordLabel.Text = StringTable.Get(1570230256);
 		statusLabel.Anchor = AnchorStyles.None;
 		statusLabel.AutoSize = true;
 		statusLabel.BackColor = SystemColors.Control;
-		statusLabel.Font = new Font(StringTable.evo(1570204471), 15.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
+		statusLabel.Font = new Font(StringTable.Get(1570204471), 15.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)134);
 		statusLabel.Location = new Point(121, 23);
-		statusLabel.Name = StringTable.evo(1570230241);
+		statusLabel.Name = StringTable.Get(1570230241);
 		statusLabel.Size = new Size(76, 21);
 		statusLabel.TabIndex = 5;
-		statusLabel.Text = StringTable.evo(1570231792);
+		statusLabel.Text = StringTable.Get(1570231792);
 		okButton.Anchor = AnchorStyles.Left;
 		okButton.Location = new Point(302, 50);
-		okButton.Name = StringTable.evo(1570230635);
+		okButton.Name = StringTable.Get(1570230635);
 		okButton.Size = new Size(75, 23);
 		okButton.TabIndex = 1;
-		okButton.Text = StringTable.evo(1570230694);
+		okButton.Text = StringTable.Get(1570230694);
 		okButton.UseVisualStyleBackColor = true;
 		okButton.Click += new EventHandler(okButton_Click);
 		cancelButton.Anchor = AnchorStyles.Right;
 		cancelButton.DialogResult = DialogResult.Cancel;
 		cancelButton.Location = new Point(408, 50);
-		cancelButton.Name = StringTable.evo(1570230701);
+		cancelButton.Name = StringTable.Get(1570230701);
 		cancelButton.Size = new Size(75, 23);
 		cancelButton.TabIndex = 2;
-		cancelButton.Text = StringTable.evo(1570230749);
+		cancelButton.Text = StringTable.Get(1570230749);
 		cancelButton.UseVisualStyleBackColor = true;
 		cancelButton.Click += new EventHandler(cancelButton_Click);
 		AcceptButton = okButton;
@@ -759,12 +759,12 @@ public sealed class UsbLoginForm : Form
 		Controls.Add(tableLayoutPanel);
 		MaximizeBox = false;
 		MinimizeBox = false;
-		Name = StringTable.evo(1570229787);
+		Name = StringTable.Get(1570229787);
 		ShowIcon = false;
 		ShowInTaskbar = false;
 		SizeGripStyle = SizeGripStyle.Hide;
 		StartPosition = FormStartPosition.CenterParent;
-		Text = StringTable.evo(1570229768);
+		Text = StringTable.Get(1570229768);
 		FormClosing += new FormClosingEventHandler(UsbLoginForm_FormClosing);
 		FormClosed += new FormClosedEventHandler(UsbLoginForm_FormClosed);
 		Load += new EventHandler(UsbLoginForm_Load);

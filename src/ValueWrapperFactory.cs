@@ -175,7 +175,7 @@ public class ChannelOptions2
 
 	public ChannelOptions2()
 	{
-		SetLabel(StringTable.evo(1570205702));
+		SetLabel(StringTable.Get(1570205702));
 	}
 
 	public int GetRetries()
@@ -212,12 +212,12 @@ public sealed class FunctionProfile : ServiceProfile
 {
 	public FunctionProfile()
 	{
-		base.Name = StringTable.evo(1570206427);
-		base.Code = StringTable.evo(1570206996);
+		base.Name = StringTable.Get(1570206427);
+		base.Code = StringTable.Get(1570206996);
 		base.RecordFunction = true;
 		base.GPSFunction = true;
 		base.UpendFunction = true;
 		base.RoamFunction = true;
-		base.Description = string.Format(StringTable.evo(1570206027), base.Name, ResourceText.ekx(4621));
+		base.Description = string.Format(StringTable.Get(1570206027), base.Name, ResourceText.GetText(4621));
 	}
 }

@@ -52,7 +52,7 @@ public class ConfigurationWindowTests
             Assert.Single(Node(session, "CallsNode").Nodes.Cast<TreeNode>());
             Assert.Single(Node(session, "ChannelsNode").Nodes.Cast<TreeNode>());
             // Each list has its own label.
-            Assert.Equal(new[] { 6437, 6506, 6507 }.Select(ResourceText.ekx), new[] { "RecipesNode", "HeatersNode", "LightsNode" }.Select(name => Node(session, name).Text));
+            Assert.Equal(new[] { 6437, 6506, 6507 }.Select(ResourceText.GetText), new[] { "RecipesNode", "HeatersNode", "LightsNode" }.Select(name => Node(session, name).Text));
             session.Close();
             plain.Close();
         });

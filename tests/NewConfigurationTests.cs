@@ -59,7 +59,7 @@ public class NewConfigurationTests
             }
         });
 
-        Assert.Equal(new[] { ResourceText.ekx(5656) }, messages);
+        Assert.Equal(new[] { ResourceText.GetText(5656) }, messages);
         MainForm2 child = Assert.IsType<MainForm2>(Assert.Single(main.MdiChildren));
         ModelMetadata metadata = child.GetContext().GetRegistrar().GetMetadata();
         Assert.Same(device, metadata.GetModel());

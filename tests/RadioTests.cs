@@ -58,7 +58,7 @@ public class RadioTests
             MainForm main = new MainForm();
             main.Show();
             List<string> messages = Transfer(main, "&Read...", string.Empty);
-            Assert.Equal(new[] { ResourceText.ekx(5634) }, messages);
+            Assert.Equal(new[] { ResourceText.GetText(5634) }, messages);
             MainForm2 window = Assert.IsType<MainForm2>(Assert.Single(main.MdiChildren));
             ModelMetadata metadata = window.GetContext().GetRegistrar().GetMetadata();
             Assert.Same(DeviceCatalog.GetBaseDevice(), metadata.GetModel());
@@ -89,7 +89,7 @@ public class RadioTests
             StandInRadio.Reset();
             MainForm main = new MainForm();
             main.Show();
-            Assert.Equal(new[] { ResourceText.ekx(5637) }, Transfer(main, "&Read...", "wrong"));
+            Assert.Equal(new[] { ResourceText.GetText(5637) }, Transfer(main, "&Read...", "wrong"));
             Assert.Empty(main.MdiChildren);
             main.Dispose();
         });
@@ -140,12 +140,12 @@ public class RadioTests
             SaveOneTouchNames(window);
 
             List<string> written = Transfer(main, "&Write...", string.Empty);
-            Assert.Equal(new[] { ResourceText.ekx(5632) }, written);
+            Assert.Equal(new[] { ResourceText.GetText(5632) }, written);
             // With a window of the base device open, a read checks the versions against hidden
             // version strings and fails; read into a new window instead.
             main.ActiveMdiChild.Close();
             List<string> read = Transfer(main, "&Read...", "1234");
-            Assert.Equal(new[] { ResourceText.ekx(5634) }, read);
+            Assert.Equal(new[] { ResourceText.GetText(5634) }, read);
 
             MainForm2 readWindow = (MainForm2)main.ActiveMdiChild;
             DeviceReport report = readWindow.GetContext().GetRegistrar();
@@ -204,9 +204,9 @@ public class RadioTests
             UiDriver.Field<TextBox>(page, "_idm").Text = "12AB";
             UiDriver.Handle(page, "_idm_Validated");
             UiDriver.Handle(page, "OnControlValidated");
-            Assert.Equal(new[] { ResourceText.ekx(5632) }, Transfer(main, "&Write...", string.Empty));
+            Assert.Equal(new[] { ResourceText.GetText(5632) }, Transfer(main, "&Write...", string.Empty));
             main.ActiveMdiChild.Close();
-            Assert.Equal(new[] { ResourceText.ekx(5634) }, Transfer(main, "&Read...", string.Empty));
+            Assert.Equal(new[] { ResourceText.GetText(5634) }, Transfer(main, "&Read...", string.Empty));
 
             page = VirtualClusters((MainForm2)main.ActiveMdiChild);
             Assert.Equal(new[] { Defaults.NoneValue(), channels[0], channels[2] }, UiDriver.Field<ListBox>(page, "_available").Items.Cast<RangeItem>().Select(item => item.ID));
@@ -257,7 +257,7 @@ public class RadioTests
             }
         });
         numbers.Add(RadioCallNumber());
-        Assert.Equal(2, messages.Count(message => message == ResourceText.ekx(5632)));
+        Assert.Equal(2, messages.Count(message => message == ResourceText.GetText(5632)));
         main.Dispose();
         return numbers;
     }
@@ -296,8 +296,8 @@ public class RadioTests
             DeviceDescriptor other = DeviceCatalog.GetThirdDevice();
             var cases = new[]
             {
-                new { Device = other, Band = other.DeviceAllPapers()[0], Functions = DeviceCatalog.ParseDeviceType(radio.GetCode()), Message = ResourceText.ekx(5668) },
-                new { Device = radio, Band = radio.DeviceAllPapers()[1], Functions = DeviceCatalog.ParseDeviceType(radio.GetCode()), Message = ResourceText.ekx(5665) },
+                new { Device = other, Band = other.DeviceAllPapers()[0], Functions = DeviceCatalog.ParseDeviceType(radio.GetCode()), Message = ResourceText.GetText(5668) },
+                new { Device = radio, Band = radio.DeviceAllPapers()[1], Functions = DeviceCatalog.ParseDeviceType(radio.GetCode()), Message = ResourceText.GetText(5665) },
                 new { Device = radio, Band = radio.DeviceAllPapers()[0], Functions = (ServiceProfile)ProviderRegistry.Provider07, Message = StandInFunctionsMessage() },
             };
             foreach (var refused in cases)
@@ -386,10 +386,10 @@ public class RadioTests
                 }
             }, pick);
             numbers.Add(RadioCallNumber());
-            Assert.Contains(ResourceText.ekx(5718), logs[0]);
-            Assert.DoesNotContain(ResourceText.ekx(5690), logs[0]);
-            Assert.Contains(ResourceText.ekx(5690), logs[1]);
-            Assert.Contains(ResourceText.ekx(5719), logs[2]);
+            Assert.Contains(ResourceText.GetText(5718), logs[0]);
+            Assert.DoesNotContain(ResourceText.GetText(5690), logs[0]);
+            Assert.Contains(ResourceText.GetText(5690), logs[1]);
+            Assert.Contains(ResourceText.GetText(5719), logs[2]);
             Assert.Equal(2, oks);
             Assert.Equal(new[] { 0x1F41, 0x1F42 }, numbers);
             // The refused file was closed again.
@@ -427,7 +427,7 @@ public class RadioTests
                     form.Close();
                 }
             });
-            Assert.Equal(new[] { ResourceText.ekx(5632) }, messages);
+            Assert.Equal(new[] { ResourceText.GetText(5632) }, messages);
             Assert.Equal(firmware, Assert.Single(StandInRadio.Current.Uploads));
             main.Dispose();
         });
