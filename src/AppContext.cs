@@ -46,7 +46,7 @@ public abstract class AppContext
     /// hosts of their own, every other device is hosted by SessionHost. The model's metadata
     /// takes the given version.
     /// </summary>
-    public static AppContext dxu(DeviceDescriptor device, ConfigSource range, ServiceProfile functions, bool initialize, Version version)
+    public static AppContext CreateContext(DeviceDescriptor device, ConfigSource range, ServiceProfile functions, bool initialize, Version version)
     {
         AppContext context;
         if (device == DeviceCatalog.GetPrimaryDevice())

@@ -15,25 +15,25 @@ internal sealed partial class AppHost
         public override AnalogOptions CreateAnalogOptions() { return keys; }
         public override DigitalOptions CreateDigitalOptions() { return output; }
         public override Measure CreateMeasure() { return measure; }
-        public override ICounterRules CreateCounterRules() { return Normalizer; }
-        public override HashAlgo CreateHashAlgo() { return Digest; }
-        public override IProductRules CreateProductRules() { return Compressor; }
-        public override Codec CreateCodec() { return Serializer; }
-        public override IQueueRules CreateQueueRules() { return Validator; }
-        public override IBatchRules CreateBatchRules() { return Resolver; }
-        public override Dispatcher CreateDispatcher() { return Broker; }
-        public override AccessPolicy CreateAccessPolicy() { return Throttle; }
-        public override IGaugeRules CreateGaugeRules() { return Identifier; }
-        public override IValveRules CreateValveRules() { return Mapper; }
-        public override Backlog CreateBacklog() { return Queue; }
-        public override Group2 CreateGroup2() { return Batch; }
-        public override ITankRules CreateTankRules() { return Journal; }
-        public override Source CreateSource() { return Provider; }
-        public override Adapter CreateAdapter() { return Converter; }
-        public override Arena CreateArena() { return Pool; }
-        public override FeatureFlags CreateFeatureFlags() { return Reporter; }
-        public override IShipmentRules CreateShipmentRules() { return Observer; }
-        public override OptionFlags CreateOptionFlags() { return Notifier; }
+        public override ICounterRules CreateCounterRules() { return CounterRules; }
+        public override HashAlgo CreateHashAlgo() { return Hashing; }
+        public override IProductRules CreateProductRules() { return ProductRules; }
+        public override Codec CreateCodec() { return SharedCodec; }
+        public override IQueueRules CreateQueueRules() { return QueueRules; }
+        public override IBatchRules CreateBatchRules() { return BatchRules; }
+        public override Dispatcher CreateDispatcher() { return SharedDispatcher; }
+        public override AccessPolicy CreateAccessPolicy() { return Access; }
+        public override IGaugeRules CreateGaugeRules() { return GaugeRules; }
+        public override IValveRules CreateValveRules() { return ValveRules; }
+        public override Backlog CreateBacklog() { return SharedBacklog; }
+        public override Group2 CreateGroup2() { return SecondGroup; }
+        public override ITankRules CreateTankRules() { return TankRules; }
+        public override Source CreateSource() { return SharedSource; }
+        public override Adapter CreateAdapter() { return SharedAdapter; }
+        public override Arena CreateArena() { return SharedArena; }
+        public override FeatureFlags CreateFeatureFlags() { return Features; }
+        public override IShipmentRules CreateShipmentRules() { return ShipmentRules; }
+        public override OptionFlags CreateOptionFlags() { return Options; }
         public override ISectionRules CreateSectionRules() { return toggle; }
 
         /// <summary>

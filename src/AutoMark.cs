@@ -146,7 +146,7 @@ public partial class FeatureFlags3 : ChannelOptions
 
 public sealed class ProductSelector : UserControl
 {
-    private bool _isAutoPaperChanged = false;
+    private bool _isCustomOption = false;
     private string _deviceName;
     private ProductSelector.SelectionChangedHandler OnSelectedProductChanged;
 
@@ -168,7 +168,7 @@ public sealed class ProductSelector : UserControl
     //CheckBoxe控件
     private System.Windows.Forms.CheckBox gpsInfo;
     private System.Windows.Forms.CheckBox checkBoxLogInformation;
-    private System.Windows.Forms.CheckBox fanzhuang;
+    private System.Windows.Forms.CheckBox checkBoxUpend;
     private System.Windows.Forms.CheckBox checkBoxWorkAlone;
     private System.Windows.Forms.ComboBox batch;
     private System.Windows.Forms.CheckBox checkBoxTravel;
@@ -180,14 +180,14 @@ public sealed class ProductSelector : UserControl
     /// Lock-free add: retries Delegate.Combine until no other thread has swapped the handler in
     /// between, so concurrent subscriptions are not lost.
     /// </summary>
-    public void AddSelectionChanged(ProductSelector.SelectionChangedHandler a)
+    public void AddSelectionChanged(ProductSelector.SelectionChangedHandler listener)
     {
         ProductSelector.SelectionChangedHandler handler = OnSelectedProductChanged;
         ProductSelector.SelectionChangedHandler previous;
         do
         {
             previous = handler;
-            ProductSelector.SelectionChangedHandler value = (ProductSelector.SelectionChangedHandler)System.Delegate.Combine(previous, a);
+            ProductSelector.SelectionChangedHandler value = (ProductSelector.SelectionChangedHandler)System.Delegate.Combine(previous, listener);
             handler = System.Threading.Interlocked.CompareExchange(ref OnSelectedProductChanged, value, previous);
         }
         while (handler != previous);
@@ -195,14 +195,14 @@ public sealed class ProductSelector : UserControl
     /// <summary>
     /// Same compare-and-swap loop as AddSelectionChanged, using Delegate.Remove.
     /// </summary>
-    public void RemoveSelectionChanged(ProductSelector.SelectionChangedHandler a)
+    public void RemoveSelectionChanged(ProductSelector.SelectionChangedHandler listener)
     {
         ProductSelector.SelectionChangedHandler handler = OnSelectedProductChanged;
         ProductSelector.SelectionChangedHandler previous;
         do
         {
             previous = handler;
-            ProductSelector.SelectionChangedHandler value = (ProductSelector.SelectionChangedHandler)System.Delegate.Remove(previous, a);
+            ProductSelector.SelectionChangedHandler value = (ProductSelector.SelectionChangedHandler)System.Delegate.Remove(previous, listener);
             handler = System.Threading.Interlocked.CompareExchange(ref OnSelectedProductChanged, value, previous);
         } while (handler != previous);
     }
@@ -216,7 +216,7 @@ public sealed class ProductSelector : UserControl
     //获取输出名称
     public string GetOutputName()
     {
-        return this.washCard();
+        return this.BuildOutputName();
     }
 
     //获取device
@@ -225,9 +225,9 @@ public sealed class ProductSelector : UserControl
         return this.comboBoxDevice.SelectedItem as DeviceDescriptor;
     }
     //设置device
-    public void SelectProduct(DeviceDescriptor a)
+    public void SelectProduct(DeviceDescriptor device)
     {
-        int num = comboBoxDevice.FindString(a.ProductName);
+        int num = comboBoxDevice.FindString(device.ProductName);
         if (num != -1)
         {
             comboBoxDevice.SelectedIndex = num;
@@ -240,9 +240,9 @@ public sealed class ProductSelector : UserControl
         return this.comboBoxPage.SelectedItem as ConfigSource;
     }
     //设置paper
-    public void SelectDescription(ConfigSource a)
+    public void SelectDescription(ConfigSource config)
     {
-        int num = comboBoxPage.FindString(a.Description);
+        int num = comboBoxPage.FindString(config.Description);
         if (num != -1)
         {
             comboBoxPage.SelectedIndex = num;
@@ -252,18 +252,18 @@ public sealed class ProductSelector : UserControl
     //获取_newProductOption
     public byte[] GetOptionBytes()
     {
-        return this.getOption();
+        return this.BuildOptionBytes();
     }
     //设置_newProductOption
-    public void SelectVariant(ServiceProfile a)
+    public void SelectVariant(ServiceProfile profile)
     {
         if (GetSelectedProduct().IsHasProductOptions())
         {
-            int num = batch.FindString(a.Description);
+            int num = batch.FindString(profile.Description);
             if (num != -1)
             {
                 batch.SelectedIndex = num;
-                OptionSelect(a);
+                OptionSelect(profile);
             }
         }
     }
@@ -284,12 +284,12 @@ public sealed class ProductSelector : UserControl
         return true;
     }
     //设置启用状态
-    public void SetEnabled(bool a)
+    public void SetEnabled(bool enabled)
     {
-        this.SetControlsEnabled(a);
+        this.SetControlsEnabled(enabled);
     }
 
-    private void ProductSelector_Load(object a, EventArgs arg)
+    private void ProductSelector_Load(object sender, EventArgs e)
     {
         this.labelDevice.Text = ResourceText.GetText(4609);
         this.labelPage.Text = ResourceText.GetText(4610);
@@ -312,15 +312,15 @@ public sealed class ProductSelector : UserControl
     }
 
     //comboBoxDevice 产生选择变化
-    private void comboBoxDevice_SelectedIndexChanged(object a, EventArgs arg)
+    private void comboBoxDevice_SelectedIndexChanged(object sender, EventArgs e)
     {
-        DeviceDescriptor devices = null;
+        DeviceDescriptor device = null;
         DeviceDescriptor selectedDevice = this.comboBoxDevice.SelectedItem as DeviceDescriptor;
         if (selectedDevice != null)
         {
-            devices = selectedDevice;
+            device = selectedDevice;
         }
-        if (devices == null)
+        if (device == null)
         {
             this.comboBoxPage.DataSource = null;
             return;
@@ -328,7 +328,7 @@ public sealed class ProductSelector : UserControl
 
         //comboBoxPage的东西就成了这台设备所有的规格
         this.comboBoxPage.DisplayMember = StringTable.Get(1570187860);
-        this.comboBoxPage.DataSource = devices.DeviceAllPapers();
+        this.comboBoxPage.DataSource = device.DeviceAllPapers();
         //如果选择不会，那我们就选中第一个
         if (this.comboBoxPage.SelectedItem == null)
         {
@@ -336,24 +336,24 @@ public sealed class ProductSelector : UserControl
         }
 
         //如果这个东西支持选项
-        if (devices.IsHasProductOptions())
+        if (device.IsHasProductOptions())
         {
             //显示有关选项的东西
-            this.labelBatch.Visible = (this.batch.Visible = devices.IsRoamOption());
-            this.gpsInfo.Visible = (this.checkBoxLogInformation.Visible = (this.fanzhuang.Visible = (this.checkBoxWorkAlone.Visible = devices.IsRoamOption())));
-            if (devices.voteOptionsForPhone())
+            this.labelBatch.Visible = (this.batch.Visible = device.IsRoamOption());
+            this.gpsInfo.Visible = (this.checkBoxLogInformation.Visible = (this.checkBoxUpend.Visible = (this.checkBoxWorkAlone.Visible = device.IsRoamOption())));
+            if (device.voteOptionsForPhone())
             {
-                this.fanzhuang.Text = ResourceText.GetText(4623);
+                this.checkBoxUpend.Text = ResourceText.GetText(4623);
                 this.checkBoxTravel.Visible = false;
             }
             else
             {
-                this.fanzhuang.Text = ResourceText.GetText(4616);
+                this.checkBoxUpend.Text = ResourceText.GetText(4616);
                 this.checkBoxTravel.Visible = true;
             }
             //创建IO种类的列表
             List<ServiceProfile> list = new List<ServiceProfile>();
-            list.AddRange(devices.allOptions());
+            list.AddRange(device.allOptions());
             list.Add(ProviderRegistry.BytesProvider);
             this.batch.DisplayMember = StringTable.Get(1570187860);
             this.batch.ValueMember = StringTable.Get(1570187850);
@@ -361,14 +361,14 @@ public sealed class ProductSelector : UserControl
             // Setting SelectedIndex fires batch_SelectedIndexChanged, which applies that preset's
             // check states before the code below may change the selection.
             this.batch.SelectedIndex = (this.batch.Items.Count - 2);
-            if (devices.IsHasProductOptions())
+            if (device.IsHasProductOptions())
             {
-                if (!devices.IsRoamOption())
+                if (!device.IsRoamOption())
                 {
                     // Devices without the roam option take their initial entry from their current
                     // option code. A code that parses to the custom entry keeps its own flags
                     // rather than a preset's.
-                    ServiceProfile option = DeviceCatalog.ParseDeviceType(devices.GetNewProductOption());
+                    ServiceProfile option = DeviceCatalog.ParseDeviceType(device.GetNewProductOption());
                     if (option.Name == ProviderRegistry.BytesProvider.Name)
                     {
                         this.batch.SelectedIndex = (this.batch.Items.Count - 1);
@@ -382,7 +382,7 @@ public sealed class ProductSelector : UserControl
             }
             // Roam-capable devices need the taller height (190) to show the option rows; other
             // devices collapse to the two combo-box rows (60).
-            if (devices.IsRoamOption())
+            if (device.IsRoamOption())
             {
                 base.Size = new Size(310, 190);
             }
@@ -398,25 +398,25 @@ public sealed class ProductSelector : UserControl
         else
         {
             this.labelBatch.Visible = (this.batch.Visible = false);
-            this.gpsInfo.Visible = (this.checkBoxLogInformation.Visible = (this.fanzhuang.Visible = (this.checkBoxWorkAlone.Visible = (this.checkBoxTravel.Visible = false))));
+            this.gpsInfo.Visible = (this.checkBoxLogInformation.Visible = (this.checkBoxUpend.Visible = (this.checkBoxWorkAlone.Visible = (this.checkBoxTravel.Visible = false))));
             base.Size = new Size(310, 60);
         }
 
         //选择了一个不一样的设备
         if (this.OnSelectedProductChanged != null)
         {
-            this.OnSelectedProductChanged(devices.GetNewProductOption(), this.comboBoxPage.SelectedItem as ConfigSource);
+            this.OnSelectedProductChanged(device.GetNewProductOption(), this.comboBoxPage.SelectedItem as ConfigSource);
         }
     }
 
     //batch产生选项变化
-    private void batch_SelectedIndexChanged(object a, EventArgs arg)
+    private void batch_SelectedIndexChanged(object sender, EventArgs e)
     {
         // Leaving the custom entry clears the flag and locks the check boxes again, so only the
         // custom entry lets the user toggle them by hand.
-        if (this._isAutoPaperChanged)
+        if (this._isCustomOption)
         {
-            this._isAutoPaperChanged = false;
+            this._isCustomOption = false;
             this.setCheckAutoCheck(false);
         }
         // SelectedValue is read here without a check, so this line throws when nothing is
@@ -427,33 +427,33 @@ public sealed class ProductSelector : UserControl
         // unlocks them instead of applying a preset.
         if (ioSelected.Code == ProviderRegistry.BytesProvider.Code)
         {
-            this.Editz();
+            this.BeginCustomEdit();
             return;
         }
         this.OptionSelect(ioSelected);
     }
 
     //选项选择的时候做什么
-    private void OptionSelect(ServiceProfile a)
+    private void OptionSelect(ServiceProfile profile)
     {
-        this.gpsInfo.Checked = a.GPSFunction;
-        this.checkBoxLogInformation.Checked = a.RecordFunction;
-        this.fanzhuang.Checked = a.UpendFunction;
-        this.checkBoxWorkAlone.Checked = a.WorkAloneFunction;
-        this.checkBoxTravel.Checked = a.RoamFunction;
+        this.gpsInfo.Checked = profile.GPSFunction;
+        this.checkBoxLogInformation.Checked = profile.RecordFunction;
+        this.checkBoxUpend.Checked = profile.UpendFunction;
+        this.checkBoxWorkAlone.Checked = profile.WorkAloneFunction;
+        this.checkBoxTravel.Checked = profile.RoamFunction;
     }
 
     /// <summary>
     /// Switches to manual editing: the boxes become clickable and start cleared. Roaming starts
     /// from the device's own setting.
     /// </summary>
-    private void Editz()
+    private void BeginCustomEdit()
     {
-        this._isAutoPaperChanged = true;
+        this._isCustomOption = true;
         this.setCheckAutoCheck(true);
         this.checkBoxLogInformation.Checked = false;
         this.gpsInfo.Checked = false;
-        this.fanzhuang.Checked = false;
+        this.checkBoxUpend.Checked = false;
         this.checkBoxWorkAlone.Checked = false;
         DeviceDescriptor device = this.comboBoxDevice.SelectedItem as DeviceDescriptor;
         if (device != null)
@@ -463,28 +463,28 @@ public sealed class ProductSelector : UserControl
         }
     }
 
-    private void setCheckAutoCheck(bool a)
+    private void setCheckAutoCheck(bool autoCheck)
     {
-        this.checkBoxLogInformation.AutoCheck = a;
-        this.gpsInfo.AutoCheck = a;
-        this.fanzhuang.AutoCheck = a;
-        this.checkBoxWorkAlone.AutoCheck = a;
-        this.checkBoxTravel.AutoCheck = a;
+        this.checkBoxLogInformation.AutoCheck = autoCheck;
+        this.gpsInfo.AutoCheck = autoCheck;
+        this.checkBoxUpend.AutoCheck = autoCheck;
+        this.checkBoxWorkAlone.AutoCheck = autoCheck;
+        this.checkBoxTravel.AutoCheck = autoCheck;
     }
 
-    private void SetControlsEnabled(bool a)
+    private void SetControlsEnabled(bool enabled)
     {
-        this.comboBoxDevice.Enabled = a;
-        this.comboBoxPage.Enabled = a;
-        this.batch.Enabled = a;
-        this.gpsInfo.Enabled = a;
-        this.checkBoxLogInformation.Enabled = a;
-        this.fanzhuang.Enabled = a;
-        this.checkBoxWorkAlone.Enabled = a;
-        this.checkBoxTravel.Enabled = a;
+        this.comboBoxDevice.Enabled = enabled;
+        this.comboBoxPage.Enabled = enabled;
+        this.batch.Enabled = enabled;
+        this.gpsInfo.Enabled = enabled;
+        this.checkBoxLogInformation.Enabled = enabled;
+        this.checkBoxUpend.Enabled = enabled;
+        this.checkBoxWorkAlone.Enabled = enabled;
+        this.checkBoxTravel.Enabled = enabled;
     }
 
-    private string washCard()
+    private string BuildOutputName()
     {
         DeviceDescriptor device = this.comboBoxDevice.SelectedItem as DeviceDescriptor;
         ConfigSource config = this.comboBoxPage.SelectedItem as ConfigSource;
@@ -494,9 +494,9 @@ public sealed class ProductSelector : UserControl
             // expects a device to be selected.
             if (device.IsHasProductOptions())
             {
-                byte[] array = this.getOption();
+                byte[] array = this.BuildOptionBytes();
                 // Replaces the last Clipboard.CodeLength characters of the device's option code
-                // with the two ASCII characters from getOption. If CodeLength is longer than the
+                // with the two ASCII characters from BuildOptionBytes. If CodeLength is longer than the
                 // code, Substring throws.
                 return device.GetNewProductOption().Substring(0, device.GetNewProductOption().Length - Clipboard.CodeLength) + Encoding.ASCII.GetString(array);
             }
@@ -506,46 +506,46 @@ public sealed class ProductSelector : UserControl
         return null;
     }
 
-    private byte[] getOption()
+    private byte[] BuildOptionBytes()
     {
-        byte[] a;
+        byte[] optionBytes;
         // Both bytes start as ASCII '0' (48); each ticked box ORs a bit into the second byte. GPS
         // plus recording gives 48|49|50 = 51, the character '3'.
         byte[] @as = new byte[2];
         @as[0] = 48;
         @as[1] = 48;
-        a = @as;
+        optionBytes = @as;
         if (this.gpsInfo.Checked)
         {
             // GPS sets bit 0 (49 = 48|1), recording bit 1 (50), flip bit 2 (52), lone-worker bit 3
             // (56). With all four ticked the second byte is 63, the character '?'.
-            a[1] |= 49;
+            optionBytes[1] |= 49;
         }
         if (this.checkBoxLogInformation.Checked)
         {
-            a[1] |= 50;
+            optionBytes[1] |= 50;
         }
-        if (this.fanzhuang.Checked)
+        if (this.checkBoxUpend.Checked)
         {
-            a[1] |= 52;
+            optionBytes[1] |= 52;
         }
         if (this.checkBoxWorkAlone.Checked)
         {
-            a[1] |= 56;
+            optionBytes[1] |= 56;
         }
         // Roaming does not OR a bit; it replaces the first byte with '1' (49), so the first
         // character is only ever '0' or '1'.
         if (this.checkBoxTravel.Checked)
         {
-            a[0] = 49;
+            optionBytes[0] = 49;
         }
-        return a;
+        return optionBytes;
     }
 
     /// <summary>
     /// Nothing is raised when no device or no specification type is selected.
     /// </summary>
-    private void comboBoxPage_SelectedIndexChanged(object a, EventArgs arg)
+    private void comboBoxPage_SelectedIndexChanged(object sender, EventArgs e)
     {
         DeviceDescriptor device = this.comboBoxDevice.SelectedItem as DeviceDescriptor;
         if (device == null)
@@ -563,13 +563,13 @@ public sealed class ProductSelector : UserControl
         }
     }
 
-    protected override void Dispose(bool a)
+    protected override void Dispose(bool disposing)
     {
-        if (a && this.components != null)
+        if (disposing && this.components != null)
         {
             this.components.Dispose();
         }
-        base.Dispose(a);
+        base.Dispose(disposing);
     }
 
     private void InitializeComponent()
@@ -580,7 +580,7 @@ public sealed class ProductSelector : UserControl
         this.comboBoxDevice = new System.Windows.Forms.ComboBox();
         this.comboBoxPage = new System.Windows.Forms.ComboBox();
         this.labelBatch = new System.Windows.Forms.Label();
-        this.fanzhuang = new System.Windows.Forms.CheckBox();
+        this.checkBoxUpend = new System.Windows.Forms.CheckBox();
         this.checkBoxLogInformation = new System.Windows.Forms.CheckBox();
         this.gpsInfo = new System.Windows.Forms.CheckBox();
         this.checkBoxWorkAlone = new System.Windows.Forms.CheckBox();
@@ -601,7 +601,7 @@ public sealed class ProductSelector : UserControl
         this.tableLayoutPanel1.Controls.Add(this.comboBoxDevice, 1, 0);
         this.tableLayoutPanel1.Controls.Add(this.comboBoxPage, 1, 1);
         this.tableLayoutPanel1.Controls.Add(this.labelBatch, 0, 2);
-        this.tableLayoutPanel1.Controls.Add(this.fanzhuang, 1, 5);
+        this.tableLayoutPanel1.Controls.Add(this.checkBoxUpend, 1, 5);
         this.tableLayoutPanel1.Controls.Add(this.checkBoxLogInformation, 1, 4);
         this.tableLayoutPanel1.Controls.Add(this.gpsInfo, 1, 3);
         this.tableLayoutPanel1.Controls.Add(this.checkBoxWorkAlone, 1, 6);
@@ -675,15 +675,15 @@ public sealed class ProductSelector : UserControl
         this.labelBatch.TabIndex = 13;
         this.labelBatch.Text = "批次类型：";
         // 
-        // fanzhuang
+        // checkBoxUpend
         // 
-        this.fanzhuang.AutoSize = true;
-        this.fanzhuang.Location = new System.Drawing.Point(98, 125);
-        this.fanzhuang.Name = "fanzhuang";
-        this.fanzhuang.Size = new System.Drawing.Size(72, 16);
-        this.fanzhuang.TabIndex = 17;
-        this.fanzhuang.Text = "批次卡";
-        this.fanzhuang.UseVisualStyleBackColor = true;
+        this.checkBoxUpend.AutoSize = true;
+        this.checkBoxUpend.Location = new System.Drawing.Point(98, 125);
+        this.checkBoxUpend.Name = "fanzhuang";
+        this.checkBoxUpend.Size = new System.Drawing.Size(72, 16);
+        this.checkBoxUpend.TabIndex = 17;
+        this.checkBoxUpend.Text = "批次卡";
+        this.checkBoxUpend.UseVisualStyleBackColor = true;
         // 
         // checkBoxLogInformation
         // 
@@ -770,54 +770,54 @@ internal sealed class JobOptions : Producer
     {
         return this._title;
     }
-    public void SetTitle(string a)
+    public void SetTitle(string value)
     {
-        this._title = a;
+        this._title = value;
     }
 
     public bool GetIsEnabled()
     {
         return this._isEnabled;
     }
-    public void SetIsEnabled(bool a)
+    public void SetIsEnabled(bool value)
     {
-        this._isEnabled = a;
+        this._isEnabled = value;
     }
 
     public bool GetIsHidden()
     {
         return this._isHidden;
     }
-    public void SetIsHidden(bool a)
+    public void SetIsHidden(bool value)
     {
-        this._isHidden = a;
+        this._isHidden = value;
     }
 
     public JobEntry[] GetEntries()
     {
         return this._entries;
     }
-    public void SetEntries(JobEntry[] a)
+    public void SetEntries(JobEntry[] value)
     {
-        this._entries = a;
+        this._entries = value;
     }
 
     public int GetSelectedIndex()
     {
         return this._selectedIndex;
     }
-    public void SetSelectedIndex(int a)
+    public void SetSelectedIndex(int value)
     {
-        this._selectedIndex = a;
+        this._selectedIndex = value;
     }
 
     public int GetLastIndex()
     {
         return this._lastIndex;
     }
-    public void SetLastIndex(int a)
+    public void SetLastIndex(int value)
     {
-        this._lastIndex = a;
+        this._lastIndex = value;
     }
 
     /// <summary>

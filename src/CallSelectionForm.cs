@@ -190,15 +190,15 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 				{
 					continue;
 				}
-				global::System.Windows.Forms.TreeNode treeNode = new global::System.Windows.Forms.TreeNode(organization.Name);
-				rootNode.Nodes.Add(treeNode);
+				global::System.Windows.Forms.TreeNode organizationNode = new global::System.Windows.Forms.TreeNode(organization.Name);
+				rootNode.Nodes.Add(organizationNode);
 				ContactStore.DeviceCollection devices = contacts.Devices.csl(organization.DmrID);
 				foreach (ContactStore.Device device in devices)
 				{
 					if (IsValidEntry(BFDX.DP015P2.BaseClass.Datas.CallTypes.Private, device.Name, device.Number))
 					{
-						global::System.Windows.Forms.TreeNode treeNode2 = new global::System.Windows.Forms.TreeNode(device.Name);
-						treeNode.Nodes.Add(treeNode2);
+						global::System.Windows.Forms.TreeNode deviceNode = new global::System.Windows.Forms.TreeNode(device.Name);
+						organizationNode.Nodes.Add(deviceNode);
 					}
 				}
 			}
@@ -314,9 +314,9 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			{
 				continue;
 			}
-			foreach (global::System.Windows.Forms.TreeNode node2 in node.Nodes)
+			foreach (global::System.Windows.Forms.TreeNode deviceNode in node.Nodes)
 			{
-				AddPrivateTarget(node2);
+				AddPrivateTarget(deviceNode);
 			}
 		}
 		// Capacity check: new entries plus the existing count, less the CountEmpty() count when the limit

@@ -174,7 +174,7 @@ public sealed class DeviceInfoPanel : UserControl
 		chb漫游功能.Checked = 功能.RoamFunction;
 	}
 
-	private void 概况界面大小可变时(object sender, EventArgs e)
+	private void tblp本机信息_Click(object sender, EventArgs e)
 	{
 		TableLayoutPanel controlToFocus = sender as TableLayoutPanel;
 		if (null != controlToFocus)
@@ -271,7 +271,7 @@ public sealed class DeviceInfoPanel : UserControl
 		this.tblp本机信息.RowStyles.Add(new RowStyle(SizeType.Absolute, 20F));
 		this.tblp本机信息.Size = new Size(271, 290);
 		this.tblp本机信息.TabIndex = 0;
-		this.tblp本机信息.Click += new EventHandler(this.概况界面大小可变时);
+		this.tblp本机信息.Click += new EventHandler(this.tblp本机信息_Click);
 		// 
 		// lbl主板系列号
 		// 

@@ -159,7 +159,7 @@ public abstract class DeviceReport
     public FeatureFlags2 get功能开关() { return Context.GetFactory().CreateDocument(); }
 
     /// <summary>The host's feature switches where they are a Document, else null.</summary>
-    public Document Language() { return get功能开关() as Document; }
+    public Document GetFeatureDocument() { return get功能开关() as Document; }
 
     public ModelMetadata get机型信息() { return GetMetadata(); }
     public BoundedIntList UniversalVariables() { return GetVirtualCluster(); }
@@ -168,7 +168,7 @@ public abstract class DeviceReport
     public List<ValueItem> ays(bool all) { return DataCatalog.ggp(); }
 
     /// <summary>The data rates a DTMF auto-reply can pick, as KeyCodeMap lists them.</summary>
-    public List<KeyValuePair<int, string>> bpi(bool lowRates, bool highRates)
+    public List<KeyValuePair<int, string>> GetBaudRates(bool lowRates, bool highRates)
     {
         return KeyCodeMap.BuildKeyList(lowRates, highRates, false, false);
     }

@@ -8,7 +8,7 @@ public static class FontHelper
 {
     private static Font font;
 
-    public static Font fqn()
+    public static Font GetProgramFont()
     {
         if (font == null)
         {
@@ -17,12 +17,12 @@ public static class FontHelper
         return font;
     }
 
-    public static void fqn(Control.ControlCollection controls)
+    public static void ApplyProgramFont(Control.ControlCollection controls)
     {
         foreach (Control control in controls)
         {
-            control.Font = fqn();
-            fqn(control.Controls);
+            control.Font = GetProgramFont();
+            ApplyProgramFont(control.Controls);
         }
     }
 }

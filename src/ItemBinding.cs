@@ -9,7 +9,7 @@ internal sealed class ItemBinding
     private ClipboardMode mode;
     private object target;
 
-    internal ClipboardMode GetTarget()
+    internal ClipboardMode GetClipboardMode()
     {
         return mode;
     }

@@ -6,17 +6,17 @@ using System.Windows.Forms;
 using BFDX.Windows.Forms;
 public sealed class ItemEditor : UserControl {
 
-	internal ItemEditor(ref AppContext __view) {
-		this._view = __view;
-		this._mdlParamEdit = __view.GetFactory().CreateAccessPolicy();
+	internal ItemEditor(ref AppContext context) {
+		this._context = context;
+		this._accessPolicy = context.GetFactory().CreateAccessPolicy();
 		InitializeComponent();
 	}
 
 	public ItemModel Model() {
-		return this._data;
+		return this._model;
 	}
 	public void SetModel(ItemModel value) {
-		_data = value;
+		_model = value;
 		update();
 	}
 
@@ -54,22 +54,22 @@ public sealed class ItemEditor : UserControl {
 		labColorMapDescription.Text = ResourceText.GetText(6500);
 		// Each control is shown only for the access right that also gates loading and saving the
 		// same value in update and applyChanges.
-		labParamColorMap.Visible = comColorMap.Visible = this._mdlParamEdit.IsOwner();
+		labParamColorMap.Visible = comColorMap.Visible = this._accessPolicy.IsOwner();
 		labParamColorMap.Text = ResourceText.GetText(6457);
 		comColorMap.DataSource = DataCatalog.ggp();
 		comColorMap.DisplayMember = StringTable.Get(1570205239);
 		comColorMap.ValueMember = StringTable.Get(1570205193);
-		chkAutoExpTimeOn.Visible = this._mdlParamEdit.IsSuperUser();
+		chkAutoExpTimeOn.Visible = this._accessPolicy.IsSuperUser();
 		chkAutoExpTimeOn.Text = ResourceText.GetText(6465);
-		chkAGCon.Visible = this._mdlParamEdit.IsDefaultGranted();
+		chkAGCon.Visible = this._accessPolicy.IsDefaultGranted();
 		chkAGCon.Text = ResourceText.GetText(6466);
-		labParamAVG.Visible = comParamAVG.Visible = this._mdlParamEdit.IsAdministrator();
+		labParamAVG.Visible = comParamAVG.Visible = this._accessPolicy.IsAdministrator();
 		labParamAVG.Text = ResourceText.GetText(6464);
 		comParamAVG.DisplayMember = StringTable.Get(1570205239);
 		comParamAVG.ValueMember = StringTable.Get(1570205193);
 		labTitleAVG.Text = ResourceText.GetText(6501);
 		// Registers the handler that forwards a change in the second selector to the third.
-		radAVG1.ers(new SelectorPanel.SlotChangedHandler(radAVG_IndexChanged));
+		radAVGFixed.ers(new SelectorPanel.SlotChangedHandler(radAVGFixed_IndexChanged));
 		suppressEvents = false;
 		this.panParamMain.ResumeLayout(false);
 		this.panParamMain.PerformLayout();
@@ -77,8 +77,8 @@ public sealed class ItemEditor : UserControl {
 		this.PerformLayout();
 	}
 
-	void radAVG_IndexChanged(bool a) {
-		radAVG2.ers(a);
+	void radAVGFixed_IndexChanged(bool a) {
+		radCptrAVG.ers(a);
 	}
 
 	void update() {
@@ -89,32 +89,32 @@ public sealed class ItemEditor : UserControl {
 		if(!this.IsHandleCreated) {
 			return;
 		}
-		if(_data != null) {
-			labDescription.Text = _data.gnx();
-			if(_mdlParamEdit.IsAdministrator()) {
+		if(_model != null) {
+			labDescription.Text = _model.gnx();
+			if(_accessPolicy.IsAdministrator()) {
 				// The source is rebound on every update so the list matches the current model
 				// before the stored value is selected.
-				comParamAVG.DataSource = this._view.GetRegistrar().ays(true);
-				comParamAVG.SelectedValue = _data.gny().akq();
+				comParamAVG.DataSource = this._context.GetRegistrar().ays(true);
+				comParamAVG.SelectedValue = _model.gny().akq();
 				// A stored value missing from the list leaves SelectedValue null, so the first
 				// entry is chosen when any exist.
 				if(comParamAVG.SelectedValue == null && comParamAVG.Items.Count > 0) {
 					comParamAVG.SelectedIndex = 0;
 				}
 			}
-			if(_mdlParamEdit.IsOwner()) {
-				comColorMap.SelectedValue = _data.gny().akp();
+			if(_accessPolicy.IsOwner()) {
+				comColorMap.SelectedValue = _model.gny().akp();
 				if(comColorMap.SelectedValue == null && comColorMap.Items.Count > 0) {
 					comColorMap.SelectedIndex = 0;
 				}
 			}
-			if(_mdlParamEdit.IsSuperUser()) {
-				chkAutoExpTimeOn.Checked = Convert.ToBoolean(_data.gny().akr());
+			if(_accessPolicy.IsSuperUser()) {
+				chkAutoExpTimeOn.Checked = Convert.ToBoolean(_model.gny().akr());
 			}
-			if(_mdlParamEdit.IsDefaultGranted()) {
-				chkAGCon.Checked = Convert.ToBoolean(_data.gny().aks());
+			if(_accessPolicy.IsDefaultGranted()) {
+				chkAGCon.Checked = Convert.ToBoolean(_model.gny().aks());
 			}
-			if(_mdlParamEdit.CanViewDetails()) {
+			if(_accessPolicy.CanViewDetails()) {
 				// Walks the selectors by their designer names radAVG, radAVGFixed and radCptrAVG; a
 				// name that finds no selector is skipped.
 				for(var i = 0;i < 3;i++) {
@@ -124,14 +124,14 @@ public sealed class ItemEditor : UserControl {
 						continue;
 					}
 					rad.ers(i);
-					rad.ers(_data.gnz()[i]);
+					rad.ers(_model.gnz()[i]);
 					// The first selector always gets true; each later one gets true only when the
 					// previous channel's GetRetries is exactly 1.
 					if(i == 0) {
 						rad.ers(true);
 					}
 					else {
-						rad.ers(_data.gnz()[i - 1].GetRetries() == 1);
+						rad.ers(_model.gnz()[i - 1].GetRetries() == 1);
 					}
 				}
 			}
@@ -139,22 +139,22 @@ public sealed class ItemEditor : UserControl {
 	}
 
 	void applyChanges() {
-		if(_data != null) {
-			if(_mdlParamEdit.IsOwner()) {
+		if(_model != null) {
+			if(_accessPolicy.IsOwner()) {
 				// The cast throws if no item is selected, since SelectedValue is then null.
-				_data.gny().akp((int)comColorMap.SelectedValue);
+				_model.gny().akp((int)comColorMap.SelectedValue);
 			}
-			if(_mdlParamEdit.IsAdministrator()) {
-				_data.gny().akq((int)comParamAVG.SelectedValue);
+			if(_accessPolicy.IsAdministrator()) {
+				_model.gny().akq((int)comParamAVG.SelectedValue);
 			}
-			if(_mdlParamEdit.IsSuperUser()) {
+			if(_accessPolicy.IsSuperUser()) {
 				// The model stores the checkbox as 1 or 0.
-				_data.gny().akr(chkAutoExpTimeOn.Checked ? 1 : 0);
+				_model.gny().akr(chkAutoExpTimeOn.Checked ? 1 : 0);
 			}
-			if(_mdlParamEdit.IsDefaultGranted()) {
-				_data.gny().aks(chkAGCon.Checked ? 1 : 0);
+			if(_accessPolicy.IsDefaultGranted()) {
+				_model.gny().aks(chkAGCon.Checked ? 1 : 0);
 			}
-			if(_mdlParamEdit.HasReadAccess()) {
+			if(_accessPolicy.HasReadAccess()) {
 				for(var i = 0;i < 3;i++) {
 					string ctrlName = new[] { "radAVG", "radAVGFixed", "radCptrAVG" }[i];
 					SelectorPanel rad = ArrayUtil.FirstOrDefault<Control>(panParamMain.Controls.Find(ctrlName, true)) as SelectorPanel;
@@ -169,7 +169,7 @@ public sealed class ItemEditor : UserControl {
 
 
 	//---------Events
-	void comParamAVG_SelectedIndexChanged(object sender, EventArgs e) {
+	void comColorMap_SelectedIndexChanged(object sender, EventArgs e) {
 		if(suppressEvents) {
 			return;
 		}
@@ -206,8 +206,8 @@ public sealed class ItemEditor : UserControl {
 		this.labParamAVG = new System.Windows.Forms.Label();
 		this.labDescription = new System.Windows.Forms.Label();
 		this.radAVG = new SelectorPanel();
-		this.radAVG1 = new SelectorPanel();
-		this.radAVG2 = new SelectorPanel();
+		this.radAVGFixed = new SelectorPanel();
+		this.radCptrAVG = new SelectorPanel();
 		this.panParamMain.SuspendLayout();
 		this.SuspendLayout();
 		// 
@@ -228,8 +228,8 @@ public sealed class ItemEditor : UserControl {
 		this.panParamMain.Controls.Add(this.chkAutoExpTimeOn, 1, 4);
 		this.panParamMain.Controls.Add(this.chkAGCon, 1, 5);
 		this.panParamMain.Controls.Add(this.radAVG, 1, 8);
-		this.panParamMain.Controls.Add(this.radAVG1, 1, 9);
-		this.panParamMain.Controls.Add(this.radAVG2, 1, 10);
+		this.panParamMain.Controls.Add(this.radAVGFixed, 1, 9);
+		this.panParamMain.Controls.Add(this.radCptrAVG, 1, 10);
 		this.panParamMain.Controls.Add(this.comParamAVG, 2, 3);
 		this.panParamMain.Controls.Add(this.labParamAVG, 1, 3);
 		this.panParamMain.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -270,7 +270,7 @@ public sealed class ItemEditor : UserControl {
 		this.comColorMap.Name = "comColorMap";
 		this.comColorMap.Size = new System.Drawing.Size(139, 20);
 		this.comColorMap.TabIndex = 7;
-		this.comColorMap.SelectedIndexChanged += new System.EventHandler(this.comParamAVG_SelectedIndexChanged);
+		this.comColorMap.SelectedIndexChanged += new System.EventHandler(this.comColorMap_SelectedIndexChanged);
 		// 
 		// labColorMapDescription
 		// 
@@ -369,27 +369,27 @@ public sealed class ItemEditor : UserControl {
 		// 
 		// radAVGFixed
 		// 
-		this.panParamMain.SetColumnSpan(this.radAVG1, 2);
-		this.radAVG1.ers(false);
-		this.radAVG1.ers((ChannelOptions2)null);
-		this.radAVG1.Dock = System.Windows.Forms.DockStyle.Fill;
-		this.radAVG1.Location = new System.Drawing.Point(115, 383);
-		this.radAVG1.Name = "radAVGFixed";
-		this.radAVG1.ers(0);
-		this.radAVG1.Size = new System.Drawing.Size(276, 200);
-		this.radAVG1.TabIndex = 43;
+		this.panParamMain.SetColumnSpan(this.radAVGFixed, 2);
+		this.radAVGFixed.ers(false);
+		this.radAVGFixed.ers((ChannelOptions2)null);
+		this.radAVGFixed.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.radAVGFixed.Location = new System.Drawing.Point(115, 383);
+		this.radAVGFixed.Name = "radAVGFixed";
+		this.radAVGFixed.ers(0);
+		this.radAVGFixed.Size = new System.Drawing.Size(276, 200);
+		this.radAVGFixed.TabIndex = 43;
 		// 
 		// radCptrAVG
 		// 
-		this.panParamMain.SetColumnSpan(this.radAVG2, 2);
-		this.radAVG2.ers(false);
-		this.radAVG2.ers((ChannelOptions2)null);
-		this.radAVG2.Dock = System.Windows.Forms.DockStyle.Fill;
-		this.radAVG2.Location = new System.Drawing.Point(115, 589);
-		this.radAVG2.Name = "radCptrAVG";
-		this.radAVG2.ers(0);
-		this.radAVG2.Size = new System.Drawing.Size(276, 200);
-		this.radAVG2.TabIndex = 44;
+		this.panParamMain.SetColumnSpan(this.radCptrAVG, 2);
+		this.radCptrAVG.ers(false);
+		this.radCptrAVG.ers((ChannelOptions2)null);
+		this.radCptrAVG.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.radCptrAVG.Location = new System.Drawing.Point(115, 589);
+		this.radCptrAVG.Name = "radCptrAVG";
+		this.radCptrAVG.ers(0);
+		this.radCptrAVG.Size = new System.Drawing.Size(276, 200);
+		this.radCptrAVG.TabIndex = 44;
 		// 
 		// ItemEditor
 		// 
@@ -406,9 +406,9 @@ public sealed class ItemEditor : UserControl {
 		this.ResumeLayout(false);
 		this.PerformLayout();
 	}
-	AppContext _view;
-	ItemModel _data;
-	AccessPolicy _mdlParamEdit;
+	AppContext _context;
+	ItemModel _model;
+	AccessPolicy _accessPolicy;
 	bool suppressEvents;
 	IContainer components;
 	TableLayoutPanel panParamMain;
@@ -420,8 +420,8 @@ public sealed class ItemEditor : UserControl {
 	CheckBox chkAutoExpTimeOn;
 	CheckBox chkAGCon;
 	SelectorPanel radAVG;
-	SelectorPanel radAVG1;
-	SelectorPanel radAVG2;
+	SelectorPanel radAVGFixed;
+	SelectorPanel radCptrAVG;
 	ComboBox comParamAVG;
 	Label labParamAVG;
 }

@@ -45,19 +45,14 @@ public static class Logger
         Write("COMPLETE");
     }
 
-    public static void ejz(string text)
-    {
-        Write(text);
-    }
-
     /// <summary>Starts a new transfer in the log.</summary>
-    public static void ekd()
+    public static void StartTransfer()
     {
         Write("---- " + DateTime.Now.ToString("yyyy-MM-dd"));
     }
 
     /// <summary>Empties the log before a new transfer.</summary>
-    public static void ekf()
+    public static void ClearLog()
     {
         lock (sync)
         {

@@ -72,7 +72,7 @@ public sealed partial class MainForm
         {
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
-                AppContext context = AppContext.dxu(dialog.GetSelectedModel(), dialog.GetSelectedRange(), dialog.GetSelectedFunctions(), true, new Version(0, 0, 0));
+                AppContext context = AppContext.CreateContext(dialog.GetSelectedModel(), dialog.GetSelectedRange(), dialog.GetSelectedFunctions(), true, new Version(0, 0, 0));
                 ShowConfiguration(new MainForm2(context));
             }
         }

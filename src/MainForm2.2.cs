@@ -116,10 +116,10 @@ public sealed partial class MainForm2 : Form
         else if (this.NavigationTree.SelectedNode.Parent != null && this.NavigationTree.SelectedNode.Parent.Equals(this.SignalsNode))
         {
             var node = this.NavigationTree.SelectedNode;
-            var by = this.project.CementData().DataProject()[node.Text];
-            if (by != null)
+            var device = this.project.CementData().DataProject()[node.Text];
+            if (device != null)
             {
-                var signal = by.DefinedSignals().CreateNew();
+                var signal = device.DefinedSignals().CreateNew();
                 signal.SignalType = SignalTypes.Digital;
                 // The new signal is bound to whichever channel and call come first, or to none
                 // when the project has no channels or no calls.
@@ -141,7 +141,7 @@ public sealed partial class MainForm2 : Form
                 }
                 // The signal is only attached to the tree if the device's signal list accepts it;
                 // a rejected signal gets no node.
-                if (signal != null && by.DefinedSignals().Add(signal))
+                if (signal != null && device.DefinedSignals().Add(signal))
                 {
                     TreeNode n = this.CreateSignalNode(signal);
                     node.Nodes.Add(n);
@@ -438,19 +438,19 @@ public sealed partial class MainForm2 : Form
     /// </summary>
     private void CallTypeClick(object sender, EventArgs e)
     {
-        ToolStripMenuItem o = null;
+        ToolStripMenuItem item = null;
         // Parent is dereferenced without a null check, so a selected root node would throw here.
         if (this.NavigationTree.SelectedNode.Parent.Equals(this.CallTypesNode))
         {
-            o = sender as ToolStripMenuItem;
-            if (o == null) return;
+            item = sender as ToolStripMenuItem;
+            if (item == null) return;
             CallTypes type;
-            if (o.Equals(this.GroupCallItem)) type = CallTypes.Group;
-            else if (o.Equals(this.PrivateCallItem)) type = CallTypes.Private;
-            else if (o.Equals(this.AllCallItem)) type = CallTypes.All;
-            else if (o.Equals(this.DispatchCallItem)) type = CallTypes.Dispatch;
-            else if (o.Equals(this.RepeaterCallItem)) type = CallTypes.Repeater;
-            else if (o.Equals(this.PcCallItem)) type = CallTypes.PC;
+            if (item.Equals(this.GroupCallItem)) type = CallTypes.Group;
+            else if (item.Equals(this.PrivateCallItem)) type = CallTypes.Private;
+            else if (item.Equals(this.AllCallItem)) type = CallTypes.All;
+            else if (item.Equals(this.DispatchCallItem)) type = CallTypes.Dispatch;
+            else if (item.Equals(this.RepeaterCallItem)) type = CallTypes.Repeater;
+            else if (item.Equals(this.PcCallItem)) type = CallTypes.PC;
             else return;
             // The call is only added when the selected node is CallsNode itself, and that node's
             // parent must also be CallTypesNode.
@@ -499,13 +499,13 @@ public sealed partial class MainForm2 : Form
         if (item != null && this.NavigationTree.SelectedNode.Parent != null && this.NavigationTree.SelectedNode.Parent.Equals(this.SignalsNode))
         {
             var node = this.NavigationTree.SelectedNode;
-            var by = this.project.CementData().DataProject()[node.Text];
-            if (by != null)
+            var device = this.project.CementData().DataProject()[node.Text];
+            if (device != null)
             {
                 Defaults signal;
                 if (item.Equals(this.AnalogMenuItem))
                 {
-                    signal = by.DefinedSignals().CreateNew();
+                    signal = device.DefinedSignals().CreateNew();
                     signal.SignalType = SignalTypes.Analog;
                     // Same byte widths as in AddNodeClick: 4, 3 or 2 by machine kind, checked in
                     // the same order.
@@ -524,7 +524,7 @@ public sealed partial class MainForm2 : Form
                 }
                 else
                 {
-                    signal = by.DefinedSignals().CreateNew();
+                    signal = device.DefinedSignals().CreateNew();
                     signal.SignalType = SignalTypes.Digital;
                     if (this.GetContext().CementData().CurrentMachine().IsGenericFirm())
                     {
@@ -541,7 +541,7 @@ public sealed partial class MainForm2 : Form
                 }
                 // If the device rejects the signal, for example because the list refuses it, only
                 // the message appears and the tree is unchanged.
-                if (signal != null && by.DefinedSignals().Add(signal))
+                if (signal != null && device.DefinedSignals().Add(signal))
                 {
                     TreeNode n = this.CreateSignalNode(signal);
                     node.Nodes.Add(n);
@@ -579,7 +579,7 @@ public sealed partial class MainForm2 : Form
 
             // Only internal-mode clipboard content is pasted; other modes are ignored without a
             // message.
-            if (Clipboard.Instance().GetTarget() == ClipboardMode.Internal && this.project.CementData().DataProject().addDevice(clip))
+            if (Clipboard.Instance().GetClipboardMode() == ClipboardMode.Internal && this.project.CementData().DataProject().addDevice(clip))
             {
                 TreeNode n1 = new TreeNode(clip.GetName());
                 n1.ImageIndex = 9;
@@ -597,17 +597,17 @@ public sealed partial class MainForm2 : Form
             TreeNode node = this.NavigationTree.SelectedNode;
             // The target device is found by the selected node's text; when that text names no
             // device, nothing is pasted.
-            Device by = this.project.CementData().DataProject()[node.Text];
-            if (by != null)
+            Device device = this.project.CementData().DataProject()[node.Text];
+            if (device != null)
             {
-                Defaults temp = Clipboard.Instance().GetTag() as Defaults;
-                if (temp != null)
+                Defaults signal = Clipboard.Instance().GetTag() as Defaults;
+                if (signal != null)
                 {
-                    temp = temp.Clone() as Defaults;
+                    signal = signal.Clone() as Defaults;
                 }
-                if (Clipboard.Instance().GetTarget() == ClipboardMode.Internal && by.DefinedSignals().Add(temp))
+                if (Clipboard.Instance().GetClipboardMode() == ClipboardMode.Internal && device.DefinedSignals().Add(signal))
                 {
-                    TreeNode n = this.CreateSignalNode(temp);
+                    TreeNode n = this.CreateSignalNode(signal);
                     node.Nodes.Add(n);
                     node.Expand();
                     this.NavigationTree.SelectedNode = n;

@@ -45,7 +45,7 @@ public sealed partial class MainForm2 : Form
 
     /// <summary>The history section follows the GPS function, the roaming section the roam function.</summary>
     private bool showHistory;
-    private bool showExport;
+    private bool showRoaming;
 
     private TreeNode rootNode;
     private TreeNode firstSectionNode;
@@ -57,7 +57,7 @@ public sealed partial class MainForm2 : Form
     private TreeNode toolsExtraNode;
     private TreeNode fourthSectionNode;
     private TreeNode historyNode;
-    private TreeNode groupNode;
+    private TreeNode signalingNode;
     private TreeNode FoldersNode;
     private TreeNode SectionsNode;
     private TreeNode CallTypesNode;
@@ -71,22 +71,22 @@ public sealed partial class MainForm2 : Form
     private TreeNode ReportsNode;
     private TreeNode SensorsNode;
     private TreeNode ActuatorsNode;
-    private TreeNode sectionBNode;
-    private TreeNode sectionBFirstNode;
-    private TreeNode sectionBGroupNode;
+    private TreeNode fiveToneNode;
+    private TreeNode fiveToneSignalNode;
+    private TreeNode fiveToneEncodeGroupNode;
     private TreeNode ControllersNode;
     private TreeNode MetersNode;
-    private TreeNode sectionBSubGroupNode;
+    private TreeNode fiveToneDecodeGroupNode;
     private TreeNode RecipesNode;
     private TreeNode SchedulesNode;
     private TreeNode ValvesNode;
     private TreeNode PumpsNode;
     private TreeNode MotorsNode;
-    private TreeNode sectionCNode;
-    private TreeNode sectionCFirstNode;
-    private TreeNode sectionCGroupNode;
+    private TreeNode dtmfNode;
+    private TreeNode dtmfSignalNode;
+    private TreeNode dtmfEncodeGroupNode;
     private TreeNode FansNode;
-    private TreeNode sectionCSubGroupNode;
+    private TreeNode dtmfDecodeGroupNode;
     private TreeNode HeatersNode;
     private TreeNode LightsNode;
     private TreeNode CamerasNode;
@@ -101,7 +101,7 @@ public sealed partial class MainForm2 : Form
         project = context;
         ServiceProfile functions = context.GetRegistrar().GetMetadata().GetFunctions();
         showHistory = functions != null && functions.GPSFunction;
-        showExport = functions != null && functions.RoamFunction;
+        showRoaming = functions != null && functions.RoamFunction;
         InitializeComponent();
         Text = context.GetRegistrar().GetMetadata().GetModel().ProductName;
         BuildTree();
@@ -118,11 +118,6 @@ public sealed partial class MainForm2 : Form
     {
         BuildTree();
         RefreshTree();
-    }
-
-    public AppContext gal()
-    {
-        return project;
     }
 
     private void InitializeComponent()

@@ -79,20 +79,20 @@ public sealed partial class MainForm2
 		}
 		if (this.project.GetFactory().CreateDocument().SupportsSignaling())
 		{
-			this.groupNode = new TreeNode(ResourceText.GetText(1314));
-			this.groupNode.Name = StringTable.Get(1570235996);
-			this.rootNode.Nodes.Add(this.groupNode);
+			this.signalingNode = new TreeNode(ResourceText.GetText(1314));
+			this.signalingNode.Name = StringTable.Get(1570235996);
+			this.rootNode.Nodes.Add(this.signalingNode);
 			if (this.project.GetFactory().CreateDocument().SupportsMdc())
 			{
 				this.FoldersNode = new TreeNode(ResourceText.GetText(1311));
 				this.FoldersNode.Name = StringTable.Get(1570236025);
-				this.groupNode.Nodes.Add(this.FoldersNode);
+				this.signalingNode.Nodes.Add(this.FoldersNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsDigitalRedAlert())
 			{
 				this.SectionsNode = new TreeNode(ResourceText.GetText(1316));
 				this.SectionsNode.Name = StringTable.Get(1570236015);
-				this.groupNode.Nodes.Add(this.SectionsNode);
+				this.signalingNode.Nodes.Add(this.SectionsNode);
 			}
 		}
 		if (this.project.GetFactory().CreateDocument().__n32715fd15922d9d48453b816())
@@ -136,9 +136,9 @@ public sealed partial class MainForm2
 			this.GroupsNode.Name = StringTable.Get(1570232624);
 			this.rootNode.Nodes.Add(this.GroupsNode);
 		}
-		// Driven by the showExport flag; RefreshTree keeps the node in step with the flag by Name
+		// Driven by the showRoaming flag; RefreshTree keeps the node in step with the flag by Name
 		// lookup.
-		if (this.showExport)
+		if (this.showRoaming)
 		{
 			this.AlarmsNode = new TreeNode(ResourceText.GetText(1328));
 			this.AlarmsNode.Name = StringTable.Get(1570232623);
@@ -174,127 +174,127 @@ public sealed partial class MainForm2
 		// subgroup below follow the same rule, so none of them is added empty.
 		if (this.project.GetFactory().CreateDocument().SupportsFiveToneSignal() || this.project.GetFactory().CreateDocument().SupportsFiveToneSequence() || this.project.GetFactory().CreateDocument().SupportsFiveToneEncode() || this.project.GetFactory().CreateDocument().SupportsFiveToneDecode() || this.project.GetFactory().CreateDocument().SupportsFiveToneAutoReply() || this.project.GetFactory().CreateDocument().SupportsFiveToneSystem() || this.project.GetFactory().CreateDocument().SupportsFiveToneContacts() || this.project.GetFactory().CreateDocument().SupportsFiveToneProperties())
 		{
-			this.sectionBNode = new TreeNode(ResourceText.GetText(6495));
-			this.sectionBNode.Name = StringTable.Get(1570232791);
-			this.rootNode.Nodes.Add(this.sectionBNode);
+			this.fiveToneNode = new TreeNode(ResourceText.GetText(6495));
+			this.fiveToneNode.Name = StringTable.Get(1570232791);
+			this.rootNode.Nodes.Add(this.fiveToneNode);
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneSignal())
 			{
-				this.sectionBFirstNode = new TreeNode(ResourceText.GetText(6434));
-				this.sectionBFirstNode.Name = StringTable.Get(1570232782);
-				this.sectionBNode.Nodes.Add(this.sectionBFirstNode);
+				this.fiveToneSignalNode = new TreeNode(ResourceText.GetText(6434));
+				this.fiveToneSignalNode.Name = StringTable.Get(1570232782);
+				this.fiveToneNode.Nodes.Add(this.fiveToneSignalNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneSequence() || this.project.GetFactory().CreateDocument().SupportsFiveToneEncode())
 			{
-				this.sectionBGroupNode = new TreeNode(ResourceText.GetText(6534));
-				this.sectionBGroupNode.Name = StringTable.Get(1570232811);
-				this.sectionBNode.Nodes.Add(this.sectionBGroupNode);
+				this.fiveToneEncodeGroupNode = new TreeNode(ResourceText.GetText(6534));
+				this.fiveToneEncodeGroupNode.Name = StringTable.Get(1570232811);
+				this.fiveToneNode.Nodes.Add(this.fiveToneEncodeGroupNode);
 				if (this.project.GetFactory().CreateDocument().SupportsFiveToneSequence())
 				{
 					this.ControllersNode = new TreeNode(ResourceText.GetText(6435));
 					this.ControllersNode.Name = StringTable.Get(1570232328);
-					this.sectionBGroupNode.Nodes.Add(this.ControllersNode);
+					this.fiveToneEncodeGroupNode.Nodes.Add(this.ControllersNode);
 				}
 				if (this.project.GetFactory().CreateDocument().SupportsFiveToneEncode())
 				{
 					this.MetersNode = new TreeNode(ResourceText.GetText(6436));
 					this.MetersNode.Name = StringTable.Get(1570232363);
-					this.sectionBGroupNode.Nodes.Add(this.MetersNode);
+					this.fiveToneEncodeGroupNode.Nodes.Add(this.MetersNode);
 				}
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneDecode() || this.project.GetFactory().CreateDocument().SupportsFiveToneAutoReply())
 			{
-				this.sectionBSubGroupNode = new TreeNode(ResourceText.GetText(6535));
-				this.sectionBSubGroupNode.Name = StringTable.Get(1570232388);
-				this.sectionBNode.Nodes.Add(this.sectionBSubGroupNode);
+				this.fiveToneDecodeGroupNode = new TreeNode(ResourceText.GetText(6535));
+				this.fiveToneDecodeGroupNode.Name = StringTable.Get(1570232388);
+				this.fiveToneNode.Nodes.Add(this.fiveToneDecodeGroupNode);
 				if (this.project.GetFactory().CreateDocument().SupportsFiveToneDecode())
 				{
 					this.RecipesNode = new TreeNode(ResourceText.GetText(6437));
 					this.RecipesNode.Name = StringTable.Get(1570232421);
-					this.sectionBSubGroupNode.Nodes.Add(this.RecipesNode);
+					this.fiveToneDecodeGroupNode.Nodes.Add(this.RecipesNode);
 				}
 				if (this.project.GetFactory().CreateDocument().SupportsFiveToneAutoReply())
 				{
 					this.SchedulesNode = new TreeNode(ResourceText.GetText(6438));
 					this.SchedulesNode.Name = StringTable.Get(1570232454);
-					this.sectionBSubGroupNode.Nodes.Add(this.SchedulesNode);
+					this.fiveToneDecodeGroupNode.Nodes.Add(this.SchedulesNode);
 				}
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneSystem())
 			{
 				this.ValvesNode = new TreeNode(ResourceText.GetText(6439));
 				this.ValvesNode.Name = StringTable.Get(1570232486);
-				this.sectionBNode.Nodes.Add(this.ValvesNode);
+				this.fiveToneNode.Nodes.Add(this.ValvesNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneContacts())
 			{
 				this.PumpsNode = new TreeNode(ResourceText.GetText(6440));
 				this.PumpsNode.Name = StringTable.Get(1570232515);
-				this.sectionBNode.Nodes.Add(this.PumpsNode);
+				this.fiveToneNode.Nodes.Add(this.PumpsNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneProperties())
 			{
 				this.MotorsNode = new TreeNode(ResourceText.GetText(6441));
 				this.MotorsNode.Name = StringTable.Get(1570232573);
-				this.sectionBNode.Nodes.Add(this.MotorsNode);
+				this.fiveToneNode.Nodes.Add(this.MotorsNode);
 			}
 		}
 		if (this.project.GetFactory().CreateDocument().SupportsDtmfSignal() || this.project.GetFactory().CreateDocument().SupportsDtmfEncode() || this.project.GetFactory().CreateDocument().SupportsDtmfDecode() || this.project.GetFactory().CreateDocument().SupportsDtmfAutoReply() || this.project.GetFactory().CreateDocument().SupportsDtmfSystem() || this.project.GetFactory().CreateDocument().SupportsDtmfContacts() || this.project.GetFactory().CreateDocument().SupportsDtmfProperties())
 		{
-			this.sectionCNode = new TreeNode(ResourceText.GetText(6496));
-			this.sectionCNode.Name = StringTable.Get(1570233116);
-			this.rootNode.Nodes.Add(this.sectionCNode);
+			this.dtmfNode = new TreeNode(ResourceText.GetText(6496));
+			this.dtmfNode.Name = StringTable.Get(1570233116);
+			this.rootNode.Nodes.Add(this.dtmfNode);
 			if (this.project.GetFactory().CreateDocument().SupportsDtmfSignal())
 			{
-				this.sectionCFirstNode = new TreeNode(ResourceText.GetText(6504));
-				this.sectionCFirstNode.Name = StringTable.Get(1570233139);
-				this.sectionCNode.Nodes.Add(this.sectionCFirstNode);
+				this.dtmfSignalNode = new TreeNode(ResourceText.GetText(6504));
+				this.dtmfSignalNode.Name = StringTable.Get(1570233139);
+				this.dtmfNode.Nodes.Add(this.dtmfSignalNode);
 			}
 			// Here the group node and its single child come from the same check, so the group
 			// never exists without FansNode.
 			if (this.project.GetFactory().CreateDocument().SupportsDtmfEncode())
 			{
-				this.sectionCGroupNode = new TreeNode(ResourceText.GetText(6534));
-				this.sectionCGroupNode.Name = StringTable.Get(1570233128);
-				this.sectionCNode.Nodes.Add(this.sectionCGroupNode);
+				this.dtmfEncodeGroupNode = new TreeNode(ResourceText.GetText(6534));
+				this.dtmfEncodeGroupNode.Name = StringTable.Get(1570233128);
+				this.dtmfNode.Nodes.Add(this.dtmfEncodeGroupNode);
 				this.FansNode = new TreeNode(ResourceText.GetText(6505));
 				this.FansNode.Name = StringTable.Get(1570233157);
-				this.sectionCGroupNode.Nodes.Add(this.FansNode);
+				this.dtmfEncodeGroupNode.Nodes.Add(this.FansNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsDtmfDecode() || this.project.GetFactory().CreateDocument().SupportsDtmfAutoReply())
 			{
-				this.sectionCSubGroupNode = new TreeNode(ResourceText.GetText(6535));
-				this.sectionCSubGroupNode.Name = StringTable.Get(1570233186);
-				this.sectionCNode.Nodes.Add(this.sectionCSubGroupNode);
+				this.dtmfDecodeGroupNode = new TreeNode(ResourceText.GetText(6535));
+				this.dtmfDecodeGroupNode.Name = StringTable.Get(1570233186);
+				this.dtmfNode.Nodes.Add(this.dtmfDecodeGroupNode);
 				if (this.project.GetFactory().CreateDocument().SupportsDtmfDecode())
 				{
 					this.HeatersNode = new TreeNode(ResourceText.GetText(6506));
 					this.HeatersNode.Name = StringTable.Get(1570233247);
-					this.sectionCSubGroupNode.Nodes.Add(this.HeatersNode);
+					this.dtmfDecodeGroupNode.Nodes.Add(this.HeatersNode);
 				}
 				if (this.project.GetFactory().CreateDocument().SupportsDtmfAutoReply())
 				{
 					this.LightsNode = new TreeNode(ResourceText.GetText(6507));
 					this.LightsNode.Name = StringTable.Get(1570233268);
-					this.sectionCSubGroupNode.Nodes.Add(this.LightsNode);
+					this.dtmfDecodeGroupNode.Nodes.Add(this.LightsNode);
 				}
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsDtmfSystem())
 			{
 				this.CamerasNode = new TreeNode(ResourceText.GetText(6508));
 				this.CamerasNode.Name = StringTable.Get(1570233296);
-				this.sectionCNode.Nodes.Add(this.CamerasNode);
+				this.dtmfNode.Nodes.Add(this.CamerasNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsDtmfContacts())
 			{
 				this.ProbesNode = new TreeNode(ResourceText.GetText(6509));
 				this.ProbesNode.Name = StringTable.Get(1570233289);
-				this.sectionCNode.Nodes.Add(this.ProbesNode);
+				this.dtmfNode.Nodes.Add(this.ProbesNode);
 			}
 			if (this.project.GetFactory().CreateDocument().SupportsDtmfProperties())
 			{
 				this.RelaysNode = new TreeNode(ResourceText.GetText(6510));
 				this.RelaysNode.Name = StringTable.Get(1570233319);
-				this.sectionCNode.Nodes.Add(this.RelaysNode);
+				this.dtmfNode.Nodes.Add(this.RelaysNode);
 			}
 		}
 		// Image index 13 must be present in the tree's image list or no image is drawn for this
@@ -388,14 +388,14 @@ public sealed partial class MainForm2
 				{
 					if (treeNode2.Name == StringTable.Get(1570235942))
 					{
-						Logger.ejz(StringTable.Get(1570232907));
+						Logger.Write(StringTable.Get(1570232907));
 						historyFound = true;
 						break;
 					}
 				}
 				if (!historyFound)
 				{
-					Logger.ejz(StringTable.Get(1570232954));
+					Logger.Write(StringTable.Get(1570232954));
 					this.historyNode = new TreeNode(ResourceText.GetText(1310));
 					this.historyNode.Name = StringTable.Get(1570235942);
 					// Position 3 with one extra slot when the fourthSectionNode check is true:
@@ -428,14 +428,14 @@ public sealed partial class MainForm2
 				{
 					if (treeNode3.Name == StringTable.Get(1570236378))
 					{
-						Logger.ejz(StringTable.Get(1570232932));
+						Logger.Write(StringTable.Get(1570232932));
 						toolsFound = true;
 						break;
 					}
 				}
 				if (!toolsFound)
 				{
-					Logger.ejz(StringTable.Get(1570232987));
+					Logger.Write(StringTable.Get(1570232987));
 					this.toolsNode = new TreeNode(ResourceText.GetText(4353));
 					this.toolsNode.Name = StringTable.Get(1570236378);
 					// Always inserted at index 3, so the root must already have at least three
@@ -489,7 +489,7 @@ public sealed partial class MainForm2
 			}
 			// Found by Name, so the node is removed whether it came from BuildTree or from an
 			// earlier refresh.
-			if (!this.showExport)
+			if (!this.showRoaming)
 			{
 				foreach (TreeNode treeNode5 in this.rootNode.Nodes)
 				{
@@ -507,14 +507,14 @@ public sealed partial class MainForm2
 				{
 					if (treeNode6.Name == StringTable.Get(1570232623))
 					{
-						Logger.ejz(StringTable.Get(1570233049));
+						Logger.Write(StringTable.Get(1570233049));
 						alarmsFound = true;
 						break;
 					}
 				}
 				if (!alarmsFound)
 				{
-					Logger.ejz(StringTable.Get(1570233033));
+					Logger.Write(StringTable.Get(1570233033));
 					this.AlarmsNode = new TreeNode(ResourceText.GetText(1328));
 					this.AlarmsNode.Name = StringTable.Get(1570232623);
 					// The fixed index assumes the earlier root children are in place: index 9, or
@@ -542,7 +542,7 @@ public sealed partial class MainForm2
 						this.exportPanel.Hide();
 					}
 				}
-				// Called on every pass while showExport is set, whether the node was just inserted
+				// Called on every pass while showRoaming is set, whether the node was just inserted
 				// or already present.
 				this.AddCallNode(this.AlarmsNode);
 			}
@@ -558,7 +558,7 @@ public sealed partial class MainForm2
 			{
 				this.AddCallNode(this.ActuatorsNode);
 			}
-			// The result of this check is discarded; sectionBFirstNode gets no AddCallNode here.
+			// The result of this check is discarded; fiveToneSignalNode gets no AddCallNode here.
 			this.project.GetFactory().CreateDocument().SupportsFiveToneSignal();
 			if (this.project.GetFactory().CreateDocument().SupportsFiveToneSequence())
 			{
@@ -624,13 +624,13 @@ public sealed partial class MainForm2
 			{
 				this.sectionANode.Collapse();
 			}
-			if (this.sectionBNode != null)
+			if (this.fiveToneNode != null)
 			{
-				this.sectionBNode.Collapse();
+				this.fiveToneNode.Collapse();
 			}
-			if (this.sectionCNode != null)
+			if (this.dtmfNode != null)
 			{
-				this.sectionCNode.Collapse();
+				this.dtmfNode.Collapse();
 			}
 			// Set only when different, so an already selected root does not fire selection again.
 			// The host panel is then shown and brought to the front to match the root selection.

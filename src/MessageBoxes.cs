@@ -5,7 +5,7 @@ using System.Windows.Forms;
 /// </summary>
 internal static class MessageBoxes
 {
-	private delegate DialogResult MessageBoxInvoker(Form p0, string p1, string p2, MessageBoxButtons p3, MessageBoxIcon p4);
+	private delegate DialogResult MessageBoxInvoker(Form owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon);
 
 	public static DialogResult ShowMessage(Form owner, string text)
 	{

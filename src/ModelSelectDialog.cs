@@ -73,7 +73,7 @@ public sealed class ModelSelectDialog : global::System.Windows.Forms.Form
 		// Any failure while restyling is ignored, leaving the designer font in place.
 		try
 		{
-			global::System.Drawing.Font font = FontHelper.fqn();
+			global::System.Drawing.Font font = FontHelper.GetProgramFont();
 			global::System.Drawing.Font font2 = Font;
 			// This compares references, so it skips only when the helper hands back the very same
 			// Font object.
@@ -84,7 +84,7 @@ public sealed class ModelSelectDialog : global::System.Windows.Forms.Form
 			global::System.Windows.Forms.Control.ControlCollection controls = Controls;
 			if (controls != null)
 			{
-				FontHelper.fqn(controls);
+				FontHelper.ApplyProgramFont(controls);
 			}
 		}
 		catch

@@ -10,7 +10,7 @@ using BFDX.Windows.Forms;
 public sealed class NumberingControl : UserControl
 {
     /// <summary>
-    /// Values match cmb_Method item positions, since cleanControlForPromoter casts SelectedIndex
+    /// Values match cmb_Method item positions, since applySelectedMode casts SelectedIndex
     /// straight to this enum; reordering the combo items or the enum breaks the mapping.
     /// </summary>
     public enum NumberingMode
@@ -25,16 +25,16 @@ public sealed class NumberingControl : UserControl
     private AppContext context;
     private NumberingMode method;
     public bool itemAttached;
-    private CallItem BdevicesT;
-    private List<CallItem> listT;
+    private CallItem snapshotItem;
+    private List<CallItem> callList;
     private int nIndex;
     private bool blnRename;
     private int nNow;
     private int nRandomMin;
     private int nRandomMax;
-    private int baseSettingMethod;
+    private int initialModeIndex;
     private Random rnd;
-    private List<int> listIndex;
+    private List<int> drawnNumbers;
     private string strMainName;
     private string strName;
     private bool isChange;
@@ -52,7 +52,7 @@ public sealed class NumberingControl : UserControl
     private Label label1;
     private ComboBox cmb_List;
     private Label lbl_OrderMode;
-    private Bits parsTag = new Bits(1);
+    private Bits callNumber = new Bits(1);
 
     public NumberingControl()
     {
@@ -74,9 +74,9 @@ public sealed class NumberingControl : UserControl
         return this.cmb_Method.SelectedIndex;
     }
 
-    public void SetStartValue(int nSettingMethod)
+    public void SetStartValue(int modeIndex)
     {
-        this.baseSettingMethod = nSettingMethod;
+        this.initialModeIndex = modeIndex;
     }
 
     private void updateText(object sender, EventArgs e)
@@ -119,8 +119,8 @@ public sealed class NumberingControl : UserControl
                 ResourceText.GetText(4923)
             });
             // Setting SelectedIndex raises combo_MethodHandler, which lays the panel out for the
-            // mode once; baseSettingMethod must be 0..4 or this throws.
-            this.cmb_Method.SelectedIndex = this.baseSettingMethod;
+            // mode once; initialModeIndex must be 0..4 or this throws.
+            this.cmb_Method.SelectedIndex = this.initialModeIndex;
             this.grpBtnMain.ResumeLayout(false);
             this.grpBtnMain.PerformLayout();
         }
@@ -136,21 +136,21 @@ public sealed class NumberingControl : UserControl
         this.context = context;
         this.blnRename = context.GetProject().GetDefaults().GetCallName() != context.GetProject().GetDefaults().GetDeviceInfo().ProductName;
         this.nNow = context.GetProject().GetDefaults().GetCallNumber().GetValue();
-        this.parsTag = new Bits(context.GetProject().GetDefaults().GetCallNumber().GetValue());
-        this.getDevice();
+        this.callNumber = new Bits(context.GetProject().GetDefaults().GetCallNumber().GetValue());
+        this.snapshotDefaults();
     }
 
     /// <summary>
-    /// Snapshots the current defaults once into BdevicesT; later calls keep the first snapshot
+    /// Snapshots the current defaults once into snapshotItem; later calls keep the first snapshot
     /// until CommitItem clears itemAttached.
     /// </summary>
-    private void getDevice()
+    private void snapshotDefaults()
     {
         if (!this.itemAttached)
         {
-            this.BdevicesT = new CallItem(CallTypes.Private);
-            this.BdevicesT.Name = this.context.GetProject().GetDefaults().GetCallName();
-            this.BdevicesT.GetNumber().SetValue(this.context.GetProject().GetDefaults().GetCallNumber().GetValue());
+            this.snapshotItem = new CallItem(CallTypes.Private);
+            this.snapshotItem.Name = this.context.GetProject().GetDefaults().GetCallName();
+            this.snapshotItem.GetNumber().SetValue(this.context.GetProject().GetDefaults().GetCallNumber().GetValue());
             this.itemAttached = true;
         }
     }
@@ -163,22 +163,22 @@ public sealed class NumberingControl : UserControl
     {
         if (this.itemAttached)
         {
-            this.context.GetProject().GetDefaults().SetCallName(this.BdevicesT.Name);
-            this.context.GetProject().GetDefaults().GetCallNumber().SetValue(this.BdevicesT.GetNumber().GetValue());
+            this.context.GetProject().GetDefaults().SetCallName(this.snapshotItem.Name);
+            this.context.GetProject().GetDefaults().GetCallNumber().SetValue(this.snapshotItem.GetNumber().GetValue());
             this.itemAttached = false;
         }
     }
 
     private void combo_MethodHandler(object sender, EventArgs e)
     {
-        this.cleanControlForPromoter();
+        this.applySelectedMode();
     }
 
     /// <summary>
     /// Shows the controls the selected mode needs and resets its state; for Sequential and Random
-    /// this also stores the snapshot name and number into the defaults through makeT.
+    /// this also stores the snapshot name and number into the defaults through storeNameAndNumber.
     /// </summary>
-    private void cleanControlForPromoter()
+    private void applySelectedMode()
     {
         this.method = (NumberingMode)this.cmb_Method.SelectedIndex;
         if (this.method == NumberingMode.None)
@@ -231,11 +231,11 @@ public sealed class NumberingControl : UserControl
             this.lbl_HandCodeSave.Visible = false;
             this.lbl_OrderMode.Visible = true;
             this.cmb_List.Visible = true;
-            this.listT = this.context.GetProject().GetDefaults().GetCallList();
+            this.callList = this.context.GetProject().GetDefaults().GetCallList();
             // Binding the list sets SelectedIndex, which fires combo_ListHandler, so the first
             // entry is already written to the defaults here; prepareMode then keeps nIndex on it
             // so the next Advance moves to the entry after it.
-            this.cmb_List.DataSource = this.listT;
+            this.cmb_List.DataSource = this.callList;
             this.cmb_List.DisplayMember = "Name";
             this.prepareMode();
             return;
@@ -258,9 +258,9 @@ public sealed class NumberingControl : UserControl
             {
                 // Selections are appended to the existing list unless the dialog enforces a limit
                 // or there is no list yet; only Private calls are kept.
-                if (selector.IsEnforceLimit() || this.listT == null)
+                if (selector.IsEnforceLimit() || this.callList == null)
                 {
-                    this.listT = new List<CallItem>();
+                    this.callList = new List<CallItem>();
                 }
                 foreach (CallItem tmp in selector.SelectedTargets)
                 {
@@ -268,20 +268,20 @@ public sealed class NumberingControl : UserControl
                     {
                         continue;
                     }
-                    this.listT.Add(tmp);
+                    this.callList.Add(tmp);
                 }
                 // DataSource must be cleared before Items.Clear, and rebinding is needed because
                 // the list object may be the same instance with new contents.
                 this.cmb_List.DataSource = null;
                 this.cmb_List.Items.Clear();
-                this.cmb_List.DataSource = this.listT;
+                this.cmb_List.DataSource = this.callList;
                 this.cmb_List.DisplayMember = "Name";
                 this.prepareMode();
             }
         }
     }
 
-    private void btnPromotingHandler(object sender, EventArgs e)
+    private void btnGenerateHandler(object sender, EventArgs e)
     {
         this.LoadItemFields();
     }
@@ -292,11 +292,11 @@ public sealed class NumberingControl : UserControl
     /// </summary>
     public void LoadItemFields()
     {
-        this.parsTag = new Bits(this.BdevicesT.GetNumber().GetValue());
-        this.nNow = this.BdevicesT.GetNumber().GetValue();
-        this.tbx_Name.Text = this.BdevicesT.Name;
-        this.strName = this.BdevicesT.Name;
-        this.upDown_RandomMin.Value = this.BdevicesT.GetNumber().GetValue();
+        this.callNumber = new Bits(this.snapshotItem.GetNumber().GetValue());
+        this.nNow = this.snapshotItem.GetNumber().GetValue();
+        this.tbx_Name.Text = this.snapshotItem.Name;
+        this.strName = this.snapshotItem.Name;
+        this.upDown_RandomMin.Value = this.snapshotItem.GetNumber().GetValue();
         this.upDown_RandomMax.Value = CallItem.MaxNumber;
         this.nRandomMin = (int)this.upDown_RandomMin.Value;
         this.nRandomMax = (int)this.upDown_RandomMax.Value;
@@ -311,14 +311,14 @@ public sealed class NumberingControl : UserControl
     {
         if (this.method == NumberingMode.Sequential)
         {
-            this.makeT(false);
+            this.storeNameAndNumber(false);
             return;
         }
         if (this.method == NumberingMode.Random)
         {
             this.rnd = new Random();
-            this.listIndex = new List<int>();
-            this.makeT(false);
+            this.drawnNumbers = new List<int>();
+            this.storeNameAndNumber(false);
             return;
         }
         this.nIndex = this.cmb_List.SelectedIndex;
@@ -332,14 +332,14 @@ public sealed class NumberingControl : UserControl
         switch (this.method)
         {
             case NumberingMode.Sequential:
-                this.doOrder();
+                this.advanceSequential();
                 break;
             case NumberingMode.Random:
-                this.setRandomPromoting();
+                this.advanceRandom();
                 break;
             case NumberingMode.List:
             case NumberingMode.Pick:
-                this.ListObj();
+                this.advanceList();
                 break;
         }
     }
@@ -348,20 +348,20 @@ public sealed class NumberingControl : UserControl
     /// Values below the minimum jump to the minimum, otherwise step by one. Example: min 5, max 7,
     /// current 3 gives 5, 6, 7, then the end message; the maximum itself is reached.
     /// </summary>
-    private void doOrder()
+    private void advanceSequential()
     {
-        if (this.parsTag.GetValue() < this.nRandomMax)
+        if (this.callNumber.GetValue() < this.nRandomMax)
         {
-            if (this.parsTag.GetValue() < this.nRandomMin)
+            if (this.callNumber.GetValue() < this.nRandomMin)
             {
-                this.parsTag.SetValue(this.nRandomMin);
+                this.callNumber.SetValue(this.nRandomMin);
             }
             else
             {
-                this.parsTag.SetValue(this.parsTag.GetValue() + 1);
+                this.callNumber.SetValue(this.callNumber.GetValue() + 1);
             }
-            this.nNow = this.parsTag.GetValue();
-            this.makeT(this.blnRename);
+            this.nNow = this.callNumber.GetValue();
+            this.storeNameAndNumber(this.blnRename);
             return;
         }
         MessageBox.Show(ResourceText.GetText(5702));
@@ -372,10 +372,10 @@ public sealed class NumberingControl : UserControl
     /// Draws without repeats from the inclusive range [min, max]; stops once every value has been
     /// used. Example: min 1, max 3 allows exactly three draws.
     /// </summary>
-    private void setRandomPromoting()
+    private void advanceRandom()
     {
-        // Precondition: prepareMode has run in Random mode, otherwise listIndex and rnd are null.
-        if (this.listIndex.Count < this.nRandomMax - this.nRandomMin + 1)
+        // Precondition: prepareMode has run in Random mode, otherwise drawnNumbers and rnd are null.
+        if (this.drawnNumbers.Count < this.nRandomMax - this.nRandomMin + 1)
         {
             int nSelector;
             do
@@ -383,11 +383,11 @@ public sealed class NumberingControl : UserControl
                 // Random.Next excludes its upper bound, hence the +1.
                 nSelector = this.rnd.Next(this.nRandomMin, this.nRandomMax + 1);
             }
-            while (this.listIndex.Contains(nSelector));
-            this.listIndex.Add(nSelector);
-            this.parsTag.SetValue(nSelector);
-            this.nNow = this.parsTag.GetValue();
-            this.makeT(this.blnRename);
+            while (this.drawnNumbers.Contains(nSelector));
+            this.drawnNumbers.Add(nSelector);
+            this.callNumber.SetValue(nSelector);
+            this.nNow = this.callNumber.GetValue();
+            this.storeNameAndNumber(this.blnRename);
             return;
         }
         MessageBox.Show(ResourceText.GetText(5702));
@@ -399,7 +399,7 @@ public sealed class NumberingControl : UserControl
     /// Example: "Car09" becomes "Car10", "Car" becomes "Car0". Digits too long for int also get "0"
     /// appended.
     /// </summary>
-    private void makeT(bool blnName)
+    private void storeNameAndNumber(bool blnName)
     {
         string strInputT = this.strName;
         if (blnName)
@@ -410,12 +410,12 @@ public sealed class NumberingControl : UserControl
                 if (matchT.Success)
                 {
                     string strNum = matchT.Value;
-                    int nHex;
-                    if (int.TryParse(strNum, out nHex))
+                    int trailingNumber;
+                    if (int.TryParse(strNum, out trailingNumber))
                     {
                         // TrimEnd strips any trailing digit characters found in the match, so with
                         // "A19" the digits 1 and 9 go and the result is "A20".
-                        strInputT = strInputT.TrimEnd(strNum.ToCharArray()) + (nHex + 1);
+                        strInputT = strInputT.TrimEnd(strNum.ToCharArray()) + (trailingNumber + 1);
                     }
                     else
                     {
@@ -432,26 +432,26 @@ public sealed class NumberingControl : UserControl
                 strInputT = this.context.GetProject().GetDefaults().GetCallName();
             }
         }
-        this.lbl_HandCodeSave.Text = string.Format(StringTable.Get(1570190122), this.strMainName, strInputT, this.parsTag.GetValue());
+        this.lbl_HandCodeSave.Text = string.Format(StringTable.Get(1570190122), this.strMainName, strInputT, this.callNumber.GetValue());
         this.context.GetProject().GetDefaults().SetCallName(strInputT);
-        this.context.GetProject().GetDefaults().GetCallNumber().SetValue(this.parsTag.GetValue());
+        this.context.GetProject().GetDefaults().GetCallNumber().SetValue(this.callNumber.GetValue());
         this.strName = strInputT;
     }
 
     /// <summary>
-    /// isChange suppresses combo_ListHandler while SelectedIndex is set from code, so setList runs
+    /// isChange suppresses combo_ListHandler while SelectedIndex is set from code, so applyListEntry runs
     /// once per step.
     /// </summary>
-    private void ListObj()
+    private void advanceList()
     {
-        if (this.listT != null && this.listT.Count > 0)
+        if (this.callList != null && this.callList.Count > 0)
         {
-            if (this.nIndex < this.listT.Count - 1)
+            if (this.nIndex < this.callList.Count - 1)
             {
                 this.isChange = true;
                 this.nIndex++;
                 this.cmb_List.SelectedIndex = this.nIndex;
-                this.setList();
+                this.applyListEntry();
                 this.isChange = false;
                 return;
             }
@@ -460,16 +460,16 @@ public sealed class NumberingControl : UserControl
         }
     }
 
-    private void setList()
+    private void applyListEntry()
     {
-        if (this.listT != null && this.listT.Count > 0 && this.nIndex < this.listT.Count && this.nIndex >= 0)
+        if (this.callList != null && this.callList.Count > 0 && this.nIndex < this.callList.Count && this.nIndex >= 0)
         {
             DefaultsBase defaults = this.context.GetProject().GetDefaults();
-            string strNameT = this.listT[this.nIndex].Name;
+            string strNameT = this.callList[this.nIndex].Name;
             defaults.SetCallName(strNameT);
             this.strName = strNameT;
             Bits numberT = this.context.GetProject().GetDefaults().GetCallNumber();
-            int nNowT = this.listT[this.nIndex].GetNumber().GetValue();
+            int nNowT = this.callList[this.nIndex].GetNumber().GetValue();
             numberT.SetValue(nNowT);
             this.nNow = nNowT;
         }
@@ -479,7 +479,7 @@ public sealed class NumberingControl : UserControl
     /// Shared by the name box and both range boxes on Validated; clamps min to at most max, then
     /// restarts the mode from min.
     /// </summary>
-    private void randomMinHandler(object sender, EventArgs e)
+    private void inputValidatedHandler(object sender, EventArgs e)
     {
         this.nRandomMax = (int)this.upDown_RandomMax.Value;
         this.nRandomMin = (int)this.upDown_RandomMin.Value;
@@ -489,7 +489,7 @@ public sealed class NumberingControl : UserControl
             this.upDown_RandomMin.Value = this.nRandomMin;
         }
         this.strName = this.tbx_Name.Text;
-        this.parsTag.SetValue(this.nRandomMin);
+        this.callNumber.SetValue(this.nRandomMin);
         this.prepareMode();
     }
 
@@ -502,7 +502,7 @@ public sealed class NumberingControl : UserControl
         {
             this.isChange = true;
             this.nIndex = this.cmb_List.SelectedIndex;
-            this.setList();
+            this.applyListEntry();
             this.isChange = false;
         }
     }
@@ -597,7 +597,7 @@ public sealed class NumberingControl : UserControl
         this.tbx_Name.ShortcutsEnabled = false;
         this.tbx_Name.Size = new Size(100, 21);
         this.tbx_Name.TabIndex = 3;
-        this.tbx_Name.Validated += new EventHandler(this.randomMinHandler);
+        this.tbx_Name.Validated += new EventHandler(this.inputValidatedHandler);
         this.lbl_RandomMin.Anchor = AnchorStyles.Right;
         this.lbl_RandomMin.AutoSize = true;
         this.lbl_RandomMin.Location = new Point(15, 88);
@@ -615,7 +615,7 @@ public sealed class NumberingControl : UserControl
         this.upDown_RandomMin.Size = new Size(80, 21);
         this.upDown_RandomMin.TabIndex = 4;
         this.upDown_RandomMin.Value = new decimal(new int[] { 1, 0, 0, 0 });
-        this.upDown_RandomMin.Validated += new EventHandler(this.randomMinHandler);
+        this.upDown_RandomMin.Validated += new EventHandler(this.inputValidatedHandler);
         this.upDown_RandomMax.Arithmetic = true;
         this.tmainBtn.SetColumnSpan(this.upDown_RandomMax, 2);
         this.upDown_RandomMax.Location = new Point(154, 84);
@@ -627,7 +627,7 @@ public sealed class NumberingControl : UserControl
         this.upDown_RandomMax.Size = new Size(80, 21);
         this.upDown_RandomMax.TabIndex = 5;
         this.upDown_RandomMax.Value = new decimal(new int[] { 475, 0, 0, 0 });
-        this.upDown_RandomMax.Validated += new EventHandler(this.randomMinHandler);
+        this.upDown_RandomMax.Validated += new EventHandler(this.inputValidatedHandler);
         this.lbl_HandCodeSave.Anchor = AnchorStyles.Bottom;
         this.lbl_HandCodeSave.AutoSize = true;
         this.tmainBtn.SetColumnSpan(this.lbl_HandCodeSave, 4);
@@ -653,7 +653,7 @@ public sealed class NumberingControl : UserControl
         this.btn_Generate.TabIndex = 0;
         this.btn_Generate.Text = StringTable.Get(1570189854);
         this.btn_Generate.UseVisualStyleBackColor = true;
-        this.btn_Generate.Click += new EventHandler(this.btnPromotingHandler);
+        this.btn_Generate.Click += new EventHandler(this.btnGenerateHandler);
         this.tmainBtn.SetColumnSpan(this.cmb_List, 2);
         this.cmb_List.DropDownStyle = ComboBoxStyle.DropDownList;
         this.cmb_List.FormattingEnabled = true;

@@ -38,7 +38,7 @@ public sealed class OneTouchCallEditor : UserControl
         availableItems = new List<RangeItem>();
         selectedItems = new List<RangeItem>();
         context = appContext;
-        document = appContext.Project().Language();
+        document = appContext.Project().GetFeatureDocument();
         InitializeComponent();
     }
 
@@ -87,12 +87,12 @@ public sealed class OneTouchCallEditor : UserControl
                 SuspendLayout();
 
                 _title.Text = ResourceText.GetText(4133);
-                _title2.Text = ResourceText.GetText(4129);
-                _title9.Text = ResourceText.GetText(4131);
-                _title11.Text = ResourceText.GetText(4102);
+                _idmLabel.Text = ResourceText.GetText(4129);
+                _callTypeLabel.Text = ResourceText.GetText(4131);
+                _holdTimeLabel.Text = ResourceText.GetText(4102);
 
-                _title13.Text = ResourceText.GetText(4098);
-                _title14.Text = ResourceText.GetText(4099);
+                _unselectedLabel.Text = ResourceText.GetText(4098);
+                _selectedLabel.Text = ResourceText.GetText(4099);
                 _commandAdd.Text = ResourceText.GetText(4100);
                 _commandRemove.Text = ResourceText.GetText(4101);
 
@@ -270,16 +270,16 @@ public sealed class OneTouchCallEditor : UserControl
             settings.Clear2();
             settings.Add2(Defaults.NoneValue());
 
-            foreach (RangeItem soundData in selectedItems)
+            foreach (RangeItem rangeItem in selectedItems)
             {
-                Logger.Write(string.Format("all calltype id: {0}", soundData.ID));
+                Logger.Write(string.Format("all calltype id: {0}", rangeItem.ID));
                 // Skips the placeholder so NoneValue is not written twice.
-                if (soundData.ID == Defaults.NoneValue())
+                if (rangeItem.ID == Defaults.NoneValue())
                 {
                     continue;
                 }
 
-                settings.Add2(soundData.ID);
+                settings.Add2(rangeItem.ID);
             }
         }
     }
@@ -303,11 +303,11 @@ public sealed class OneTouchCallEditor : UserControl
         // The count includes the placeholder, so at most Capacity - 1 real entries can be chosen.
         if (selectedItems.Count < settings.Capacity())
         {
-            RangeItem soundData = _ids.SelectedItem as RangeItem;
-            if (soundData != null)
+            RangeItem rangeItem = _ids.SelectedItem as RangeItem;
+            if (rangeItem != null)
             {
-                availableItems.Remove(soundData);
-                selectedItems.Add(soundData);
+                availableItems.Remove(rangeItem);
+                selectedItems.Add(rangeItem);
                 availableItems.Sort();
                 // Sorting starts at index 1 to keep the placeholder first.
                 selectedItems.Sort(1, selectedItems.Count - 1, null);
@@ -322,13 +322,13 @@ public sealed class OneTouchCallEditor : UserControl
 
     private void _commandRemove_Click(object sender, EventArgs e)
     {
-        RangeItem soundData = _available.SelectedItem as RangeItem;
+        RangeItem rangeItem = _available.SelectedItem as RangeItem;
 
         // The placeholder can never be removed.
-        if (soundData != null && !ReferenceEquals(soundData, RangeItem.Blank()))
+        if (rangeItem != null && !ReferenceEquals(rangeItem, RangeItem.Blank()))
         {
-            availableItems.Add(soundData);
-            selectedItems.Remove(soundData);
+            availableItems.Add(rangeItem);
+            selectedItems.Remove(rangeItem);
             availableItems.Sort();
             selectedItems.Sort(1, selectedItems.Count - 1, null);
             RefreshListSelection();
@@ -410,18 +410,18 @@ public sealed class OneTouchCallEditor : UserControl
     private void InitializeComponent()
     {
         _table = new TableLayoutPanel();
-        _title13 = new Label();
+        _unselectedLabel = new Label();
         _commandAdd = new Button();
         _commandRemove = new Button();
         _ids = new ListBox();
-        _title14 = new Label();
+        _selectedLabel = new Label();
         _available = new ListBox();
-        _title9 = new Label();
+        _callTypeLabel = new Label();
         _callTypes = new ComboBox();
-        _title11 = new Label();
+        _holdTimeLabel = new Label();
         _delaytime = new ExNumericUpDown();
         _idm = new TextBox();
-        _title2 = new Label();
+        _idmLabel = new Label();
         _title = new Label();
         _table.SuspendLayout();
         ((ISupportInitialize)_delaytime).BeginInit();
@@ -436,18 +436,18 @@ public sealed class OneTouchCallEditor : UserControl
         _table.ColumnStyles.Add(new ColumnStyle());
         _table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
         _table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 25F));
-        _table.Controls.Add(_title13, 2, 1);
+        _table.Controls.Add(_unselectedLabel, 2, 1);
         _table.Controls.Add(_commandAdd, 3, 2);
         _table.Controls.Add(_commandRemove, 3, 3);
         _table.Controls.Add(_ids, 2, 2);
-        _table.Controls.Add(_title14, 4, 1);
+        _table.Controls.Add(_selectedLabel, 4, 1);
         _table.Controls.Add(_available, 4, 2);
-        _table.Controls.Add(_title9, 3, 6);
+        _table.Controls.Add(_callTypeLabel, 3, 6);
         _table.Controls.Add(_callTypes, 4, 6);
-        _table.Controls.Add(_title11, 3, 7);
+        _table.Controls.Add(_holdTimeLabel, 3, 7);
         _table.Controls.Add(_delaytime, 4, 7);
         _table.Controls.Add(_idm, 4, 8);
-        _table.Controls.Add(_title2, 2, 8);
+        _table.Controls.Add(_idmLabel, 2, 8);
         _table.Dock = DockStyle.Fill;
         _table.Location = new Point(0, 21);
         _table.Name = "table";
@@ -468,16 +468,16 @@ public sealed class OneTouchCallEditor : UserControl
         _table.TabIndex = 0;
         _table.Click += _table_Click;
 
-        _title13.AutoSize = true;
-        _title13.BackColor = Color.Silver;
-        _title13.Dock = DockStyle.Fill;
-        _title13.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-        _title13.Location = new Point(39, 20);
-        _title13.Name = "data";
-        _title13.Size = new Size(200, 19);
-        _title13.TabIndex = 14;
-        _title13.Text = "未选中";
-        _title13.TextAlign = ContentAlignment.TopCenter;
+        _unselectedLabel.AutoSize = true;
+        _unselectedLabel.BackColor = Color.Silver;
+        _unselectedLabel.Dock = DockStyle.Fill;
+        _unselectedLabel.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+        _unselectedLabel.Location = new Point(39, 20);
+        _unselectedLabel.Name = "data";
+        _unselectedLabel.Size = new Size(200, 19);
+        _unselectedLabel.TabIndex = 14;
+        _unselectedLabel.Text = "未选中";
+        _unselectedLabel.TextAlign = ContentAlignment.TopCenter;
 
         _commandAdd.Location = new Point(245, 42);
         _commandAdd.Name = "select";
@@ -504,16 +504,16 @@ public sealed class OneTouchCallEditor : UserControl
         _ids.Size = new Size(200, 220);
         _ids.TabIndex = 18;
 
-        _title14.AutoSize = true;
-        _title14.BackColor = Color.Silver;
-        _title14.Dock = DockStyle.Fill;
-        _title14.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-        _title14.Location = new Point(326, 20);
-        _title14.Name = "lable";
-        _title14.Size = new Size(200, 19);
-        _title14.TabIndex = 15;
-        _title14.Text = "已选中";
-        _title14.TextAlign = ContentAlignment.TopCenter;
+        _selectedLabel.AutoSize = true;
+        _selectedLabel.BackColor = Color.Silver;
+        _selectedLabel.Dock = DockStyle.Fill;
+        _selectedLabel.Font = new Font("MS UI Gothic", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+        _selectedLabel.Location = new Point(326, 20);
+        _selectedLabel.Name = "lable";
+        _selectedLabel.Size = new Size(200, 19);
+        _selectedLabel.TabIndex = 15;
+        _selectedLabel.Text = "已选中";
+        _selectedLabel.TextAlign = ContentAlignment.TopCenter;
 
         _available.Dock = DockStyle.Fill;
         _available.FormattingEnabled = true;
@@ -524,13 +524,13 @@ public sealed class OneTouchCallEditor : UserControl
         _available.Size = new Size(200, 220);
         _available.TabIndex = 19;
 
-        _title9.Anchor = AnchorStyles.Right;
-        _title9.AutoSize = true;
-        _title9.Location = new Point(255, 292);
-        _title9.Name = "hookwaittime";
-        _title9.Size = new Size(65, 12);
-        _title9.TabIndex = 7;
-        _title9.Text = "区间呼出";
+        _callTypeLabel.Anchor = AnchorStyles.Right;
+        _callTypeLabel.AutoSize = true;
+        _callTypeLabel.Location = new Point(255, 292);
+        _callTypeLabel.Name = "hookwaittime";
+        _callTypeLabel.Size = new Size(65, 12);
+        _callTypeLabel.TabIndex = 7;
+        _callTypeLabel.Text = "区间呼出";
 
         _callTypes.DropDownStyle = ComboBoxStyle.DropDownList;
         _callTypes.FormattingEnabled = true;
@@ -539,13 +539,13 @@ public sealed class OneTouchCallEditor : UserControl
         _callTypes.Size = new Size(153, 20);
         _callTypes.TabIndex = 12;
 
-        _title11.Anchor = AnchorStyles.Right;
-        _title11.AutoSize = true;
-        _title11.Location = new Point(267, 318);
-        _title11.Name = "delaytime";
-        _title11.Size = new Size(53, 12);
-        _title11.TabIndex = 8;
-        _title11.Text = "保持时间";
+        _holdTimeLabel.Anchor = AnchorStyles.Right;
+        _holdTimeLabel.AutoSize = true;
+        _holdTimeLabel.Location = new Point(267, 318);
+        _holdTimeLabel.Name = "delaytime";
+        _holdTimeLabel.Size = new Size(53, 12);
+        _holdTimeLabel.TabIndex = 8;
+        _holdTimeLabel.Text = "保持时间";
 
         _delaytime.Arithmetic = false;
         _delaytime.Location = new Point(326, 314);
@@ -568,14 +568,14 @@ public sealed class OneTouchCallEditor : UserControl
         _idm.TabIndex = 4;
         _idm.Validated += _idm_Validated;
 
-        _title2.Anchor = AnchorStyles.Right;
-        _title2.AutoSize = true;
-        _table.SetColumnSpan(_title2, 2);
-        _title2.Location = new Point(279, 345);
-        _title2.Name = "tag";
-        _title2.Size = new Size(41, 12);
-        _title2.TabIndex = 10;
-        _title2.Text = "ＩＤＭ";
+        _idmLabel.Anchor = AnchorStyles.Right;
+        _idmLabel.AutoSize = true;
+        _table.SetColumnSpan(_idmLabel, 2);
+        _idmLabel.Location = new Point(279, 345);
+        _idmLabel.Name = "tag";
+        _idmLabel.Size = new Size(41, 12);
+        _idmLabel.TabIndex = 10;
+        _idmLabel.Text = "ＩＤＭ";
 
         _title.BackColor = Color.Silver;
         _title.Dock = DockStyle.Top;
@@ -604,12 +604,12 @@ public sealed class OneTouchCallEditor : UserControl
 
     private TableLayoutPanel _table;
     private Label _title;
-    private Label _title13;
-    private Label _title9;
-    private Label _title11;
-    private Label _title2;
+    private Label _unselectedLabel;
+    private Label _callTypeLabel;
+    private Label _holdTimeLabel;
+    private Label _idmLabel;
     private ExNumericUpDown _delaytime;
-    private Label _title14;
+    private Label _selectedLabel;
     private TextBox _idm;
     private ComboBox _callTypes;
     private Button _commandAdd;

@@ -5,10 +5,10 @@ using BFDX.DP015P2.BaseClass.Datas;
 /// </summary>
 public sealed class OneTouchCallSettings
 {
-    CallModes callModes;
-    int callType;
+    CallModes callMode;
+    int entryId;
     OneTouchCallTypes type;
-    int toneId;
+    int slot;
 
     /// <summary>
     /// Defaults: no call mode, the default call entry, a group call, and the maximum text length as
@@ -16,10 +16,10 @@ public sealed class OneTouchCallSettings
     /// </summary>
     public OneTouchCallSettings()
     {
-        callModes = CallModes.None;
-        callType = CallItem.DefaultId();
+        callMode = CallModes.None;
+        entryId = CallItem.DefaultId();
         type = OneTouchCallTypes.GroupCall;
-        toneId = TextRecord.GetMaxLength();
+        slot = TextRecord.GetMaxLength();
     }
 
     /// <summary>
@@ -27,30 +27,30 @@ public sealed class OneTouchCallSettings
     /// </summary>
     public OneTouchCallSettings(int id, OneTouchCallTypes ot, int tone)
     {
-        callModes = CallModes.None;
-        callType = id;
+        callMode = CallModes.None;
+        entryId = id;
         type = ot;
-        toneId = tone;
+        slot = tone;
     }
 
     public CallModes GetCallMode()
     {
-        return callModes;
+        return callMode;
     }
 
     public void SetCallMode(CallModes call)
     {
-        callModes = call;
+        callMode = call;
     }
 
     public int GetEntryId()
     {
-        return callType;
+        return entryId;
     }
 
-    public void SetEntryId(int cid)
+    public void SetEntryId(int id)
     {
-        callType = cid;
+        entryId = id;
     }
 
     public OneTouchCallTypes GetCallType()
@@ -58,18 +58,18 @@ public sealed class OneTouchCallSettings
         return type;
     }
 
-    public void SetCallType(OneTouchCallTypes otc)
+    public void SetCallType(OneTouchCallTypes value)
     {
-        type = otc;
+        type = value;
     }
 
     public int GetSlot()
     {
-        return toneId;
+        return slot;
     }
 
-    public void SetSlot(int gcwid)
+    public void SetSlot(int value)
     {
-        toneId = gcwid;
+        slot = value;
     }
 }

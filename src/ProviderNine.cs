@@ -89,7 +89,7 @@ public sealed class SettingsPanel : System.Windows.Forms.UserControl
             this.baudRateLabel.Visible = visible;
             this.baudRateLabel.Text = Uil.LanguageSelect("波特率︰", "Baud rate:");
             // These member names must match the Key and Value properties of KeyValuePair, which
-            // bpi's list is bound as.
+            // GetBaudRates's list is bound as.
             this.baudRateComboBox.ValueMember = "Key";
             this.baudRateComboBox.DisplayMember = "Value";
             this.markLevelLabel.Visible = (this.markLevelUpDown.Visible = this.arena.HasLimit());
@@ -121,7 +121,7 @@ public sealed class SettingsPanel : System.Windows.Forms.UserControl
             this.titleLabel.Text = this.currentEntry.DisplayName();
             // The data source has to be bound before SelectedValue is set. Otherwise there are no
             // items to match the stored id against.
-            this.baudRateComboBox.DataSource = this.appContext.GetRegistrar().bpi(false, true);
+            this.baudRateComboBox.DataSource = this.appContext.GetRegistrar().GetBaudRates(false, true);
             if (this.arena.HasSelection())
             {
                 this.baudRateComboBox.SelectedValue = this.currentEntry.SelectedId();

@@ -14,7 +14,7 @@ public sealed class ScriptEngine
         { "UuA2KUnsrd", a => { ((MainForm)a[0]).BuildWindow(); return null; } },
         { "R'<HcUnsrd", a => { ((MainForm)a[0]).DisposeWindow((bool)a[1]); return null; } },
         { "CZ_LlUnsrd", a => { ((MainForm)a[0]).EndProgram(); return null; } },
-        { "(8dt,Unsrd", a => FontHelper.fqn() },
+        { "(8dt,Unsrd", a => FontHelper.GetProgramFont() },
         { ";1kaDUnsrd", a => { ((MainForm)a[0]).ShowConfiguration((MainForm2)a[1]); return null; } },
         { "TE;!gUnsrd", a => { ((MainForm)a[0]).NewConfiguration(); return null; } },
         { "B*+s.Unsrd", a => { ((MainForm)a[0]).ConnectRadio(ConnectionMode.Read); return null; } },

@@ -5,15 +5,15 @@ internal sealed partial class ServiceHost
         /// <summary>
         /// Each Create method hands out this factory's shared static instance.
         /// </summary>
-        public override FeatureFlags2 CreateDocument() { return sharedRulesA; }
-        public override CapabilityBase CreateCapability() { return flagsC; }
-        public override Journal CreateJournal() { return sharedRulesB; }
+        public override FeatureFlags2 CreateDocument() { return reportFlags; }
+        public override CapabilityBase CreateCapability() { return capability; }
+        public override Journal CreateJournal() { return journal; }
         public override SettingsBase2 CreateSettings() { return ruleSetHolder; }
-        public override LockFactory CreateLockFactory() { return flagsE; }
-        public override Session CreateSession() { return sharedRulesC; }
-        public override FeatureFlags3 CreateFeatureFlags3() { return sharedRulesD; }
-        public override AnalogOptions CreateAnalogOptions() { return sharedRulesE; }
-        public override DigitalOptions CreateDigitalOptions() { return sharedRulesF; }
+        public override LockFactory CreateLockFactory() { return lockFactory; }
+        public override Session CreateSession() { return session; }
+        public override FeatureFlags3 CreateFeatureFlags3() { return featureFlags; }
+        public override AnalogOptions CreateAnalogOptions() { return analogOptions; }
+        public override DigitalOptions CreateDigitalOptions() { return digitalOptions; }
         public override Measure CreateMeasure() { return measure; }
         public override ICounterRules CreateCounterRules() { return CounterRules; }
         public override HashAlgo CreateHashAlgo() { return Hashing; }

@@ -253,31 +253,31 @@ internal sealed partial class ServiceHost : AppContext
 		/// Static fields are created once per application domain when the class is first used;
 		/// changes made through one host are seen by every other host.
 		/// </summary>
-		private static SharedRulesA sharedRulesA = new SharedRulesA();
+		private static SharedRulesA reportFlags = new SharedRulesA();
 
-		private static DefaultTrueFlagsC flagsC = new DefaultTrueFlagsC();
+		private static DefaultTrueFlagsC capability = new DefaultTrueFlagsC();
 
-		private static SharedRulesB sharedRulesB = new SharedRulesB();
+		private static SharedRulesB journal = new SharedRulesB();
 
 		private static RuleSetHolder ruleSetHolder = new RuleSetHolder();
 
-		private static DefaultTrueFlagsE flagsE = new DefaultTrueFlagsE();
+		private static DefaultTrueFlagsE lockFactory = new DefaultTrueFlagsE();
 
-		private static DefaultTrueFlagsD flagsD = new DefaultTrueFlagsD();
+		private static DefaultTrueFlagsD view = new DefaultTrueFlagsD();
 
-		private static SharedRulesC sharedRulesC = new SharedRulesC();
+		private static SharedRulesC session = new SharedRulesC();
 
-		private static SharedRulesD sharedRulesD = new SharedRulesD();
+		private static SharedRulesD featureFlags = new SharedRulesD();
 
-		private static SharedRulesE sharedRulesE = new SharedRulesE();
+		private static SharedRulesE analogOptions = new SharedRulesE();
 
-		private static SharedRulesF sharedRulesF = new SharedRulesF();
+		private static SharedRulesF digitalOptions = new SharedRulesF();
 
-		private static DefaultTrueFlagsB flagsB = new DefaultTrueFlagsB();
+		private static DefaultTrueFlagsB writer = new DefaultTrueFlagsB();
 
-		private static DefaultTrueFlagsJ flagsJ = new DefaultTrueFlagsJ();
+		private static DefaultTrueFlagsJ channel = new DefaultTrueFlagsJ();
 
-		private static DefaultTrueFlagsA flagsA = new DefaultTrueFlagsA();
+		private static DefaultTrueFlagsA alwaysOnFlag = new DefaultTrueFlagsA();
 
 		private static Counting counting = new Counting();
 
@@ -343,9 +343,9 @@ internal sealed partial class ServiceHost : AppContext
 
 		public static OptionFlags Options = new OptionFlags();
 
-		private static DefaultTrueFlagsH flagsH = new DefaultTrueFlagsH();
+		private static DefaultTrueFlagsH timepiece = new DefaultTrueFlagsH();
 
-		private static DefaultTrueFlagsF flagsF = new DefaultTrueFlagsF();
+		private static DefaultTrueFlagsF readFlag = new DefaultTrueFlagsF();
 
 		/// <summary>
 		/// Every flag in this class returns true unconditionally, so the matching items are always

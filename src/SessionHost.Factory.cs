@@ -26,7 +26,7 @@ internal sealed partial class SessionHost
         public override IGaugeRules CreateGaugeRules() { return markerSet; }
         public override IValveRules CreateValveRules() { return bridgeSet; }
         public override Backlog CreateBacklog() { return channelSet; }
-        public override Group2 CreateGroup2() { return DefaultHost; }
+        public override Group2 CreateGroup2() { return SecondGroup; }
         public override ITankRules CreateTankRules() { return streamSet; }
         public override Source CreateSource() { return routeSet; }
         public override Adapter CreateAdapter() { return ruleSet; }

@@ -156,10 +156,10 @@ internal sealed partial class SessionHost : AppContext
 		private static EnabledBridgeSet bridgeSet = new EnabledBridgeSet();
 		private static EnabledChannelSet channelSet = new EnabledChannelSet();
 		/// <summary>
-		/// This field is public and mutable, so any code can replace the shared default host for
+		/// This field is public and mutable, so any code can replace the shared second group for
 		/// every registry at once.
 		/// </summary>
-		public static Group2 DefaultHost = new Group2();
+		public static Group2 SecondGroup = new Group2();
 		private static EnabledStreamSet streamSet = new EnabledStreamSet();
 		private static EnabledRouteSet routeSet = new EnabledRouteSet();
 		private static EnabledRuleSet ruleSet = new EnabledRuleSet();
@@ -1296,41 +1296,41 @@ internal sealed partial class SessionHost : AppContext
 		/// </summary>
 		public static ICounterRules CounterRulesService = new ICounterRules();
 
-		public static HashAlgo HandlerService = new HashAlgo();
+		public static HashAlgo HashAlgoService = new HashAlgo();
 
-		public static IProductRules QueueService = new IProductRules();
+		public static IProductRules ProductRulesService = new IProductRules();
 
 		public static Codec BufferService = new Codec();
 
-		public static IQueueRules StreamService = new IQueueRules();
+		public static IQueueRules QueueRulesService = new IQueueRules();
 
-		public static IBatchRules CodecService = new IBatchRules();
+		public static IBatchRules BatchRulesService = new IBatchRules();
 
-		public static Dispatcher FilterService = new Dispatcher();
+		public static Dispatcher DispatcherService = new Dispatcher();
 
-		public static AccessPolicy LoggerService = new AccessPolicy();
+		public static AccessPolicy AccessPolicyService = new AccessPolicy();
 
-		public static IGaugeRules CounterService = new IGaugeRules();
+		public static IGaugeRules GaugeRulesService = new IGaugeRules();
 
-		public static IValveRules MarkerService = new IValveRules();
+		public static IValveRules ValveRulesService = new IValveRules();
 
 		public static Backlog BacklogService = new Backlog();
 
-		public static Group2 RouteService = new Group2();
+		public static Group2 SecondGroupService = new Group2();
 
-		public static ITankRules SessionService = new ITankRules();
+		public static ITankRules TankRulesService = new ITankRules();
 
-		public static Source CacheService = new Source();
+		public static Source SourceService = new Source();
 
-		public static Adapter PipeService = new Adapter();
+		public static Adapter AdapterService = new Adapter();
 
-		public static Arena NotifyService = new Arena();
+		public static Arena ArenaService = new Arena();
 
-		public static FeatureFlags ProxyService = new FeatureFlags();
+		public static FeatureFlags FeatureFlagsService = new FeatureFlags();
 
-		public static IShipmentRules BridgeService = new IShipmentRules();
+		public static IShipmentRules ShipmentRulesService = new IShipmentRules();
 
-		public static OptionFlags HookService = new OptionFlags();
+		public static OptionFlags OptionFlagsService = new OptionFlags();
 
 		/// <summary>
 		/// Returns the shared static instance, so callers must not treat it as private to one
@@ -1383,12 +1383,12 @@ internal sealed partial class SessionHost : AppContext
 
 		public override HashAlgo CreateHashAlgo()
 		{
-			return HandlerService;
+			return HashAlgoService;
 		}
 
 		public override IProductRules CreateProductRules()
 		{
-			return QueueService;
+			return ProductRulesService;
 		}
 
 		public override Codec CreateCodec()
@@ -1398,32 +1398,32 @@ internal sealed partial class SessionHost : AppContext
 
 		public override IQueueRules CreateQueueRules()
 		{
-			return StreamService;
+			return QueueRulesService;
 		}
 
 		public override IBatchRules CreateBatchRules()
 		{
-			return CodecService;
+			return BatchRulesService;
 		}
 
 		public override Dispatcher CreateDispatcher()
 		{
-			return FilterService;
+			return DispatcherService;
 		}
 
 		public override AccessPolicy CreateAccessPolicy()
 		{
-			return LoggerService;
+			return AccessPolicyService;
 		}
 
 		public override IGaugeRules CreateGaugeRules()
 		{
-			return CounterService;
+			return GaugeRulesService;
 		}
 
 		public override IValveRules CreateValveRules()
 		{
-			return MarkerService;
+			return ValveRulesService;
 		}
 
 		public override Backlog CreateBacklog()
@@ -1433,42 +1433,42 @@ internal sealed partial class SessionHost : AppContext
 
 		public override Group2 CreateGroup2()
 		{
-			return RouteService;
+			return SecondGroupService;
 		}
 
 		public override ITankRules CreateTankRules()
 		{
-			return SessionService;
+			return TankRulesService;
 		}
 
 		public override Source CreateSource()
 		{
-			return CacheService;
+			return SourceService;
 		}
 
 		public override Adapter CreateAdapter()
 		{
-			return PipeService;
+			return AdapterService;
 		}
 
 		public override Arena CreateArena()
 		{
-			return NotifyService;
+			return ArenaService;
 		}
 
 		public override FeatureFlags CreateFeatureFlags()
 		{
-			return ProxyService;
+			return FeatureFlagsService;
 		}
 
 		public override IShipmentRules CreateShipmentRules()
 		{
-			return BridgeService;
+			return ShipmentRulesService;
 		}
 
 		public override OptionFlags CreateOptionFlags()
 		{
-			return HookService;
+			return OptionFlagsService;
 		}
 	}
 
@@ -1484,19 +1484,19 @@ internal sealed partial class SessionHost : AppContext
 		/// Builds every default table for the model, sizing each from the context's options and
 		/// titling it with a resource string.
 		/// </summary>
-		public SessionSetup(AppContext context, DeviceDescriptor sp015p2, ConfigSource _loginSettings, ServiceProfile pD002Settings)
+		public SessionSetup(AppContext context, DeviceDescriptor device, ConfigSource range, ServiceProfile functions)
 		{
 			Context = context;
 			// The device descriptor drives both the model metadata and the display defaults, which
 			// take its ProductNameDisp.
-			Metadata = new ModelMetadata(sp015p2);
+			Metadata = new ModelMetadata(device);
 			// Range settings are applied before functions. Both must be set before Metadata is
 			// passed to RuleChain below.
-			Metadata.SetRange(_loginSettings);
-			Metadata.SetFunctions(pD002Settings);
+			Metadata.SetRange(range);
+			Metadata.SetFunctions(functions);
 			// The display defaults get the model's display name. Their date fields are stamped
 			// with the time this constructor runs.
-			Defaults = new DisplayConfig(sp015p2.ProductNameDisp);
+			Defaults = new DisplayConfig(device.ProductNameDisp);
 			// ProfileGrid needs ChannelCount of at least 4 and ValidChannelCount of at least 3,
 			// because it writes fixed entries at those positions.
 			profileGrid = new ProfileGrid(context.Options.ChannelCount, context.Options.ValidChannelCount);
@@ -1547,10 +1547,10 @@ internal sealed partial class SessionHost : AppContext
 			/// The title is set before the capacity. The constructor adds nothing else to the base
 			/// collection.
 			/// </summary>
-			public ChannelBinding(string s, int i)
+			public ChannelBinding(string title, int capacity)
 			{
-				SetTitle(s);
-				SetCapacity(i);
+				SetTitle(title);
+				SetCapacity(capacity);
 			}
 		}
 
@@ -1560,7 +1560,7 @@ internal sealed partial class SessionHost : AppContext
 			/// Sets up the fixed layout of primary and secondary channel buffers plus six one-touch
 			/// call entries.
 			/// </summary>
-			public ProfileGrid(int iChannel, int iValidCnt)
+			public ProfileGrid(int channelCount, int validChannelCount)
 			{
 				Version(1000);
 				// The standalone primary buffer uses size 8 at index 9, unlike the list entries,
@@ -1568,11 +1568,11 @@ internal sealed partial class SessionHost : AppContext
 				Primary(new ChannelBuffer());
 				Primary().SetSize(8);
 				Primary().SetIndex(9);
-				PrimaryList(new ChannelBuffer[iChannel]);
+				PrimaryList(new ChannelBuffer[channelCount]);
 				// Every slot is filled before the fixed sizes below are set. The code after this
-				// loop writes PrimaryList[0] to [3] directly, so iChannel must be at least 4 or an
+				// loop writes PrimaryList[0] to [3] directly, so channelCount must be at least 4 or an
 				// IndexOutOfRangeException is thrown.
-				for (int i = 0; i < iChannel; i++)
+				for (int i = 0; i < channelCount; i++)
 				{
 					PrimaryList()[i] = new ChannelBuffer();
 				}
@@ -1590,10 +1590,10 @@ internal sealed partial class SessionHost : AppContext
 				Secondary(new ChannelBuffer());
 				Secondary().SetSize(0);
 				Secondary().SetIndex(0);
-				// The writes below reach SecondaryList[2], so iValidCnt must be at least 3. A
+				// The writes below reach SecondaryList[2], so validChannelCount must be at least 3. A
 				// smaller count throws while the session is being built.
-				SecondaryList(new ChannelBuffer[iValidCnt]);
-				for (int i = 0; i < iValidCnt; i++)
+				SecondaryList(new ChannelBuffer[validChannelCount]);
+				for (int i = 0; i < validChannelCount; i++)
 				{
 					SecondaryList()[i] = new ChannelBuffer();
 				}
@@ -1678,38 +1678,38 @@ internal sealed partial class SessionHost : AppContext
 	}
 
 	/// <summary>
-	/// notSettings and appSettings are optional. Passing null selects a default registry or default
+	/// customRegistry and customOptions are optional. Passing null selects a default registry or default
 	/// options.
 	/// </summary>
-	public SessionHost(DeviceDescriptor sp015p2, ConfigSource loginSettings, ServiceProfile pD002Settings, bool bServerLog, ServiceRegistry notSettings = null, DefaultOptions appSettings = null)
+	public SessionHost(DeviceDescriptor device, ConfigSource range, ServiceProfile functions, bool initialize, ServiceRegistry customRegistry = null, DefaultOptions customOptions = null)
 	{
 		// When no registry is passed, a plain ServiceRegistry is used, so every factory override
 		// resolves to the base registry's shared instances.
-		if (notSettings == null)
+		if (customRegistry == null)
 		{
 			registry = new ServiceRegistry();
 		}
 		else
 		{
-			registry = notSettings;
+			registry = customRegistry;
 		}
 		state = new SessionState();
-		// When appSettings is null, a new DefaultOptions is created for this host and not shared
+		// When customOptions is null, a new DefaultOptions is created for this host and not shared
 		// with other hosts.
-		if (appSettings == null)
+		if (customOptions == null)
 		{
 			options = new DefaultOptions();
 		}
 		else
 		{
-			options = appSettings;
+			options = customOptions;
 		}
 		// SessionSetup receives this host as its context and reads counts and sizes through
 		// context.Options while building its tables.
-		pipeline = new SessionSetup(this, sp015p2, loginSettings, pD002Settings);
+		pipeline = new SessionSetup(this, device, range, functions);
 		// Server logging is switched on only after the pipeline exists, because it is a call on
 		// that object.
-		if (bServerLog)
+		if (initialize)
 		{
 			pipeline.EnableServerLog();
 		}

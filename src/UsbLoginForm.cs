@@ -129,13 +129,13 @@ public sealed class UsbLoginForm : Form
 	{
 		try
 		{
-			Font appFont = FontHelper.fqn();
+			Font appFont = FontHelper.GetProgramFont();
 			Font font = Font;
 			if (appFont == font)
 			{
 				return;
 			}
-			FontHelper.fqn(Controls);
+			FontHelper.ApplyProgramFont(Controls);
 		}
 		catch
 		{
@@ -226,8 +226,8 @@ public sealed class UsbLoginForm : Form
 		{
 			if (targetForm != null)
 			{
-				targetForm.gal().GetRegistrar().GetMetadata();
-				numberingControl.Attach(targetForm.gal());
+				targetForm.GetContext().GetRegistrar().GetMetadata();
+				numberingControl.Attach(targetForm.GetContext());
 				numberingControl.Show();
 			}
 			else
@@ -237,7 +237,7 @@ public sealed class UsbLoginForm : Form
 				return;
 			}
 			// In write mode the device is opened for the model of the configuration being written.
-			usb = new ProUSB(Handle, targetForm.gal().GetRegistrar().GetMetadata().GetModel().GetUsbInfo(), Clipboard.ReportLength, 0, false);
+			usb = new ProUSB(Handle, targetForm.GetContext().GetRegistrar().GetMetadata().GetModel().GetUsbInfo(), Clipboard.ReportLength, 0, false);
 		}
 		UpdateStatus();
 		if (usb != null)
@@ -260,8 +260,8 @@ public sealed class UsbLoginForm : Form
 			{
 				if (worker != null && !worker.IsBusy)
 				{
-					Logger.ekf();
-					Logger.ekd();
+					Logger.ClearLog();
+					Logger.StartTransfer();
 					Cursor = Cursors.WaitCursor;
 					passwordBox.Enabled = false;
 					cancelButton.Enabled = false;
@@ -389,11 +389,11 @@ public sealed class UsbLoginForm : Form
 		{
 			bool deviceMatches = false;
 			bool convertModel = false;
-			AppContext radioContext = AppContext.dxu(radioModel.GetModel(), radioModel.GetRange(), radioModel.GetFunctions(), true, radioModel.GetVersion());
-			ModelMetadata current = targetForm.gal().GetRegistrar().GetMetadata();
+			AppContext radioContext = AppContext.CreateContext(radioModel.GetModel(), radioModel.GetRange(), radioModel.GetFunctions(), true, radioModel.GetVersion());
+			ModelMetadata current = targetForm.GetContext().GetRegistrar().GetMetadata();
 			DeviceDescriptor currentDevice = current.GetModel();
 			DeviceDescriptor radioDevice = radioModel.GetModel();
-			bool currentFlag = targetForm.gal().GetFactory().CreateDocument().__nc45bafce91df889133d75f48();
+			bool currentFlag = targetForm.GetContext().GetFactory().CreateDocument().__nc45bafce91df889133d75f48();
 			bool radioFlag = radioContext.GetFactory().CreateDocument().__nc45bafce91df889133d75f48();
 			// When the open configuration is for the base device, the radio may be the base or the
 			// extended device depending on the flag pair; convertModel then tells the write to
@@ -465,7 +465,7 @@ public sealed class UsbLoginForm : Form
 					return false;
 				}
 			}
-			if (!RadioUsbLink.WriteFullConfig(this, targetForm.gal(), radioContext.GetOptions(), radioContext.GetFactory(), usb, false, convertModel))
+			if (!RadioUsbLink.WriteFullConfig(this, targetForm.GetContext(), radioContext.GetOptions(), radioContext.GetFactory(), usb, false, convertModel))
 			{
 				MessageBoxes.ShowMessage(this, ResourceText.GetText(5633));
 				return false;
@@ -547,7 +547,7 @@ public sealed class UsbLoginForm : Form
 			}
 			else
 			{
-				ModelMetadata current = targetForm.gal().GetRegistrar().GetMetadata();
+				ModelMetadata current = targetForm.GetContext().GetRegistrar().GetMetadata();
 				if (IsPendingSave() || radioModel.GetModel().GetCode() != current.GetModel().GetCode() || IsVersionMismatch(current.GetModel(), current.GetVersion(), radioModel.GetVersion()))
 				{
 					openNewWindow = true;
@@ -556,7 +556,7 @@ public sealed class UsbLoginForm : Form
 					SetPendingSave(false);
 				}
 			}
-			readContext = AppContext.dxu(device, radioModel.GetRange(), radioModel.GetFunctions(), true, radioModel.GetVersion());
+			readContext = AppContext.CreateContext(device, radioModel.GetRange(), radioModel.GetFunctions(), true, radioModel.GetVersion());
 			DeviceReport report = readContext.CreateReport(radioModel.GetRange(), radioModel.GetFunctions());
 			// The login password is stored in the read configuration.
 			report.GetMetadata().SetPassword(password);
@@ -624,7 +624,7 @@ public sealed class UsbLoginForm : Form
 			}
 			else
 			{
-				targetForm.gal().Apply(readContext.GetRegistrar());
+				targetForm.GetContext().Apply(readContext.GetRegistrar());
 			}
 			Close();
 		}

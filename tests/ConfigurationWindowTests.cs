@@ -8,7 +8,7 @@ public class ConfigurationWindowTests
 {
     private static MainForm2 Open(DeviceDescriptor device)
     {
-        AppContext context = AppContext.dxu(device, device.DeviceAllPapers()[0], device.allOptions()[0], true, new Version(0, 0, 0));
+        AppContext context = AppContext.CreateContext(device, device.DeviceAllPapers()[0], device.allOptions()[0], true, new Version(0, 0, 0));
         MainForm2 window = new MainForm2(context);
         window.Show();
         return window;
@@ -149,7 +149,7 @@ public class ConfigurationWindowTests
             MainForm main = new MainForm();
             main.Show();
             DeviceDescriptor device = DeviceCatalog.GetBaseDevice();
-            main.ShowConfiguration(new MainForm2(AppContext.dxu(device, device.DeviceAllPapers()[0], device.allOptions()[0], true, new Version(0, 0, 0))));
+            main.ShowConfiguration(new MainForm2(AppContext.CreateContext(device, device.DeviceAllPapers()[0], device.allOptions()[0], true, new Version(0, 0, 0))));
             MainForm2 window = (MainForm2)main.ActiveMdiChild;
             List<string> messages = new List<string>();
             UiDriver.WhileIdle(() => UiDriver.MenuEntry(main, "&Load XML...").PerformClick(), form =>

@@ -11,7 +11,7 @@ public class EditorTests
     private static MainForm2 Open()
     {
         DeviceDescriptor device = DeviceCatalog.GetBaseDevice();
-        MainForm2 window = new MainForm2(AppContext.dxu(device, device.DeviceAllPapers()[0], device.allOptions()[0], true, new Version(1, 2, 3)));
+        MainForm2 window = new MainForm2(AppContext.CreateContext(device, device.DeviceAllPapers()[0], device.allOptions()[0], true, new Version(1, 2, 3)));
         window.Show();
         return window;
     }

@@ -82,7 +82,7 @@ public class NewConfigurationTests
             {
                 foreach (ServiceProfile functions in device.allOptions())
                 {
-                    AppContext context = AppContext.dxu(device, band, functions, true, version);
+                    AppContext context = AppContext.CreateContext(device, band, functions, true, version);
                     DeviceReport report = context.GetRegistrar();
                     Assert.Same(device, report.GetMetadata().GetModel());
                     Assert.Same(band, report.GetMetadata().GetRange());
@@ -96,9 +96,9 @@ public class NewConfigurationTests
                 }
             }
         }
-        Assert.IsType<ServiceHost>(AppContext.dxu(DeviceCatalog.GetPrimaryDevice(), PresetSizes.GetLargeSize(), ProviderRegistry.Provider07, true, version));
-        Assert.IsType<AppHost>(AppContext.dxu(DeviceCatalog.GetSecondaryDevice(), PresetSizes.GetLargeSize(), ProviderRegistry.Provider07, true, version));
-        Assert.IsType<SessionHost>(AppContext.dxu(DeviceCatalog.GetBaseDevice(), PresetSizes.GetLargeSize(), ProviderRegistry.Provider07, true, version));
+        Assert.IsType<ServiceHost>(AppContext.CreateContext(DeviceCatalog.GetPrimaryDevice(), PresetSizes.GetLargeSize(), ProviderRegistry.Provider07, true, version));
+        Assert.IsType<AppHost>(AppContext.CreateContext(DeviceCatalog.GetSecondaryDevice(), PresetSizes.GetLargeSize(), ProviderRegistry.Provider07, true, version));
+        Assert.IsType<SessionHost>(AppContext.CreateContext(DeviceCatalog.GetBaseDevice(), PresetSizes.GetLargeSize(), ProviderRegistry.Provider07, true, version));
     }
 
     [Fact]
@@ -106,7 +106,7 @@ public class NewConfigurationTests
     {
         foreach (DeviceDescriptor device in new[] { DeviceCatalog.GetPrimaryDevice(), DeviceCatalog.GetSecondaryDevice(), DeviceCatalog.GetBaseDevice() })
         {
-            DeviceReport report = AppContext.dxu(device, PresetSizes.GetLargeSize(), ProviderRegistry.Provider07, true, new Version(0, 0, 0)).GetRegistrar();
+            DeviceReport report = AppContext.CreateContext(device, PresetSizes.GetLargeSize(), ProviderRegistry.Provider07, true, new Version(0, 0, 0)).GetRegistrar();
             EntityBase buttons = report.GetButtonSettings();
             Assert.Equal(1000, buttons.Version());
             // The standalone secondary pair is zeroed; the primary pair keeps its own values.

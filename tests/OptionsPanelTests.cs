@@ -11,7 +11,7 @@ public class OptionsPanelTests
     private static MainForm2 OpenChannel(SignalTypes type, Action<Defaults> setUp, out Defaults signal)
     {
         DeviceDescriptor device = DeviceCatalog.GetPrimaryDevice();
-        MainForm2 window = new MainForm2(AppContext.dxu(device, device.DeviceAllPapers()[0], device.allOptions()[0], true, new Version(0, 0, 0)));
+        MainForm2 window = new MainForm2(AppContext.CreateContext(device, device.DeviceAllPapers()[0], device.allOptions()[0], true, new Version(0, 0, 0)));
         window.Show();
         TreeView tree = UiDriver.Field<TreeView>(window, "NavigationTree");
         tree.SelectedNode = UiDriver.Field<TreeNode>(window, "SignalsNode");

@@ -119,7 +119,7 @@ public class RadioTests
             main.Show();
             // As New makes it: the stand-in's model and band, with GPS and record ticked as the radio has them.
             DeviceDescriptor device = DeviceCatalog.GetBaseDevice();
-            AppContext context = AppContext.dxu(device, device.DeviceAllPapers()[0], new FunctionDescriptor(System.Text.Encoding.ASCII.GetBytes("03")), true, new Version(0, 0, 0));
+            AppContext context = AppContext.CreateContext(device, device.DeviceAllPapers()[0], new FunctionDescriptor(System.Text.Encoding.ASCII.GetBytes("03")), true, new Version(0, 0, 0));
             DataProject data = context.CementData().DataProject();
             Device zone = data.createDevice();
             data.addDevice(zone);
@@ -221,7 +221,7 @@ public class RadioTests
     private static AppContext OpenForTheRadio(MainForm main)
     {
         DeviceDescriptor device = DeviceCatalog.GetBaseDevice();
-        AppContext context = AppContext.dxu(device, device.DeviceAllPapers()[0], DeviceCatalog.ParseDeviceType(StandInRadio.Current.Model), true, StandInRadio.Current.Version);
+        AppContext context = AppContext.CreateContext(device, device.DeviceAllPapers()[0], DeviceCatalog.ParseDeviceType(StandInRadio.Current.Model), true, StandInRadio.Current.Version);
         main.ShowConfiguration(new MainForm2(context));
         return context;
     }
@@ -230,7 +230,7 @@ public class RadioTests
     private static int RadioCallNumber()
     {
         byte[] section = StandInRadio.Current.GetSection((byte)OptionType.GeneralSettings).Single();
-        DefaultsBase defaults = AppContext.dxu(DeviceCatalog.GetBaseDevice(), PresetSizes.GetLargeSize(), null, false, new Version(0, 0, 0)).GetRegistrar().Defaults;
+        DefaultsBase defaults = AppContext.CreateContext(DeviceCatalog.GetBaseDevice(), PresetSizes.GetLargeSize(), null, false, new Version(0, 0, 0)).GetRegistrar().Defaults;
         Assert.True(Translator.DispatchTimedConfigField(section[1], section.Skip(4).ToArray(), defaults));
         return defaults.GetCallNumber().GetValue();
     }
@@ -305,7 +305,7 @@ public class RadioTests
                 StandInRadio.Reset();
                 MainForm main = new MainForm();
                 main.Show();
-                main.ShowConfiguration(new MainForm2(AppContext.dxu(refused.Device, refused.Band, refused.Functions, true, StandInRadio.Current.Version)));
+                main.ShowConfiguration(new MainForm2(AppContext.CreateContext(refused.Device, refused.Band, refused.Functions, true, StandInRadio.Current.Version)));
                 Assert.Equal(new[] { refused.Message }, Transfer(main, "&Write...", string.Empty));
                 Assert.Empty(StandInRadio.Current.Sections);
                 main.Dispose();

@@ -11,7 +11,7 @@ public class XmlConfigLoaderTests
     private static AppContext NewConfiguration()
     {
         DeviceDescriptor device = DeviceCatalog.GetBaseDevice();
-        return AppContext.dxu(device, device.DeviceAllPapers()[0], ProviderRegistry.Provider07, true, new Version(0, 0, 0));
+        return AppContext.CreateContext(device, device.DeviceAllPapers()[0], ProviderRegistry.Provider07, true, new Version(0, 0, 0));
     }
 
     /// <summary>A child element named by the loader's hidden string n.</summary>
