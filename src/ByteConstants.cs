@@ -1,40 +1,40 @@
 /// <summary>
-/// Fixed byte values returned through methods; each returns the number its name spells, e.g.
-/// ValueEightyTwo gives 82.
+/// Fixed byte values of the radio protocol, returned through methods. The ones named by a number
+/// return the number their name spells, e.g. ValueTwentyFour gives 24.
 /// </summary>
 public static class ByteConstants
 {
-	public static byte ValueTwo()
+	public static byte FrameStart()
 	{
 		return 2;
 	}
 
-	public static byte ValueThree()
+	public static byte FrameEnd()
 	{
 		return 3;
 	}
 
-	public static byte ValueSix()
+	public static byte Ack()
 	{
 		return 6;
 	}
 
-	public static byte ValueTwentyOne()
+	public static byte Nak()
 	{
 		return 21;
 	}
 
-	public static byte ValueFour()
+	public static byte EndOfTransmission()
 	{
 		return 4;
 	}
 
-	public static byte ValueEightyTwo()
+	public static byte ReadCommand()
 	{
 		return 82;
 	}
 
-	public static byte ValueEightySeven()
+	public static byte WriteCommand()
 	{
 		return 87;
 	}
@@ -44,7 +44,7 @@ public static class ByteConstants
 		return 67;
 	}
 
-	public static byte ValueSixtyEight()
+	public static byte DataCommand()
 	{
 		return 68;
 	}

@@ -1,8 +1,8 @@
 public sealed class ConnectionSettings
 {
-	private int _ProlongTime;
+	private int _TimeoutMs;
 
-	private bool _WriteIdCodeToTraceTag;
+	private bool _Verbose;
 
 	/// <summary>
 	/// Starts with a timeout of 4000 and verbose output on.
@@ -15,21 +15,21 @@ public sealed class ConnectionSettings
 
 	public int Timeout()
 	{
-		return _ProlongTime;
+		return _TimeoutMs;
 	}
 
 	public void Timeout(int value)
 	{
-		_ProlongTime = value;
+		_TimeoutMs = value;
 	}
 
 	public bool Verbose()
 	{
-		return _WriteIdCodeToTraceTag;
+		return _Verbose;
 	}
 
 	public void Verbose(bool value)
 	{
-		_WriteIdCodeToTraceTag = value;
+		_Verbose = value;
 	}
 }

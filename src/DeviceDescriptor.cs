@@ -142,9 +142,9 @@ public sealed class DeviceDescriptor
     }
 
     /// <summary>Whether the model has the band from low to high MHz.</summary>
-    public bool glr(int low, int high)
+    public bool HasBand(int low, int high)
     {
-        return Array.Exists(ranges, range => range.glg() == low && range.bwp() == high);
+        return Array.Exists(ranges, range => range.GetLow() == low && range.GetHigh() == high);
     }
 
     public string GetName()
@@ -195,13 +195,13 @@ public sealed class ConfigSource
     public static ConfigSource GetDefault() { return new ConfigSource(400, 480); }
 
     /// <summary>The low edge in MHz.</summary>
-    public int glg()
+    public int GetLow()
     {
         return low;
     }
 
     /// <summary>The high edge in MHz.</summary>
-    public int bwp()
+    public int GetHigh()
     {
         return high;
     }

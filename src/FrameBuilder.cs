@@ -15,7 +15,7 @@ static class FrameBuilder
     {
         byte[] frame = new byte[payload.Length + 6];
         byte sum = 0;
-        frame[0] = ByteConstants.ValueTwo();
+        frame[0] = ByteConstants.FrameStart();
         frame[1] = command;
         ByteReader.GetBytes((short)payload.Length).CopyTo(frame, 2);
         payload.CopyTo(frame, 4);
@@ -24,7 +24,7 @@ static class FrameBuilder
             sum += value;
         }
         frame[frame.Length - 2] = sum;
-        frame[frame.Length - 1] = ByteConstants.ValueThree();
+        frame[frame.Length - 1] = ByteConstants.FrameEnd();
         return frame;
     }
 

@@ -3,27 +3,27 @@
 /// </summary>
 internal sealed class IntervalSettings : Producer
 {
-    private int nIndex;
-    private int nTag;
+    private int start;
+    private int length;
 
     public int GetStart()
     {
-        return nIndex;
+        return start;
     }
 
-    public void SetStart(int nIndex)
+    public void SetStart(int start)
     {
-        this.nIndex = nIndex;
+        this.start = start;
     }
 
     public int GetLength()
     {
-        return nTag;
+        return length;
     }
 
-    public void SetLength(int nTag)
+    public void SetLength(int length)
     {
-        this.nTag = nTag;
+        this.length = length;
     }
 
     public override ItemKind Produce()

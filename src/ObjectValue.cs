@@ -38,7 +38,7 @@ internal sealed class ObjectValue : ValueNode
 
 	public override ValueNode Convert(ValueNode source)
 	{
-		tu(source.tu());
+		SetTag(source.GetTag());
 		SetValue(source.CloneNode());
 		return this;
 	}
@@ -50,7 +50,7 @@ internal sealed class ObjectValue : ValueNode
 	{
 		ObjectValue copy = new ObjectValue();
 		copy.SetValue(data);
-		copy.tu(tu());
+		copy.SetTag(GetTag());
 		return copy;
 	}
 }

@@ -129,11 +129,11 @@ public class AnalogOptions : ChannelOptions
 /// </summary>
 public class DigitalOptions : ChannelOptions
 {
-    public virtual bool bbf() { return false; }
-    public virtual bool __n96c11f9320b73063d84232f9() { return false; }
-    public virtual bool __n72f56c644bb474a278cb6592() { return false; }
-    public virtual bool __nf6118f7e77bc8d3b17bd2366() { return false; }
-    public virtual bool __n29c25c478c9a89997745ae18() { return false; }
+    public virtual bool HasCounterMode() { return false; }
+    public virtual bool HasMappingSource() { return false; }
+    public virtual bool HasAuto() { return false; }
+    public virtual bool HasManual() { return false; }
+    public virtual bool HasMappingTarget() { return false; }
     public virtual bool SupportsExtendedEdges() { return false; }
     public virtual bool HasDisplay { get { return false; } }
     public virtual bool HasCallType { get { return false; } }
@@ -165,13 +165,13 @@ public class DigitalOptions : ChannelOptions
 /// </summary>
 public partial class FeatureFlags3
 {
-    public bool ddd() { return HasLimits; }
+    public bool HasCounterMode() { return HasLimits; }
     public virtual bool __n378c588993147283fd0d6767() { return false; }
-    public virtual bool __n455c285c5178a47e39a1ad7f() { return false; }
-    public virtual bool __n846fa8985a36337aac2abe4b() { return false; }
-    public virtual bool __n11e2867957be1d3ca00cd268() { return false; }
-    public virtual bool __n630e92735fecc091eaa4d977() { return false; }
-    public virtual bool __ndfabf263b475e168afa13180() { return false; }
+    public virtual bool HasExtendedCounterModes() { return false; }
+    public virtual bool HasMappingSource() { return false; }
+    public virtual bool HasAuto() { return false; }
+    public virtual bool HasManual() { return false; }
+    public virtual bool HasMappingTarget() { return false; }
     public virtual bool HasDisplay { get { return SupportsExport(); } }
     public virtual bool HasCallType { get { return SupportsImport(); } }
     public virtual bool HasGroup { get { return SupportsPrint(); } }
@@ -309,11 +309,11 @@ public class PermissiveFlags3 : FeatureFlags3
 {
     public override bool __nfcb8e11f2cec0ebcc3c89a3c() { return true; }
     public override bool __n378c588993147283fd0d6767() { return true; }
-    public override bool __n455c285c5178a47e39a1ad7f() { return true; }
-    public override bool __n846fa8985a36337aac2abe4b() { return true; }
-    public override bool __n11e2867957be1d3ca00cd268() { return true; }
-    public override bool __n630e92735fecc091eaa4d977() { return true; }
-    public override bool __ndfabf263b475e168afa13180() { return true; }
+    public override bool HasExtendedCounterModes() { return true; }
+    public override bool HasMappingSource() { return true; }
+    public override bool HasAuto() { return true; }
+    public override bool HasManual() { return true; }
+    public override bool HasMappingTarget() { return true; }
     public override bool HasAlarm { get { return true; } }
     public override bool HasAlarmLevel { get { return true; } }
     public override bool HasAutoStart { get { return true; } }
@@ -427,14 +427,14 @@ public class PermissiveAnalogOptions : AnalogOptions
 public class PermissiveDigitalOptions : DigitalOptions
 {
     public override bool __nfcb8e11f2cec0ebcc3c89a3c() { return true; }
-    public override bool bbf() { return true; }
+    public override bool HasCounterMode() { return true; }
     public override bool HasMode { get { return true; } }
     public override bool HasMinSelect { get { return true; } }
     public override bool HasMaxSelect { get { return true; } }
-    public override bool __n96c11f9320b73063d84232f9() { return true; }
-    public override bool __n72f56c644bb474a278cb6592() { return true; }
-    public override bool __nf6118f7e77bc8d3b17bd2366() { return true; }
-    public override bool __n29c25c478c9a89997745ae18() { return true; }
+    public override bool HasMappingSource() { return true; }
+    public override bool HasAuto() { return true; }
+    public override bool HasManual() { return true; }
+    public override bool HasMappingTarget() { return true; }
     public override bool HasAddress { get { return true; } }
     public override bool HasAlarm { get { return true; } }
     public override bool HasAlarmLevel { get { return true; } }

@@ -231,7 +231,7 @@ public sealed partial class OptionsPanel : UserControl
 		}
 		// The value is written first and then read back. The next two lines derive their flags
 		// from what was stored.
-		if (this.defaultOptions.ddd() && this.valueComboBox.SelectedValue is int)
+		if (this.defaultOptions.HasCounterMode() && this.valueComboBox.SelectedValue is int)
 		{
 			this.tagSource.CounterMode = (int)this.valueComboBox.SelectedValue;
 			// Exactly one of these two flags can be true: the first when the stored value is 1,
@@ -275,7 +275,7 @@ public sealed partial class OptionsPanel : UserControl
 			{
 				this.tagSource.MappingId = (int)this.mappingComboBox.SelectedValue;
 			}
-			if (this.defaultOptions.__n846fa8985a36337aac2abe4b() && this.mappingSourceComboBox.SelectedValue is int)
+			if (this.defaultOptions.HasMappingSource() && this.mappingSourceComboBox.SelectedValue is int)
 			{
 				this.tagSource.MappingSourceId = (int)this.mappingSourceComboBox.SelectedValue;
 			}
@@ -283,15 +283,15 @@ public sealed partial class OptionsPanel : UserControl
 			{
 				this.tagSource.Hold = this.holdCheckBox.Checked;
 			}
-			if (this.defaultOptions.__n11e2867957be1d3ca00cd268())
+			if (this.defaultOptions.HasAuto())
 			{
 				this.tagSource.Auto = this.autoCheckBox.Checked;
 			}
-			if (this.defaultOptions.__n630e92735fecc091eaa4d977())
+			if (this.defaultOptions.HasManual())
 			{
 				this.tagSource.Manual = this.manualCheckBox.Checked;
 			}
-			if (this.defaultOptions.__ndfabf263b475e168afa13180() && this.mappingTargetComboBox.SelectedValue is int)
+			if (this.defaultOptions.HasMappingTarget() && this.mappingTargetComboBox.SelectedValue is int)
 			{
 				this.tagSource.__n6246b8b9e15e760c2b96d6ad((int)this.mappingTargetComboBox.SelectedValue);
 			}
@@ -538,7 +538,7 @@ public sealed partial class OptionsPanel : UserControl
 			{
 				this.tagSource.MappingId = (int)this.mappingComboBox.SelectedValue;
 			}
-			if (this.digitalOptions.__n96c11f9320b73063d84232f9() && this.mappingSourceComboBox.SelectedValue is int)
+			if (this.digitalOptions.HasMappingSource() && this.mappingSourceComboBox.SelectedValue is int)
 			{
 				this.tagSource.MappingSourceId = (int)this.mappingSourceComboBox.SelectedValue;
 			}
@@ -546,15 +546,15 @@ public sealed partial class OptionsPanel : UserControl
 			{
 				this.tagSource.Hold = this.holdCheckBox.Checked;
 			}
-			if (this.digitalOptions.__n72f56c644bb474a278cb6592())
+			if (this.digitalOptions.HasAuto())
 			{
 				this.tagSource.Auto = this.autoCheckBox.Checked;
 			}
-			if (this.digitalOptions.__nf6118f7e77bc8d3b17bd2366())
+			if (this.digitalOptions.HasManual())
 			{
 				this.tagSource.Manual = this.manualCheckBox.Checked;
 			}
-			if (this.digitalOptions.__n29c25c478c9a89997745ae18() && this.mappingTargetComboBox.SelectedValue is int)
+			if (this.digitalOptions.HasMappingTarget() && this.mappingTargetComboBox.SelectedValue is int)
 			{
 				this.tagSource.__n6246b8b9e15e760c2b96d6ad((int)this.mappingTargetComboBox.SelectedValue);
 			}
@@ -793,13 +793,13 @@ public sealed partial class OptionsPanel : UserControl
 	}
 
 	/// <summary>
-	/// parityComboBox is updated before triggerComboBox. triggerComboBox is enabled only when bln
+	/// parityComboBox is updated before triggerComboBox. triggerComboBox is enabled only when IsTone
 	/// accepts the format text.
 	/// </summary>
 	private void OnFormatChanged(object sender, EventArgs e)
 	{
 		this.UpdateNameEnabled();
-		if (Placeholders.bln(this.formatComboBox.Text))
+		if (Placeholders.IsTone(this.formatComboBox.Text))
 		{
 			this.triggerComboBox.Enabled = true;
 			return;
@@ -816,7 +816,7 @@ public sealed partial class OptionsPanel : UserControl
 			this.holdComboBox.Enabled = false;
 			return;
 		}
-		if (Placeholders.bln(this.lengthComboBox.Text))
+		if (Placeholders.IsTone(this.lengthComboBox.Text))
 		{
 			this.holdComboBox.Enabled = true;
 			// isInitialized records this result, so SetControlsEnabled can restore holdComboBox
@@ -830,7 +830,7 @@ public sealed partial class OptionsPanel : UserControl
 
 	private void UpdateNameEnabled()
 	{
-		bool flag = Placeholders.gjg(this.formatComboBox.Text);
+		bool flag = Placeholders.IsDcsCode(this.formatComboBox.Text);
 		this.parityComboBox.Enabled = !flag;
 	}
 

@@ -29,8 +29,8 @@ public sealed partial class OptionsPanel : UserControl
     }
 
     /// <summary>
-    /// Keeps lowLimit plus the typed amount inside the source's glg..bwp range by adjusting the
-    /// amount; lowLimit 10, glg 0, bwp 100 and a typed 95 gives 90. Unparsable text becomes 0 and
+    /// Keeps lowLimit plus the typed amount inside the source's GetLow..GetHigh range by adjusting the
+    /// amount; lowLimit 10, GetLow 0, GetHigh 100 and a typed 95 gives 90. Unparsable text becomes 0 and
     /// is written back.
     /// </summary>
     private void ValidateAmountText(object sender, System.ComponentModel.CancelEventArgs e)
@@ -43,13 +43,13 @@ public sealed partial class OptionsPanel : UserControl
 
             if (decimal.TryParse(target.Text, out value))
             {
-                if (lowLimit + value < (decimal)ResolveSource().glg())
+                if (lowLimit + value < (decimal)ResolveSource().GetLow())
                 {
-                    value = (decimal)ResolveSource().glg() - lowLimit;
+                    value = (decimal)ResolveSource().GetLow() - lowLimit;
                 }
-                else if (lowLimit + value > (decimal)ResolveSource().bwp())
+                else if (lowLimit + value > (decimal)ResolveSource().GetHigh())
                 {
-                    value = (decimal)ResolveSource().bwp() - lowLimit;
+                    value = (decimal)ResolveSource().GetHigh() - lowLimit;
                 }
             }
 
@@ -138,8 +138,8 @@ public sealed partial class OptionsPanel : UserControl
     }
 
     /// <summary>
-    /// Parses the text and clamps it to glg..bwp; unparsable text and exact zero both return glg,
-    /// so 0 never survives unless glg is itself 0.
+    /// Parses the text and clamps it to GetLow..GetHigh; unparsable text and exact zero both return GetLow,
+    /// so 0 never survives unless GetLow is itself 0.
     /// </summary>
     private decimal ClampToRange(string param)
     {
@@ -151,15 +151,15 @@ public sealed partial class OptionsPanel : UserControl
 
         if (result == new decimal(0))
         {
-            return (decimal)ResolveSource().glg();
+            return (decimal)ResolveSource().GetLow();
         }
-        else if (result > (decimal)ResolveSource().bwp())
+        else if (result > (decimal)ResolveSource().GetHigh())
         {
-            result = (decimal)ResolveSource().bwp();
+            result = (decimal)ResolveSource().GetHigh();
         }
-        else if (result < (decimal)ResolveSource().glg())
+        else if (result < (decimal)ResolveSource().GetLow())
         {
-            result = (decimal)ResolveSource().glg();
+            result = (decimal)ResolveSource().GetLow();
         }
         return result;
     }
@@ -936,7 +936,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             valueComboBox.DataSource = modeItems;
         }
-        else if (defaultOptions.__n455c285c5178a47e39a1ad7f())
+        else if (defaultOptions.HasExtendedCounterModes())
         {
             valueComboBox.DataSource = extendedModeItems;
         }

@@ -69,7 +69,7 @@ public sealed partial class OptionsPanel : UserControl
 		this.pulseLabel.Visible = (this.pulseComboBox.Visible = (defaultOptions.HasResetMode && digital));
 		// These two check boxes are always hidden for this signal type.
 		this.noiseCheckBox.Visible = (this.commentCheckBox.Visible = false);
-		this.valueLabel.Visible = (this.valueComboBox.Visible = (defaultOptions.ddd() && digital));
+		this.valueLabel.Visible = (this.valueComboBox.Visible = (defaultOptions.HasCounterMode() && digital));
 		this.filterCheckBox.Visible = (defaultOptions.HasFilter && digital);
 		this.scaleLabel.Visible = (this.displayComboBox.Visible = (defaultOptions.HasDisplay && digital));
 		this.enableCheckBox.Visible = (defaultOptions.HasEnable && digital);
@@ -100,11 +100,11 @@ public sealed partial class OptionsPanel : UserControl
 		{
 			this.debounceCheckBox.Visible = (defaultOptions.HasMapping && digital);
 			this.debounceLabel.Visible = (this.mappingComboBox.Visible = (defaultOptions.HasMappingValue && digital));
-			this.statusLabel.Visible = (this.mappingSourceComboBox.Visible = (defaultOptions.__n846fa8985a36337aac2abe4b() && digital));
+			this.statusLabel.Visible = (this.mappingSourceComboBox.Visible = (defaultOptions.HasMappingSource() && digital));
 			this.autoCheckBox.Visible = (defaultOptions.HasMapping && digital);
-			this.manualCheckBox.Visible = (defaultOptions.__n630e92735fecc091eaa4d977() && digital);
+			this.manualCheckBox.Visible = (defaultOptions.HasManual() && digital);
 			this.holdCheckBox.Visible = (defaultOptions.HasHold && digital);
-			this.mappingLabel.Visible = (this.mappingTargetComboBox.Visible = (defaultOptions.__ndfabf263b475e168afa13180() && digital));
+			this.mappingLabel.Visible = (this.mappingTargetComboBox.Visible = (defaultOptions.HasMappingTarget() && digital));
 			// Runs after visibility is set, so the control states reflect what is now shown.
 			this.UpdateControlStates(null, null);
 			return;
@@ -160,9 +160,9 @@ public sealed partial class OptionsPanel : UserControl
 		if (analogOptions.HasFormat)
 		{
 			this.formatComboBox.Items.Clear();
-			this.formatComboBox.Items.AddRange(this.analogOptions.FormatRule.blm());
+			this.formatComboBox.Items.AddRange(this.analogOptions.FormatRule.GetToneItems());
 			this.lengthComboBox.Items.Clear();
-			this.lengthComboBox.Items.AddRange(this.analogOptions.FormatRule.blm());
+			this.lengthComboBox.Items.AddRange(this.analogOptions.FormatRule.GetToneItems());
 			// DropDown lets the user type a value outside the list. DropDownList limits the choice
 			// to the listed items.
 			if (analogOptions.FormatRule.CustomizeEnable)
@@ -235,7 +235,7 @@ public sealed partial class OptionsPanel : UserControl
 		this.pulseLabel.Visible = (this.pulseComboBox.Visible = digitalOptions.HasResetMode);
 		// These two check boxes are always hidden in this layout.
 		this.noiseCheckBox.Visible = (this.filterCheckBox.Visible = false);
-		this.valueLabel.Visible = (this.valueComboBox.Visible = digitalOptions.bbf());
+		this.valueLabel.Visible = (this.valueComboBox.Visible = digitalOptions.HasCounterMode());
 		this.scaleLabel.Visible = (this.displayComboBox.Visible = digitalOptions.HasDisplay);
 		this.enableCheckBox.Visible = digitalOptions.HasEnable;
 		this.invertCheckBox.Visible = digitalOptions.HasInvert;
@@ -257,11 +257,11 @@ public sealed partial class OptionsPanel : UserControl
 		{
 			this.debounceCheckBox.Visible = digitalOptions.HasMapping;
 			this.debounceLabel.Visible = (this.mappingComboBox.Visible = digitalOptions.HasMappingValue);
-			this.statusLabel.Visible = (this.mappingSourceComboBox.Visible = digitalOptions.__n96c11f9320b73063d84232f9());
+			this.statusLabel.Visible = (this.mappingSourceComboBox.Visible = digitalOptions.HasMappingSource());
 			this.autoCheckBox.Visible = digitalOptions.HasMapping;
-			this.manualCheckBox.Visible = digitalOptions.__nf6118f7e77bc8d3b17bd2366();
+			this.manualCheckBox.Visible = digitalOptions.HasManual();
 			this.holdCheckBox.Visible = digitalOptions.HasHold;
-			this.mappingLabel.Visible = (this.mappingTargetComboBox.Visible = digitalOptions.__n29c25c478c9a89997745ae18());
+			this.mappingLabel.Visible = (this.mappingTargetComboBox.Visible = digitalOptions.HasMappingTarget());
 			this.UpdateControlStates(null, null);
 		}
 		else
@@ -304,9 +304,9 @@ public sealed partial class OptionsPanel : UserControl
 		if (digitalOptions.HasFormat)
 		{
 			this.formatComboBox.Items.Clear();
-			this.formatComboBox.Items.AddRange(this.digitalOptions.FormatRule.blm());
+			this.formatComboBox.Items.AddRange(this.digitalOptions.FormatRule.GetToneItems());
 			this.lengthComboBox.Items.Clear();
-			this.lengthComboBox.Items.AddRange(this.digitalOptions.FormatRule.blm());
+			this.lengthComboBox.Items.AddRange(this.digitalOptions.FormatRule.GetToneItems());
 			if (digitalOptions.FormatRule.CustomizeEnable)
 			{
 				this.formatComboBox.DropDownStyle = ComboBoxStyle.DropDown;

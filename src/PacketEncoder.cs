@@ -319,8 +319,8 @@ static class PacketEncoder
             bits[7] = item.IsAttenuation();
             ByteReader.SetBits(data, 11, bits);
             data[12] = ByteReader.ToByte(item.IsField07());
-            Placeholders.WriteLevel(data, 13, item.SequenceText());
-            Placeholders.WriteLevel(data, 15, item.AttenuationText());
+            Placeholders.WriteTone(data, 13, item.SequenceText());
+            Placeholders.WriteTone(data, 15, item.AttenuationText());
             ByteReader.WriteWord(data, 17, item.Field08());
         }
         else

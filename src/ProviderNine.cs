@@ -410,11 +410,11 @@ public sealed class ConfigEntry : System.IComparable
     /// </summary>
     public int CompareTo(object obj)
     {
-        ConfigEntry ee;
+        ConfigEntry other;
         ConfigEntry ee2 = obj as ConfigEntry;
-        if ((ee = ee2) != null)
+        if ((other = ee2) != null)
         {
-            return this.DisplayName().CompareTo(ee.DisplayName());
+            return this.DisplayName().CompareTo(other.DisplayName());
         }
         return 1;
     }
@@ -492,20 +492,20 @@ public sealed class KeyCodeMap
         return list;
     }
 
-    public static System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int, string>> BuildBasicKeyList(bool a, bool b, bool a2)
+    public static System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int, string>> BuildBasicKeyList(bool includeMarkHigh, bool includeMarkLow, bool includeUndefined)
     {
         System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int, string>> list = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<int, string>>();
         // Here 255 means no mark, and 0 is a real value meaning mark high.
         list.Add(new System.Collections.Generic.KeyValuePair<int, string>(255, Uil.LanguageSelect("無", "No")));
-        if (a)
+        if (includeMarkHigh)
         {
             list.Add(new System.Collections.Generic.KeyValuePair<int, string>(0, Uil.LanguageSelect("高電平標記", "Mark high")));
         }
-        if (b)
+        if (includeMarkLow)
         {
             list.Add(new System.Collections.Generic.KeyValuePair<int, string>(1, Uil.LanguageSelect("低電平標記", "Mark low")));
         }
-        if (a2)
+        if (includeUndefined)
         {
             list.Add(new System.Collections.Generic.KeyValuePair<int, string>(2, "Undefined"));
         }
@@ -542,7 +542,7 @@ public sealed class KeyCodeMap
     /// a two-character code inside a group that starts with "0x" and ends with ",". A null string
     /// throws.
     /// </summary>
-    public static System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<bool, string>> ParseKeyString(string a)
+    public static System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<bool, string>> ParseKeyString(string keyText)
     {
         System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<bool, string>> list = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<bool, string>>();
         int start = 0;
@@ -550,36 +550,36 @@ public sealed class KeyCodeMap
         bool flag = true;
         while (true)
         {
-            int num2 = a.IndexOf("0x", start);
-            if (num2 == -1)
+            int groupStart = keyText.IndexOf("0x", start);
+            if (groupStart == -1)
             {
                 break;
             }
             // Each character before the "0x" becomes its own literal key.
-            int num3 = num2 - start;
+            int literalCount = groupStart - start;
             num = 0;
-            while (num < num3)
+            while (num < literalCount)
             {
-                list.Add(new System.Collections.Generic.KeyValuePair<bool, string>(!flag, a.Substring(start + num, 1)));
+                list.Add(new System.Collections.Generic.KeyValuePair<bool, string>(!flag, keyText.Substring(start + num, 1)));
                 num++;
             }
             // A group with no closing comma ends parsing. Everything from its "0x" onward is
             // dropped, including any literals after it.
-            int num4 = a.IndexOf(",", num2);
-            if (num4 == -1)
+            int groupEnd = keyText.IndexOf(",", groupStart);
+            if (groupEnd == -1)
             {
                 // Emptying the string makes the tail pass below add nothing, because the remaining
                 // length is then zero or negative.
-                a = string.Empty;
+                keyText = string.Empty;
                 break;
             }
             // The group is read as two-character slices, and their count is the distance from the
             // end of "0x" to the comma halved. An odd distance drops the last character.
-            int num5 = (num4 - num2 - 2) / 2;
+            int codeCount = (groupEnd - groupStart - 2) / 2;
             num = 0;
-            while (num < num5)
+            while (num < codeCount)
             {
-                string text = a.Substring(num2 + num * 2 + 2, 2);
+                string text = keyText.Substring(groupStart + num * 2 + 2, 2);
                 if (text.Length >= 2)
                 {
                     bool prefixMatches = text.Substring(0, 1) == "0";
@@ -598,15 +598,15 @@ public sealed class KeyCodeMap
                 }
                 num++;
             }
-            start = num4 + 1;
+            start = groupEnd + 1;
         }
-        if (start != a.Length)
+        if (start != keyText.Length)
         {
-            int num6 = a.Length - start;
+            int tailLength = keyText.Length - start;
             num = 0;
-            while (num < num6)
+            while (num < tailLength)
             {
-                list.Add(new System.Collections.Generic.KeyValuePair<bool, string>(!flag, a.Substring(start + num, 1)));
+                list.Add(new System.Collections.Generic.KeyValuePair<bool, string>(!flag, keyText.Substring(start + num, 1)));
                 num++;
             }
         }
@@ -618,32 +618,32 @@ public sealed class KeyCodeMap
     /// codes and "," closes it, including a run at the very end. For example, [("1" literal), ("03"
     /// code), ("#" literal)] gives "10x03,#".
     /// </summary>
-    public static string FormatKeyString(System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<bool, string>> a, int b)
+    public static string FormatKeyString(System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<bool, string>> keys, int count)
     {
-        if (a.Count < b)
+        if (keys.Count < count)
         {
-            b = a.Count;
+            count = keys.Count;
         }
         string text = string.Empty;
-        bool flag = false;
-        for (int i = 0; i < b; i++)
+        bool inCodeRun = false;
+        for (int i = 0; i < count; i++)
         {
-            if (a[i].Key && !flag)
+            if (keys[i].Key && !inCodeRun)
             {
                 text += "0x";
             }
             else
             {
-                System.Collections.Generic.KeyValuePair<bool, string> keyValuePair = a[i];
-                if (!keyValuePair.Key && flag)
+                System.Collections.Generic.KeyValuePair<bool, string> keyValuePair = keys[i];
+                if (!keyValuePair.Key && inCodeRun)
                 {
                     text += ",";
                 }
             }
-            flag = a[i].Key;
-            text += a[i].Value;
+            inCodeRun = keys[i].Key;
+            text += keys[i].Value;
         }
-        if (flag)
+        if (inCodeRun)
         {
             text += ",";
         }
@@ -654,16 +654,16 @@ public sealed class KeyCodeMap
     /// b receives the key count, capped at 16. The returned string is rebuilt from at most the
     /// first 16 keys.
     /// </summary>
-    public static string ParseKeyStringLimited(string a, ref int b)
+    public static string ParseKeyStringLimited(string keyText, ref int count)
     {
-        System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<bool, string>> list = KeyCodeMap.ParseKeyString(a);
+        System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<bool, string>> list = KeyCodeMap.ParseKeyString(keyText);
         if (list.Count > 16)
         {
-            b = 16;
+            count = 16;
         }
         else
         {
-            b = list.Count;
+            count = list.Count;
         }
         return KeyCodeMap.FormatKeyString(list, 16);
     }
@@ -673,10 +673,10 @@ public sealed class KeyCodeMap
     /// "03" gives 76. Any other code becomes 0, which DecodeKeyBytes reads as the end of the
     /// sequence. The array has one byte per parsed key, with no terminator added.
     /// </summary>
-    public static byte[] EncodeKeyString(string a)
+    public static byte[] EncodeKeyString(string keyText)
     {
         int i = 0;
-        System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<bool, string>> list = KeyCodeMap.ParseKeyString(a);
+        System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<bool, string>> list = KeyCodeMap.ParseKeyString(keyText);
         byte[] array = new byte[list.Count];
         while (i < list.Count)
         {
@@ -685,7 +685,7 @@ public sealed class KeyCodeMap
                 string text;
                 if ((text = list[i].Value) != null)
                 {
-                    int num;
+                    int codeIndex;
                     // The code table is built the first time it is needed and then shared through
                     // CodeTables for later calls.
                     if (CodeTables.NameToCode == null)
@@ -701,9 +701,9 @@ public sealed class KeyCodeMap
                         dictionary.Add("08", 7);
                         CodeTables.NameToCode = dictionary;
                     }
-                    if (CodeTables.NameToCode.TryGetValue(text, out num))
+                    if (CodeTables.NameToCode.TryGetValue(text, out codeIndex))
                     {
-                        switch (num)
+                        switch (codeIndex)
                         {
                             case 0:
                                 array[i] = 74;
@@ -759,30 +759,30 @@ public sealed class KeyCodeMap
     /// Bytes 48 to 57, 65 to 71, 82, 35 and 42 stay literal ASCII characters. Every other byte is
     /// skipped without a trace. The result is cut to b keys.
     /// </summary>
-    public static string DecodeKeyBytes(byte[] a, int b)
+    public static string DecodeKeyBytes(byte[] bytes, int count)
     {
         System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<bool, string>> list = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<bool, string>>();
-        for (int i = 0; i < a.Length; i++)
+        for (int i = 0; i < bytes.Length; i++)
         {
-            if (a[i] == 0)
+            if (bytes[i] == 0)
             {
                 break;
             }
-            if (a[i] >= 74 && a[i] <= 81)
+            if (bytes[i] >= 74 && bytes[i] <= 81)
             {
                 // Subtracting 73 maps 74 to 1 and 81 to 8, the reverse of the EncodeKeyString
                 // table.
-                string value = string.Format("0{0}", a[i] - 73);
+                string value = string.Format("0{0}", bytes[i] - 73);
                 list.Add(new System.Collections.Generic.KeyValuePair<bool, string>(true, value));
             }
-            else if ((a[i] >= 48 && a[i] <= 57) || (a[i] >= 65 && a[i] <= 71) || a[i] == 82 || a[i] == 35 || a[i] == 42)
+            else if ((bytes[i] >= 48 && bytes[i] <= 57) || (bytes[i] >= 65 && bytes[i] <= 71) || bytes[i] == 82 || bytes[i] == 35 || bytes[i] == 42)
             {
                 list.Add(new System.Collections.Generic.KeyValuePair<bool, string>(false, System.Text.Encoding.ASCII.GetString(new byte[]
                 {
-                    a[i]
+                    bytes[i]
                 })));
             }
         }
-        return KeyCodeMap.FormatKeyString(list, b);
+        return KeyCodeMap.FormatKeyString(list, count);
     }
 }

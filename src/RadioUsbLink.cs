@@ -8,11 +8,11 @@ using BFDX.IO.USB;
 static class RadioUsbLink
 {
   /// <summary>Подтверждение приёма</summary>
-  static readonly byte[] PostFix;
+  static readonly byte[] AckMessage;
   /// <summary>Отказ</summary>
-  static readonly byte[] InitByte;
+  static readonly byte[] NakMessage;
   /// <summary>Конец передачи</summary>
-  static readonly byte[] VersionCommand;
+  static readonly byte[] EotMessage;
   /// <summary>Последовательность завершения работы</summary>
   static readonly byte[] PowerOffCommand;
   /// <summary>Механизм шифрования</summary>
@@ -22,9 +22,9 @@ static class RadioUsbLink
 
   static RadioUsbLink()
   {
-    PostFix = new byte[] { ByteConstants.ValueSix() };
-    InitByte = new byte[] { ByteConstants.ValueTwentyOne() };
-    VersionCommand = new byte[] { ByteConstants.ValueFour() };
+    AckMessage = new byte[] { ByteConstants.Ack() };
+    NakMessage = new byte[] { ByteConstants.Nak() };
+    EotMessage = new byte[] { ByteConstants.EndOfTransmission() };
     PowerOffCommand = new byte[] { ByteConstants.ValueSeventyEight() };
     Cipher = new BFDX.Cryptography.AESsvr();
     Cipher.IV = System.Convert.FromBase64String(StringTable.Get(1570237401));
@@ -39,8 +39,8 @@ static class RadioUsbLink
   {
     for (int i = 0; i < DeviceCatalog.GetSortedDevices().Length; i++)
     {
-      BFDX.IO.USB.DeviceInfo v = DeviceCatalog.GetSortedDevices()[i].GetUsbInfo();
-      device = new BFDX.IO.USB.ProUSB(handle, v, Clipboard.ReportLength, 0, false);
+      BFDX.IO.USB.DeviceInfo usbInfo = DeviceCatalog.GetSortedDevices()[i].GetUsbInfo();
+      device = new BFDX.IO.USB.ProUSB(handle, usbInfo, Clipboard.ReportLength, 0, false);
       if (ProUSB.Validation(device))
       {
         return true;
@@ -58,8 +58,8 @@ static class RadioUsbLink
   {
     for (int i = 0; i < DeviceCatalog.GetSortedDevices().Length; i++)
     {
-      BFDX.IO.USB.DeviceInfo v = DeviceCatalog.GetSortedDevices()[i].GetUsbInfo();
-      device = new BFDX.IO.USB.ProUSB(handle, v, Clipboard.ReportLength, 0, false);
+      BFDX.IO.USB.DeviceInfo usbInfo = DeviceCatalog.GetSortedDevices()[i].GetUsbInfo();
+      device = new BFDX.IO.USB.ProUSB(handle, usbInfo, Clipboard.ReportLength, 0, false);
       if (ProUSB.Validation(device))
       {
         return DeviceCatalog.GetSortedDevices()[i];
@@ -133,11 +133,11 @@ static class RadioUsbLink
   /// <summary>Отправить признак конца передачи</summary>
   /// <param name="device">Экземпляр USB</param>
   /// <returns>Успешно ли закончилось</returns>
-  internal static bool SendStartFrame(BFDX.IO.USB.ProUSB device)
+  internal static bool SendEndOfTransmission(BFDX.IO.USB.ProUSB device)
   {
     try
     {
-      if (ProUSB.Validation(device) && device.Transmit(VersionCommand))
+      if (ProUSB.Validation(device) && device.Transmit(EotMessage))
       {
         return true;
       }
@@ -170,7 +170,7 @@ static class RadioUsbLink
   /// <param name="buffer">Блок данных с контрольной суммой в последнем байте</param>
   /// <param name="device">Экземпляр USB</param>
   /// <returns>Успешно ли завершилось</returns>
-  internal static bool ReceiveVerifiedBlock(ref byte[] buffer, BFDX.IO.USB.ProUSB device)
+  internal static bool SendVerifiedBlock(ref byte[] buffer, BFDX.IO.USB.ProUSB device)
   {
     int length;
     try
@@ -264,10 +264,10 @@ static class RadioUsbLink
 
   /// <summary>Обмен блоком из 8 байтов</summary>
   /// <param name="buffer">Буфер для полученных данных</param>
-  /// <param name="count">Номер запрашиваемого блока</param>
+  /// <param name="blockNumber">Номер запрашиваемого блока</param>
   /// <param name="device">Экземпляр USB</param>
   /// <returns>Успешно ли завершилось</returns>
-  internal static bool ExchangeBlock(byte[] buffer, int count, BFDX.IO.USB.ProUSB device)
+  internal static bool ExchangeBlock(byte[] buffer, int blockNumber, BFDX.IO.USB.ProUSB device)
   {
     byte[] request;
     byte[] reply = null;
@@ -277,14 +277,14 @@ static class RadioUsbLink
       request = new byte[2];
       request[0] = 0x10;
 
-      request.SetValue((byte)(count + 1), 1);
+      request.SetValue((byte)(blockNumber + 1), 1);
 
       if (ProUSB.Validation(device))
       {
         if (device.Transmit(request) && device.Receive(ref reply, 8))
         {
           Array.Copy(reply, buffer, 8);
-          if (device.Transmit(PostFix))
+          if (device.Transmit(AckMessage))
           {
             if (device.Receive(ref reply, 1))
             {
@@ -330,7 +330,7 @@ static class RadioUsbLink
   internal static int ExchangeReplyByte(byte[] buffer, BFDX.IO.USB.ProUSB device)
   {
     byte[] status = null;
-    int t;
+    int replyByte;
 
     try
     {
@@ -338,12 +338,12 @@ static class RadioUsbLink
         device.Transmit(buffer) &&
         device.Receive(ref status, 1))
       {
-        t = status[0];
-        if (device.Transmit(PostFix))
+        replyByte = status[0];
+        if (device.Transmit(AckMessage))
         {
           if (ReadAck(device))
           {
-            return t;
+            return replyByte;
           }
         }
       }
@@ -365,7 +365,7 @@ static class RadioUsbLink
     {
       if (ProUSB.Validation(device) && device.Receive(ref status, 1))
       {
-        return status[0] == ByteConstants.ValueSix(); // Подтверждение
+        return status[0] == ByteConstants.Ack(); // Подтверждение
       }
     }
     catch
@@ -389,7 +389,7 @@ static class RadioUsbLink
       for (; times-- > 1; )
       {
         if (ProUSB.Validation(device) && device.Receive(ref status, 1) &&
-          status[0] == ByteConstants.ValueSix())
+          status[0] == ByteConstants.Ack())
         {
           return true;
         }
@@ -414,7 +414,7 @@ static class RadioUsbLink
     {
       if (ProUSB.Validation(device) && device.Receive(ref status, 1))
       {
-        return status[0] == ByteConstants.ValueTwentyOne();
+        return status[0] == ByteConstants.Nak();
       }
     }
     catch
@@ -431,7 +431,7 @@ static class RadioUsbLink
   {
     try
     {
-      if (ProUSB.Validation(device) && device.Transmit(InitByte))
+      if (ProUSB.Validation(device) && device.Transmit(NakMessage))
       {
         return true;
       }
@@ -449,7 +449,7 @@ static class RadioUsbLink
   {
     try
     {
-      if (ProUSB.Validation(device) && device.Transmit(PostFix))
+      if (ProUSB.Validation(device) && device.Transmit(AckMessage))
       {
         return true;
       }
@@ -466,7 +466,7 @@ static class RadioUsbLink
   internal static byte ComputeChecksum(byte[] buffer)
   {
     int i;
-    int count = 0;
+    int sum = 0;
 
     byte value = 0;
 
@@ -484,10 +484,10 @@ static class RadioUsbLink
     // Рассчитать сумму
     for (; i < length; i++)
     {
-      count += buffer[i];
+      sum += buffer[i];
     }
 
-    value = System.Convert.ToByte(count % 256);
+    value = System.Convert.ToByte(sum % 256);
 
     return value;
   }
@@ -594,14 +594,14 @@ static class RadioUsbLink
     // Зашифровано?
     if (chipherly)
     {
-      int cCount;
+      int encryptedLength;
 
       if (length < 16)
-        cCount = 16;
+        encryptedLength = 16;
       else
-        cCount = (length / 16 + 1) * 16;
+        encryptedLength = (length / 16 + 1) * 16;
 
-      if (device.Receive(ref buffer, cCount))
+      if (device.Receive(ref buffer, encryptedLength))
       {
         buffer = Cipher.Decrypt(buffer);
         if (buffer.Length == length)
@@ -640,8 +640,8 @@ static class RadioUsbLink
         if (buffer.Length == 1)
         {
           // Специальная обработка, статус код
-          if (buffer[0] == ByteConstants.ValueSix() || buffer[0] == ByteConstants.ValueTwentyOne() || buffer[0] == ByteConstants.ValueTwentyFour() ||
-            buffer[0] == ByteConstants.ValueFour())
+          if (buffer[0] == ByteConstants.Ack() || buffer[0] == ByteConstants.Nak() || buffer[0] == ByteConstants.ValueTwentyFour() ||
+            buffer[0] == ByteConstants.EndOfTransmission())
           {
             return true;
           }
@@ -669,18 +669,18 @@ static class RadioUsbLink
   /// <returns>Успешно ли читать</returns>
   internal static bool ReadRadioName(BFDX.IO.USB.ProUSB device, out string radioName, bool requireName)
   {
-    byte[] order, buffer, inter;
+    byte[] order, buffer, nameBytes;
 
     order = new byte[2];
     order[0] = 2;
-    order = FrameBuilder.Build(ByteConstants.ValueEightyTwo(), order);
+    order = FrameBuilder.Build(ByteConstants.ReadCommand(), order);
 
     if (Write(device, order, true) &&
       ReadReply(device, true, out buffer) && buffer.Length == 170)
     {
-      inter = new byte[8];
-      Array.Copy(buffer, 8, inter, 0, 8);
-      string text = System.Text.Encoding.ASCII.GetString(inter);
+      nameBytes = new byte[8];
+      Array.Copy(buffer, 8, nameBytes, 0, 8);
+      string text = System.Text.Encoding.ASCII.GetString(nameBytes);
       radioName = text.Trim(new char[] { '?' });
       if (!requireName)
       {
@@ -707,16 +707,16 @@ static class RadioUsbLink
 
     order = new byte[2];
     order[0] = 43;
-    order = FrameBuilder.Build(ByteConstants.ValueEightyTwo(), order);
+    order = FrameBuilder.Build(ByteConstants.ReadCommand(), order);
 
     // Прочитать идентификатор радиостанции и общее количество ресурсов
     if (Write(device, order, true) &&
       ReadReply(device, true, out buffer) && buffer.Length == 62)
     {
-      byte[] inter;
-      inter = new byte[48];
-      Array.Copy(buffer, 8, inter, 0, 48);
-      radioID = ByteReader.ReadText(inter);
+      byte[] idBytes;
+      idBytes = new byte[48];
+      Array.Copy(buffer, 8, idBytes, 0, 48);
+      radioID = ByteReader.ReadText(idBytes);
 
       count = ByteReader.ReadInt(buffer, 56);
       return true;
@@ -738,7 +738,7 @@ static class RadioUsbLink
     {
       order = new byte[2];
       order[0] = 1;
-      order = FrameBuilder.Build(ByteConstants.ValueEightyTwo(), order);
+      order = FrameBuilder.Build(ByteConstants.ReadCommand(), order);
 
       Logger.Write(StringTable.Get(1570239219));
 
@@ -774,7 +774,7 @@ static class RadioUsbLink
     {
       order = new byte[2];
       order[0] = 1;
-      order = FrameBuilder.Build(ByteConstants.ValueEightyTwo(), order);
+      order = FrameBuilder.Build(ByteConstants.ReadCommand(), order);
 
       Logger.Write(StringTable.Get(1570239219));
 
@@ -816,34 +816,34 @@ static class RadioUsbLink
 
   /// <summary>Прочитать все настройки из комплекса</summary>
   /// <param name="form">Форма для сообщений</param>
-  /// <param name="descriptor">Контекст приложения</param>
-  /// <param name="by">Получаемые данные</param>
-  /// <param name="x">Экземпляр USB</param>
+  /// <param name="context">Контекст приложения</param>
+  /// <param name="report">Получаемые данные</param>
+  /// <param name="usb">Экземпляр USB</param>
   /// <returns>Успешно ли завершилось</returns>
-  public static bool WriteAllSettings(System.Windows.Forms.Form form, AppContext descriptor, DeviceReport by, BFDX.IO.USB.ProUSB x)
+  public static bool ReadAllSettings(System.Windows.Forms.Form form, AppContext context, DeviceReport report, BFDX.IO.USB.ProUSB usb)
   {
-    string errorTag = string.Format(StringTable.Get(1570236932), (object)by.GetMetadata().GetModel().GetName(),
-      (object)by.GetMetadata().GetRange().ToString(),
-      (object)by.GetMetadata().GetVersion().ToString());
+    string errorTag = string.Format(StringTable.Get(1570236932), (object)report.GetMetadata().GetModel().GetName(),
+      (object)report.GetMetadata().GetRange().ToString(),
+      (object)report.GetMetadata().GetVersion().ToString());
 
-    if (RequestRead(x))
+    if (RequestRead(usb))
     {
       while (true)
       {
         byte[] buffer;
 
-        if (!ReadReply(x, true, out buffer))
+        if (!ReadReply(usb, true, out buffer))
         {
           MessageBoxes.ShowMessage(form, ResourceText.Get(5640) + errorTag);
           return false;
         }
 
         // Признак окончания передачи
-        if (buffer.Length == 1 && buffer[0] == ByteConstants.ValueFour())
+        if (buffer.Length == 1 && buffer[0] == ByteConstants.EndOfTransmission())
         {
           Logger.Complete();
           // Сохранение данных
-          if (descriptor.Apply(by))
+          if (context.Apply(report))
           {
             MessageBoxes.ShowMessage(form, ResourceText.Get(5634));
             return true;
@@ -852,9 +852,9 @@ static class RadioUsbLink
           return false;
         }
 
-        if (ApplyReceivedData(buffer, by))
+        if (ApplyReceivedData(buffer, report))
         {
-          if (SendAck(x))
+          if (SendAck(usb))
           {
             continue;
           }
@@ -865,7 +865,7 @@ static class RadioUsbLink
         break;
       }
 
-      SendStopFrame(x);
+      SendStopFrame(usb);
       MessageBoxes.ShowMessage(form, ResourceText.Get(5654) + errorTag);
     }
 
@@ -880,7 +880,7 @@ static class RadioUsbLink
     byte[] data;
     try
     {
-      data = FrameBuilder.Build(ByteConstants.ValueEightyTwo());
+      data = FrameBuilder.Build(ByteConstants.ReadCommand());
       if (Write(device, data, true))
       {
         return true;
@@ -894,11 +894,11 @@ static class RadioUsbLink
 
   /// <summary>Разобрать полученный пакет данных</summary>
   /// <param name="buffer">Полученный пакет</param>
-  /// <param name="parameters">Получаемые данные</param>
+  /// <param name="report">Получаемые данные</param>
   /// <returns>Успешно ли разобран пакет</returns>
-  public static bool ApplyReceivedData(byte[] buffer, DeviceReport parameters)
+  public static bool ApplyReceivedData(byte[] buffer, DeviceReport report)
   {
-    string strTemp;
+    string title;
     if (buffer.Length < 6)
     {
       Logger.Write(string.Format(StringTable.Get(1570236997),
@@ -906,18 +906,18 @@ static class RadioUsbLink
       return false;
     }
 
-    if (buffer[0] == ByteConstants.ValueTwo() && buffer[1] == ByteConstants.ValueSixtyEight() &&
-      buffer[buffer.Length - 1] == ByteConstants.ValueThree())
+    if (buffer[0] == ByteConstants.FrameStart() && buffer[1] == ByteConstants.DataCommand() &&
+      buffer[buffer.Length - 1] == ByteConstants.FrameEnd())
     {
       byte[] data;
       OptionsBase options;
 
-      int n = ByteReader.ReadWord(buffer, 2);
+      int payloadLength = ByteReader.ReadWord(buffer, 2);
       // Посчитать длину
-      if (buffer.Length == n + 6)
+      if (buffer.Length == payloadLength + 6)
       {
         // Нет обработки
-        if (n == 0)
+        if (payloadLength == 0)
         {
           return true;
         }
@@ -926,23 +926,23 @@ static class RadioUsbLink
         {
           return true;
         }
-        if ((n - 4) % count != 0)
+        if ((payloadLength - 4) % count != 0)
         {
           return false;
         }
 
-        options = parameters.GetMetadata().GetOptions();
+        options = report.GetMetadata().GetOptions();
         OptionType option = (OptionType)buffer[4];
         Logger.Write(StringTable.Get(1570237035) + option.ToString());
 
         // Рассчитать размер отдельного объекта
-        int dtLength = (n - 4) / count;
-        data = new byte[dtLength];
+        int recordLength = (payloadLength - 4) / count;
+        data = new byte[recordLength];
 
-        for (int nCount = 0; nCount < count; nCount++)
+        for (int recordIndex = 0; recordIndex < count; recordIndex++)
         {
           // Получить область данных отдельного объекта
-          Array.Copy(buffer, nCount * dtLength + 8, data, 0, dtLength);
+          Array.Copy(buffer, recordIndex * recordLength + 8, data, 0, recordLength);
 
           // Определить объект данных
           switch (option)
@@ -961,331 +961,331 @@ static class RadioUsbLink
               break;
             default: break;
             case OptionType.IdentityInfo:
-              byte[] temp = new byte[16];
-              Array.Copy(buffer, 8, temp, 0, 16);
-              strTemp = ByteReader.ReadString(temp);
-              if (!TextValidator.IsValid(strTemp))
+              byte[] titleBytes = new byte[16];
+              Array.Copy(buffer, 8, titleBytes, 0, 16);
+              title = ByteReader.ReadString(titleBytes);
+              if (!TextValidator.IsValid(title))
               {
-                strTemp = string.Empty;
+                title = string.Empty;
               }
-              parameters.GetMetadata().SetTitle(strTemp);
+              report.GetMetadata().SetTitle(title);
               return true;
             case OptionType.GeneralSettings:
-              if (!Translator.DispatchTimedConfigField(options.GetGeneralSettingsCode(), data, parameters.GetGeneralSettings()))
+              if (!Translator.DispatchTimedConfigField(options.GetGeneralSettingsCode(), data, report.GetGeneralSettings()))
               {
                 return false;
               }
               break;
             case OptionType.ButtonSettings:
-              if (!Translator.DispatchChannelTableField(options.GetButtonSettingsCode(), data, parameters.GetButtonSettings()))
+              if (!Translator.DispatchChannelTableField(options.GetButtonSettingsCode(), data, report.GetButtonSettings()))
               {
                 return false;
               }
               break;
             case OptionType.ShortMessage:
-              if (!Translator.DispatchLabelTableField(options.GetShortMessageCode(), data, parameters.GetShortMessages()))
+              if (!Translator.DispatchLabelTableField(options.GetShortMessageCode(), data, report.GetShortMessages()))
               {
                 return false;
               }
               break;
             case OptionType.EncryptSettings:
-              if (!Translator.DispatchSwitchField(options.GetEncryptSettingsCode(), data, parameters.GetEncryptSettings()))
+              if (!Translator.DispatchSwitchField(options.GetEncryptSettingsCode(), data, report.GetEncryptSettings()))
               {
                 return false;
               }
               break;
             case OptionType.EncryptBase:
-              if (!Translator.DispatchKeyTableField(options.GetEncryptBaseCode(), data, parameters.GetEncryptBaseKeys()))
+              if (!Translator.DispatchKeyTableField(options.GetEncryptBaseCode(), data, report.GetEncryptBaseKeys()))
               {
                 return false;
               }
               break;
             case OptionType.EncryptARC:
-              if (!Translator.DispatchKeyTableField(options.GetEncryptArcCode(), data, parameters.GetEncryptArcKeys()))
+              if (!Translator.DispatchKeyTableField(options.GetEncryptArcCode(), data, report.GetEncryptArcKeys()))
               {
                 return false;
               }
               break;
             case OptionType.EncryptAES:
-              if (!Translator.DispatchKeyTableField(options.GetEncryptAesCode(), data, parameters.GetEncryptAesKeys()))
+              if (!Translator.DispatchKeyTableField(options.GetEncryptAesCode(), data, report.GetEncryptAesKeys()))
               {
                 return false;
               }
               break;
             case OptionType.MenuSettings:
-              if (!Translator.DispatchFlagBlockField(options.GetMenuSettingsCode(), data, parameters.GetMenuSettings()))
+              if (!Translator.DispatchFlagBlockField(options.GetMenuSettingsCode(), data, report.GetMenuSettings()))
               {
                 return false;
               }
               break;
             case OptionType.GPSSettings:
-              if (!Translator.DispatchNetworkField(options.GetGpsSettingsCode(), data, parameters.GetGpsSettings()))
+              if (!Translator.DispatchNetworkField(options.GetGpsSettingsCode(), data, report.GetGpsSettings()))
               {
                 return false;
               }
               break;
             case OptionType.SignalingSystem:
-              if (!Translator.DispatchModuleRegistryField(options.GetSignalingSystemCode(), data, parameters.GetSignalingSystem()))
+              if (!Translator.DispatchModuleRegistryField(options.GetSignalingSystemCode(), data, report.GetSignalingSystem()))
               {
                 return false;
               }
               break;
             case OptionType.MDC:
-              if (!Translator.DispatchModuleSlotField(options.GetMdcCode(), data, parameters.GetSignalingSystem()))
+              if (!Translator.DispatchModuleSlotField(options.GetMdcCode(), data, report.GetSignalingSystem()))
               {
                 return false;
               }
               break;
             case OptionType.DigitalRedAlert:
-              if (!Translator.DispatchModuleGroupField(options.GetDigitalRedAlertCode(), data, parameters.GetSignalingSystem()))
+              if (!Translator.DispatchModuleGroupField(options.GetDigitalRedAlertCode(), data, report.GetSignalingSystem()))
               {
                 return false;
               }
               break;
             case OptionType.AnalogAddress:
-              if (!Translator.DispatchSignalRegistryField(options.GetAnalogAddressCode(), data, BFDX.DP015P2.BaseClass.Datas.SignalTypes.Analog, parameters.GetAddressBook()))
+              if (!Translator.DispatchSignalRegistryField(options.GetAnalogAddressCode(), data, BFDX.DP015P2.BaseClass.Datas.SignalTypes.Analog, report.GetAddressBook()))
               {
                 return false;
               }
               break;
             case OptionType.DigitalAddress:
-              if (!Translator.DispatchSignalRegistryField(options.GetDigitalAddressCode(), data, BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital, parameters.GetAddressBook()))
+              if (!Translator.DispatchSignalRegistryField(options.GetDigitalAddressCode(), data, BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital, report.GetAddressBook()))
               {
                 return false;
               }
               break;
             case OptionType.RxGroup:
-              if (!Translator.DispatchGroupTableField(options.GetRxGroupCode(), data, parameters.GetRxGroups()))
+              if (!Translator.DispatchGroupTableField(options.GetRxGroupCode(), data, report.GetRxGroups()))
               {
                 return false;
               }
               break;
             case OptionType.Zone:
-              if (!Translator.DispatchSignalTableField(options.GetZoneCode(), data, parameters.GetZones()))
+              if (!Translator.DispatchSignalTableField(options.GetZoneCode(), data, report.GetZones()))
               {
                 return false;
               }
               break;
             case OptionType.Channel:
-              if (!Translator.DispatchSignalTableByKind(options.GetChannelCode(), data, parameters.GetZones()))
+              if (!Translator.DispatchSignalTableByKind(options.GetChannelCode(), data, report.GetZones()))
               {
                 return false;
               }
               break;
             case OptionType.ScanSettings:
-              if (!Translator.DispatchLevelSettingField(options.GetScanSettingsCode(), data, parameters.GetScanSettings()))
+              if (!Translator.DispatchLevelSettingField(options.GetScanSettingsCode(), data, report.GetScanSettings()))
               {
                 return false;
               }
               break;
             case OptionType.Scan:
-              if (!Translator.DispatchZoneTableField(options.GetScanCode(), data, parameters.GetScanList()))
+              if (!Translator.DispatchZoneTableField(options.GetScanCode(), data, report.GetScanList()))
               {
                 return false;
               }
               break;
             case OptionType.RoamSettings:
-              if (Translator.DispatchCounterField(options.GetRoamSettingsCode(), data, parameters.GetRoamSettings()))
+              if (Translator.DispatchCounterField(options.GetRoamSettingsCode(), data, report.GetRoamSettings()))
               {
                 return true;
               }
               Logger.WriteError(StringTable.Get(1570237076));
               return false;
             case OptionType.Roam:
-              if (!Translator.DispatchPresetField(options.GetRoamCode(), data, parameters.GetRoamList()))
+              if (!Translator.DispatchPresetField(options.GetRoamCode(), data, report.GetRoamList()))
               {
                 Logger.WriteError(StringTable.Get(1570237069));
                 return false;
               }
               break;
             case OptionType.TwoToneSystem:
-              if (!Translator.DispatchRateTableField(options.GetTwoToneSystemCode(), data, parameters.GetTwoToneSystem()))
+              if (!Translator.DispatchRateTableField(options.GetTwoToneSystemCode(), data, report.GetTwoToneSystem()))
               {
                 Logger.WriteError(StringTable.Get(1570237092));
                 return false;
               }
               break;
             case OptionType.TwoToneContact:
-              if (!Translator.DispatchTimerField(options.GetTwoToneContactCode(), data, parameters.GetTwoToneContacts()))
+              if (!Translator.DispatchTimerField(options.GetTwoToneContactCode(), data, report.GetTwoToneContacts()))
               {
                 Logger.WriteError(StringTable.Get(1570237149));
                 return false;
               }
               break;
             case OptionType.TwoToneProperty:
-              if (!Translator.DispatchMixerField(options.GetTwoTonePropertyCode(), data, parameters.GetTwoToneProperties()))
+              if (!Translator.DispatchMixerField(options.GetTwoTonePropertyCode(), data, report.GetTwoToneProperties()))
               {
                 Logger.WriteError(StringTable.Get(1570237176));
                 return false;
               }
               break;
             case OptionType.FiveToneSignal:
-              if (!Translator.DispatchRouteField(options.GetFiveToneSignalCode(), data, parameters.GetFiveToneSignal()))
+              if (!Translator.DispatchRouteField(options.GetFiveToneSignalCode(), data, report.GetFiveToneSignal()))
               {
                 Logger.WriteError(StringTable.Get(1570237713));
                 return false;
               }
               break;
             case OptionType.FiveToneSequence:
-              if (!Translator.DispatchProfileField(options.GetFiveToneSequenceCode(), data, parameters.GetFiveToneSequences()))
+              if (!Translator.DispatchProfileField(options.GetFiveToneSequenceCode(), data, report.GetFiveToneSequences()))
               {
                 Logger.WriteError(StringTable.Get(1570237746));
                 return false;
               }
               break;
             case OptionType.FiveToneEncode:
-              if (!Translator.DispatchAlarmField(options.GetFiveToneEncodeCode(), data, parameters.GetFiveToneEncodes()))
+              if (!Translator.DispatchAlarmField(options.GetFiveToneEncodeCode(), data, report.GetFiveToneEncodes()))
               {
                 Logger.WriteError(StringTable.Get(1570237739));
                 return false;
               }
               break;
             case OptionType.FiveToneDecode:
-              if (!Translator.DispatchSceneField(options.GetFiveToneDecodeCode(), data, parameters.GetFiveToneDecodes()))
+              if (!Translator.DispatchSceneField(options.GetFiveToneDecodeCode(), data, report.GetFiveToneDecodes()))
               {
                 Logger.WriteError(StringTable.Get(1570237764));
                 return false;
               }
               break;
             case OptionType.FiveToneAutoReply:
-              if (!Translator.DispatchCurveField(options.GetFiveToneAutoReplyCode(), data, parameters.GetFiveToneAutoReplies()))
+              if (!Translator.DispatchCurveField(options.GetFiveToneAutoReplyCode(), data, report.GetFiveToneAutoReplies()))
               {
                 Logger.WriteError(StringTable.Get(1570237793));
                 return false;
               }
               break;
             case OptionType.FiveToneSystem:
-              if (!Translator.DispatchLevelCurveField(options.GetFiveToneSystemCode(), data, parameters.GetFiveToneSystems()))
+              if (!Translator.DispatchLevelCurveField(options.GetFiveToneSystemCode(), data, report.GetFiveToneSystems()))
               {
                 Logger.WriteError(StringTable.Get(1570237826));
                 return false;
               }
               break;
             case OptionType.FiveToneContact:
-              if (!Translator.DispatchLabelField(options.GetFiveToneContactCode(), data, parameters.GetFiveToneContacts()))
+              if (!Translator.DispatchLabelField(options.GetFiveToneContactCode(), data, report.GetFiveToneContacts()))
               {
                 Logger.WriteError(StringTable.Get(1570237883));
                 return false;
               }
               break;
             case OptionType.FiveToneProperty:
-              if (!Translator.DispatchEventField(options.GetFiveTonePropertyCode(), data, parameters.GetFiveToneProperties()))
+              if (!Translator.DispatchEventField(options.GetFiveTonePropertyCode(), data, report.GetFiveToneProperties()))
               {
                 Logger.WriteError(StringTable.Get(1570237910));
                 return false;
               }
               break;
             case OptionType.DtmfSignal:
-              if (!Translator.DispatchMapField(options.GetDtmfSignalCode(), data, parameters.GetDtmfSignal()))
+              if (!Translator.DispatchMapField(options.GetDtmfSignalCode(), data, report.GetDtmfSignal()))
               {
                 Logger.WriteError(StringTable.Get(1570237903));
                 return false;
               }
               break;
             case OptionType.DtmfEncode:
-              if (!Translator.DispatchEnergyField(options.GetDtmfEncodeCode(), data, parameters.GetDtmfEncodes()))
+              if (!Translator.DispatchEnergyField(options.GetDtmfEncodeCode(), data, report.GetDtmfEncodes()))
               {
                 Logger.WriteError(StringTable.Get(1570237932));
                 return false;
               }
               break;
             case OptionType.DtmfDecode:
-              if (!Translator.DispatchWindowField(options.GetDtmfDecodeCode(), data, parameters.GetDtmfDecodes()))
+              if (!Translator.DispatchWindowField(options.GetDtmfDecodeCode(), data, report.GetDtmfDecodes()))
               {
                 Logger.WriteError(StringTable.Get(1570237453));
                 return false;
               }
               break;
             case OptionType.DtmfAutoReply:
-              if (!Translator.DispatchPointField(options.GetDtmfAutoReplyCode(), data, parameters.GetDtmfAutoReplies()))
+              if (!Translator.DispatchPointField(options.GetDtmfAutoReplyCode(), data, report.GetDtmfAutoReplies()))
               {
                 Logger.WriteError(StringTable.Get(1570237522));
                 return false;
               }
               break;
             case OptionType.DtmfSystem:
-              if (!Translator.DispatchZoneField(options.GetDtmfSystemCode(), data, parameters.GetDtmfSystems()))
+              if (!Translator.DispatchZoneField(options.GetDtmfSystemCode(), data, report.GetDtmfSystems()))
               {
                 Logger.WriteError(StringTable.Get(1570237555));
                 return false;
               }
               break;
             case OptionType.DtmfContact:
-              if (!Translator.DispatchMessageField(options.GetDtmfContactCode(), data, parameters.GetDtmfContacts()))
+              if (!Translator.DispatchMessageField(options.GetDtmfContactCode(), data, report.GetDtmfContacts()))
               {
                 Logger.WriteError(StringTable.Get(1570237548));
                 return false;
               }
               break;
             case OptionType.DtmfProperty:
-              if (!Translator.DispatchHistoryField(options.GetDtmfPropertyCode(), data, parameters.GetDtmfProperties()))
+              if (!Translator.DispatchHistoryField(options.GetDtmfPropertyCode(), data, report.GetDtmfProperties()))
               {
                 Logger.WriteError(StringTable.Get(1570237583));
                 return false;
               }
               break;
             case OptionType.Phone:
-              if (!Translator.DispatchDeviceNameField(options.GetPhoneCode(), data, parameters.GetPhoneBook()))
+              if (!Translator.DispatchDeviceNameField(options.GetPhoneCode(), data, report.GetPhoneBook()))
               {
                 return false;
               }
               break;
             case OptionType.Config:
-              if (!Translator.DispatchFirmwareField(options.GetConfigCode(), data, parameters.GetExtendedSettings().UserConfig))
+              if (!Translator.DispatchFirmwareField(options.GetConfigCode(), data, report.GetExtendedSettings().UserConfig))
               {
                 return false;
               }
               break;
             case OptionType.RemoteShut:
-              if (!Translator.DispatchBitField(options.GetRemoteShutCode(), data, parameters.GetExtendedSettings().RemoteShutdown))
+              if (!Translator.DispatchBitField(options.GetRemoteShutCode(), data, report.GetExtendedSettings().RemoteShutdown))
               {
                 return false;
               }
               break;
             case OptionType.EmergencyAlert:
-              if (!Translator.DispatchCallField(options.GetEmergencyAlertCode(), data, parameters.GetExtendedSettings().EmergencyAlert))
+              if (!Translator.DispatchCallField(options.GetEmergencyAlertCode(), data, report.GetExtendedSettings().EmergencyAlert))
               {
                 return false;
               }
               break;
             case OptionType.AutoPosMonitor:
-              if (!Translator.DispatchDelayField(options.GetAutoPosMonitorCode(), data, parameters.GetExtendedSettings().AutoPositionMonitor))
+              if (!Translator.DispatchDelayField(options.GetAutoPosMonitorCode(), data, report.GetExtendedSettings().AutoPositionMonitor))
               {
                 return false;
               }
               break;
             case OptionType.AreaMonitor:
-              if (!Translator.DispatchBlockField(options.GetAreaMonitorCode(), data, parameters.GetExtendedSettings().AreaMonitor))
+              if (!Translator.DispatchBlockField(options.GetAreaMonitorCode(), data, report.GetExtendedSettings().AreaMonitor))
               {
                 return false;
               }
               break;
             case OptionType.SentryMonitor:
-              if (!Translator.DispatchFlagField(options.GetSentryMonitorCode(), data, parameters.GetExtendedSettings().SentryMonitor))
+              if (!Translator.DispatchFlagField(options.GetSentryMonitorCode(), data, report.GetExtendedSettings().SentryMonitor))
               {
                 return false;
               }
               break;
             case OptionType.MoveMonitor:
-              if (!Translator.DispatchNvField(options.GetMoveMonitorCode(), data, parameters.GetExtendedSettings().MoveMonitor))
+              if (!Translator.DispatchNvField(options.GetMoveMonitorCode(), data, report.GetExtendedSettings().MoveMonitor))
               {
                 return false;
               }
               break;
             case OptionType.Patrol:
-              if (!Translator.DispatchTextField(options.GetPatrolCode(), data, parameters.GetExtendedSettings().Patrol))
+              if (!Translator.DispatchTextField(options.GetPatrolCode(), data, report.GetExtendedSettings().Patrol))
               {
                 return false;
               }
               break;
             case OptionType.RFID:
-              if (!Translator.DispatchIpField(options.GetRfidCode(), data, parameters.GetExtendedSettings().Rfid))
+              if (!Translator.DispatchIpField(options.GetRfidCode(), data, report.GetExtendedSettings().Rfid))
               {
                 return false;
               }
               break;
             case OptionType.VirtualCluster:
-              if (!Translator.DispatchSerialField(options.GetVirtualClusterCode(), data, parameters.GetVirtualCluster()))
+              if (!Translator.DispatchSerialField(options.GetVirtualClusterCode(), data, report.GetVirtualCluster()))
               {
                 Logger.WriteError(StringTable.Get(1570237069));
                 return false;
@@ -1305,25 +1305,25 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить общие настройки</summary>
-  private static bool SendSettings(AppContext by, DefaultsBase item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, DefaultsBase item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetGeneralSettingsCode(), item, true);
-    byte[] iest = FrameBuilder.Build(OptionType.GeneralSettings, by.GetOptions().GetGeneralSettingsCode(), iopt);
-    return SendPacket(iest, device);
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetGeneralSettingsCode(), item, true);
+    byte[] section = FrameBuilder.Build(OptionType.GeneralSettings, context.GetOptions().GetGeneralSettingsCode(), record);
+    return SendPacket(section, device);
   }
 
   /// <summary>Отправить настройки кнопок</summary>
-  private static bool SendSettings(AppContext by, EntityBase item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, EntityBase item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetButtonSettingsCode(), item, by);
-    byte[] iest = FrameBuilder.Build(OptionType.ButtonSettings, by.GetOptions().GetButtonSettingsCode(), iopt);
-    return SendPacket(iest, device);
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetButtonSettingsCode(), item, context);
+    byte[] section = FrameBuilder.Build(OptionType.ButtonSettings, context.GetOptions().GetButtonSettingsCode(), record);
+    return SendPacket(section, device);
   }
 
   /// <summary>Отправить короткие сообщения</summary>
-  private static bool SendSettings(AppContext by, LabelTable container, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, LabelTable container, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt;
+    byte[] section;
 
     List<TextRecord> items = container.FindLabelsNotEmpty();
     bool flag0 = items.Count > 0;
@@ -1332,9 +1332,9 @@ static class RadioUsbLink
     {
       foreach (TextRecord item in items)
       {
-        byte[] raw = PacketEncoder.Encode(by.GetOptions().GetShortMessageCode(), item);
-        iopt = FrameBuilder.Build(OptionType.ShortMessage, by.GetOptions().GetShortMessageCode(), raw);
-        if (!SendPacket(iopt, device))
+        byte[] raw = PacketEncoder.Encode(context.GetOptions().GetShortMessageCode(), item);
+        section = FrameBuilder.Build(OptionType.ShortMessage, context.GetOptions().GetShortMessageCode(), raw);
+        if (!SendPacket(section, device))
         {
           return false;
         }
@@ -1342,8 +1342,8 @@ static class RadioUsbLink
     }
     else
     {
-      iopt = FrameBuilder.Build(OptionType.ShortMessage);
-      if (!SendPacket(iopt, device))
+      section = FrameBuilder.Build(OptionType.ShortMessage);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1353,50 +1353,50 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить настройки меню</summary>
-  private static bool SendSettings(AppContext by, FlagBlock item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, FlagBlock item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetMenuSettingsCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.MenuSettings, by.GetOptions().GetMenuSettingsCode(), iopt);
-    return SendPacket(iest, device);
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetMenuSettingsCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.MenuSettings, context.GetOptions().GetMenuSettingsCode(), record);
+    return SendPacket(section, device);
   }
 
   /// <summary>Отправить настройки GPS</summary>
-  private static bool SendSettings(AppContext by, NetworkSettings item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, NetworkSettings item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetGpsSettingsCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.GPSSettings, by.GetOptions().GetGpsSettingsCode(), iopt);
-    return SendPacket(iest, device);
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetGpsSettingsCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.GPSSettings, context.GetOptions().GetGpsSettingsCode(), record);
+    return SendPacket(section, device);
   }
 
   /// <summary>Отправить систему сигнализации вместе с MDC и цифровой тревогой</summary>
-  private static bool SendSettings(AppContext by, KeyValueRule item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, KeyValueRule item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetSignalingSystemCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.SignalingSystem, by.GetOptions().GetSignalingSystemCode(), iopt);
-    if (SendPacket(iest, device))
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetSignalingSystemCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.SignalingSystem, context.GetOptions().GetSignalingSystemCode(), record);
+    if (SendPacket(section, device))
     {
-      if (by.GetFactory().CreateDocument().SupportsMdc())
+      if (context.GetFactory().CreateDocument().SupportsMdc())
       {
         List<Folder> items = item.Folders.GetItems();
         foreach (Folder value in items)
         {
-          iopt = PacketEncoder.Encode(by.GetOptions().GetMdcCode(), value);
-          iest = FrameBuilder.Build(OptionType.MDC, by.GetOptions().GetMdcCode(), iopt);
-          if (!SendPacket(iest, device))
+          record = PacketEncoder.Encode(context.GetOptions().GetMdcCode(), value);
+          section = FrameBuilder.Build(OptionType.MDC, context.GetOptions().GetMdcCode(), record);
+          if (!SendPacket(section, device))
           {
             return false;
           }
         }
       }
       {
-        if (by.GetFactory().CreateDocument().SupportsDigitalRedAlert())
+        if (context.GetFactory().CreateDocument().SupportsDigitalRedAlert())
         {
           List<GroupItem> items0 = item.Groups.GetItems();
           foreach (GroupItem value in items0)
           {
-            iopt = PacketEncoder.Encode(by.GetOptions().GetDigitalRedAlertCode(), value);
-            iest = FrameBuilder.Build(OptionType.DigitalRedAlert, by.GetOptions().GetDigitalRedAlertCode(), iopt);
-            if (!SendPacket(iest, device))
+            record = PacketEncoder.Encode(context.GetOptions().GetDigitalRedAlertCode(), value);
+            section = FrameBuilder.Build(OptionType.DigitalRedAlert, context.GetOptions().GetDigitalRedAlertCode(), record);
+            if (!SendPacket(section, device))
             {
               return false;
             }
@@ -1409,20 +1409,20 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить цифровые адреса</summary>
-  private static bool SendSettings(AppContext by, ChannelCollection item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, ChannelCollection item, BFDX.IO.USB.ProUSB device)
   {
-    if (by.GetFactory().CreateDocument().SupportsDigitalAddress())
+    if (context.GetFactory().CreateDocument().SupportsDigitalAddress())
     {
       CallItem value;
-      byte[] iopt;
-      byte[] iest;
+      byte[] record;
+      byte[] section;
       List<CallItem> items = item.GetAllChannels();
       foreach (CallItem target in items)
       {
         value = target;
-        iopt = PacketEncoder.Encode(by.GetOptions().GetDigitalAddressCode(), value);
-        iest = FrameBuilder.Build(OptionType.DigitalAddress, by.GetOptions().GetDigitalAddressCode(), iopt);
-        if (!SendPacket(iest, device))
+        record = PacketEncoder.Encode(context.GetOptions().GetDigitalAddressCode(), value);
+        section = FrameBuilder.Build(OptionType.DigitalAddress, context.GetOptions().GetDigitalAddressCode(), record);
+        if (!SendPacket(section, device))
         {
           return false;
         }
@@ -1432,13 +1432,13 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить группы приёма</summary>
-  private static bool SendSettings(AppContext by, GroupTable item, BFDX.IO.USB.ProUSB device, byte optionType)
+  private static bool SendSettings(AppContext context, GroupTable item, BFDX.IO.USB.ProUSB device, byte code)
   {
     foreach (Channel value in item.GetItems())
     {
-      byte[] iopt = PacketEncoder.Encode(optionType, value);
-      byte[] iest = FrameBuilder.Build(OptionType.RxGroup, optionType, iopt);
-      if (!SendPacket(iest, device))
+      byte[] record = PacketEncoder.Encode(code, value);
+      byte[] section = FrameBuilder.Build(OptionType.RxGroup, code, record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1447,18 +1447,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить зоны и их каналы</summary>
-  private static bool SendSettings(AppContext by, RuleChain item, BFDX.IO.USB.ProUSB device, byte optionType)
+  private static bool SendSettings(AppContext context, RuleChain item, BFDX.IO.USB.ProUSB device, byte code)
   {
-    byte[] iopt = default(byte[]);
+    byte[] record = default(byte[]);
 
     foreach (Device value0 in item)
     {
-      iopt = PacketEncoder.Encode(by.GetOptions().GetZoneCode(), value0,
-        by);
-      byte[] iest = FrameBuilder.Build(OptionType.Zone,
-        by.GetOptions().GetZoneCode(), iopt);
+      record = PacketEncoder.Encode(context.GetOptions().GetZoneCode(), value0,
+        context);
+      byte[] section = FrameBuilder.Build(OptionType.Zone,
+        context.GetOptions().GetZoneCode(), record);
 
-      if (!SendPacket(iest, device))
+      if (!SendPacket(section, device))
       {
         Logger.Write(StringTable.Get(1570238211));
         return false;
@@ -1469,18 +1469,18 @@ static class RadioUsbLink
     {
       foreach (Defaults info in value.DefinedSignals())
       {
-        if (by.GetRegistrar().GetRadioSettings() != null)
+        if (context.GetRegistrar().GetRadioSettings() != null)
         {
-          iopt = PacketEncoder.Encode(optionType, info, by.GetRegistrar().GetRadioSettings().UsesExtendedChannels());
+          record = PacketEncoder.Encode(code, info, context.GetRegistrar().GetRadioSettings().UsesExtendedChannels());
         }
         else
         {
-          iopt = PacketEncoder.Encode(optionType, info, false);
+          record = PacketEncoder.Encode(code, info, false);
         }
 
-        byte[] iest = FrameBuilder.Build(OptionType.Channel, optionType, iopt);
+        byte[] section = FrameBuilder.Build(OptionType.Channel, code, record);
 
-        if (!SendPacket(iest, device))
+        if (!SendPacket(section, device))
         {
           return false;
         }
@@ -1490,26 +1490,26 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить настройки сканирования</summary>
-  private static bool SendSettings(AppContext by, ConnectionSettings item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, ConnectionSettings item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetScanSettingsCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.ScanSettings, by.GetOptions().GetScanSettingsCode(), iopt);
-    return SendPacket(iest, device);
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetScanSettingsCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.ScanSettings, context.GetOptions().GetScanSettingsCode(), record);
+    return SendPacket(section, device);
   }
 
   /// <summary>Отправить списки сканирования</summary>
-  private static bool SendSettings(AppContext by, RangeRule item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, RangeRule item, BFDX.IO.USB.ProUSB device)
   {
     ChannelItem value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<ChannelItem> items = item.GetItems();
     foreach (ChannelItem target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetScanCode(), value);
-      iest = FrameBuilder.Build(OptionType.Scan, by.GetOptions().GetScanCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetScanCode(), value);
+      section = FrameBuilder.Build(OptionType.Scan, context.GetOptions().GetScanCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1518,26 +1518,26 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить настройки роуминга</summary>
-  private static bool SendSettings(AppContext by, RetryPolicy item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, RetryPolicy item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetRoamSettingsCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.RoamSettings, by.GetOptions().GetRoamSettingsCode(), iopt);
-    return SendPacket(iest, device);
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetRoamSettingsCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.RoamSettings, context.GetOptions().GetRoamSettingsCode(), record);
+    return SendPacket(section, device);
   }
 
   /// <summary>Отправить списки роуминга</summary>
-  private static bool SendSettings(AppContext by, ChannelEntryList item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, ChannelEntryList item, BFDX.IO.USB.ProUSB device)
   {
     Alarm value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<Alarm> items = item.ToList();
     foreach (Alarm target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetRoamCode(), value);
-      iest = FrameBuilder.Build(OptionType.Roam, by.GetOptions().GetRoamCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetRoamCode(), value);
+      section = FrameBuilder.Build(OptionType.Roam, context.GetOptions().GetRoamCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1546,18 +1546,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить системы двухтональной сигнализации</summary>
-  private static bool SendSettings(AppContext by, RateTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, RateTable item, BFDX.IO.USB.ProUSB device)
   {
     ProductRecord2 value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<ProductRecord2> items = item.GetItems();
     foreach (ProductRecord2 target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetTwoToneSystemCode(), value);
-      iest = FrameBuilder.Build(OptionType.TwoToneSystem, by.GetOptions().GetTwoToneSystemCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetTwoToneSystemCode(), value);
+      section = FrameBuilder.Build(OptionType.TwoToneSystem, context.GetOptions().GetTwoToneSystemCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1566,18 +1566,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить контакты двухтональной сигнализации</summary>
-  private static bool SendSettings(AppContext by, TimerTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, TimerTable item, BFDX.IO.USB.ProUSB device)
   {
     Counter value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<Counter> items = item.GetItems();
     foreach (Counter target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetTwoToneContactCode(), value);
-      iest = FrameBuilder.Build(OptionType.TwoToneContact, by.GetOptions().GetTwoToneContactCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetTwoToneContactCode(), value);
+      section = FrameBuilder.Build(OptionType.TwoToneContact, context.GetOptions().GetTwoToneContactCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1586,18 +1586,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить свойства двухтональной сигнализации</summary>
-  private static bool SendSettings(AppContext by, MixerTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, MixerTable item, BFDX.IO.USB.ProUSB device)
   {
     Actuator value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<Actuator> items = item.GetItems();
     foreach (Actuator target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetTwoTonePropertyCode(), value);
-      iest = FrameBuilder.Build(OptionType.TwoToneProperty, by.GetOptions().GetTwoTonePropertyCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetTwoTonePropertyCode(), value);
+      section = FrameBuilder.Build(OptionType.TwoToneProperty, context.GetOptions().GetTwoTonePropertyCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1606,11 +1606,11 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить параметры пятитональной сигнализации</summary>
-  private static bool SendSettings(AppContext by, Meter item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, Meter item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetFiveToneSignalCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.FiveToneSignal, by.GetOptions().GetFiveToneSignalCode(), iopt);
-    if (!SendPacket(iest, device))
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetFiveToneSignalCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.FiveToneSignal, context.GetOptions().GetFiveToneSignalCode(), record);
+    if (!SendPacket(section, device))
     {
       return false;
     }
@@ -1618,18 +1618,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить последовательности пятитональной сигнализации</summary>
-  private static bool SendSettings(AppContext by, ProfileTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, ProfileTable item, BFDX.IO.USB.ProUSB device)
   {
     Controller value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<Controller> items = item.GetItems();
     foreach (Controller target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetFiveToneSequenceCode(), value);
-      iest = FrameBuilder.Build(OptionType.FiveToneSequence, by.GetOptions().GetFiveToneSequenceCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneSequenceCode(), value);
+      section = FrameBuilder.Build(OptionType.FiveToneSequence, context.GetOptions().GetFiveToneSequenceCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1638,18 +1638,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить кодировщики пятитональной сигнализации</summary>
-  private static bool SendSettings(AppContext by, AlarmTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, AlarmTable item, BFDX.IO.USB.ProUSB device)
   {
     NamedItem value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<NamedItem> items = item.GetItems();
     foreach (NamedItem target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetFiveToneEncodeCode(), value);
-      iest = FrameBuilder.Build(OptionType.FiveToneEncode, by.GetOptions().GetFiveToneEncodeCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneEncodeCode(), value);
+      section = FrameBuilder.Build(OptionType.FiveToneEncode, context.GetOptions().GetFiveToneEncodeCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1658,18 +1658,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить декодеры пятитональной сигнализации</summary>
-  private static bool SendSettings(AppContext by, SceneTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, SceneTable item, BFDX.IO.USB.ProUSB device)
   {
     ItemModel value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<ItemModel> items = item.GetItems();
     foreach (ItemModel target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetFiveToneDecodeCode(), value);
-      iest = FrameBuilder.Build(OptionType.FiveToneDecode, by.GetOptions().GetFiveToneDecodeCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneDecodeCode(), value);
+      section = FrameBuilder.Build(OptionType.FiveToneDecode, context.GetOptions().GetFiveToneDecodeCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1678,18 +1678,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить автоответы пятитональной сигнализации</summary>
-  private static bool SendSettings(AppContext by, CurveTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, CurveTable item, BFDX.IO.USB.ProUSB device)
   {
     Ledger value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<Ledger> items = item.GetItems();
     foreach (Ledger target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetFiveToneAutoReplyCode(), value);
-      iest = FrameBuilder.Build(OptionType.FiveToneAutoReply, by.GetOptions().GetFiveToneAutoReplyCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneAutoReplyCode(), value);
+      section = FrameBuilder.Build(OptionType.FiveToneAutoReply, context.GetOptions().GetFiveToneAutoReplyCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1698,18 +1698,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить системы пятитональной сигнализации</summary>
-  private static bool SendSettings(AppContext by, LevelCurveTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, LevelCurveTable item, BFDX.IO.USB.ProUSB device)
   {
     ProductRecord value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<ProductRecord> items = item.GetItems();
     foreach (ProductRecord target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetFiveToneSystemCode(), value);
-      iest = FrameBuilder.Build(OptionType.FiveToneSystem, by.GetOptions().GetFiveToneSystemCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneSystemCode(), value);
+      section = FrameBuilder.Build(OptionType.FiveToneSystem, context.GetOptions().GetFiveToneSystemCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1718,18 +1718,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить контакты пятитональной сигнализации</summary>
-  private static bool SendSettings(AppContext by, LabelSettings item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, LabelSettings item, BFDX.IO.USB.ProUSB device)
   {
     Account value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<Account> items = item.GetItems();
     foreach (Account target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetFiveToneContactCode(), value);
-      iest = FrameBuilder.Build(OptionType.FiveToneContact, by.GetOptions().GetFiveToneContactCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneContactCode(), value);
+      section = FrameBuilder.Build(OptionType.FiveToneContact, context.GetOptions().GetFiveToneContactCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1738,18 +1738,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить свойства пятитональной сигнализации</summary>
-  private static bool SendSettings(AppContext by, EventTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, EventTable item, BFDX.IO.USB.ProUSB device)
   {
     Motor value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<Motor> items = item.GetItems();
     foreach (Motor target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetFiveTonePropertyCode(), value);
-      iest = FrameBuilder.Build(OptionType.FiveToneProperty, by.GetOptions().GetFiveTonePropertyCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveTonePropertyCode(), value);
+      section = FrameBuilder.Build(OptionType.FiveToneProperty, context.GetOptions().GetFiveTonePropertyCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1758,11 +1758,11 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить параметры DTMF</summary>
-  private static bool SendSettings(AppContext by, MapTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, MapTable item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetDtmfSignalCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.DtmfSignal, by.GetOptions().GetDtmfSignalCode(), iopt);
-    if (!SendPacket(iest, device))
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetDtmfSignalCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.DtmfSignal, context.GetOptions().GetDtmfSignalCode(), record);
+    if (!SendPacket(section, device))
     {
       return false;
     }
@@ -1770,18 +1770,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить кодировщики DTMF</summary>
-  private static bool SendSettings(AppContext by, EnergyTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, EnergyTable item, BFDX.IO.USB.ProUSB device)
   {
     Fan value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<Fan> items = item.GetItems();
     foreach (Fan target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetDtmfEncodeCode(), value);
-      iest = FrameBuilder.Build(OptionType.DtmfEncode, by.GetOptions().GetDtmfEncodeCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetDtmfEncodeCode(), value);
+      section = FrameBuilder.Build(OptionType.DtmfEncode, context.GetOptions().GetDtmfEncodeCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1790,18 +1790,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить декодеры DTMF</summary>
-  private static bool SendSettings(AppContext by, WindowTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, WindowTable item, BFDX.IO.USB.ProUSB device)
   {
     Heater value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<Heater> items = item.GetItems();
     foreach (Heater target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetDtmfDecodeCode(), value);
-      iest = FrameBuilder.Build(OptionType.DtmfDecode, by.GetOptions().GetDtmfDecodeCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetDtmfDecodeCode(), value);
+      section = FrameBuilder.Build(OptionType.DtmfDecode, context.GetOptions().GetDtmfDecodeCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1810,18 +1810,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить автоответы DTMF</summary>
-  private static bool SendSettings(AppContext by, PointTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, PointTable item, BFDX.IO.USB.ProUSB device)
   {
     ConfigEntry value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<ConfigEntry> items = item.GetItems();
     foreach (ConfigEntry target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetDtmfAutoReplyCode(), value);
-      iest = FrameBuilder.Build(OptionType.DtmfAutoReply, by.GetOptions().GetDtmfAutoReplyCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetDtmfAutoReplyCode(), value);
+      section = FrameBuilder.Build(OptionType.DtmfAutoReply, context.GetOptions().GetDtmfAutoReplyCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1830,18 +1830,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить системы DTMF</summary>
-  private static bool SendSettings(AppContext by, ZoneSettings item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, ZoneSettings item, BFDX.IO.USB.ProUSB device)
   {
     Camera value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<Camera> items = item.GetItems();
     foreach (Camera target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetDtmfSystemCode(), value);
-      iest = FrameBuilder.Build(OptionType.DtmfSystem, by.GetOptions().GetDtmfSystemCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetDtmfSystemCode(), value);
+      section = FrameBuilder.Build(OptionType.DtmfSystem, context.GetOptions().GetDtmfSystemCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1850,18 +1850,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить контакты DTMF</summary>
-  private static bool SendSettings(AppContext by, MessageTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, MessageTable item, BFDX.IO.USB.ProUSB device)
   {
     Probe value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<Probe> items = item.GetItems();
     foreach (Probe target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetDtmfContactCode(), value);
-      iest = FrameBuilder.Build(OptionType.DtmfContact, by.GetOptions().GetDtmfContactCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetDtmfContactCode(), value);
+      section = FrameBuilder.Build(OptionType.DtmfContact, context.GetOptions().GetDtmfContactCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1870,18 +1870,18 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить свойства DTMF</summary>
-  private static bool SendSettings(AppContext by, HistoryTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, HistoryTable item, BFDX.IO.USB.ProUSB device)
   {
     Relay2 value;
-    byte[] iopt;
-    byte[] iest;
+    byte[] record;
+    byte[] section;
     List<Relay2> items = item.GetItems();
     foreach (Relay2 target in items)
     {
       value = target;
-      iopt = PacketEncoder.Encode(by.GetOptions().GetDtmfPropertyCode(), value);
-      iest = FrameBuilder.Build(OptionType.DtmfProperty, by.GetOptions().GetDtmfPropertyCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetDtmfPropertyCode(), value);
+      section = FrameBuilder.Build(OptionType.DtmfProperty, context.GetOptions().GetDtmfPropertyCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1890,15 +1890,15 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить телефонную книгу</summary>
-  private static bool SendSettings(AppContext by, DeviceNameTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, DeviceNameTable item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = default(byte[]);
+    byte[] record = default(byte[]);
 
     foreach (Zone value in item)
     {
-      iopt = PacketEncoder.Encode(by.GetOptions().GetPhoneCode(), value);
-      byte[] iest = FrameBuilder.Build(OptionType.Phone, by.GetOptions().GetPhoneCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetPhoneCode(), value);
+      byte[] section = FrameBuilder.Build(OptionType.Phone, context.GetOptions().GetPhoneCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1907,11 +1907,11 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить пользовательскую конфигурацию</summary>
-  private static bool SendSettings(AppContext by, TimeoutSettings item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, TimeoutSettings item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetConfigCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.Config, by.GetOptions().GetConfigCode(), iopt);
-    if (!SendPacket(iest, device))
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetConfigCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.Config, context.GetOptions().GetConfigCode(), record);
+    if (!SendPacket(section, device))
     {
       return false;
     }
@@ -1919,11 +1919,11 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить настройки дистанционного отключения</summary>
-  private static bool SendSettings(AppContext by, BitTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, BitTable item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetRemoteShutCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.RemoteShut, by.GetOptions().GetRemoteShutCode(), iopt);
-    if (!SendPacket(iest, device))
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetRemoteShutCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.RemoteShut, context.GetOptions().GetRemoteShutCode(), record);
+    if (!SendPacket(section, device))
     {
       return false;
     }
@@ -1931,11 +1931,11 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить настройки экстренного оповещения</summary>
-  private static bool SendSettings(AppContext by, CallTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, CallTable item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetEmergencyAlertCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.EmergencyAlert, by.GetOptions().GetEmergencyAlertCode(), iopt);
-    if (!SendPacket(iest, device))
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetEmergencyAlertCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.EmergencyAlert, context.GetOptions().GetEmergencyAlertCode(), record);
+    if (!SendPacket(section, device))
     {
       return false;
     }
@@ -1943,11 +1943,11 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить настройки автоматического контроля позиции</summary>
-  private static bool SendSettings(AppContext by, Converter item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, Converter item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetAutoPosMonitorCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.AutoPosMonitor, by.GetOptions().GetAutoPosMonitorCode(), iopt);
-    if (!SendPacket(iest, device))
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetAutoPosMonitorCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.AutoPosMonitor, context.GetOptions().GetAutoPosMonitorCode(), record);
+    if (!SendPacket(section, device))
     {
       return false;
     }
@@ -1955,14 +1955,14 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить список областей мониторинга</summary>
-  private static bool SendSettings(AppContext by, BlockTable item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, BlockTable item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = default(byte[]);
+    byte[] record = default(byte[]);
     foreach (BlockEntry value in item)
     {
-      iopt = PacketEncoder.Encode(by.GetOptions().GetAreaMonitorCode(), value);
-      byte[] iest = FrameBuilder.Build(OptionType.AreaMonitor, by.GetOptions().GetAreaMonitorCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetAreaMonitorCode(), value);
+      byte[] section = FrameBuilder.Build(OptionType.AreaMonitor, context.GetOptions().GetAreaMonitorCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -1971,11 +1971,11 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить настройки постового мониторинга</summary>
-  private static bool SendSettings(AppContext by, ChannelDefaults item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, ChannelDefaults item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetSentryMonitorCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.SentryMonitor, by.GetOptions().GetSentryMonitorCode(), iopt);
-    if (!SendPacket(iest, device))
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetSentryMonitorCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.SentryMonitor, context.GetOptions().GetSentryMonitorCode(), record);
+    if (!SendPacket(section, device))
     {
       return false;
     }
@@ -1983,11 +1983,11 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить настройки мониторинга движения</summary>
-  private static bool SendSettings(AppContext by, SettingsStore item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, SettingsStore item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetMoveMonitorCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.MoveMonitor, by.GetOptions().GetMoveMonitorCode(), iopt);
-    if (!SendPacket(iest, device))
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetMoveMonitorCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.MoveMonitor, context.GetOptions().GetMoveMonitorCode(), record);
+    if (!SendPacket(section, device))
     {
       return false;
     }
@@ -1995,15 +1995,15 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить точки патрулирования</summary>
-  private static bool SendSettings(AppContext by, Logger2 item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, Logger2 item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = default(byte[]);
+    byte[] record = default(byte[]);
 
     foreach (TextEntry value in item)
     {
-      iopt = PacketEncoder.Encode(by.GetOptions().GetPatrolCode(), value);
-      byte[] iest = FrameBuilder.Build(OptionType.Patrol, by.GetOptions().GetPatrolCode(), iopt);
-      if (!SendPacket(iest, device))
+      record = PacketEncoder.Encode(context.GetOptions().GetPatrolCode(), value);
+      byte[] section = FrameBuilder.Build(OptionType.Patrol, context.GetOptions().GetPatrolCode(), record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -2012,11 +2012,11 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить настройки RFID</summary>
-  private static bool SendSettings(AppContext by, PacketConfig item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, PacketConfig item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetRfidCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.RFID, by.GetOptions().GetRfidCode(), iopt);
-    if (!SendPacket(iest, device))
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetRfidCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.RFID, context.GetOptions().GetRfidCode(), record);
+    if (!SendPacket(section, device))
     {
       return false;
     }
@@ -2024,30 +2024,30 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить настройки шифрования</summary>
-  /// <param name="by">Контекст приложения</param>
+  /// <param name="context">Контекст приложения</param>
   /// <param name="encryptSettings">Настройки шифрования</param>
   /// <param name="device">Экземпляр USB</param>
-  private static bool SendSettings(AppContext by, SwitchSettings encryptSettings, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, SwitchSettings encryptSettings, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetEncryptSettingsCode(), encryptSettings);
-    byte[] iest = FrameBuilder.Build(OptionType.EncryptSettings, by.GetOptions().GetEncryptSettingsCode(), iopt);
-    return SendPacket(iest, device);
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetEncryptSettingsCode(), encryptSettings);
+    byte[] section = FrameBuilder.Build(OptionType.EncryptSettings, context.GetOptions().GetEncryptSettingsCode(), record);
+    return SendPacket(section, device);
   }
 
   /// <summary>Отправить ключи шифрования</summary>
-  /// <param name="by">Контекст приложения</param>
+  /// <param name="context">Контекст приложения</param>
   /// <param name="encryption">Таблица ключей</param>
   /// <param name="option">Вид отправляемых данных</param>
-  /// <param name="optionType">Код раздела</param>
+  /// <param name="code">Код раздела</param>
   /// <param name="device">Экземпляр USB</param>
-  private static bool SendKeys(AppContext by, KeyTable encryption, OptionType option, byte optionType, BFDX.IO.USB.ProUSB device)
+  private static bool SendKeys(AppContext context, KeyTable encryption, OptionType option, byte code, BFDX.IO.USB.ProUSB device)
   {
     int i = 0;
     foreach (KeyItem value in encryption)
     {
-      byte[] iopt = PacketEncoder.Encode(optionType, value, encryption.KeyLength());
-      byte[] iest = FrameBuilder.Build(option, optionType, iopt);
-      if (!SendPacket(iest, device))
+      byte[] record = PacketEncoder.Encode(code, value, encryption.KeyLength());
+      byte[] section = FrameBuilder.Build(option, code, record);
+      if (!SendPacket(section, device))
       {
         return false;
       }
@@ -2057,11 +2057,11 @@ static class RadioUsbLink
   }
 
   /// <summary>Отправить настройки виртуального кластера</summary>
-  private static bool SendSettings(AppContext by, BoundedIntList item, BFDX.IO.USB.ProUSB device)
+  private static bool SendSettings(AppContext context, BoundedIntList item, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(by.GetOptions().GetVirtualClusterCode(), item);
-    byte[] iest = FrameBuilder.Build(OptionType.VirtualCluster, by.GetOptions().GetVirtualClusterCode(), iopt);
-    return SendPacket(iest, device);
+    byte[] record = PacketEncoder.Encode(context.GetOptions().GetVirtualClusterCode(), item);
+    byte[] section = FrameBuilder.Build(OptionType.VirtualCluster, context.GetOptions().GetVirtualClusterCode(), record);
+    return SendPacket(section, device);
   }
 
   /// <summary>Отправить настройки переключателя USB</summary>
@@ -2069,9 +2069,9 @@ static class RadioUsbLink
   /// <param name="device">USB экземпляр</param>
   private static bool SendUsbSwitch(Noop group, BFDX.IO.USB.ProUSB device)
   {
-    byte[] iopt = PacketEncoder.Encode(group);
-    byte[] iest = FrameBuilder.Build(OptionType.USBSwitch, (byte)0x00, iopt);
-    if (!SendPacket(iest, device))
+    byte[] record = PacketEncoder.Encode(group);
+    byte[] section = FrameBuilder.Build(OptionType.USBSwitch, (byte)0x00, record);
+    if (!SendPacket(section, device))
     {
       return false;
     }
@@ -2088,7 +2088,7 @@ static class RadioUsbLink
     {
       codes = PacketEncoder.EncodePassword(password);
       buffer = FrameBuilder.Build(OptionType.Password, (byte)0x00, codes);
-      buffer = FrameBuilder.Build(ByteConstants.ValueEightySeven(), buffer);
+      buffer = FrameBuilder.Build(ByteConstants.WriteCommand(), buffer);
       if (Write(device, buffer, true))
       {
         System.Threading.Thread.Sleep(500);
@@ -2115,7 +2115,7 @@ static class RadioUsbLink
     {
       if (data != null)
       {
-        buffer = FrameBuilder.Build(ByteConstants.ValueEightySeven(), data);
+        buffer = FrameBuilder.Build(ByteConstants.WriteCommand(), data);
 
         // Отправить
         if (Write(device, buffer, true))
@@ -2136,20 +2136,20 @@ static class RadioUsbLink
 
   /// <summary>Записать все разделы настроек в устройство</summary>
   /// <param name="form">Форма</param>
-  /// <param name="descriptor">Контекст приложения</param>
-  /// <param name="document">Параметры разделов</param>
-  /// <param name="device">Описание возможностей устройства</param>
+  /// <param name="context">Контекст приложения</param>
+  /// <param name="radioOptions">Параметры разделов</param>
+  /// <param name="radioFactory">Описание возможностей устройства</param>
   /// <param name="usb">Экземпляр USB</param>
-  /// <param name="send">Пропускать ли отправку разделов</param>
-  /// <param name="strong">Брать ли признаки шифрования из описания устройства</param>
-  public static bool WriteFullConfig(System.Windows.Forms.Form form, AppContext descriptor, OptionsBase document, ComponentFactory device, BFDX.IO.USB.ProUSB usb, bool send, bool strong)
+  /// <param name="skipSections">Пропускать ли отправку разделов</param>
+  /// <param name="useRadioFlags">Брать ли признаки шифрования из описания устройства</param>
+  public static bool WriteFullConfig(System.Windows.Forms.Form form, AppContext context, OptionsBase radioOptions, ComponentFactory radioFactory, BFDX.IO.USB.ProUSB usb, bool skipSections, bool useRadioFlags)
   {
-    bool flag0, flag1, flag2, flag3;
-    byte MDCgetCount = document.GetRxGroupCode();
-    byte analogCount = document.GetChannelCode();
+    bool sendEncryption, sendBaseKeys, sendArcKeys, sendAesKeys;
+    byte rxGroupCode = radioOptions.GetRxGroupCode();
+    byte channelCode = radioOptions.GetChannelCode();
 
     Logger.Write(StringTable.Get(1570238267));
-    if (SendSettings(descriptor, descriptor.GetRegistrar().GetGeneralSettings(), usb))
+    if (SendSettings(context, context.GetRegistrar().GetGeneralSettings(), usb))
     {
       Logger.Succeed(false);
     }
@@ -2160,9 +2160,9 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238298));
-    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetButtonSettings(), usb))
+    if (skipSections || SendSettings(context, context.GetRegistrar().GetButtonSettings(), usb))
     {
-      Logger.Succeed(send);
+      Logger.Succeed(skipSections);
     }
     else
     {
@@ -2171,9 +2171,9 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238324));
-    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetShortMessages(), usb))
+    if (skipSections || SendSettings(context, context.GetRegistrar().GetShortMessages(), usb))
     {
-      Logger.Succeed(send);
+      Logger.Succeed(skipSections);
     }
     else
     {
@@ -2181,26 +2181,26 @@ static class RadioUsbLink
       return false;
     }
 
-    flag0 = descriptor.GetFactory().CreateDocument().SupportsEncryption();
-    flag1 = descriptor.GetFactory().CreateDocument().IsEnabled();
-    flag2 = descriptor.GetFactory().CreatePageEntry().IsEnabled();
-    flag3 = descriptor.GetFactory().CreateRecord().IsEnabled();
+    sendEncryption = context.GetFactory().CreateDocument().SupportsEncryption();
+    sendBaseKeys = context.GetFactory().CreateDocument().IsEnabled();
+    sendArcKeys = context.GetFactory().CreatePageEntry().IsEnabled();
+    sendAesKeys = context.GetFactory().CreateRecord().IsEnabled();
 
-    if (strong)
+    if (useRadioFlags)
     {
-      flag0 = device.CreateDocument().SupportsEncryption();
-      flag1 = device.CreateDocument().IsEnabled();
-      flag2 = device.CreatePageEntry().IsEnabled();
-      flag3 = device.CreateRecord().IsEnabled();
+      sendEncryption = radioFactory.CreateDocument().SupportsEncryption();
+      sendBaseKeys = radioFactory.CreateDocument().IsEnabled();
+      sendArcKeys = radioFactory.CreatePageEntry().IsEnabled();
+      sendAesKeys = radioFactory.CreateRecord().IsEnabled();
     }
 
     // Шифрование
-    if (flag0)
+    if (sendEncryption)
     {
       Logger.Write(StringTable.Get(1570238352));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetEncryptSettings(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetEncryptSettings(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2208,12 +2208,12 @@ static class RadioUsbLink
         return false;
       }
 
-      if (flag1)
+      if (sendBaseKeys)
       {
         Logger.Write(StringTable.Get(1570238387));
-        if (send || SendKeys(descriptor, descriptor.GetRegistrar().GetEncryptBaseKeys(), OptionType.EncryptBase, descriptor.GetOptions().GetEncryptBaseCode(), usb))
+        if (skipSections || SendKeys(context, context.GetRegistrar().GetEncryptBaseKeys(), OptionType.EncryptBase, context.GetOptions().GetEncryptBaseCode(), usb))
         {
-          Logger.Succeed(send);
+          Logger.Succeed(skipSections);
         }
         else
         {
@@ -2222,12 +2222,12 @@ static class RadioUsbLink
         }
       }
 
-      if (flag2)
+      if (sendArcKeys)
       {
         Logger.Write(StringTable.Get(1570238416));
-        if (send || SendKeys(descriptor, descriptor.GetRegistrar().GetEncryptArcKeys(), OptionType.EncryptARC, descriptor.GetOptions().GetEncryptArcCode(), usb))
+        if (skipSections || SendKeys(context, context.GetRegistrar().GetEncryptArcKeys(), OptionType.EncryptARC, context.GetOptions().GetEncryptArcCode(), usb))
         {
-          Logger.Succeed(send);
+          Logger.Succeed(skipSections);
         }
         else
         {
@@ -2236,12 +2236,12 @@ static class RadioUsbLink
         }
       }
 
-      if (flag3)
+      if (sendAesKeys)
       {
         Logger.Write(StringTable.Get(1570238452));
-        if (send || SendKeys(descriptor, descriptor.GetRegistrar().GetEncryptAesKeys(), OptionType.EncryptAES, descriptor.GetOptions().GetEncryptAesCode(), usb))
+        if (skipSections || SendKeys(context, context.GetRegistrar().GetEncryptAesKeys(), OptionType.EncryptAES, context.GetOptions().GetEncryptAesCode(), usb))
         {
-          Logger.Succeed(send);
+          Logger.Succeed(skipSections);
         }
         else
         {
@@ -2251,12 +2251,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsGps())
+    if (context.GetFactory().CreateDocument().SupportsGps())
     {
       Logger.Write(StringTable.Get(1570237976));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetGpsSettings(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetGpsSettings(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2265,12 +2265,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsSignaling())
+    if (context.GetFactory().CreateDocument().SupportsSignaling())
     {
       Logger.Write(StringTable.Get(1570238004));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetSignalingSystem(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetSignalingSystem(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2280,9 +2280,9 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570237995));
-    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetMenuSettings(), usb))
+    if (skipSections || SendSettings(context, context.GetRegistrar().GetMenuSettings(), usb))
     {
-      Logger.Succeed(send);
+      Logger.Succeed(skipSections);
     }
     else
     {
@@ -2291,9 +2291,9 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238026));
-    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetAddressBook(), usb))
+    if (skipSections || SendSettings(context, context.GetRegistrar().GetAddressBook(), usb))
     {
-      Logger.Succeed(send);
+      Logger.Succeed(skipSections);
     }
     else
     {
@@ -2302,9 +2302,9 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238077));
-    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetRxGroups(), usb, MDCgetCount))
+    if (skipSections || SendSettings(context, context.GetRegistrar().GetRxGroups(), usb, rxGroupCode))
     {
-      Logger.Succeed(send);
+      Logger.Succeed(skipSections);
     }
     else
     {
@@ -2312,10 +2312,10 @@ static class RadioUsbLink
       return false;
     }
 
-    Logger.Write(StringTable.Get(1570238100) + analogCount.ToString());
-    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetZones(), usb, analogCount))
+    Logger.Write(StringTable.Get(1570238100) + channelCode.ToString());
+    if (skipSections || SendSettings(context, context.GetRegistrar().GetZones(), usb, channelCode))
     {
-      Logger.Succeed(send);
+      Logger.Succeed(skipSections);
     }
     else
     {
@@ -2324,9 +2324,9 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238135));
-    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetScanSettings(), usb))
+    if (skipSections || SendSettings(context, context.GetRegistrar().GetScanSettings(), usb))
     {
-      Logger.Succeed(send);
+      Logger.Succeed(skipSections);
     }
     else
     {
@@ -2335,9 +2335,9 @@ static class RadioUsbLink
     }
 
     Logger.Write(StringTable.Get(1570238163));
-    if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetScanList(), usb))
+    if (skipSections || SendSettings(context, context.GetRegistrar().GetScanList(), usb))
     {
-      Logger.Succeed(send);
+      Logger.Succeed(skipSections);
     }
     else
     {
@@ -2345,12 +2345,12 @@ static class RadioUsbLink
       return false;
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsRoamSettings())
+    if (context.GetFactory().CreateDocument().SupportsRoamSettings())
     {
       Logger.Write(StringTable.Get(1570238151));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetRoamSettings(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetRoamSettings(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2359,12 +2359,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsRoam())
+    if (context.GetFactory().CreateDocument().SupportsRoam())
     {
       Logger.Write(StringTable.Get(1570234642));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetRoamList(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetRoamList(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2373,12 +2373,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsTwoToneSystem())
+    if (context.GetFactory().CreateDocument().SupportsTwoToneSystem())
     {
       Logger.Write(StringTable.Get(1570234685));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetTwoToneSystem(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetTwoToneSystem(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2387,12 +2387,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsTwoToneContacts())
+    if (context.GetFactory().CreateDocument().SupportsTwoToneContacts())
     {
       Logger.Write(StringTable.Get(1570234702));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetTwoToneContacts(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetTwoToneContacts(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2401,12 +2401,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsTwoToneProperties())
+    if (context.GetFactory().CreateDocument().SupportsTwoToneProperties())
     {
       Logger.Write(StringTable.Get(1570234777));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetTwoToneProperties(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetTwoToneProperties(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2415,12 +2415,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneSignal())
+    if (context.GetFactory().CreateDocument().SupportsFiveToneSignal())
     {
       Logger.Write(StringTable.Get(1570234798));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneSignal(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetFiveToneSignal(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2429,12 +2429,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneSequence())
+    if (context.GetFactory().CreateDocument().SupportsFiveToneSequence())
     {
       Logger.Write(StringTable.Get(1570234873));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneSequences(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetFiveToneSequences(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2443,12 +2443,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneEncode())
+    if (context.GetFactory().CreateDocument().SupportsFiveToneEncode())
     {
       Logger.Write(StringTable.Get(1570234380));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneEncodes(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetFiveToneEncodes(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2457,12 +2457,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneDecode())
+    if (context.GetFactory().CreateDocument().SupportsFiveToneDecode())
     {
       Logger.Write(StringTable.Get(1570234463));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneDecodes(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetFiveToneDecodes(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2471,12 +2471,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneAutoReply())
+    if (context.GetFactory().CreateDocument().SupportsFiveToneAutoReply())
     {
       Logger.Write(StringTable.Get(1570234478));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneAutoReplies(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetFiveToneAutoReplies(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2485,12 +2485,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneSystem())
+    if (context.GetFactory().CreateDocument().SupportsFiveToneSystem())
     {
       Logger.Write(StringTable.Get(1570234531));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneSystems(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetFiveToneSystems(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2499,12 +2499,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneContacts())
+    if (context.GetFactory().CreateDocument().SupportsFiveToneContacts())
     {
       Logger.Write(StringTable.Get(1570234610));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneContacts(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetFiveToneContacts(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2513,12 +2513,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsFiveToneProperties())
+    if (context.GetFactory().CreateDocument().SupportsFiveToneProperties())
     {
       Logger.Write(StringTable.Get(1570235139));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetFiveToneProperties(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetFiveToneProperties(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2527,12 +2527,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsDtmfSignal())
+    if (context.GetFactory().CreateDocument().SupportsDtmfSignal())
     {
       Logger.Write(StringTable.Get(1570235222));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfSignal(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetDtmfSignal(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2541,12 +2541,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsDtmfEncode())
+    if (context.GetFactory().CreateDocument().SupportsDtmfEncode())
     {
       Logger.Write(StringTable.Get(1570235257));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfEncodes(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetDtmfEncodes(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2555,12 +2555,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsDtmfDecode())
+    if (context.GetFactory().CreateDocument().SupportsDtmfDecode())
     {
       Logger.Write(StringTable.Get(1570235264));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfDecodes(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetDtmfDecodes(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2569,12 +2569,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsDtmfAutoReply())
+    if (context.GetFactory().CreateDocument().SupportsDtmfAutoReply())
     {
       Logger.Write(StringTable.Get(1570235307));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfAutoReplies(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetDtmfAutoReplies(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2583,12 +2583,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsDtmfSystem())
+    if (context.GetFactory().CreateDocument().SupportsDtmfSystem())
     {
       Logger.Write(StringTable.Get(1570235380));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfSystems(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetDtmfSystems(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2597,12 +2597,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsDtmfContacts())
+    if (context.GetFactory().CreateDocument().SupportsDtmfContacts())
     {
       Logger.Write(StringTable.Get(1570234911));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfContacts(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetDtmfContacts(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2611,12 +2611,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsDtmfProperties())
+    if (context.GetFactory().CreateDocument().SupportsDtmfProperties())
     {
       Logger.Write(StringTable.Get(1570234916));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetDtmfProperties(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetDtmfProperties(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2625,12 +2625,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsPhoneBook())
+    if (context.GetFactory().CreateDocument().SupportsPhoneBook())
     {
       Logger.Write(StringTable.Get(1570234995));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetPhoneBook(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetPhoneBook(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2639,12 +2639,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsUserConfig())
+    if (context.GetFactory().CreateDocument().SupportsUserConfig())
     {
       Logger.Write(StringTable.Get(1570234988));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().UserConfig, usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetExtendedSettings().UserConfig, usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2653,12 +2653,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsRemoteShutdown())
+    if (context.GetFactory().CreateDocument().SupportsRemoteShutdown())
     {
       Logger.Write(StringTable.Get(1570235023));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().RemoteShutdown, usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetExtendedSettings().RemoteShutdown, usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2667,12 +2667,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsEmergencyAlert())
+    if (context.GetFactory().CreateDocument().SupportsEmergencyAlert())
     {
       Logger.Write(StringTable.Get(1570235094));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().EmergencyAlert, usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetExtendedSettings().EmergencyAlert, usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2681,12 +2681,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsAutoPositionMonitor())
+    if (context.GetFactory().CreateDocument().SupportsAutoPositionMonitor())
     {
       Logger.Write(StringTable.Get(1570235107));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().AutoPositionMonitor, usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetExtendedSettings().AutoPositionMonitor, usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2695,12 +2695,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsAreaMonitor())
+    if (context.GetFactory().CreateDocument().SupportsAreaMonitor())
     {
       Logger.Write(StringTable.Get(1570235698));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().AreaMonitor, usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetExtendedSettings().AreaMonitor, usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2709,12 +2709,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsSentryMonitor())
+    if (context.GetFactory().CreateDocument().SupportsSentryMonitor())
     {
       Logger.Write(StringTable.Get(1570235739));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().SentryMonitor, usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetExtendedSettings().SentryMonitor, usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2723,12 +2723,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsMoveMonitor())
+    if (context.GetFactory().CreateDocument().SupportsMoveMonitor())
     {
       Logger.Write(StringTable.Get(1570235748));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().MoveMonitor, usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetExtendedSettings().MoveMonitor, usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2737,12 +2737,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsPatrol())
+    if (context.GetFactory().CreateDocument().SupportsPatrol())
     {
       Logger.Write(StringTable.Get(1570235789));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().Patrol, usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetExtendedSettings().Patrol, usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2751,12 +2751,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsRfid())
+    if (context.GetFactory().CreateDocument().SupportsRfid())
     {
       Logger.Write(StringTable.Get(1570235820));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetExtendedSettings().Rfid, usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetExtendedSettings().Rfid, usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2765,12 +2765,12 @@ static class RadioUsbLink
       }
     }
 
-    if (descriptor.GetFactory().CreateDocument().SupportsVirtualCluster())
+    if (context.GetFactory().CreateDocument().SupportsVirtualCluster())
     {
       Logger.Write(StringTable.Get(1570235851));
-      if (send || SendSettings(descriptor, descriptor.GetRegistrar().GetVirtualCluster(), usb))
+      if (skipSections || SendSettings(context, context.GetRegistrar().GetVirtualCluster(), usb))
       {
-        Logger.Succeed(send);
+        Logger.Succeed(skipSections);
       }
       else
       {
@@ -2781,9 +2781,9 @@ static class RadioUsbLink
 
     // Отправить код доступа
     Logger.Write(StringTable.Get(1570235877));
-    if (send || SendPassword(descriptor.GetRegistrar().GetRadioSettings()?.GetPassword(), usb))
+    if (skipSections || SendPassword(context.GetRegistrar().GetRadioSettings()?.GetPassword(), usb))
     {
-      Logger.Succeed(send);
+      Logger.Succeed(skipSections);
     }
     else
     {
@@ -2792,7 +2792,7 @@ static class RadioUsbLink
     }
 
     // Завершение передачи
-    if (SendStartFrame(usb))
+    if (SendEndOfTransmission(usb))
     {
       Logger.Complete();
       return true;
@@ -2801,42 +2801,42 @@ static class RadioUsbLink
   }
 
   /// <summary>Сравнить коды функций двух комплексов</summary>
-  /// <param name="v1">Комплекс 1</param>
-  /// <param name="v2">Комплекс 2</param>
-  /// <param name="mark">Выбор текста для функции переворота</param>
-  /// <param name="showErrorMessageBox">Пропускать ли проверку роуминга</param>
+  /// <param name="current">Комплекс 1</param>
+  /// <param name="radio">Комплекс 2</param>
+  /// <param name="alternateText">Выбор текста для функции переворота</param>
+  /// <param name="skipRoamCheck">Пропускать ли проверку роуминга</param>
   /// <param name="msg">Информация о проблемах</param>
   /// <returns>Совместимы ли комплексы</returns>
-  public static bool CompareRadioCodes(ServiceProfile v1, ServiceProfile v2, bool mark, bool showErrorMessageBox, out string msg)
+  public static bool CompareRadioCodes(ServiceProfile current, ServiceProfile radio, bool alternateText, bool skipRoamCheck, out string msg)
   {
     msg = string.Empty;
 
-    byte[] buffer0 = System.Text.Encoding.ASCII.GetBytes(v1.Code);
-    byte[] buffer1 = System.Text.Encoding.ASCII.GetBytes(v2.Code);
+    byte[] currentCode = System.Text.Encoding.ASCII.GetBytes(current.Code);
+    byte[] radioCode = System.Text.Encoding.ASCII.GetBytes(radio.Code);
     Logger.Write(string.Format(StringTable.Get(1570235416),
-      v1.Code, v2.Code,
-      buffer0[0], buffer0[1],
-      buffer1[0], buffer1[1]));
-    if (buffer0[0] == buffer1[0] && buffer0[1] == buffer1[1])
+      current.Code, radio.Code,
+      currentCode[0], currentCode[1],
+      radioCode[0], radioCode[1]));
+    if (currentCode[0] == radioCode[0] && currentCode[1] == radioCode[1])
     {
       return true;
     }
 
     // Не полностью совпадают
     // Основная функция проверки
-    if (v1.GPSFunction && !v2.GPSFunction)
+    if (current.GPSFunction && !radio.GPSFunction)
     {
       msg = string.Format(ResourceText.Get(5694), StringTable.Get(1570189533));
       return false;
     }
-    if (v1.RecordFunction && !v2.RecordFunction)
+    if (current.RecordFunction && !radio.RecordFunction)
     {
       msg = string.Format(ResourceText.Get(5694), ResourceText.Get(1878));
       return false;
     }
-    if (v1.UpendFunction && !v2.UpendFunction)
+    if (current.UpendFunction && !radio.UpendFunction)
     {
-      if (mark)
+      if (alternateText)
       {
         msg = string.Format(ResourceText.Get(5694), ResourceText.Get(1943));
       }
@@ -2846,54 +2846,54 @@ static class RadioUsbLink
       }
       return false;
     }
-    if (v1.WorkAloneFunction && !v2.WorkAloneFunction)
+    if (current.WorkAloneFunction && !radio.WorkAloneFunction)
     {
       msg = string.Format(ResourceText.Get(5694), ResourceText.Get(1898));
       return false;
     }
-    if (!showErrorMessageBox && v1.RoamFunction && !v2.RoamFunction)
+    if (!skipRoamCheck && current.RoamFunction && !radio.RoamFunction)
     {
       msg = string.Format(ResourceText.Get(5694), ResourceText.Get(1328));
       return false;
     }
 
     // Детальная проверка
-    if ((buffer0[0] & buffer1[0]) == buffer1[0] &&
-      (buffer0[1] & buffer1[1]) == buffer1[1])
+    if ((currentCode[0] & radioCode[0]) == radioCode[0] &&
+      (currentCode[1] & radioCode[1]) == radioCode[1])
     {
       return true;
     }
     msg = string.Format(StringTable.Get(1570235466),
       ResourceText.Get(5686),
-      DescribeMissingFunctions(v1, v2, mark),
+      DescribeMissingFunctions(current, radio, alternateText),
       ResourceText.Get(5687)
       );
     return false;
   }
 
   /// <summary>Перечислить отсутствующие функции</summary>
-  /// <param name="v1">Комплекс 1</param>
-  /// <param name="v2">Комплекс 2</param>
-  /// <param name="mark">Выбор текста для функции переворота</param>
+  /// <param name="current">Комплекс 1</param>
+  /// <param name="radio">Комплекс 2</param>
+  /// <param name="alternateText">Выбор текста для функции переворота</param>
   /// <returns>Отличия информации о радиостанции</returns>
-  private static string DescribeMissingFunctions(ServiceProfile v1, ServiceProfile v2, bool mark)
+  private static string DescribeMissingFunctions(ServiceProfile current, ServiceProfile radio, bool alternateText)
   {
     string msg = string.Empty;
 
-    if (v2.GPSFunction)
+    if (radio.GPSFunction)
     {
-      if (!v1.GPSFunction)
+      if (!current.GPSFunction)
       {
         msg += ResourceText.Get(4614) + StringTable.Get(1570235516);
       }
     }
-    if (v2.RecordFunction && !v1.RecordFunction)
+    if (radio.RecordFunction && !current.RecordFunction)
     {
       msg += ResourceText.Get(4615) + StringTable.Get(1570235516);
     }
-    if (v2.UpendFunction && !v1.UpendFunction)
+    if (radio.UpendFunction && !current.UpendFunction)
     {
-      if (mark)
+      if (alternateText)
       {
         msg += ResourceText.Get(4623) + StringTable.Get(1570235516);
       }
@@ -2902,11 +2902,11 @@ static class RadioUsbLink
         msg += ResourceText.Get(4616) + StringTable.Get(1570235516);
       }
     }
-    if (v2.WorkAloneFunction && !v1.WorkAloneFunction)
+    if (radio.WorkAloneFunction && !current.WorkAloneFunction)
     {
       msg += ResourceText.Get(4617) + StringTable.Get(1570235516);
     }
-    if (v2.RoamFunction && !v1.RoamFunction)
+    if (radio.RoamFunction && !current.RoamFunction)
     {
       msg += ResourceText.Get(1328) + StringTable.Get(1570235516);
     }
@@ -2916,13 +2916,13 @@ static class RadioUsbLink
 
   /// <summary>Записать настройки переключателя USB</summary>
   /// <param name="form">Форма</param>
-  /// <param name="descriptor">Контекст приложения</param>
-  /// <param name="x">Экземпляр USB</param>
+  /// <param name="context">Контекст приложения</param>
+  /// <param name="usb">Экземпляр USB</param>
   /// <returns>Успешно ли завершилось</returns>
-  public static bool WriteConfigOnly(System.Windows.Forms.Form form, AppContext descriptor, BFDX.IO.USB.ProUSB x)
+  public static bool WriteConfigOnly(System.Windows.Forms.Form form, AppContext context, BFDX.IO.USB.ProUSB usb)
   {
     Logger.Write(StringTable.Get(1570235493));
-    if (SendUsbSwitch(descriptor.GetRegistrar().GetUsbSwitch(), x))
+    if (SendUsbSwitch(context.GetRegistrar().GetUsbSwitch(), usb))
     {
       Logger.Succeed(false);
     }
@@ -2933,7 +2933,7 @@ static class RadioUsbLink
     }
 
     // Проверка успешности
-    if (SendStartFrame(x))
+    if (SendEndOfTransmission(usb))
     {
       Logger.Complete();
       MessageBoxes.ShowMessage(form, ResourceText.Get(5684));
@@ -2945,26 +2945,26 @@ static class RadioUsbLink
   /// <summary>Отправить данные обновления</summary>
   /// <param name="form">Форма</param>
   /// <param name="data">Отправляемые данные</param>
-  /// <param name="x">Экземпляр USB</param>
+  /// <param name="usb">Экземпляр USB</param>
   /// <param name="backGroundWorker">Фоновый процесс для отчёта о ходе</param>
   /// <returns>Успешно ли закончилось</returns>
-  internal static bool UploadData(System.Windows.Forms.Form form, byte[] data, BFDX.IO.USB.ProUSB x, BackgroundWorker backGroundWorker)
+  internal static bool UploadData(System.Windows.Forms.Form form, byte[] data, BFDX.IO.USB.ProUSB usb, BackgroundWorker backGroundWorker)
   {
     byte[] buffer = new byte[4];
-    byte[] by = ByteReader.GetBytes(data.Length);
-    by.CopyTo(buffer, 0);
+    byte[] lengthBytes = ByteReader.GetBytes(data.Length);
+    lengthBytes.CopyTo(buffer, 0);
 
-    if (Write(x, buffer, true) && ReadAck(x))
+    if (Write(usb, buffer, true) && ReadAck(usb))
     {
       // Начать отправку
-      int cursoreOn = 0;
-      while (cursoreOn < data.Length)
+      int position = 0;
+      while (position < data.Length)
       {
         int count;
         // Приготовиться к отправке
-        if (data.Length - cursoreOn < 256)
+        if (data.Length - position < 256)
         {
-          count = data.Length - cursoreOn;
+          count = data.Length - position;
         }
         else
         {
@@ -2972,15 +2972,15 @@ static class RadioUsbLink
         }
 
         buffer = new byte[count + 2];
-        by = ByteReader.GetBytes((short)count);
-        by.CopyTo(buffer, 0);
-        Array.Copy(data, cursoreOn, buffer, 2, count);
+        lengthBytes = ByteReader.GetBytes((short)count);
+        lengthBytes.CopyTo(buffer, 0);
+        Array.Copy(data, position, buffer, 2, count);
 
         // Отправить
-        if (Write(x, buffer, true) && ReadAck(x))
+        if (Write(usb, buffer, true) && ReadAck(usb))
         {
-          cursoreOn += count;
-          backGroundWorker.ReportProgress(cursoreOn * 100 / data.Length);
+          position += count;
+          backGroundWorker.ReportProgress(position * 100 / data.Length);
         }
         else
         {
@@ -2989,7 +2989,7 @@ static class RadioUsbLink
       }
 
       // Завершение отправки обновления
-      SendStartFrame(x);
+      SendEndOfTransmission(usb);
       MessageBoxes.ShowMessage(form, ResourceText.Get(5632));
       return true;
     }
@@ -2999,14 +2999,14 @@ static class RadioUsbLink
   /// <summary>Отправить прошивку блоками</summary>
   /// <param name="data">Отправляемые данные</param>
   /// <param name="firmwareVersion">Версия прошивки</param>
-  /// <param name="x">Экземпляр USB</param>
+  /// <param name="usb">Экземпляр USB</param>
   /// <param name="worker">Фоновый процесс для отчёта о ходе</param>
-  /// <param name="device">Смещение в общем объёме</param>
-  /// <param name="app">Общий объём</param>
+  /// <param name="baseOffset">Смещение в общем объёме</param>
+  /// <param name="totalLength">Общий объём</param>
   /// <param name="stage1">Первый этап</param>
   /// <returns>Успешно ли закончилось</returns>
-  internal static bool UploadBlocks(byte[] data, int firmwareVersion, BFDX.IO.USB.ProUSB x,
-    BackgroundWorker worker, long device, long app, bool stage1)
+  internal static bool UploadBlocks(byte[] data, int firmwareVersion, BFDX.IO.USB.ProUSB usb,
+    BackgroundWorker worker, long baseOffset, long totalLength, bool stage1)
   {
     byte[] buffer;
 
@@ -3017,48 +3017,48 @@ static class RadioUsbLink
     totalStep = data.Length / 4096 * 30;
 
     // Количество ожиданий при очистке памяти
-    int indexNow;
+    int eraseWaits;
     if (stage1)
     {
-      indexNow = 8;
+      eraseWaits = 8;
     }
     else
     {
       if (totalStep == 0)
       {
-        indexNow = 1;
+        eraseWaits = 1;
       }
       else
       {
-        indexNow = totalStep / 1000;
+        eraseWaits = totalStep / 1000;
         int restStep = totalStep % 1000;
 
         if (restStep != 0)
         {
-          indexNow++;
+          eraseWaits++;
         }
-        indexNow++;
+        eraseWaits++;
       }
     }
 
     // Отправить размер
     buffer = new byte[4];
-    byte[] by = ByteReader.GetBytes(data.Length);
-    by.CopyTo(buffer, 0);
-    bool succeed = Write(x, buffer, true);
+    byte[] lengthBytes = ByteReader.GetBytes(data.Length);
+    lengthBytes.CopyTo(buffer, 0);
+    bool succeed = Write(usb, buffer, true);
 
-    if (succeed && ReadAck(x))
+    if (succeed && ReadAck(usb))
     {
       // Начать отправку
-      int cursoreOn = 0;
-      while (cursoreOn < data.Length)
+      int position = 0;
+      while (position < data.Length)
       {
         bool done = false;
         int count;
         // Приготовиться к отправке
-        if (data.Length - cursoreOn < 1008)
+        if (data.Length - position < 1008)
         {
-          count = data.Length - cursoreOn;
+          count = data.Length - position;
         }
         else
         {
@@ -3066,12 +3066,12 @@ static class RadioUsbLink
         }
 
         buffer = new byte[count + 2];
-        by = ByteReader.GetBytes((short)count);
-        by.CopyTo(buffer, 0);
-        Array.Copy(data, cursoreOn, buffer, 2, count);
+        lengthBytes = ByteReader.GetBytes((short)count);
+        lengthBytes.CopyTo(buffer, 0);
+        Array.Copy(data, position, buffer, 2, count);
 
         // Отправить
-        succeed = Write(x, buffer, true);
+        succeed = Write(usb, buffer, true);
         if (succeed)
         {
           // Очистить чип памяти
@@ -3081,28 +3081,28 @@ static class RadioUsbLink
 
             // Уведомить о начале очистки памяти
             worker.ReportProgress(255, StringTable.Get(1570235550));
-            done = WaitForAck(x, indexNow);
+            done = WaitForAck(usb, eraseWaits);
           }
           else
           {
             // Обычный шаг
-            done = ReadAck(x);
+            done = ReadAck(usb);
           }
         }
         worker.ReportProgress(255, StringTable.Get(1570235525));
 
         if (done)
         {
-          cursoreOn += count;
+          position += count;
 
           int progress;
-          if (device == app)
+          if (baseOffset == totalLength)
           {
-            progress = (int)(100 * cursoreOn / app);
+            progress = (int)(100 * position / totalLength);
           }
           else
           {
-            progress = (int)(100 * cursoreOn / app + 100L * device / app);
+            progress = (int)(100 * position / totalLength + 100L * baseOffset / totalLength);
           }
 
           // Сообщить о ходе
@@ -3110,28 +3110,28 @@ static class RadioUsbLink
         }
         else
         {
-          SendStartFrame(x);
+          SendEndOfTransmission(usb);
           return false;
         }
       }
 
       // Уведомить об успешном выполнении
-      int index;
-      if (device == app)
+      int finalProgress;
+      if (baseOffset == totalLength)
       {
-        index = 100;
+        finalProgress = 100;
       }
       else
       {
-        index = (int)(100L * (data.Length + device) / app);
+        finalProgress = (int)(100L * (data.Length + baseOffset) / totalLength);
       }
-      worker.ReportProgress(index, StringTable.Get(1570235525));
+      worker.ReportProgress(finalProgress, StringTable.Get(1570235525));
 
       return true;
     }
     else if (succeed)
     {
-      SendStartFrame(x);
+      SendEndOfTransmission(usb);
       return false;
     }
     return false;

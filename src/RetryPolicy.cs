@@ -1,10 +1,10 @@
 public sealed class RetryPolicy
 {
-	private bool _AlarmOn;
+	private bool _IsEnabled;
 
-	private int _AlarmAutoRelayMode;
+	private int _Retries;
 
-	private int _AlarmOnLast;
+	private int _TimeoutValue;
 
 	/// <summary>
 	/// Defaults to disabled, zero retries and a timeout of 60.
@@ -18,31 +18,31 @@ public sealed class RetryPolicy
 
 	public bool Enabled()
 	{
-		return _AlarmOn;
+		return _IsEnabled;
 	}
 
 	public void Enabled(bool value)
 	{
-		_AlarmOn = value;
+		_IsEnabled = value;
 	}
 
 	public int Retries()
 	{
-		return _AlarmAutoRelayMode;
+		return _Retries;
 	}
 
 	public void Retries(int value)
 	{
-		_AlarmAutoRelayMode = value;
+		_Retries = value;
 	}
 
 	public int Timeout()
 	{
-		return _AlarmOnLast;
+		return _TimeoutValue;
 	}
 
 	public void Timeout(int value)
 	{
-		_AlarmOnLast = value;
+		_TimeoutValue = value;
 	}
 }

@@ -85,8 +85,8 @@ internal sealed class SByteSetting : ValueNode
         
         copy.Value(this.value);
         
-        // The copy takes the tu() value as well as the number.
-        copy.tu(this.tu());
+        // The copy takes the tag as well as the number.
+        copy.SetTag(this.GetTag());
         
         return copy;
     }
@@ -98,9 +98,9 @@ internal sealed class SByteSetting : ValueNode
 
     public override ValueNode Convert(ValueNode node)
     {
-        // tu() is copied before the kind check, so it stays changed even when this method throws
+        // The tag is copied before the kind check, so it stays changed even when this method throws
         // for an unsupported kind.
-        this.tu(node.tu());
+        this.SetTag(node.GetTag());
         
         switch (node.GetKind())
         {
@@ -109,7 +109,7 @@ internal sealed class SByteSetting : ValueNode
             case ValueKind.Int32:
                 // The cast helpers used for each case must match the kind reported by the node, or
                 // the cast throws InvalidCastException.
-                Value((SByte)((ByteValue)node).tw());
+                Value((SByte)((ByteValue)node).GetByte());
 
                 break;
 
@@ -121,22 +121,22 @@ internal sealed class SByteSetting : ValueNode
             // This case and the String and SByte cases use Convert.ToSByte, which throws on
             // overflow, while the other cases wrap.
             case ValueKind.Char:
-                Value(System.Convert.ToSByte((object)((EnumSetting)node).cas()));
+                Value(System.Convert.ToSByte((object)((EnumSetting)node).GetEnum()));
 
                 break;
 
             case ValueKind.String:
-                Value(System.Convert.ToSByte(((BoolValue)node).bls()));
+                Value(System.Convert.ToSByte(((BoolValue)node).GetBool()));
 
                 break;
 
             case ValueKind.UInt8:
-                Value((SByte)((ByteSetting)node).ajp());
+                Value((SByte)((ByteSetting)node).GetShort());
 
                 break;
 
             case ValueKind.UInt16:
-                Value((SByte)((DoubleSetting)node).blu());
+                Value((SByte)((DoubleSetting)node).GetInt());
 
                 break;
 
@@ -146,17 +146,17 @@ internal sealed class SByteSetting : ValueNode
                 break;
 
             case ValueKind.UInt64:
-                Value((SByte)((UIntValue)node).elb());
+                Value((SByte)((UIntValue)node).GetUInt());
 
                 break;
 
             case ValueKind.Int16:
-                Value((SByte)((LongValue)node).cue());
+                Value((SByte)((LongValue)node).GetLong());
 
                 break;
 
             case ValueKind.Int64:
-                Value((SByte)((UIntSetting)node).vu());
+                Value((SByte)((UIntSetting)node).GetULong());
 
                 break;
 
@@ -166,17 +166,17 @@ internal sealed class SByteSetting : ValueNode
                 break;
 
             case ValueKind.IntPtr:
-                Value((SByte)(Int32)((IntPtrValue)node).bnd());
+                Value((SByte)(Int32)((IntPtrValue)node).GetIntPtr());
 
                 break;
 
             case ValueKind.Single:
-                Value((SByte)((FloatValue)node).ekz());
+                Value((SByte)((FloatValue)node).GetFloat());
 
                 break;
 
             case ValueKind.Double:
-                Value((SByte)((DoubleValue)node).dhm());
+                Value((SByte)((DoubleValue)node).GetDouble());
 
                 break;
 

@@ -27,7 +27,7 @@ public abstract class Placeholders : CustomizationBase
 
 	public abstract string[] listDCS { get; }
 
-	/// <summary>The text a tone list shows for no tone, as ReadLevel gives it.</summary>
+	/// <summary>The text a tone list shows for no tone, as ReadTone gives it.</summary>
 	public static readonly string DefaultText = string.Empty;
 
 	private static readonly Placeholders custom = new CustomToneOptions();
@@ -36,13 +36,13 @@ public abstract class Placeholders : CustomizationBase
 	public static Placeholders Custom() { return custom; }
 
 	/// <summary>Whether the text is a tone, that is neither empty nor the no-tone text.</summary>
-	public static bool bln(string text) { return !string.IsNullOrEmpty(text) && text != DefaultText; }
+	public static bool IsTone(string text) { return !string.IsNullOrEmpty(text) && text != DefaultText; }
 
 	/// <summary>Whether the text is a DCS code, such as "D023N".</summary>
-	public static bool gjg(string text) { return bln(text) && text[0] == 'D'; }
+	public static bool IsDcsCode(string text) { return IsTone(text) && text[0] == 'D'; }
 
 	/// <summary>The CTCSS and then the DCS list, for a tone combo box.</summary>
-	public object[] blm()
+	public object[] GetToneItems()
 	{
 		var items = new System.Collections.Generic.List<object>();
 		items.AddRange(listCTCS ?? new string[0]);
@@ -51,7 +51,7 @@ public abstract class Placeholders : CustomizationBase
 	}
 
 	/// <summary>
-	/// The tone text as ReadLevel writes it: "d23" gives "D023N", "67" gives "67.0"; a text that is
+	/// The tone text as ReadTone writes it: "d23" gives "D023N", "67" gives "67.0"; a text that is
 	/// neither stays as it is.
 	/// </summary>
 	public string FormatValue(string text)
@@ -79,7 +79,7 @@ public abstract class Placeholders : CustomizationBase
 	/// as an octal number and shown as "D023N", with bit 14 for the inverted "D023I"; any other
 	/// value is a CTCSS frequency in 0.1 Hz, shown as "67.0".
 	/// </summary>
-	public static string ReadLevel(byte[] data, int offset)
+	public static string ReadTone(byte[] data, int offset)
 	{
 		int value = ByteReader.ReadWord(data, offset);
 		if (value == 0 || value == 0xFFFF)
@@ -94,26 +94,26 @@ public abstract class Placeholders : CustomizationBase
 	}
 
 	/// <summary>
-	/// The inverse of ReadLevel: writes the tone text as the 2-byte field at offset; an empty or
+	/// The inverse of ReadTone: writes the tone text as the 2-byte field at offset; an empty or
 	/// null text gives 0, "D023N" gives 0x8000 and the octal code, "D023I" adds 0x4000, and a
 	/// CTCSS frequency such as "67.0" gives its value in 0.1 Hz.
 	/// </summary>
-	public static void WriteLevel(byte[] data, int offset, string level)
+	public static void WriteTone(byte[] data, int offset, string tone)
 	{
 		int value = 0;
-		if (!string.IsNullOrEmpty(level))
+		if (!string.IsNullOrEmpty(tone))
 		{
-			if (level[0] == 'D')
+			if (tone[0] == 'D')
 			{
-				value = 0x8000 | (System.Convert.ToInt32(level.Substring(1, level.Length - 2), 8) & 0x3FFF);
-				if (level[level.Length - 1] == 'I')
+				value = 0x8000 | (System.Convert.ToInt32(tone.Substring(1, tone.Length - 2), 8) & 0x3FFF);
+				if (tone[tone.Length - 1] == 'I')
 				{
 					value |= 0x4000;
 				}
 			}
 			else
 			{
-				value = (int)(decimal.Parse(level, System.Globalization.CultureInfo.InvariantCulture) * 10);
+				value = (int)(decimal.Parse(tone, System.Globalization.CultureInfo.InvariantCulture) * 10);
 			}
 		}
 		ByteReader.WriteWord(data, offset, value);

@@ -854,8 +854,8 @@ static class Translator
             peri.Field06(bitarray[6]);
             peri.Attenuation(bitarray[7]);
             peri.Field07(ByteReader.ToBool(data[12]));
-            peri.Sequence(Placeholders.ReadLevel(data, 13));
-            peri.Attenuation(Placeholders.ReadLevel(data, 15));
+            peri.Sequence(Placeholders.ReadTone(data, 13));
+            peri.Attenuation(Placeholders.ReadTone(data, 15));
             peri.Field08((int)ByteReader.ReadWord(data, 17));
         }
         else
@@ -1805,8 +1805,8 @@ static class Translator
             value.Field06(bitarray[6]);
             value.Attenuation(bitarray[7]);
             value.Field07(ByteReader.ToBool(data[19]));
-            value.Sequence(Placeholders.ReadLevel(data, 20));
-            value.Attenuation(Placeholders.ReadLevel(data, 22));
+            value.Sequence(Placeholders.ReadTone(data, 20));
+            value.Attenuation(Placeholders.ReadTone(data, 22));
             value.Field08((int)ByteReader.ReadWord(data, 24));
         }
         else if ((int)value.Signal() == 0)
@@ -1852,8 +1852,8 @@ static class Translator
             value.Field05(bitarray[5]);
             value.Field06(bitarray[6]);
             value.Field07(ByteReader.ToBool(data[19]));
-            value.Sequence(Placeholders.ReadLevel(data, 20));
-            value.Attenuation(Placeholders.ReadLevel(data, 22));
+            value.Sequence(Placeholders.ReadTone(data, 20));
+            value.Attenuation(Placeholders.ReadTone(data, 22));
             value.Field08((int)ByteReader.ReadWord(data, 24));
         }
         // The common tail starts at 26 in this layout, seven bytes later than in
@@ -2267,8 +2267,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 32));
-            value.Attenuation(Placeholders.ReadLevel(data, 34));
+            value.Sequence(Placeholders.ReadTone(data, 32));
+            value.Attenuation(Placeholders.ReadTone(data, 34));
             value.Field08((int)ByteReader.ReadWord(data, 36));
         }
         else if ((int)value.Signal() == 0)
@@ -2349,8 +2349,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 32));
-            value.Attenuation(Placeholders.ReadLevel(data, 34));
+            value.Sequence(Placeholders.ReadTone(data, 32));
+            value.Attenuation(Placeholders.ReadTone(data, 34));
             value.Field08((int)ByteReader.ReadWord(data, 36));
         }
         // Two tail bytes: bits 1 and 2 form a 2-bit field and bits 4 to 7 a 4-bit field. The word
@@ -2461,8 +2461,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 29));
-            value.Attenuation(Placeholders.ReadLevel(data, 31));
+            value.Sequence(Placeholders.ReadTone(data, 29));
+            value.Attenuation(Placeholders.ReadTone(data, 31));
             value.Field08((int)ByteReader.ReadWord(data, 33));
         }
         else if ((int)value.Signal() == 0)
@@ -2527,8 +2527,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 29));
-            value.Attenuation(Placeholders.ReadLevel(data, 31));
+            value.Sequence(Placeholders.ReadTone(data, 29));
+            value.Attenuation(Placeholders.ReadTone(data, 31));
             value.Field08((int)ByteReader.ReadWord(data, 33));
         }
 
@@ -2586,8 +2586,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 22));
-            value.Attenuation(Placeholders.ReadLevel(data, 24));
+            value.Sequence(Placeholders.ReadTone(data, 22));
+            value.Attenuation(Placeholders.ReadTone(data, 24));
             value.Field08((int)ByteReader.ReadWord(data, 26));
         }
         else if ((int)value.Signal() == 0)
@@ -2648,8 +2648,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 22));
-            value.Attenuation(Placeholders.ReadLevel(data, 24));
+            value.Sequence(Placeholders.ReadTone(data, 22));
+            value.Attenuation(Placeholders.ReadTone(data, 24));
             value.Field08((int)ByteReader.ReadWord(data, 26));
         }
         bitarray = ByteReader.GetBits(data, 28, 2);
@@ -2713,8 +2713,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 30));
-            value.Attenuation(Placeholders.ReadLevel(data, 32));
+            value.Sequence(Placeholders.ReadTone(data, 30));
+            value.Attenuation(Placeholders.ReadTone(data, 32));
             value.Field08((int)ByteReader.ReadWord(data, 34));
         }
         else if ((int)value.Signal() == 0)
@@ -2779,8 +2779,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 30));
-            value.Attenuation(Placeholders.ReadLevel(data, 32));
+            value.Sequence(Placeholders.ReadTone(data, 30));
+            value.Attenuation(Placeholders.ReadTone(data, 32));
             value.Field08((int)ByteReader.ReadWord(data, 34));
         }
         bitarray = ByteReader.GetBits(data, 36, 2);
@@ -2839,8 +2839,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 23));
-            value.Attenuation(Placeholders.ReadLevel(data, 25));
+            value.Sequence(Placeholders.ReadTone(data, 23));
+            value.Attenuation(Placeholders.ReadTone(data, 25));
             value.Field08((int)ByteReader.ReadWord(data, 27));
         }
         else if ((int)value.Signal() == 0)
@@ -2899,8 +2899,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 23));
-            value.Attenuation(Placeholders.ReadLevel(data, 25));
+            value.Sequence(Placeholders.ReadTone(data, 23));
+            value.Attenuation(Placeholders.ReadTone(data, 25));
             value.Field08((int)ByteReader.ReadWord(data, 27));
         }
         bitarray = ByteReader.GetBits(data, 29, 2);
@@ -2959,8 +2959,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 23));
-            value.Attenuation(Placeholders.ReadLevel(data, 25));
+            value.Sequence(Placeholders.ReadTone(data, 23));
+            value.Attenuation(Placeholders.ReadTone(data, 25));
             value.Field08((int)ByteReader.ReadWord(data, 27));
         }
         else if ((int)value.Signal() == 0)
@@ -3019,8 +3019,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 23));
-            value.Attenuation(Placeholders.ReadLevel(data, 25));
+            value.Sequence(Placeholders.ReadTone(data, 23));
+            value.Attenuation(Placeholders.ReadTone(data, 25));
             value.Field08((int)ByteReader.ReadWord(data, 27));
         }
         bitarray = ByteReader.GetBits(data, 29, 2);
@@ -3082,8 +3082,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 32));
-            value.Attenuation(Placeholders.ReadLevel(data, 34));
+            value.Sequence(Placeholders.ReadTone(data, 32));
+            value.Attenuation(Placeholders.ReadTone(data, 34));
             value.Field08((int)ByteReader.ReadWord(data, 36));
         }
         else if ((int)value.Signal() == 0)
@@ -3182,8 +3182,8 @@ static class Translator
             value.Field07(bitarray[0]);
             value.Field27(ByteReader.ReadBits(bitarray, 1, 3));
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
-            value.Sequence(Placeholders.ReadLevel(data, 32));
-            value.Attenuation(Placeholders.ReadLevel(data, 34));
+            value.Sequence(Placeholders.ReadTone(data, 32));
+            value.Attenuation(Placeholders.ReadTone(data, 34));
             value.Field08((int)ByteReader.ReadWord(data, 36));
         }
         // The tail has the same shape as ReadSignalDetail's, at offsets 38 to 75.

@@ -532,7 +532,7 @@ public sealed class UsbLoginForm : Form
 		try
 		{
 			DeviceDescriptor device = DeviceCatalog.FindDevice(radioModel.GetModel().GetCode());
-			if (!device.glr(radioModel.GetRange().glg(), radioModel.GetRange().bwp()))
+			if (!device.HasBand(radioModel.GetRange().GetLow(), radioModel.GetRange().GetHigh()))
 			{
 				RadioUsbLink.SendStopFrame(usb);
 				MessageBoxes.ShowMessage(this, string.Concat(ResourceText.GetText(5665), info));
@@ -566,7 +566,7 @@ public sealed class UsbLoginForm : Form
 			if (RadioUsbLink.ReadRadioName(usb, out radioName, true))
 			{
 				report.GetMetadata().SetTitle(radioName);
-				return RadioUsbLink.WriteAllSettings(this, readContext, report, usb);
+				return RadioUsbLink.ReadAllSettings(this, readContext, report, usb);
 			}
 			MessageBoxes.ShowMessage(this, string.Concat(ResourceText.GetText(5667), info));
 			return false;

@@ -4,7 +4,7 @@ using System;
 
 /// <summary>
 /// A typed holder for one value, as ValueWrapperFactory.CreateWrapper builds it. The tag is a Type
-/// kept beside the value; tu and GetTag/SetTag are one tag under two names.
+/// kept beside the value.
 /// </summary>
 internal abstract class ValueNode
 {
@@ -18,16 +18,6 @@ internal abstract class ValueNode
 	public void SetTag(Type value)
 	{
 		tag = value;
-	}
-
-	public Type tu()
-	{
-		return GetTag();
-	}
-
-	public void tu(Type value)
-	{
-		SetTag(value);
 	}
 
 	/// <summary>
@@ -124,7 +114,7 @@ internal static class TypeResolver
 	/// Normalises a type before it is matched: a by-ref type gives its element type and a
 	/// Nullable its underlying type.
 	/// </summary>
-	public static Type ckt(Type type)
+	public static Type NormalizeType(Type type)
 	{
 		if (type.IsByRef)
 		{
@@ -139,17 +129,17 @@ internal static class TypeResolver
 /// </summary>
 internal static class Types
 {
-	public static Type zo = typeof(object);
+	public static Type ObjectType = typeof(object);
 
 	// Void is a value type that Activator cannot create, hence CreateWrapper's uninitialized path.
-	public static Type zq = typeof(void);
+	public static Type VoidType = typeof(void);
 
-	public static Type zr = typeof(Enum);
+	public static Type EnumType = typeof(Enum);
 
 	/// <summary>
 	/// True for an interface type: its slot keeps an object node that records the declared type.
 	/// </summary>
-	public static bool zs(Type type)
+	public static bool IsInterfaceType(Type type)
 	{
 		return type.IsInterface;
 	}
@@ -162,7 +152,7 @@ internal sealed partial class EnumSetting
 		return value;
 	}
 
-	public Enum cas()
+	public Enum GetEnum()
 	{
 		return GetValue();
 	}
@@ -255,7 +245,7 @@ internal sealed class IntPtrValue : ValueNode
 		return value;
 	}
 
-	public IntPtr bnd()
+	public IntPtr GetIntPtr()
 	{
 		return GetValue();
 	}
@@ -333,7 +323,7 @@ internal sealed class UIntSetting : ValueNode
 		return value;
 	}
 
-	public ulong vu()
+	public ulong GetULong()
 	{
 		return GetValue();
 	}
@@ -368,7 +358,7 @@ internal sealed class UIntValue : ValueNode
 		return value;
 	}
 
-	public uint elb()
+	public uint GetUInt()
 	{
 		return GetValue();
 	}
@@ -403,7 +393,7 @@ internal sealed class LongValue : ValueNode
 		return value;
 	}
 
-	public long cue()
+	public long GetLong()
 	{
 		return GetValue();
 	}
@@ -441,7 +431,7 @@ internal sealed class DoubleSetting : ValueNode
 		return value;
 	}
 
-	public int blu()
+	public int GetInt()
 	{
 		return GetValue();
 	}
@@ -479,7 +469,7 @@ internal sealed class ByteSetting : ValueNode
 		return value;
 	}
 
-	public short ajp()
+	public short GetShort()
 	{
 		return GetValue();
 	}
@@ -514,7 +504,7 @@ internal sealed class ByteValue : ValueNode
 		return value;
 	}
 
-	public byte tw()
+	public byte GetByte()
 	{
 		return GetValue();
 	}
@@ -549,7 +539,7 @@ internal sealed class DoubleValue : ValueNode
 		return value;
 	}
 
-	public double dhm()
+	public double GetDouble()
 	{
 		return GetValue();
 	}
@@ -584,7 +574,7 @@ internal sealed class FloatValue : ValueNode
 		return value;
 	}
 
-	public float ekz()
+	public float GetFloat()
 	{
 		return GetValue();
 	}
@@ -619,7 +609,7 @@ internal sealed class BoolValue : ValueNode
 		return value;
 	}
 
-	public bool bls()
+	public bool GetBool()
 	{
 		return GetValue();
 	}

@@ -36,15 +36,15 @@ internal static class ValueWrapperFactory
 			type = value.GetType();
 		}
 		// The type is normalised before matching, so every branch below tests the resolved type.
-		type = TypeResolver.ckt(type);
-		if (type == Types.zo)
+		type = TypeResolver.NormalizeType(type);
+		if (type == Types.ObjectType)
 		{
 			node = new ObjectValue();
 			// An object-typed slot that holds a more specific value records the value's runtime
 			// type on the node.
-			if (value != null && value.GetType() != Types.zo)
+			if (value != null && value.GetType() != Types.ObjectType)
 			{
-				node.tu(value.GetType());
+				node.SetTag(value.GetType());
 			}
 		}
 		else if (IsTypeOf<global::System.Array>(type))
@@ -111,10 +111,10 @@ internal static class ValueWrapperFactory
 		{
 			node = new CharValue();
 		}
-		else if (Types.zs(type))
+		else if (Types.IsInterfaceType(type))
 		{
 			ObjectValue objectValue = new ObjectValue();
-			objectValue.tu(type);
+			objectValue.SetTag(type);
 			node = objectValue;
 		}
 		else
@@ -122,9 +122,9 @@ internal static class ValueWrapperFactory
 			if (IsTypeOf<global::System.Enum>(type))
 			{
 				// A null value gives the enum's default instance. Otherwise the value is converted
-				// with Enum.ToObject, except when type is Types.zr and the value is already an
+				// with Enum.ToObject, except when type is Types.EnumType and the value is already an
 				// Enum.
-				global::System.Enum enumValue = ((value != null) ? ((type == Types.zr && value is global::System.Enum) ? ((global::System.Enum)value) : ((global::System.Enum)global::System.Enum.ToObject(type, value))) : ((global::System.Enum)global::System.Activator.CreateInstance(type)));
+				global::System.Enum enumValue = ((value != null) ? ((type == Types.EnumType && value is global::System.Enum) ? ((global::System.Enum)value) : ((global::System.Enum)global::System.Enum.ToObject(type, value))) : ((global::System.Enum)global::System.Activator.CreateInstance(type)));
 				node = new EnumSetting(enumValue);
 				return node;
 			}
@@ -132,9 +132,9 @@ internal static class ValueWrapperFactory
 			{
 				if (value == null)
 				{
-					// Types.zq is created without running a constructor. Other value types use
+					// Types.VoidType is created without running a constructor. Other value types use
 					// their default instance.
-					object instance = ((type == Types.zq) ? global::System.Runtime.Serialization.FormatterServices.GetSafeUninitializedObject(Types.zq) : global::System.Activator.CreateInstance(type));
+					object instance = ((type == Types.VoidType) ? global::System.Runtime.Serialization.FormatterServices.GetSafeUninitializedObject(Types.VoidType) : global::System.Activator.CreateInstance(type));
 					node = new ValueTypeValue(instance);
 				}
 				else

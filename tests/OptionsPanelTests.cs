@@ -94,18 +94,18 @@ public class OptionsPanelTests
             OptionsPanel panel = Panel(window);
             ConfigSource band = window.GetContext().GetRegistrar().GetMetadata().GetRange();
             TextBox low = UiDriver.Field<TextBox>(panel, "nameTextBox"), offset = UiDriver.Field<TextBox>(panel, "tagTextBox");
-            low.Text = (band.bwp() - 2).ToString();
+            low.Text = (band.GetHigh() - 2).ToString();
             typeof(OptionsPanel).GetMethod("OnAmountValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { low, new System.ComponentModel.CancelEventArgs() });
             offset.Text = "1.5";
             UiDriver.Handle(panel, "RecalculateTotals");
-            Assert.Equal((band.bwp() - 0.5m).ToString("0.####"), UiDriver.Field<TextBox>(panel, "descriptionTextBox").Text);
+            Assert.Equal((band.GetHigh() - 0.5m).ToString("0.####"), UiDriver.Field<TextBox>(panel, "descriptionTextBox").Text);
             offset.Text = "5";
             UiDriver.Handle(panel, "RecalculateTotals");
-            Assert.Equal(band.bwp().ToString("0.####"), UiDriver.Field<TextBox>(panel, "descriptionTextBox").Text);
+            Assert.Equal(band.GetHigh().ToString("0.####"), UiDriver.Field<TextBox>(panel, "descriptionTextBox").Text);
             Assert.Equal("2", offset.Text);
             UiDriver.Handle(panel, "HandleApply");
-            Assert.Equal(band.bwp() - 2, signal.LowLimit);
-            Assert.Equal(band.bwp(), signal.HighLimit);
+            Assert.Equal(band.GetHigh() - 2, signal.LowLimit);
+            Assert.Equal(band.GetHigh(), signal.HighLimit);
             window.Dispose();
         });
     }
