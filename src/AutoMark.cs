@@ -314,12 +314,7 @@ public sealed class ProductSelector : UserControl
     //comboBoxDevice 产生选择变化
     private void comboBoxDevice_SelectedIndexChanged(object sender, EventArgs e)
     {
-        DeviceDescriptor device = null;
-        DeviceDescriptor selectedDevice = this.comboBoxDevice.SelectedItem as DeviceDescriptor;
-        if (selectedDevice != null)
-        {
-            device = selectedDevice;
-        }
+        DeviceDescriptor device = this.comboBoxDevice.SelectedItem as DeviceDescriptor;
         if (device == null)
         {
             this.comboBoxPage.DataSource = null;
@@ -508,13 +503,11 @@ public sealed class ProductSelector : UserControl
 
     private byte[] BuildOptionBytes()
     {
-        byte[] optionBytes;
         // Both bytes start as ASCII '0' (48); each ticked box ORs a bit into the second byte. GPS
         // plus recording gives 48|49|50 = 51, the character '3'.
-        byte[] @as = new byte[2];
-        @as[0] = 48;
-        @as[1] = 48;
-        optionBytes = @as;
+        byte[] optionBytes = new byte[2];
+        optionBytes[0] = 48;
+        optionBytes[1] = 48;
         if (this.gpsInfo.Checked)
         {
             // GPS sets bit 0 (49 = 48|1), recording bit 1 (50), flip bit 2 (52), lone-worker bit 3

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// Limits for a byte-sized setting: 0 to 255, defaulting to 255.
 /// </summary>
@@ -13,11 +11,11 @@ public sealed class ByteLimits
 
     public ByteLimits()
     {
-        this.Minimum(Convert.ToInt32(0));
+        this.Minimum(0);
         
-        this.Maximum(Convert.ToInt32(255));
+        this.Maximum(255);
         
-        this.DefaultValue(Convert.ToInt32(255));
+        this.DefaultValue(255);
     }
 
     public int Minimum()

@@ -396,9 +396,8 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 
 	private bool IsValidNumber(int number)
 	{
-		int value = number;
 		// Valid numbers run from 1 to Bits.anb inclusive; zero and negatives are rejected.
-		return value > 0 && value <= Bits.anb;
+		return number > 0 && number <= Bits.anb;
 	}
 
 	/// <summary>
@@ -447,11 +446,8 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		}
 		foreach (global::System.Windows.Forms.TreeNode item in parent.Nodes)
 		{
-			global::System.Windows.Forms.TreeNode treeNode = item;
-			treeNode.Checked = isChecked;
-			global::System.Windows.Forms.TreeNode child = treeNode;
-			bool childChecked = isChecked;
-			SetChildrenChecked(child, childChecked);
+			item.Checked = isChecked;
+			SetChildrenChecked(item, isChecked);
 		}
 	}
 

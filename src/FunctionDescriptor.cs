@@ -8,7 +8,7 @@ public sealed class FunctionDescriptor : ServiceProfile
 		base.Code = Encoding.ASCII.GetString(data);
 		// Each character is an ASCII digit whose value minus '0' is a bit mask; the second
 		// character holds four flags, for example '5' gives 5, setting bits 1 and 4.
-		int mask = (int)(data[1] - 48);
+		int mask = data[1] - 48;
 		if ((mask & 1) == 1)
 		{
 			base.GPSFunction = true;
@@ -26,7 +26,7 @@ public sealed class FunctionDescriptor : ServiceProfile
 			base.WorkAloneFunction = true;
 		}
 		// Only bit 1 of the first character is read.
-		mask = (int)(data[0] - 48);
+		mask = data[0] - 48;
 		if ((mask & 1) == 1)
 		{
 			base.RoamFunction = true;

@@ -74,10 +74,9 @@ public sealed class ModelSelectDialog : global::System.Windows.Forms.Form
 		try
 		{
 			global::System.Drawing.Font font = FontHelper.GetProgramFont();
-			global::System.Drawing.Font font2 = Font;
 			// This compares references, so it skips only when the helper hands back the very same
 			// Font object.
-			if (font == font2)
+			if (font == Font)
 			{
 				return;
 			}

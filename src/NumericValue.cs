@@ -117,7 +117,7 @@ internal sealed class NumericValue : ValueNode
 			this.SetValue((ushort)((UIntSetting)source).GetValue());
 			break;
 		case ValueKind.IntPtr:
-			this.SetValue((ushort)((IntPtr)((IntPtrValue)source).GetValue()).ToInt32());
+			this.SetValue((ushort)((IntPtrValue)source).GetValue().ToInt32());
 			break;
 		case ValueKind.UIntPtr:
 			this.SetValue((ushort)((UIntPtrValue)source).GetValue().ToUInt32());

@@ -410,9 +410,8 @@ public sealed class ConfigEntry : System.IComparable
     /// </summary>
     public int CompareTo(object obj)
     {
-        ConfigEntry other;
-        ConfigEntry ee2 = obj as ConfigEntry;
-        if ((other = ee2) != null)
+        ConfigEntry other = obj as ConfigEntry;
+        if (other != null)
         {
             return this.DisplayName().CompareTo(other.DisplayName());
         }
@@ -634,8 +633,7 @@ public sealed class KeyCodeMap
             }
             else
             {
-                System.Collections.Generic.KeyValuePair<bool, string> keyValuePair = keys[i];
-                if (!keyValuePair.Key && inCodeRun)
+                if (!keys[i].Key && inCodeRun)
                 {
                     text += ",";
                 }

@@ -98,8 +98,7 @@ static class RadioUsbLink
   /// <returns>Успешно ли выполнено</returns>
   internal static bool SendPaddedText(BFDX.IO.USB.ProUSB device)
   {
-    string text = StringTable.Get(1570237408);
-    byte[] data = System.Text.Encoding.ASCII.GetBytes(text);
+    byte[] data = System.Text.Encoding.ASCII.GetBytes(StringTable.Get(1570237408));
     byte[] padded = new byte[data.Length + 11];
     data.CopyTo(padded, 0);
     return Write(device, padded);
@@ -219,7 +218,7 @@ static class RadioUsbLink
       length = buffer.Length;
 
       data = new byte[4];
-      data[0] = 0x52;//82
+      data[0] = ByteConstants.ReadCommand();
 
       data.SetValue((byte)((order >> 4) & 0xff), 1);
       data.SetValue((byte)(((order << 4) & 0xff) + rw), 2);
@@ -288,7 +287,7 @@ static class RadioUsbLink
           {
             if (device.Receive(ref reply, 1))
             {
-              if (reply[0] == 0x06 || reply[0] == 0x15)
+              if (reply[0] == ByteConstants.Ack() || reply[0] == ByteConstants.Nak())
               {
                 return true;
               }
@@ -680,8 +679,7 @@ static class RadioUsbLink
     {
       nameBytes = new byte[8];
       Array.Copy(buffer, 8, nameBytes, 0, 8);
-      string text = System.Text.Encoding.ASCII.GetString(nameBytes);
-      radioName = text.Trim(new char[] { '?' });
+      radioName = System.Text.Encoding.ASCII.GetString(nameBytes).Trim(new char[] { '?' });
       if (!requireName)
       {
         return true;
@@ -1326,9 +1324,7 @@ static class RadioUsbLink
     byte[] section;
 
     List<TextRecord> items = container.FindLabelsNotEmpty();
-    bool flag0 = items.Count > 0;
-
-    if (flag0)
+    if (items.Count > 0)
     {
       foreach (TextRecord item in items)
       {
@@ -3031,9 +3027,7 @@ static class RadioUsbLink
       else
       {
         eraseWaits = totalStep / 1000;
-        int restStep = totalStep % 1000;
-
-        if (restStep != 0)
+        if (totalStep % 1000 != 0)
         {
           eraseWaits++;
         }

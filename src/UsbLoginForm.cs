@@ -130,8 +130,7 @@ public sealed class UsbLoginForm : Form
 		try
 		{
 			Font appFont = FontHelper.GetProgramFont();
-			Font font = Font;
-			if (appFont == font)
+			if (appFont == Font)
 			{
 				return;
 			}
@@ -329,8 +328,7 @@ public sealed class UsbLoginForm : Form
 			{
 				return;
 			}
-			string key = password;
-			RadioUsbLink.SetKeyFromPassword(key);
+			RadioUsbLink.SetKeyFromPassword(password);
 			// Write mode logs in with the status command and read mode with the identify command.
 			// The mode check also selects which one is sent, as the second command is not
 			// evaluated once the first is chosen.
