@@ -65,7 +65,7 @@ public sealed partial class MainForm : Form
 
     private void Run(string key, params object[] args)
     {
-        ScriptEngine.bos().gvv(ScriptEngine.bot(), key, args);
+        ScriptEngine.GetEngine().Execute(ScriptEngine.GetContext(), key, args);
     }
 
     private void OnEvent1(object sender, EventArgs e)
@@ -80,7 +80,7 @@ public sealed partial class MainForm : Form
 
     private Font GetFont()
     {
-        return (Font)ScriptEngine.bos().fek(ScriptEngine.bot(), "(8dt,Unsrd", new object[] { this });
+        return (Font)ScriptEngine.GetEngine().Evaluate(ScriptEngine.GetContext(), "(8dt,Unsrd", new object[] { this });
     }
 
     private void Procedure1()

@@ -25,22 +25,22 @@ public sealed class ScriptEngine
         { "NMr_PUnsrd", a => { ((MainForm)a[0]).Close(); return null; } },
     };
 
-    public static ScriptEngine bos()
+    public static ScriptEngine GetEngine()
     {
         return engine;
     }
 
-    public static object bot()
+    public static object GetContext()
     {
         return engine;
     }
 
-    public void gvv(object context, string key, object[] args)
+    public void Execute(object context, string key, object[] args)
     {
-        fek(context, key, args);
+        Evaluate(context, key, args);
     }
 
-    public object fek(object context, string key, object[] args)
+    public object Evaluate(object context, string key, object[] args)
     {
         Func<object[], object> body;
         return bodies.TryGetValue(key, out body) ? body(args) : null;
