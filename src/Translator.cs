@@ -14,14 +14,14 @@ static class Translator
     public static bool TryDecodeDeviceRecord(byte[] data, out ModelMetadata fw)
     {
         DeviceDescriptor result;
-        string FwType;
+        string modelCode;
         try
         {
             // The first 8 bytes hold the ASCII model string that picks the device descriptor; the
             // rest of the record is read only once a known model is found.
-            FwType = System.Text.Encoding.ASCII.GetString(data, 0, 8);
-            Logger.Write(string.Format(StringTable.Get(1570206097), FwType));
-            result = DeviceCatalog.FindDevice(FwType);
+            modelCode = System.Text.Encoding.ASCII.GetString(data, 0, 8);
+            Logger.Write(string.Format(StringTable.Get(1570206097), modelCode));
+            result = DeviceCatalog.FindDevice(modelCode);
             if (result == null)
             {
                 fw = null;
@@ -46,7 +46,7 @@ static class Translator
             // Devices without an embedded profile get a null function set, so callers must allow
             // for null functions.
             if (result.HasEmbeddedProfile())
-                fw.SetFunctions(DeviceCatalog.ParseDeviceType(FwType));
+                fw.SetFunctions(DeviceCatalog.ParseDeviceType(modelCode));
             else
                 fw.SetFunctions((ServiceProfile)null);
             return true;
@@ -167,10 +167,10 @@ static class Translator
     /// <summary>
     /// Kind 3 has no case and falls to the default, so it is reported as undecodable.
     /// </summary>
-    public static bool DispatchSignalTableByKind(byte fpType, byte[] data, RuleChain target)
+    public static bool DispatchSignalTableByKind(byte kind, byte[] data, RuleChain target)
     {
-        Logger.Write(string.Format(StringTable.Get(1570206091), fpType));
-        switch (fpType)
+        Logger.Write(string.Format(StringTable.Get(1570206091), kind));
+        switch (kind)
         {
             case 0: return ReadSignalTableExtended(data, target);
             case 1: return ReadSignalSummary(data, target);
@@ -547,18 +547,18 @@ static class Translator
         target.Setting15(ByteReader.ReadBits(bits, 11, 3));
         target.Setting16(data[59] * 5);
 
-        byte[] vendor = new byte[6];
-        Buffer.BlockCopy(data, 60, vendor, 0, 6);
+        byte[] ownerNameBytes = new byte[6];
+        Buffer.BlockCopy(data, 60, ownerNameBytes, 0, 6);
         // A six-byte field of all zero bytes means not set, and it is stored as null instead of a
         // string of NUL characters.
-        int sum = vendor[0] + vendor[1] + vendor[2] + vendor[3] + vendor[4] + vendor[5];
+        int sum = ownerNameBytes[0] + ownerNameBytes[1] + ownerNameBytes[2] + ownerNameBytes[3] + ownerNameBytes[4] + ownerNameBytes[5];
         if (sum == 0)
         {
             target.Setting17((string)null);
         }
         else
         {
-            target.Setting17(System.Text.Encoding.ASCII.GetString(vendor));
+            target.Setting17(System.Text.Encoding.ASCII.GetString(ownerNameBytes));
         }
         return true;
     }
@@ -797,7 +797,7 @@ static class Translator
         }
         point.SetName(ByteReader.ReadString(data, 1, 32));
         int count;
-        Defaults peri;
+        Defaults channelRecord;
         BitArray bitarray = ByteReader.GetBits(data, 33, 2);
         for (count = 0; count < 16; count++)
         {
@@ -806,13 +806,13 @@ static class Translator
             {
                 // A member that already exists under another device makes the record fail. A new
                 // member is created with its slot number as its sequence.
-                peri = target.FindDefaults(ID);
-                if (peri == null)
+                channelRecord = target.FindDefaults(ID);
+                if (channelRecord == null)
                 {
-                    peri = new Defaults();
-                    peri.Signal(ID);
-                    peri.Sequence(count + 1);
-                    point.Members().Add(peri);
+                    channelRecord = new Defaults();
+                    channelRecord.Signal(ID);
+                    channelRecord.Sequence(count + 1);
+                    point.Members().Add(channelRecord);
                 }
                 else if (!point.Members().Contains(ID))
                     return false;
@@ -828,63 +828,63 @@ static class Translator
     public static bool ReadSignalTableExtended(byte[] data, RuleChain target)
     {
         int ID;
-        Defaults peri = new Defaults();
+        Defaults channelRecord = new Defaults();
         BitArray bitarray;
         Device device;
         ID = data[0];
-        peri.Signal(ID);
+        channelRecord.Signal(ID);
 
         // Any byte 1 value other than 1 is treated as type 0.
-        peri.Signal((SignalTypes)(data[1] == 1 ? 1 : 0));
+        channelRecord.Signal((SignalTypes)(data[1] == 1 ? 1 : 0));
         // Frequencies are stored in Hz and converted to MHz, e.g. 145500000 gives 145.5.
-        peri.Signal((decimal)ByteReader.ReadDword(data, 2) / (decimal)1000000);
-        peri.Sequence((decimal)ByteReader.ReadDword(data, 6) / (decimal)1000000);
-        peri.Attenuation((int)data[10]);
+        channelRecord.Signal((decimal)ByteReader.ReadDword(data, 2) / (decimal)1000000);
+        channelRecord.Sequence((decimal)ByteReader.ReadDword(data, 6) / (decimal)1000000);
+        channelRecord.Attenuation((int)data[10]);
 
         // Bytes 11 to 18 are read differently by signal type. The common tail starts at byte 19
         // for both branches.
-        if (peri.Signal() == SignalTypes.Analog)
+        if (channelRecord.Signal() == SignalTypes.Analog)
         {
             bitarray = ByteReader.GetBits(data, 11, 1);
-            peri.Field01(ByteReader.ReadBits(bitarray, 0, 1));
-            peri.Field02(ByteReader.ReadBits(bitarray, 1, 1));
-            peri.Field03(ByteReader.ReadBits(bitarray, 2, 2));
-            peri.Field04(ByteReader.ReadBits(bitarray, 4, 1));
-            peri.Field05(bitarray[5]);
-            peri.Field06(bitarray[6]);
-            peri.Attenuation(bitarray[7]);
-            peri.Field07(ByteReader.ToBool(data[12]));
-            peri.Sequence(Placeholders.ReadTone(data, 13));
-            peri.Attenuation(Placeholders.ReadTone(data, 15));
-            peri.Field08((int)ByteReader.ReadWord(data, 17));
+            channelRecord.Field01(ByteReader.ReadBits(bitarray, 0, 1));
+            channelRecord.Field02(ByteReader.ReadBits(bitarray, 1, 1));
+            channelRecord.Field03(ByteReader.ReadBits(bitarray, 2, 2));
+            channelRecord.Field04(ByteReader.ReadBits(bitarray, 4, 1));
+            channelRecord.Field05(bitarray[5]);
+            channelRecord.Field06(bitarray[6]);
+            channelRecord.Attenuation(bitarray[7]);
+            channelRecord.Field07(ByteReader.ToBool(data[12]));
+            channelRecord.Sequence(Placeholders.ReadTone(data, 13));
+            channelRecord.Attenuation(Placeholders.ReadTone(data, 15));
+            channelRecord.Field08((int)ByteReader.ReadWord(data, 17));
         }
         else
         {
-            peri.Field09((int)data[11]);
+            channelRecord.Field09((int)data[11]);
             bitarray = ByteReader.GetBits(data, 12, 1);
-            peri.Attenuation(bitarray[0]);
-            peri.Field10(ByteReader.ReadBits(bitarray, 1, 1));
-            peri.Field11(bitarray[2]);
-            peri.Field12(bitarray[3]);
-            peri.Field13(bitarray[4]);
-            peri.Field14(ByteReader.ReadBits(bitarray, 5, 1));
-            peri.Field12(ByteReader.ReadBits(bitarray, 6, 2));
-            peri.Field15((int)data[13]);
-            peri.Field16((int)data[14]);
-            peri.Field17((int)ByteReader.ReadWord(data, 15));
+            channelRecord.Attenuation(bitarray[0]);
+            channelRecord.Field10(ByteReader.ReadBits(bitarray, 1, 1));
+            channelRecord.Field11(bitarray[2]);
+            channelRecord.Field12(bitarray[3]);
+            channelRecord.Field13(bitarray[4]);
+            channelRecord.Field14(ByteReader.ReadBits(bitarray, 5, 1));
+            channelRecord.Field12(ByteReader.ReadBits(bitarray, 6, 2));
+            channelRecord.Field15((int)data[13]);
+            channelRecord.Field16((int)data[14]);
+            channelRecord.Field17((int)ByteReader.ReadWord(data, 15));
             bitarray = ByteReader.GetBits(data, 17, 1);
-            peri.Field09(bitarray[0]);
-            peri.Field18(bitarray[1]);
+            channelRecord.Field09(bitarray[0]);
+            channelRecord.Field18(bitarray[1]);
         }
         bitarray = ByteReader.GetBits(data, 19, 1);
-        peri.Signal(bitarray[0]);
-        peri.Field11(ByteReader.ReadBits(bitarray, 1, 1));
-        peri.Field19(bitarray[2]);
-        peri.Field19(ByteReader.ReadBits(bitarray, 3, 5));
+        channelRecord.Signal(bitarray[0]);
+        channelRecord.Field11(ByteReader.ReadBits(bitarray, 1, 1));
+        channelRecord.Field19(bitarray[2]);
+        channelRecord.Field19(ByteReader.ReadBits(bitarray, 3, 5));
         // Byte 20 is scaled by 15.
-        peri.Field13(data[20] * 15);
-        peri.Field20((int)data[21]);
-        peri.Signal(ByteReader.ReadString(data, 22, 32));
+        channelRecord.Field13(data[20] * 15);
+        channelRecord.Field20((int)data[21]);
+        channelRecord.Signal(ByteReader.ReadString(data, 22, 32));
         // Only the first device holding this id gets the new member. If no device holds it, the
         // decoded member is discarded and the method still returns true.
         foreach (object o in target)
@@ -893,8 +893,8 @@ static class Translator
             if (device.Members().Contains(ID))
             {
                 Defaults existing = device.Members()[ID];
-                peri.Sequence(existing.Sequence());
-                device.Members().Replace(existing, peri);
+                channelRecord.Sequence(existing.Sequence());
+                device.Members().Replace(existing, channelRecord);
                 break;
             }
         }
@@ -1011,8 +1011,8 @@ static class Translator
             list.Add(point);
         }
         point.Key = Encoding.ASCII.GetString(data, 2, list.KeyLength());
-        int ID = 2 + list.KeyLength();
-        point.Name = ByteReader.ReadString(data, ID, 32);
+        int nameOffset = 2 + list.KeyLength();
+        point.Name = ByteReader.ReadString(data, nameOffset, 32);
         return true;
     }
 
@@ -1172,9 +1172,9 @@ static class Translator
         controller.Field01(data[1] * 10);
         controller.Field02(data[2] * 10);
         // 16 raw key bytes at offset 4 are copied out so the key map decodes only that slice.
-        byte[] b = new byte[16];
-        Buffer.BlockCopy(data, 4, b, 0, 16);
-        controller.Field01(KeyCodeMap.DecodeKeyBytes(b, 16));
+        byte[] keyBytes = new byte[16];
+        Buffer.BlockCopy(data, 4, keyBytes, 0, 16);
+        controller.Field01(KeyCodeMap.DecodeKeyBytes(keyBytes, 16));
         return true;
     }
 
@@ -1216,7 +1216,7 @@ static class Translator
         value.Settings().Field02((int)data[5]);
         value.Settings().Field03((int)data[6]);
         value.Settings().Field04((int)data[7]);
-        byte[] b = new byte[16];
+        byte[] keyBytes = new byte[16];
         // Three 20-byte entries start at offset 8. Each has a byte at +0, a signed word at +2 and
         // 16 key bytes at +4.
         for (int i = 0; i < 3; i++)
@@ -1224,8 +1224,8 @@ static class Translator
             value.Entries()[i].Field01((int)data[i * 20 + 8]);
             // The cast to short lets values of 0x8000 and above come through as negative.
             value.Entries()[i].Field01((short)ByteReader.ReadWord(data, i * 20 + 10));
-            Buffer.BlockCopy(data, i * 20 + 12, b, 0, 16);
-            value.Entries()[i].Field01(KeyCodeMap.DecodeKeyBytes(b, 16));
+            Buffer.BlockCopy(data, i * 20 + 12, keyBytes, 0, 16);
+            value.Entries()[i].Field01(KeyCodeMap.DecodeKeyBytes(keyBytes, 16));
         }
         return true;
     }
@@ -1268,12 +1268,12 @@ static class Translator
         // is stored as 287.9.
         for (int i = 0; i < 16; i++)
         {
-            int value_temp = ByteReader.ReadWord(data, i * 2 + 12);
-            if (value_temp == 0)
+            int rawPrice = ByteReader.ReadWord(data, i * 2 + 12);
+            if (rawPrice == 0)
             {
-                value_temp = 2879;
+                rawPrice = 2879;
             }
-            value.GetPrices()[i] = (decimal)value_temp / (decimal)10;
+            value.GetPrices()[i] = (decimal)rawPrice / (decimal)10;
         }
         return true;
     }
@@ -1345,9 +1345,9 @@ static class Translator
         value.Field02((int)data[1]);
         value.Field03(data[2] * 10);
         value.Field04(data[3] * 10);
-        byte[] b = new byte[16];
-        Buffer.BlockCopy(data, 4, b, 0, 16);
-        value.Field02(KeyCodeMap.DecodeKeyBytes(b, 16));
+        byte[] keyBytes = new byte[16];
+        Buffer.BlockCopy(data, 4, keyBytes, 0, 16);
+        value.Field02(KeyCodeMap.DecodeKeyBytes(keyBytes, 16));
         value.Field05(data[20] * 10);
         value.Field06((int)data[21]);
         value.Field01(ByteReader.ToBool(data[22]));
@@ -1370,9 +1370,9 @@ static class Translator
         heater.Settings().Field02((int)data[5]);
         heater.Settings().Field03((int)data[6]);
         heater.Settings().Field04((int)data[7]);
-        byte[] b = new byte[16];
-        Buffer.BlockCopy(data, 8, b, 0, 16);
-        heater.Field02(KeyCodeMap.DecodeKeyBytes(b, 16));
+        byte[] keyBytes = new byte[16];
+        Buffer.BlockCopy(data, 8, keyBytes, 0, 16);
+        heater.Field02(KeyCodeMap.DecodeKeyBytes(keyBytes, 16));
         return true;
     }
 
@@ -1461,9 +1461,9 @@ static class Translator
         value.Field01(ByteReader.ReadString(data, 2, 32));
         // Byte 34 begins a fixed 20-byte ASCII field. Trailing NUL bytes are kept as they are,
         // since this field is not trimmed.
-        byte[] nameBytes = new byte[20];
-        System.Buffer.BlockCopy(data, 34, nameBytes, 0, 20);
-        value.Field02(System.Text.Encoding.ASCII.GetString(nameBytes));
+        byte[] numberBytes = new byte[20];
+        System.Buffer.BlockCopy(data, 34, numberBytes, 0, 20);
+        value.Field02(System.Text.Encoding.ASCII.GetString(numberBytes));
         return true;
     }
 
@@ -1494,13 +1494,13 @@ static class Translator
         table = target;
         table.Field01(bits[0]);
         table.Field01(ByteReader.ReadBits(bits, 1, 1));
-        int ID = data[1];
+        int value = data[1];
         // A raw 255 is taken as unset and mapped to 15.
-        if (ID == 255)
+        if (value == 255)
         {
-            ID = 15;
+            value = 15;
         }
-        table.Field02(ID);
+        table.Field02(value);
         table.Field03((int)ByteReader.ReadWord(data, 2));
         table.Field04((int)data[4]);
         table.Field05((int)data[5]);
@@ -1616,15 +1616,15 @@ static class Translator
         list = target;
         list.SetDelay((int)ByteReader.ReadWord(data, 0));
         list.SetTimeout((int)data[2]);
-        int ID = data[3];
+        int entryCount = data[3];
         try
         {
-            byte[] s = new byte[32];
-            Buffer.BlockCopy(data, 4, s, 0, 32);
+            byte[] tagBytes = new byte[32];
+            Buffer.BlockCopy(data, 4, tagBytes, 0, 32);
             // The 32-byte tag is trimmed of spaces only; NUL padding stays in the string.
-            list.SetTag(System.Text.Encoding.ASCII.GetString(s).Trim());
+            list.SetTag(System.Text.Encoding.ASCII.GetString(tagBytes).Trim());
             Logger.Write(string.Format(StringTable.Get(1570206154), list.Tag()));
-            for (int count = 1; count < ID; count++)
+            for (int count = 1; count < entryCount; count++)
             {
                 list.Add2((int)ByteReader.ReadWord(data, 36 + 2 * count));
             }
@@ -1755,20 +1755,20 @@ static class Translator
 
         value.SetName(ByteReader.ReadString(data, 1, 32));
         int count;
-        Defaults peri;
+        Defaults channelRecord;
         BitArray bitarray = ByteReader.GetBits(data, 33, 2);
         for (count = 0; count < 16; count++)
         {
             ID = data[count + 35];
             if (bitarray[count])
             {
-                peri = target.FindDefaults(ID);
-                if (peri == null)
+                channelRecord = target.FindDefaults(ID);
+                if (channelRecord == null)
                 {
-                    peri = new Defaults();
-                    peri.Signal(ID);
-                    peri.Sequence(count + 1);
-                    value.Members().Add(peri);
+                    channelRecord = new Defaults();
+                    channelRecord.Signal(ID);
+                    channelRecord.Sequence(count + 1);
+                    value.Members().Add(channelRecord);
                 }
                 else if (!value.Members().Contains(ID))
                     return false;
@@ -1785,7 +1785,7 @@ static class Translator
     {
         Defaults value = new Defaults();
         BitArray bitarray;
-        Device peri;
+        Device zoneRecord;
         int ID = data[0];
         value.Signal(ID);
         value.Signal((SignalTypes)(int)data[1]);
@@ -1869,12 +1869,12 @@ static class Translator
 
         foreach (object o in target)
         {
-            peri = (Device)o;
-            if (peri.Members().Contains(ID))
+            zoneRecord = (Device)o;
+            if (zoneRecord.Members().Contains(ID))
             {
-                Defaults existing = peri.Members()[ID];
+                Defaults existing = zoneRecord.Members()[ID];
                 value.Sequence(existing.Sequence());
-                peri.Members().Replace(existing, value);
+                zoneRecord.Members().Replace(existing, value);
                 break;
             }
         }
@@ -2237,7 +2237,7 @@ static class Translator
     {
         Defaults value = new Defaults();
         BitArray bitarray;
-        Device peri;
+        Device zoneRecord;
         int ID = ByteReader.ReadWord(data, 0);
         value.Signal(ID);
         value.Signal((SignalTypes)(int)data[2]);
@@ -2370,12 +2370,12 @@ static class Translator
         value.Signal(ByteReader.ReadString(data, 44, 32));
         foreach (object o in target)
         {
-            peri = (Device)o;
-            if (peri.Members().Contains(ID))
+            zoneRecord = (Device)o;
+            if (zoneRecord.Members().Contains(ID))
             {
-                Defaults existing = peri.Members()[ID];
+                Defaults existing = zoneRecord.Members()[ID];
                 value.Sequence(existing.Sequence());
-                peri.Members().Replace(existing, value);
+                zoneRecord.Members().Replace(existing, value);
                 break;
             }
         }
@@ -2403,20 +2403,20 @@ static class Translator
         }
         value.SetName(ByteReader.ReadString(data, 1, 32));
         int count;
-        Defaults peri;
+        Defaults channelRecord;
         BitArray bitarray = ByteReader.GetBits(data, 33, 2);
         for (count = 0; count < 16; count++)
         {
             ID = ByteReader.ReadWord(data, count * 2 + 35);
             if (bitarray[count])
             {
-                peri = target.FindDefaults(ID);
-                if (peri == null)
+                channelRecord = target.FindDefaults(ID);
+                if (channelRecord == null)
                 {
-                    peri = new Defaults();
-                    peri.Signal(ID);
-                    peri.Sequence(count + 1);
-                    value.Members().Add(peri);
+                    channelRecord = new Defaults();
+                    channelRecord.Signal(ID);
+                    channelRecord.Sequence(count + 1);
+                    value.Members().Add(channelRecord);
                 }
                 else if (!value.Members().Contains(ID))
                     return false;
@@ -2433,7 +2433,7 @@ static class Translator
     {
         Defaults value = new Defaults();
         BitArray bitarray;
-        Device peri;
+        Device zoneRecord;
         int ID = ByteReader.ReadWord(data, 0);
         value.Signal(ID);
         value.Signal((SignalTypes)(int)data[2]);
@@ -2545,12 +2545,12 @@ static class Translator
         value.Signal(ByteReader.ReadString(data, 39, 32));
         foreach (object o in target)
         {
-            peri = (Device)o;
-            if (peri.Members().Contains(ID))
+            zoneRecord = (Device)o;
+            if (zoneRecord.Members().Contains(ID))
             {
-                Defaults existing = peri.Members()[ID];
+                Defaults existing = zoneRecord.Members()[ID];
                 value.Sequence(existing.Sequence());
-                peri.Members().Replace(existing, value);
+                zoneRecord.Members().Replace(existing, value);
                 break;
             }
         }
@@ -2565,7 +2565,7 @@ static class Translator
     {
         Defaults value = new Defaults();
         BitArray bitarray;
-        Device peri;
+        Device zoneRecord;
         int ID = ByteReader.ReadWord(data, 0);
         value.Signal(ID);
         value.Signal((SignalTypes)(int)data[2]);
@@ -2665,12 +2665,12 @@ static class Translator
         value.Signal(ByteReader.ReadString(data, 32, 32));
         foreach (object o in target)
         {
-            peri = (Device)o;
-            if (peri.Members().Contains(ID))
+            zoneRecord = (Device)o;
+            if (zoneRecord.Members().Contains(ID))
             {
-                Defaults existing = peri.Members()[ID];
+                Defaults existing = zoneRecord.Members()[ID];
                 value.Sequence(existing.Sequence());
-                peri.Members().Replace(existing, value);
+                zoneRecord.Members().Replace(existing, value);
                 break;
             }
         }
@@ -2685,7 +2685,7 @@ static class Translator
     {
         Defaults value = new Defaults();
         BitArray bitarray;
-        Device peri;
+        Device zoneRecord;
         int ID = ByteReader.ReadWord(data, 0);
         value.Signal(ID);
         value.Signal((SignalTypes)(int)data[2]);
@@ -2798,12 +2798,12 @@ static class Translator
         value.Signal(ByteReader.ReadString(data, 42, 32));
         foreach (object o in target)
         {
-            peri = (Device)o;
-            if (peri.Members().Contains(ID))
+            zoneRecord = (Device)o;
+            if (zoneRecord.Members().Contains(ID))
             {
-                Defaults existing = peri.Members()[ID];
+                Defaults existing = zoneRecord.Members()[ID];
                 value.Sequence(existing.Sequence());
-                peri.Members().Replace(existing, value);
+                zoneRecord.Members().Replace(existing, value);
                 break;
             }
         }
@@ -2818,7 +2818,7 @@ static class Translator
     {
         Defaults value = new Defaults();
         BitArray bitarray;
-        Device peri;
+        Device zoneRecord;
         int ID = ByteReader.ReadWord(data, 0);
         value.Signal(ID);
         value.Signal((SignalTypes)(int)data[2]);
@@ -2918,12 +2918,12 @@ static class Translator
         value.Signal(ByteReader.ReadString(data, 35, 32));
         foreach (object o in target)
         {
-            peri = (Device)o;
-            if (peri.Members().Contains(ID))
+            zoneRecord = (Device)o;
+            if (zoneRecord.Members().Contains(ID))
             {
-                Defaults existing = peri.Members()[ID];
+                Defaults existing = zoneRecord.Members()[ID];
                 value.Sequence(existing.Sequence());
-                peri.Members().Replace(existing, value);
+                zoneRecord.Members().Replace(existing, value);
                 break;
             }
         }
@@ -2938,7 +2938,7 @@ static class Translator
     {
         Defaults value = new Defaults();
         BitArray bitarray;
-        Device peri;
+        Device zoneRecord;
         int ID = ByteReader.ReadWord(data, 0);
         value.Signal(ID);
         value.Signal((SignalTypes)(int)data[2]);
@@ -3038,12 +3038,12 @@ static class Translator
         value.Signal(ByteReader.ReadString(data, 35, 32));
         foreach (object o in target)
         {
-            peri = (Device)o;
-            if (peri.Members().Contains(ID))
+            zoneRecord = (Device)o;
+            if (zoneRecord.Members().Contains(ID))
             {
-                Defaults existing = peri.Members()[ID];
+                Defaults existing = zoneRecord.Members()[ID];
                 value.Sequence(existing.Sequence());
-                peri.Members().Replace(existing, value);
+                zoneRecord.Members().Replace(existing, value);
                 break;
             }
         }
@@ -3054,7 +3054,7 @@ static class Translator
     {
         Defaults value = new Defaults();
         BitArray bitarray;
-        Device peri;
+        Device zoneRecord;
         int ID = ByteReader.ReadWord(data, 0);
         value.Signal(ID);
         value.Signal((SignalTypes)(int)data[2]);
@@ -3203,12 +3203,12 @@ static class Translator
         value.Signal(ByteReader.ReadString(data, 44, 32));
         foreach (object o in target)
         {
-            peri = (Device)o;
-            if (peri.Members().Contains(ID))
+            zoneRecord = (Device)o;
+            if (zoneRecord.Members().Contains(ID))
             {
-                Defaults existing = peri.Members()[ID];
+                Defaults existing = zoneRecord.Members()[ID];
                 value.Sequence(existing.Sequence());
-                peri.Members().Replace(existing, value);
+                zoneRecord.Members().Replace(existing, value);
                 break;
             }
         }
