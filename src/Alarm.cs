@@ -16,13 +16,13 @@ public sealed class Alarm : Record
     public void AddChannel(int id) { AddMember(id); }
 
     /// <summary>Whether the list takes channels of the given signal type; a roam list takes any.</summary>
-    public bool gje(BFDX.DP015P2.BaseClass.Datas.SignalTypes type) { return true; }
+    public bool AcceptsSignalType(BFDX.DP015P2.BaseClass.Datas.SignalTypes type) { return true; }
 
     /// <summary>Lets the list take channels of the given signal type; a roam list already does.</summary>
-    public void gjf(BFDX.DP015P2.BaseClass.Datas.SignalTypes type) { }
+    public void AllowSignalType(BFDX.DP015P2.BaseClass.Datas.SignalTypes type) { }
 
     /// <summary>Attaches the list to the table that holds it.</summary>
-    public void bli(ChannelEntryList value)
+    public void SetOwner(ChannelEntryList value)
     {
         owner = value;
     }

@@ -697,7 +697,7 @@ internal sealed partial class AppHost : AppContext {
             this.Register(new ChannelEntryList(ResourceText.Get(1329), context.GetCatalog().EntryCount(), context.GetCatalog().EntrySize()));
             this.Register(new NetworkSettings());
             this.Register(new Noop());
-            this.Register(new DeviceNameTable(ResourceText.Get(8193), context.GetCatalog().DeviceNameLength()));
+            this.Register(new DeviceNameTable(ResourceText.Get(8193), context.GetCatalog().DeviceNameCount()));
             this.Register(new BoundedIntList(context.GetCatalog().VirtualClusterCount()));
             // ServiceSet is registered last, after all catalog-sized tables exist.
             this.Register(new ServiceSet());

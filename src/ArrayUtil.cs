@@ -7,14 +7,12 @@ internal static class ArrayUtil
 	/// </summary>
 	internal static T FirstOrDefault<T>(T[] array)
 	{
-		bool flag = array == null;
-		if (flag)
+		if (array == null)
 		{
 			throw new ArgumentNullException();
 		}
-		bool flag2 = array.Length == 0;
 		T result;
-		if (flag2)
+		if (array.Length == 0)
 		{
 			result = default(T);
 		}

@@ -1,8 +1,8 @@
-/// <summary>A digital call number, from 1 up to Bits.anb.</summary>
+/// <summary>A digital call number, from 1 up to Bits.MaxNumber.</summary>
 public sealed class Bits
 {
     /// <summary>The highest call number a single radio or group can have.</summary>
-    public static int anb = 16776415;
+    public static int MaxNumber = 16776415;
 
     private int value;
 
@@ -21,26 +21,26 @@ public sealed class Bits
         this.value = value;
     }
 
-    public int ank()
+    public int Value()
     {
         return value;
     }
 
-    public void ank(int value)
+    public void Value(int value)
     {
         this.value = value;
     }
 
     public void Assign(int value)
     {
-        ank(value);
+        Value(value);
     }
 
-    /// <summary>The number step places on, starting over at 1 past anb.</summary>
-    public Bits ggs(int step)
+    /// <summary>The number step places on, starting over at 1 past MaxNumber.</summary>
+    public Bits StepBy(int step)
     {
         int next = value + step;
-        return new Bits(next > anb ? 1 : next);
+        return new Bits(next > MaxNumber ? 1 : next);
     }
 
     public static explicit operator int(Bits bits)

@@ -15,8 +15,7 @@ public sealed class BoundedIntList {
 		SetCapacity(capacity);
 		SetDelay(0);
 		SetTimeout(120);
-		string tmp = string.Empty;
-		SetTag(tmp.PadRight(32, 'F'));
+		SetTag(string.Empty.PadRight(32, 'F'));
 		// intialize empty list
 		IList = new List<int>();
 		// The list starts with one value, so Count is 1 after construction and a capacity of 1

@@ -5,7 +5,7 @@ using BFDX.DP015P2.BaseClass.Datas;
 public sealed class CallItem
 {
     /// <summary>How many free indexes a search probes at most.</summary>
-    public static int bjy = 1024;
+    public static int MaxIndexProbes = 1024;
 
     private CallTypes callType;
     private Bits number = new Bits(1);
@@ -26,7 +26,7 @@ public sealed class CallItem
     /// <summary>The highest call number.</summary>
     public static int MaxNumber
     {
-        get { return Bits.anb; }
+        get { return Bits.MaxNumber; }
     }
 
     [BindingName(1570203810)]
@@ -36,16 +36,16 @@ public sealed class CallItem
     public string Name { get; set; }
 
     /// <summary>The highest ID an entry can have.</summary>
-    public static int bkk()
+    public static int HighestId()
     {
         return 1024;
     }
 
     /// <summary>The ID of a placeholder entry in a pick list.</summary>
-    public static int NewId() { return bkk(); }
+    public static int NewId() { return HighestId(); }
 
     /// <summary>The number of the all call.</summary>
-    public static Bits gih()
+    public static Bits AllCallNumber()
     {
         return new Bits(16777215);
     }
@@ -76,29 +76,29 @@ public sealed class CallItem
         return callType;
     }
 
-    public CallTypes gik()
+    public CallTypes CallType()
     {
         return callType;
     }
 
-    public void bkk(CallTypes value)
+    public void CallType(CallTypes value)
     {
         callType = value;
     }
 
     public void SetCallType(CallTypes value)
     {
-        bkk(value);
+        CallType(value);
     }
 
     /// <summary>Attaches the entry to the list that holds it.</summary>
-    public void bkk(ChannelCollection value)
+    public void SetOwner(ChannelCollection value)
     {
         owner = value;
     }
 
     /// <summary>True for the placeholder entry that stands for no call.</summary>
-    public bool gil()
+    public bool IsPlaceholder()
     {
         return callType == CallTypes.None;
     }
@@ -109,7 +109,7 @@ public sealed class CallItem
     }
 
     /// <summary>The call number, as the radio's address book record names it.</summary>
-    public Bits CallMode()
+    public Bits CallNumber()
     {
         return GetNumber();
     }

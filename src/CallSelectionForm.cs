@@ -192,7 +192,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 				}
 				global::System.Windows.Forms.TreeNode organizationNode = new global::System.Windows.Forms.TreeNode(organization.Name);
 				rootNode.Nodes.Add(organizationNode);
-				ContactStore.DeviceCollection devices = contacts.Devices.csl(organization.DmrID);
+				ContactStore.DeviceCollection devices = contacts.Devices.FindByOrganizationDmrID(organization.DmrID);
 				foreach (ContactStore.Device device in devices)
 				{
 					if (IsValidEntry(BFDX.DP015P2.BaseClass.Datas.CallTypes.Private, device.Name, device.Number))
@@ -242,7 +242,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 	/// <summary>
 	/// Rejects an entry whose name, or whose number within the same call type, already exists in
 	/// the call list, unless validation is bypassed. With the limit enforced, a clash with an
-	/// existing entry that passes gil() is allowed.
+	/// existing entry that passes IsPlaceholder() is allowed.
 	/// </summary>
 	private bool CanAddTarget(BFDX.DP015P2.BaseClass.Datas.CallTypes callType, string name, int number)
 	{
@@ -258,7 +258,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			if (IsEnforceLimit())
 			{
 				CallItem existingByName = appContext.GetRegistrar().GetAddressBook().FindByName(name);
-				if (existingByName != null && existingByName.gil())
+				if (existingByName != null && existingByName.IsPlaceholder())
 				{
 					return true;
 				}
@@ -271,7 +271,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			if (IsEnforceLimit())
 			{
 				CallItem existingByNumber = appContext.GetRegistrar().GetAddressBook().FindByTypeAndId(callType, number);
-				if (existingByNumber != null && existingByNumber.gil())
+				if (existingByNumber != null && existingByNumber.IsPlaceholder())
 				{
 					return true;
 				}
@@ -351,7 +351,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		{
 			// The node text is looked up by name again, so two groups with the same name resolve
 			// to the same entry.
-			ContactStore.Organization organization = contacts.Organizations.csm(node.Text);
+			ContactStore.Organization organization = contacts.Organizations.FindByName(node.Text);
 			if (organization == null)
 			{
 				LogError(string.Format(ResourceText.GetText(5712), node.Text));
@@ -361,7 +361,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			{
 				CallItem item = new CallItem(BFDX.DP015P2.BaseClass.Datas.CallTypes.Group, true, false);
 				item.Name = organization.Name;
-				item.GetNumber().ank(organization.Number);
+				item.GetNumber().Value(organization.Number);
 				SelectedTargets.Add(item);
 				return true;
 			}
@@ -375,7 +375,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 		if (node.Checked)
 		{
 			// Radios are looked up by name across all devices, not within the parent group.
-			ContactStore.Device device = contacts.Devices.goi(node.Text);
+			ContactStore.Device device = contacts.Devices.FindByName(node.Text);
 			if (device == null)
 			{
 				LogError(string.Format(ResourceText.GetText(5713), node.Text));
@@ -385,7 +385,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			{
 				CallItem item = new CallItem(BFDX.DP015P2.BaseClass.Datas.CallTypes.Private, true, false);
 				item.Name = device.Name;
-				item.GetNumber().ank(device.Number);
+				item.GetNumber().Value(device.Number);
 				SelectedTargets.Add(item);
 				return true;
 			}
@@ -396,8 +396,8 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 
 	private bool IsValidNumber(int number)
 	{
-		// Valid numbers run from 1 to Bits.anb inclusive; zero and negatives are rejected.
-		return number > 0 && number <= Bits.anb;
+		// Valid numbers run from 1 to Bits.MaxNumber inclusive; zero and negatives are rejected.
+		return number > 0 && number <= Bits.MaxNumber;
 	}
 
 	/// <summary>

@@ -33,7 +33,7 @@ public abstract class CatalogBase
     public int RangeMaximum() { return GetRangeMaximum(); }
     public int EntryCount() { return GetChannelEntryCount(); }
     public int EntrySize() { return GetChannelEntryLength(); }
-    public int DeviceNameLength() { return GetDeviceNameCount(); }
+    public int DeviceNameCount() { return GetDeviceNameCount(); }
     public int VirtualClusterCount() { return GetVirtualClusterCount(); }
 }
 

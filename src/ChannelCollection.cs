@@ -66,13 +66,13 @@ public abstract class ChannelCollection
     {
         CallItem channel = new CallItem(callType);
         
-        channel.bkk(callType);
+        channel.CallType(callType);
 
-        // The index and name are assigned only when gil() is false; an entry for which gil() is
+        // The index and name are assigned only when IsPlaceholder() is false; an entry for which IsPlaceholder() is
         // true keeps its defaults.
-        if (!channel.gil())
+        if (!channel.IsPlaceholder())
         {
-            channel.GetNumber().ank(this.FindFreeIndex(callType, ServiceActivate));
+            channel.GetNumber().Value(this.FindFreeIndex(callType, ServiceActivate));
             // The name count starts at 1 and GenerateName moves past any name already taken, so
             // with "Contact 1" taken the entry gets the next free number.
             channel.Name = this.GenerateName(1);
@@ -96,15 +96,13 @@ public abstract class ChannelCollection
             
             List <CallItem> list = this.channels;
             
-            bool hasRoom = this.HasRoom();
-            
-            if (!hasRoom)
+            if (!this.HasRoom())
             {
                 return false;
             }
             
             // At most one entry of call type All may be in the list.
-            if (channel.gik() == BFDX.DP015P2.BaseClass.Datas.CallTypes.All && this.HasAllCallType())
+            if (channel.CallType() == BFDX.DP015P2.BaseClass.Datas.CallTypes.All && this.HasAllCallType())
             {
                 return false;
             }
@@ -129,19 +127,19 @@ public abstract class ChannelCollection
             
             // Steps up past every index already used by this call type. There is no upper bound
             // here, so the index can go beyond the range FindFreeIndex keeps to.
-            while (this.HasChannel(channel.gik(), index))
+            while (this.HasChannel(channel.CallType(), index))
             {
                 index++;
             }
             
             channel.ID = id;
             
-            channel.GetNumber().ank(index);
+            channel.GetNumber().Value(index);
             
             channel.Name = name;
             
             // Attaches the entry to this collection before it goes into the list.
-            channel.bkk(this);
+            channel.SetOwner(this);
             
             list.Add(channel);
             
@@ -159,9 +157,9 @@ public abstract class ChannelCollection
     {
         int id;
         
-        // Stops at CallItem.bkk() even when that ID is taken, so a full ID range returns a value
+        // Stops at CallItem.HighestId() even when that ID is taken, so a full ID range returns a value
         // that is still in use.
-        for (id = 0; this.ContainsId(id) && id < CallItem.bkk(); id++) ;
+        for (id = 0; this.ContainsId(id) && id < CallItem.HighestId(); id++) ;
         
         return id;
     }
@@ -177,37 +175,37 @@ public abstract class ChannelCollection
         
         if (callType == BFDX.DP015P2.BaseClass.Datas.CallTypes.All)
         {
-            return CallItem.gih().ank();
+            return CallItem.AllCallNumber().Value();
         }
         
-        // Search starts at index 1. count caps the probes at CallItem.bjy, and the last value
+        // Search starts at index 1. count caps the probes at CallItem.MaxIndexProbes, and the last value
         // tried is returned even if it is taken.
         Bits index = new Bits(1);
         
         int count = 1;
         
-        // The two loops differ only in how the index advances: ggs(1) when ServiceActivate is set,
+        // The two loops differ only in how the index advances: StepBy(1) when ServiceActivate is set,
         // otherwise the raw value plus one.
         if (ServiceActivate)
         {
-            while (this.HasChannel(callType, index.ank()) && count < CallItem.bjy)
+            while (this.HasChannel(callType, index.Value()) && count < CallItem.MaxIndexProbes)
             {
-                index = index.ggs(1);
+                index = index.StepBy(1);
                 
                 count++;
             }
         }
         else
         {
-            while (this.HasChannel(callType, index.ank()) && count < CallItem.bjy)
+            while (this.HasChannel(callType, index.Value()) && count < CallItem.MaxIndexProbes)
             {
-                index.ank(index.ank() + 1);
+                index.Value(index.Value() + 1);
                 
                 count++;
             }
         }
         
-        return index.ank();
+        return index.Value();
     }
 
     public string GenerateName(int number)
@@ -230,7 +228,7 @@ public abstract class ChannelCollection
     {
         foreach (CallItem channel in this.channels)
         {
-            if (channel.gik().Equals(BFDX.DP015P2.BaseClass.Datas.CallTypes.All))
+            if (channel.CallType().Equals(BFDX.DP015P2.BaseClass.Datas.CallTypes.All))
             {
                 return true;
             }
@@ -256,12 +254,12 @@ public abstract class ChannelCollection
     {
         foreach (CallItem channel in channels)
         {
-            if (channel.gik() != callType)
+            if (channel.CallType() != callType)
             {
                 continue;
             }
             
-            if (channel.GetNumber().ank().Equals(index))
+            if (channel.GetNumber().Value().Equals(index))
             {
                 return true;
             }
@@ -286,9 +284,7 @@ public abstract class ChannelCollection
 
     public CallItem FindById(int id)
     {
-        List<CallItem> list = this.channels;
-        
-        foreach (CallItem channel in list)
+        foreach (CallItem channel in this.channels)
         {
             if (channel.ID.Equals(id))
             {
@@ -301,9 +297,7 @@ public abstract class ChannelCollection
 
     public CallItem FindByName(string name)
     {
-        List<CallItem> list = this.channels;
-        
-        foreach (CallItem channel in list)
+        foreach (CallItem channel in this.channels)
         {
             if (channel.Name.Equals(name))
             {
@@ -318,12 +312,12 @@ public abstract class ChannelCollection
     {
         foreach (CallItem channel in this.channels)
         {
-            if (channel.gik() != callType)
+            if (channel.CallType() != callType)
             {
                 continue;
             }
             
-            if (channel.GetNumber().ank().Equals(index))
+            if (channel.GetNumber().Value().Equals(index))
             {
                 return channel;
             }
@@ -333,7 +327,7 @@ public abstract class ChannelCollection
     }
 
     /// <summary>
-    /// Counts the entries for which gil() is true, which are the same entries RemoveEmpty takes
+    /// Counts the entries for which IsPlaceholder() is true, which are the same entries RemoveEmpty takes
     /// out.
     /// </summary>
     public int CountEmpty()
@@ -342,7 +336,7 @@ public abstract class ChannelCollection
         
         foreach (CallItem channel in this.channels)
         {
-            if (!channel.gil())
+            if (!channel.IsPlaceholder())
             {
                 continue;
             }
@@ -391,7 +385,7 @@ public abstract class ChannelCollection
         // entry into the current slot.
         while (index < this.channels.Count)
         {
-            if (this.channels[index].gil())
+            if (this.channels[index].IsPlaceholder())
             {
                 this.channels.Remove(this.channels[index]);
             }
@@ -428,7 +422,7 @@ public abstract class ChannelCollection
         {
             foreach (CallItem channel in this.channels)
             {
-                if (channel.gik() != BFDX.DP015P2.BaseClass.Datas.CallTypes.Private)
+                if (channel.CallType() != BFDX.DP015P2.BaseClass.Datas.CallTypes.Private)
                 {
                     continue;
                 }
@@ -448,7 +442,7 @@ public abstract class ChannelCollection
         {
             foreach (CallItem channel in this.channels)
             {
-                if (channel.gik() != BFDX.DP015P2.BaseClass.Datas.CallTypes.Group)
+                if (channel.CallType() != BFDX.DP015P2.BaseClass.Datas.CallTypes.Group)
                 {
                     continue;
                 }
@@ -475,14 +469,14 @@ public abstract class ChannelCollection
                 return -1;
             }
             
-            if (left.gik() == right.gik())
+            if (left.CallType() == right.CallType())
             {
                 return left.Name.CompareTo(right.Name);
             }
 
             // Entries of different call types are ordered by the enum value of the type, and only
             // entries of the same type are ordered by name.
-            return left.gik().CompareTo(right.gik());
+            return left.CallType().CompareTo(right.CallType());
         }
     }
 
@@ -500,9 +494,7 @@ public abstract class ChannelCollection
                 return -1;
             }
 
-            int result = left.Name.CompareTo(right.Name);
-            
-            return result;
+            return left.Name.CompareTo(right.Name);
         }
     }
 }

@@ -7,7 +7,7 @@ using BFDX.DP015P2.BaseClass.Datas;
 /// <summary>
 /// An entry of the channel editor's list of scan and roam lists. A scan list's value is its ID; a
 /// roam list's value carries bit 7 besides its ID, so the two kinds keep apart in one list. The
-/// leading entry has ChannelItem.um(), standing for no list.
+/// leading entry has ChannelItem.NoneId(), standing for no list.
 /// </summary>
 [TypeDescriptionProvider(typeof(BindingNameProvider))]
 public sealed class ComboItem
@@ -34,7 +34,7 @@ public sealed class ComboItem
     /// <summary>The leading entry, standing for no list.</summary>
     public static ComboItem bmg()
     {
-        return new ComboItem(ChannelItem.um(), ResourceText.GetText(3609));
+        return new ComboItem(ChannelItem.NoneId(), ResourceText.GetText(3609));
     }
 
     /// <summary>Whether the value stands for a scan list rather than a roam list.</summary>
@@ -46,7 +46,7 @@ public sealed class ComboItem
     /// <summary>The value of a list ID: as it is for a scan list, with bit 7 for a roam list.</summary>
     public static int bmg(int id, bool scanList)
     {
-        return scanList || id == ChannelItem.um() ? id : id | RoamBit;
+        return scanList || id == ChannelItem.NoneId() ? id : id | RoamBit;
     }
 
     /// <summary>The entries of the scan lists and then the roam lists; either may be null.</summary>

@@ -81,7 +81,7 @@ public sealed class ChannelEntryList : System.Collections.CollectionBase
                 entry.Name = name;
                 
                 // Links the entry to this list before it is stored.
-                entry.bli(this);
+                entry.SetOwner(this);
                 
                 InnerList.Add(entry);
                 return true;

@@ -20,7 +20,7 @@ internal sealed partial class ContactStore
         }
 
         /// <summary>The group of the given name.</summary>
-        public Organization csm(string name)
+        public Organization FindByName(string name)
         {
             return this.FirstOrDefault(organization => organization.Name == name);
         }
@@ -30,7 +30,7 @@ internal sealed partial class ContactStore
     public class DeviceCollection : List<Device>
     {
         /// <summary>The radios of the group with the given DMR ID.</summary>
-        public DeviceCollection csl(string organizationDmrId)
+        public DeviceCollection FindByOrganizationDmrID(string organizationDmrId)
         {
             DeviceCollection devices = new DeviceCollection();
             devices.AddRange(this.Where(device => device.OrganizationDmrID == organizationDmrId));
@@ -38,7 +38,7 @@ internal sealed partial class ContactStore
         }
 
         /// <summary>The radio of the given name.</summary>
-        public Device goi(string name)
+        public Device FindByName(string name)
         {
             return this.FirstOrDefault(device => device.Name == name);
         }
@@ -49,7 +49,7 @@ internal sealed partial class ContactStore
 internal static class AppPaths
 {
     /// <summary>The user's documents folder.</summary>
-    public static string fqu()
+    public static string DocumentsFolder()
     {
         return Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
     }

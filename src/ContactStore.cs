@@ -42,8 +42,7 @@ internal sealed partial class ContactStore
 					// Devices with no virtual group list keep VirtualOrganizations null, not an
 					// empty list.
 					device.VirtualOrganizations = new List<Organization>();
-					string[] virtualOrganizationsDmrID = device.VirtualOrganizationsDmrID;
-					foreach (string text in virtualOrganizationsDmrID)
+					foreach (string text in device.VirtualOrganizationsDmrID)
 					{
 						Organization organization = Organizations.FindByDmrID(text, true);
 						// Unmatched group ids are skipped, so the list can be shorter than
@@ -92,8 +91,7 @@ internal sealed partial class ContactStore
 				{
 					if (number == 0)
 					{
-						string s = DmrID.Substring(2);
-						number = Convert.ToInt32(s, 16);
+						number = Convert.ToInt32(DmrID.Substring(2), 16);
 					}
 					return number;
 				}
@@ -132,8 +130,7 @@ internal sealed partial class ContactStore
 				{
 					if (number == 0)
 					{
-						string s = DmrID.Substring(2);
-						number = Convert.ToInt32(s, 16);
+						number = Convert.ToInt32(DmrID.Substring(2), 16);
 					}
 					return number;
 				}
@@ -152,7 +149,7 @@ internal sealed partial class ContactStore
 	public static ImportResult LoadContacts(ref Contacts contacts)
 	{
 		OpenFileDialog openFileDialog = new OpenFileDialog();
-		openFileDialog.InitialDirectory = AppPaths.fqu();
+		openFileDialog.InitialDirectory = AppPaths.DocumentsFolder();
 		if (openFileDialog.ShowDialog() != DialogResult.OK)
 		{
 			return ImportResult.ProgressStop;
@@ -165,8 +162,7 @@ internal sealed partial class ContactStore
 			List<Type> list = new List<Type>();
 			list.Add(typeof(Organization));
 			list.Add(typeof(Device));
-			DataContractJsonSerializer dataContractJsonSerializer = new DataContractJsonSerializer(typeof(Contacts), list);
-			contacts = (Contacts)dataContractJsonSerializer.ReadObject(fileStream);
+			contacts = (Contacts)new DataContractJsonSerializer(typeof(Contacts), list).ReadObject(fileStream);
 			contacts.Associate();
 			fileStream.Close();
 			return ImportResult.Success;

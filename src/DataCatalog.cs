@@ -9,7 +9,7 @@ public static class DataCatalog
     /// The values a five-tone decoder's first setting takes, 0 to 15, of which 7 turns the second
     /// setting off. Their texts are not part of this source, so each value shows as its number.
     /// </summary>
-    public static List<ValueItem> ggp()
+    public static List<ValueItem> FiveToneDecoderValues()
     {
         return Enumerable.Range(0, 16).Select(value => new ValueItem(value)).ToList();
     }

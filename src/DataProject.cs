@@ -96,8 +96,8 @@ public sealed class DataProject
     public IEnumerable<GroupItem> GetGroups() { return report.KeyValueRule.Groups; }
     public IEnumerable<Folder> GetFolders() { return report.KeyValueRule.Folders; }
     public IEnumerable<RangeItem> GetRanges() { return report.RangeRule.Select(item => new RangeItem(item.ID, item.ID)); }
-    public List<ChannelItem> ggi() { return report.RangeRule.GetItems(); }
-    public List<Alarm> gmm() { return report.ChannelEntryList.ToList(); }
+    public List<ChannelItem> GetScanLists() { return report.RangeRule.GetItems(); }
+    public List<Alarm> GetRoamLists() { return report.ChannelEntryList.ToList(); }
     public bool __n5f55e48c2d94568c3fd06611() { return true; }
     public bool __n391ae35a8d1a5bdc006ff294() { return false; }
     public List<KeyValuePair<int, string>> aoy(bool none) { return KeyCodeMap.BuildKeyList(!none, false, false, false); }
@@ -114,7 +114,7 @@ public sealed class DataProject
     }
 
     /// <summary>The channel of the given ID in any zone, or null.</summary>
-    public Defaults obtaincallType(int id)
+    public Defaults FindDefaults(int id)
     {
         return report.RuleChain.FindDefaults(id);
     }

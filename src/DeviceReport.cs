@@ -164,8 +164,8 @@ public abstract class DeviceReport
     public ModelMetadata get机型信息() { return GetMetadata(); }
     public BoundedIntList UniversalVariables() { return GetVirtualCluster(); }
 
-    /// <summary>The values a five-tone decoder's second setting takes: those of DataCatalog.ggp.</summary>
-    public List<ValueItem> ays(bool all) { return DataCatalog.ggp(); }
+    /// <summary>The values a five-tone decoder's second setting takes: those of DataCatalog.FiveToneDecoderValues.</summary>
+    public List<ValueItem> ays(bool all) { return DataCatalog.FiveToneDecoderValues(); }
 
     /// <summary>The data rates a DTMF auto-reply can pick, as KeyCodeMap lists them.</summary>
     public List<KeyValuePair<int, string>> GetBaudRates(bool lowRates, bool highRates)

@@ -5,75 +5,75 @@
 /// </summary>
 public class EntityBase
 {
-	private int _ComputerVersionID;
+	private int _Version;
 
-	private ChannelBuffer _Infomation;
+	private ChannelBuffer _Primary;
 
-	private ChannelBuffer[] _InformationList;
+	private ChannelBuffer[] _PrimaryList;
 
-	private ChannelBuffer _Setting;
+	private ChannelBuffer _Secondary;
 
-	private ChannelBuffer[] _SettingList;
+	private ChannelBuffer[] _SecondaryList;
 
-	private OneTouchCallSettings[] _Packages;
+	private OneTouchCallSettings[] _Handlers;
 
 	public virtual int Version()
 	{
-		return _ComputerVersionID;
+		return _Version;
 	}
 
 	public virtual void Version(int value)
 	{
-		_ComputerVersionID = value;
+		_Version = value;
 	}
 
 	public virtual ChannelBuffer Primary()
 	{
-		return _Infomation;
+		return _Primary;
 	}
 
 	public virtual void Primary(ChannelBuffer value)
 	{
-		_Infomation = value;
+		_Primary = value;
 	}
 
 	public virtual ChannelBuffer[] PrimaryList()
 	{
-		return _InformationList;
+		return _PrimaryList;
 	}
 
 	public virtual void PrimaryList(ChannelBuffer[] value)
 	{
-		_InformationList = value;
+		_PrimaryList = value;
 	}
 
 	public virtual ChannelBuffer Secondary()
 	{
-		return _Setting;
+		return _Secondary;
 	}
 
 	public virtual void Secondary(ChannelBuffer value)
 	{
-		_Setting = value;
+		_Secondary = value;
 	}
 
 	public virtual ChannelBuffer[] SecondaryList()
 	{
-		return _SettingList;
+		return _SecondaryList;
 	}
 
 	public virtual void SecondaryList(ChannelBuffer[] value)
 	{
-		_SettingList = value;
+		_SecondaryList = value;
 	}
 
 	public virtual OneTouchCallSettings[] Handlers()
 	{
-		return _Packages;
+		return _Handlers;
 	}
 
 	public virtual void Handlers(OneTouchCallSettings[] value)
 	{
-		_Packages = value;
+		_Handlers = value;
 	}
 }

@@ -56,7 +56,7 @@ public sealed class ItemEditor : UserControl {
 		// same value in update and applyChanges.
 		labParamColorMap.Visible = comColorMap.Visible = this._accessPolicy.IsOwner();
 		labParamColorMap.Text = ResourceText.GetText(6457);
-		comColorMap.DataSource = DataCatalog.ggp();
+		comColorMap.DataSource = DataCatalog.FiveToneDecoderValues();
 		comColorMap.DisplayMember = StringTable.Get(1570205239);
 		comColorMap.ValueMember = StringTable.Get(1570205193);
 		chkAutoExpTimeOn.Visible = this._accessPolicy.IsSuperUser();

@@ -123,8 +123,8 @@ public sealed partial class MainForm2 : Form
                 signal.SignalType = SignalTypes.Digital;
                 // The new signal is bound to whichever channel and call come first, or to none
                 // when the project has no channels or no calls.
-                signal.ChannelId = this.GetContext().CementData().DataProject().AllChannels().Select(c => c.ID).DefaultIfEmpty(Channel.eku()).First();
-                signal.CallId = this.GetContext().CementData().DataProject().AllCalls().Select(c => c.ID).DefaultIfEmpty(CallItem.bkk()).First();
+                signal.ChannelId = this.GetContext().CementData().DataProject().AllChannels().Select(c => c.ID).DefaultIfEmpty(Channel.NoneId()).First();
+                signal.CallId = this.GetContext().CementData().DataProject().AllCalls().Select(c => c.ID).DefaultIfEmpty(CallItem.HighestId()).First();
                 // Byte width follows the machine kind: 4 for IsGenericFirm, 3 for
                 // IsGenericFirmLite, 2 for IsSimpleFirm. The checks run in this order and the
                 // first match wins; if none matches, BytesOccupied keeps whatever CreateNew gave

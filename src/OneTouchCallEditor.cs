@@ -187,7 +187,7 @@ public sealed class OneTouchCallEditor : UserControl
             // Slots holding NoneValue are empty and are skipped.
             if (settings[i] != Defaults.NoneValue())
             {
-                Defaults entry = context.Project().DataProject().obtaincallType(settings[i]);
+                Defaults entry = context.Project().DataProject().FindDefaults(settings[i]);
                 if (entry != null)
                 {
                     RangeItem rangeItem = new RangeItem(entry.GetId(), entry.GetId());

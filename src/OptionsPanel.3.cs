@@ -11,27 +11,27 @@ public sealed partial class OptionsPanel : UserControl
 	/// </summary>
 	private void SaveControlValues()
 	{
-		// The channel value is masked before it is stored, except for the ChannelItem.um() value,
+		// The channel value is masked before it is stored, except for the ChannelItem.NoneId() value,
 		// which is stored as it is.
 		if (this.channelOptions.__nfcb8e11f2cec0ebcc3c89a3c())
 		{
 			if (this.channelComboBox.SelectedValue is int)
 			{
 				int num = (int)this.channelComboBox.SelectedValue;
-				// The flag set through __n89e78a1e4e193dd355d4bbc4 is first reset to false. After
+				// The flag set through SetRoamList is first reset to false. After
 				// that, only the branch below can set it to true.
 				if (this.defaultOptions.HasAutoStop)
 				{
-					this.tagSource.__n89e78a1e4e193dd355d4bbc4(false);
-					// The ChannelItem.um() value skips both the bmg check and the mask, so it
+					this.tagSource.SetRoamList(false);
+					// The ChannelItem.NoneId() value skips both the bmg check and the mask, so it
 					// reaches tagSource unchanged.
-					if (num != ChannelItem.um())
+					if (num != ChannelItem.NoneId())
 					{
 						if ((int)this.GetSignalType() == 0 && this.defaultOptions.__n378c588993147283fd0d6767())
 						{
 							// bmg is given the unmasked value. Keep this call before the mask
 							// below, or the check sees a different number.
-							this.tagSource.__n89e78a1e4e193dd355d4bbc4(!ComboItem.bmg(num));
+							this.tagSource.SetRoamList(!ComboItem.bmg(num));
 						}
 						// Keeps only the low 7 bits, giving a range of 0 to 127. For example, 200
 						// becomes 72, and 127 stays 127.
@@ -40,7 +40,7 @@ public sealed partial class OptionsPanel : UserControl
 				}
 				else
 				{
-					if (num != ChannelItem.um())
+					if (num != ChannelItem.NoneId())
 					{
 						num &= 127;
 					}
@@ -49,11 +49,11 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				// With no int selection, the ChannelItem.um() value is stored and the flag is
+				// With no int selection, the ChannelItem.NoneId() value is stored and the flag is
 				// cleared. This matches the disabled state that UpdateEnabledState shows for the
 				// same case.
-				this.tagSource.Attenuation(ChannelItem.um());
-				this.tagSource.__n89e78a1e4e193dd355d4bbc4(false);
+				this.tagSource.Attenuation(ChannelItem.NoneId());
+				this.tagSource.SetRoamList(false);
 			}
 		}
 		if (this.channelOptions.HasEdge)
@@ -148,7 +148,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.ChannelId = Channel.eku();
+				this.tagSource.ChannelId = Channel.NoneId();
 			}
 		}
 		if (this.defaultOptions.HasCallType)
@@ -159,7 +159,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.CallId = CallItem.bkk();
+				this.tagSource.CallId = CallItem.HighestId();
 			}
 		}
 		if (this.defaultOptions.HasGroup)
@@ -170,7 +170,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.GroupId = GroupItem.za();
+				this.tagSource.GroupId = GroupItem.NoneId();
 			}
 		}
 		if (this.defaultOptions.HasSource)
@@ -211,7 +211,7 @@ public sealed partial class OptionsPanel : UserControl
 		}
 		if (this.defaultOptions.HasValueRange)
 		{
-			this.tagSource.__na301dc59b3c8525193bd563d(this.resetCheckBox.Checked);
+			this.tagSource.SetReset(this.resetCheckBox.Checked);
 		}
 		if (this.defaultOptions.HasEvent)
 		{
@@ -293,13 +293,13 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			if (this.defaultOptions.HasMappingTarget() && this.mappingTargetComboBox.SelectedValue is int)
 			{
-				this.tagSource.__n6246b8b9e15e760c2b96d6ad((int)this.mappingTargetComboBox.SelectedValue);
+				this.tagSource.SetMappingTarget((int)this.mappingTargetComboBox.SelectedValue);
 			}
 		}
 	}
 
 	/// <summary>
-	/// Copies the choices that belong to analogOptions into tagSource. Folder.afy() is the fallback
+	/// Copies the choices that belong to analogOptions into tagSource. Folder.NoneId() is the fallback
 	/// for the device, byte order and source selection combo boxes when they hold no int.
 	/// </summary>
 	private void ApplyChannelSettings()
@@ -312,7 +312,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.DeviceFolderId = Folder.afy();
+				this.tagSource.DeviceFolderId = Folder.NoneId();
 			}
 		}
 		if (this.analogOptions.HasByteOrder)
@@ -323,7 +323,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.ByteOrderId = Folder.afy();
+				this.tagSource.ByteOrderId = Folder.NoneId();
 			}
 		}
 		if (this.analogOptions.HasMode)
@@ -402,7 +402,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.SourceFolderId = Folder.afy();
+				this.tagSource.SourceFolderId = Folder.NoneId();
 			}
 		}
 		if (this.analogOptions.HasFormat)
@@ -431,7 +431,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.ChannelId = Channel.eku();
+				this.tagSource.ChannelId = Channel.NoneId();
 			}
 		}
 		if (this.digitalOptions.HasCallType)
@@ -442,7 +442,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.CallId = CallItem.bkk();
+				this.tagSource.CallId = CallItem.HighestId();
 			}
 		}
 		if (this.digitalOptions.HasGroup)
@@ -453,7 +453,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.GroupId = GroupItem.za();
+				this.tagSource.GroupId = GroupItem.NoneId();
 			}
 		}
 		if (this.digitalOptions.HasSource)
@@ -493,7 +493,7 @@ public sealed partial class OptionsPanel : UserControl
 		}
 		if (this.digitalOptions.HasValueRange)
 		{
-			this.tagSource.__na301dc59b3c8525193bd563d(this.resetCheckBox.Checked);
+			this.tagSource.SetReset(this.resetCheckBox.Checked);
 		}
 		if (this.digitalOptions.HasEvent)
 		{
@@ -556,7 +556,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			if (this.digitalOptions.HasMappingTarget() && this.mappingTargetComboBox.SelectedValue is int)
 			{
-				this.tagSource.__n6246b8b9e15e760c2b96d6ad((int)this.mappingTargetComboBox.SelectedValue);
+				this.tagSource.SetMappingTarget((int)this.mappingTargetComboBox.SelectedValue);
 			}
 		}
 		if (this.digitalOptions.HasDevice)
@@ -567,7 +567,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.DeviceFolderId = Folder.afy();
+				this.tagSource.DeviceFolderId = Folder.NoneId();
 			}
 		}
 		if (this.digitalOptions.HasByteOrder)
@@ -578,7 +578,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.ByteOrderId = Folder.afy();
+				this.tagSource.ByteOrderId = Folder.NoneId();
 			}
 		}
 		if (this.digitalOptions.HasMode)
@@ -648,7 +648,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.SourceFolderId = Folder.afy();
+				this.tagSource.SourceFolderId = Folder.NoneId();
 			}
 		}
 		// Under this option, length and hold are written together, as in ApplyChannelSettings.
@@ -671,14 +671,14 @@ public sealed partial class OptionsPanel : UserControl
 	/// <summary>
 	/// Keeps logCheckBox and stopCheckBox in line with the rule SaveControlValues applies to the
 	/// channel value. Both are disabled when there is no int selection or when the selection is the
-	/// ChannelItem.um() value.
+	/// ChannelItem.NoneId() value.
 	/// </summary>
 	private void UpdateEnabledState()
 	{
 		if (this.channelComboBox.SelectedValue is int)
 		{
 			int num = (int)this.channelComboBox.SelectedValue;
-			if (num != ChannelItem.um())
+			if (num != ChannelItem.NoneId())
 			{
 				if (this.defaultOptions.HasAutoStop)
 				{
@@ -835,7 +835,7 @@ public sealed partial class OptionsPanel : UserControl
 	}
 
 	/// <summary>
-	/// swapCheckBox is disabled when the device is the Folder.afy() value, the same value
+	/// swapCheckBox is disabled when the device is the Folder.NoneId() value, the same value
 	/// ApplyChannelSettings stores when no device is selected. Without an int selection the check
 	/// box keeps its current state.
 	/// </summary>
@@ -843,7 +843,7 @@ public sealed partial class OptionsPanel : UserControl
 	{
 		if (this.deviceComboBox.SelectedValue is int)
 		{
-			this.swapCheckBox.Enabled = ((int)this.deviceComboBox.SelectedValue != Folder.afy());
+			this.swapCheckBox.Enabled = ((int)this.deviceComboBox.SelectedValue != Folder.NoneId());
 		}
 	}
 }

@@ -506,7 +506,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             ApplyMaximum(param);
             resetCheckBox.Enabled = true;
-            resetCheckBox.Checked = tagSource.__na301dc59b3c8525193bd563d();
+            resetCheckBox.Checked = tagSource.IsReset();
         }
         else
         {
@@ -515,7 +515,7 @@ public sealed partial class OptionsPanel : UserControl
             {
                 ApplyMaximum(param);
                 resetCheckBox.Enabled = true;
-                resetCheckBox.Checked = tagSource.__na301dc59b3c8525193bd563d();
+                resetCheckBox.Checked = tagSource.IsReset();
             }
             else
             {
@@ -535,7 +535,7 @@ public sealed partial class OptionsPanel : UserControl
         // tagSource is checked for null here, but the assignment under value still reads it, so
         // callers passing true need a source.
         if (tagSource != null
-            && tagSource.__na301dc59b3c8525193bd563d())
+            && tagSource.IsReset())
         {
             minNumeric.Maximum = new decimal(14);
         }
@@ -639,15 +639,15 @@ public sealed partial class OptionsPanel : UserControl
         RebindSignalList();
 
         // With start off, each alarm that reports a hit on this source's signal type is passed
-        // that type through gjf.
+        // that type through AllowSignalType.
         if (!startCheckBox.Checked)
         {
             foreach (Alarm gr in
-            projectContext.GetSession().GetProject().gmm())
+            projectContext.GetSession().GetProject().GetRoamLists())
             {
-                if (gr.gje(tagSource.Edge))
+                if (gr.AcceptsSignalType(tagSource.Edge))
                 {
-                    gr.gjf(tagSource.Edge);
+                    gr.AllowSignalType(tagSource.Edge);
                 }
             }
         }
@@ -663,7 +663,7 @@ public sealed partial class OptionsPanel : UserControl
 
             if (channelOptions.__nfcb8e11f2cec0ebcc3c89a3c())
             {
-                whrDefault = projectContext.GetSession().GetProject().ggi();
+                whrDefault = projectContext.GetSession().GetProject().GetScanLists();
             }
 
             // With the default-options flag on, the list opens with the fixed leading item from
@@ -680,7 +680,7 @@ public sealed partial class OptionsPanel : UserControl
                     if (!defaultOptions.HasAutoStart
                         || startCheckBox.Checked)
                     {
-                        sandrDefault = projectContext.GetSession().GetProject().gmm();
+                        sandrDefault = projectContext.GetSession().GetProject().GetRoamLists();
                     }
                 }
 
@@ -726,7 +726,7 @@ public sealed partial class OptionsPanel : UserControl
                 if (GetSignalType() == SignalTypes.Digital
                     && defaultOptions.__n378c588993147283fd0d6767())
                 {
-                    channelComboBox.SelectedValue = ComboItem.bmg(tagSource.Attenuation(), !tagSource.__n89e78a1e4e193dd355d4bbc4());
+                    channelComboBox.SelectedValue = ComboItem.bmg(tagSource.Attenuation(), !tagSource.IsRoamList());
                 }
                 else
                 {
@@ -832,7 +832,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             logCheckBox.Checked = false;
             logCheckBox.Enabled = false;
-            groupComboBox.SelectedValue = GroupItem.za();
+            groupComboBox.SelectedValue = GroupItem.NoneId();
             groupComboBox.Enabled = false;
             enableCheckBox.Checked = false;
             invertCheckBox.Checked = false;
@@ -858,13 +858,13 @@ public sealed partial class OptionsPanel : UserControl
         // with the flag true, and the list is then rebound from that stored state.
         if (ComboItem.bmg((int)channelComboBox.SelectedValue) == true)
         {
-            tagSource.Attenuation(ChannelItem.um());
-            tagSource.__n89e78a1e4e193dd355d4bbc4(false);
+            tagSource.Attenuation(ChannelItem.NoneId());
+            tagSource.SetRoamList(false);
         }
         else
         {
             tagSource.Attenuation((int)channelComboBox.SelectedValue);
-            tagSource.__n89e78a1e4e193dd355d4bbc4(true);
+            tagSource.SetRoamList(true);
         }
         RebindSignalList();
     }
@@ -892,7 +892,7 @@ public sealed partial class OptionsPanel : UserControl
             pulseCheckBox.Checked = false;
             pulseCheckBox.Enabled = false;
 
-            groupComboBox.SelectedValue = GroupItem.za();
+            groupComboBox.SelectedValue = GroupItem.NoneId();
             groupComboBox.Enabled = false;
             enableCheckBox.Checked = false;
             invertCheckBox.Checked = false;

@@ -6,14 +6,14 @@ using System;
 /// </summary>
 public sealed class ProductRecord : IComparable
 {
-    private int nNumT;
-    private string strNameT;
-    private int nRedT;
-    private int nGreenT;
-    private int nBlueT;
-    private int nOrderType;
-    private int nColorSet;
-    private decimal[] baseSet;
+    private int code;
+    private string name;
+    private int rank;
+    private int tier;
+    private int batch;
+    private int stock;
+    private int offset;
+    private decimal[] prices;
 
     public ProductRecord()
     {
@@ -34,82 +34,82 @@ public sealed class ProductRecord : IComparable
 
     public int GetCode()
     {
-        return nNumT;
+        return code;
     }
 
-    public void SetCode(int nNumT)
+    public void SetCode(int value)
     {
-        this.nNumT = nNumT;
+        this.code = value;
     }
 
     public string GetName()
     {
-        return strNameT;
+        return name;
     }
 
-    public void SetName(string strNameT)
+    public void SetName(string value)
     {
-        this.strNameT = strNameT;
+        this.name = value;
     }
 
     public int GetRank()
     {
-        return nRedT;
+        return rank;
     }
 
-    public void SetRank(int nRedT)
+    public void SetRank(int value)
     {
-        this.nRedT = nRedT;
+        this.rank = value;
     }
 
     public int GetTier()
     {
-        return nGreenT;
+        return tier;
     }
 
-    public void SetTier(int nGreenT)
+    public void SetTier(int value)
     {
-        this.nGreenT = nGreenT;
+        this.tier = value;
     }
 
     public int GetBatch()
     {
-        return nBlueT;
+        return batch;
     }
 
-    public void SetBatch(int nBlueT)
+    public void SetBatch(int value)
     {
-        this.nBlueT = nBlueT;
+        this.batch = value;
     }
 
     public int GetStock()
     {
-        return nOrderType;
+        return stock;
     }
 
-    public void SetStock(int nOrderType)
+    public void SetStock(int value)
     {
-        this.nOrderType = nOrderType;
+        this.stock = value;
     }
 
     public int GetOffset()
     {
-        return nColorSet;
+        return offset;
     }
 
-    public void SetOffset(int nColorSet)
+    public void SetOffset(int value)
     {
-        this.nColorSet = nColorSet;
+        this.offset = value;
     }
 
     public decimal[] GetPrices()
     {
-        return baseSet;
+        return prices;
     }
 
-    public void SetPrices(decimal[] baseSet)
+    public void SetPrices(decimal[] value)
     {
-        this.baseSet = baseSet;
+        this.prices = value;
     }
 
     public int CompareTo(Object target)

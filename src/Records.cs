@@ -167,8 +167,8 @@ public class RecordTable<T> : RecordList<T> where T : Record
 public sealed class Folder : Record
 {
     /// <summary>The ID that stands for no entry in a pick list; a placeholder entry gets it.</summary>
-    public static int afy() { return 0xFF; }
-    public static int NewId() { return afy(); }
+    public static int NoneId() { return 0xFF; }
+    public static int NewId() { return NoneId(); }
 
     private int field01, field02, field03, field04, field05, field06, field07, field08, field09, field10, field11, field12, field13;
     private bool flag01, flag02, flag03;
@@ -211,8 +211,8 @@ public sealed class Folder : Record
 public sealed class GroupItem : Record
 {
     /// <summary>The ID that stands for no entry in a pick list; a placeholder entry gets it.</summary>
-    public static int za() { return 0xFF; }
-    public static int NewId() { return za(); }
+    public static int NoneId() { return 0xFF; }
+    public static int NewId() { return NoneId(); }
 
     private int field01, field02, field03, field04, field05, field06;
 
@@ -234,8 +234,8 @@ public sealed class GroupItem : Record
 public sealed class Channel : Record
 {
     /// <summary>The ID that stands for no entry in a pick list; a placeholder entry gets it.</summary>
-    public static int eku() { return 0xFF; }
-    public static int NewId() { return eku(); }
+    public static int NoneId() { return 0xFF; }
+    public static int NewId() { return NoneId(); }
 
     private readonly List<int> members = new List<int>();
 
@@ -247,8 +247,8 @@ public sealed class Channel : Record
 public sealed class ChannelItem : Record
 {
     /// <summary>The ID that stands for no list in a pick list; a placeholder entry gets it.</summary>
-    public static int um() { return 0xFF; }
-    public static int NewId() { return um(); }
+    public static int NoneId() { return 0xFF; }
+    public static int NewId() { return NoneId(); }
 
     private readonly List<int> members = new List<int>();
     private int field01, field02, field03, field05;
@@ -881,13 +881,13 @@ public sealed class Defaults : Record
     public int LimitIndex { get; set; }
     private bool roamList, reset, counterFlag, rateFlag;
     private int mappingTarget;
-    public bool __n89e78a1e4e193dd355d4bbc4() { return roamList; }
-    public void __n89e78a1e4e193dd355d4bbc4(bool value) { roamList = value; }
-    public bool __na301dc59b3c8525193bd563d() { return reset; }
-    public void __na301dc59b3c8525193bd563d(bool value) { reset = value; }
+    public bool IsRoamList() { return roamList; }
+    public void SetRoamList(bool value) { roamList = value; }
+    public bool IsReset() { return reset; }
+    public void SetReset(bool value) { reset = value; }
     public void __nd94cc5e8ea31c40768c501e1(bool value) { counterFlag = value; }
     public void __n883c10e82f8b46cec923a98e(bool value) { rateFlag = value; }
-    public void __n6246b8b9e15e760c2b96d6ad(int value) { mappingTarget = value; }
+    public void SetMappingTarget(int value) { mappingTarget = value; }
 
     /// <summary>The receive group the channel uses.</summary>
     public int ChannelId { get; set; }

@@ -178,38 +178,38 @@ internal sealed partial class ServiceHost : AppContext
 			public DefaultSettings()
 			{
 				this.SetModelName(DeviceCatalog.GetPrimaryDevice().ProductName);
-				this.SetText1(string.Empty);
+				this.SetDeviceName(string.Empty);
 				this.SetBandBits(new Bits(1));
-				this.SetValue1(1);
-				this.SetValue2(16776415);
-				this.SetSwitch1(true);
-				this.SetSwitch2(true);
-				this.SetValue3(960);
-				this.SetSwitch3(true);
-				this.SetValue4(6);
-				this.SetValue5(2000);
-				this.SetValue6(2000);
-				this.SetValue7(2);
-				this.SetSwitch4(false);
-				this.SetSwitch5(false);
-				this.SetSwitch6(true);
-				this.SetSwitch7(false);
-				this.SetValue8(2);
-				this.SetValue9(0);
-				this.SetValue10(120);
+				this.SetModelIndex(1);
+				this.SetBackgroundColor(16776415);
+				this.SetLedEnabled(true);
+				this.SetBeepEnabled(true);
+				this.SetTransmitTimeout(960);
+				this.SetVoxEnabled(true);
+				this.SetVoxLevel(6);
+				this.SetHangTime(2000);
+				this.SetCallHangTime(2000);
+				this.SetPowerLevel(2);
+				this.SetKeyLocked(false);
+				this.SetScanEnabled(false);
+				this.SetBacklightEnabled(true);
+				this.SetEncryptionEnabled(false);
+				this.SetSquelchLevel(2);
+				this.SetPromptVolume(0);
+				this.SetBatterySaveDelay(120);
 				// Language is 0 only when the saved application setting exactly equals the string
 				// from the table; any other value, including an empty one, gives 1.
 				this.SetLanguage((BFDX.DP015P2.Properties.Settings.Default.Language == StringTable.GetString(1570203787)) ? 0 : 1);
-				this.SetSwitch8(true);
-				this.SetValue11(2);
-				this.SetValue12(0);
-				this.SetValue13(500);
-				this.SetSwitch9(true);
-				this.SetSwitch10(false);
-				this.SetText2(string.Empty);
-				this.SetSwitch11(true);
-				this.SetValue14(8);
-				this.SetValue15(0);
+				this.SetClockEnabled(true);
+				this.SetDateFormat(2);
+				this.SetScanMode(0);
+				this.SetBacklightDelay(500);
+				this.SetPromptEnabled(true);
+				this.SetModelLocked(false);
+				this.SetOwnerName(string.Empty);
+				this.SetPowerOnDisplay(true);
+				this.SetVolumeLevel(8);
+				this.SetTimeZone(0);
 				// DateTime.Now is read once so all six clock fields come from the same instant;
 				// separate reads could straddle a minute or day boundary and mix two times.
 				DateTime now = DateTime.Now;
@@ -221,8 +221,8 @@ internal sealed partial class ServiceHost : AppContext
 				this.SetHour((short)now.Hour);
 				this.SetMinute((short)now.Minute);
 				this.SetSecond((short)now.Second);
-				this.SetText3(string.Empty);
-				this.SetText4(string.Empty);
+				this.SetWelcomeText(string.Empty);
+				this.SetRemark(string.Empty);
 			}
 		}
 

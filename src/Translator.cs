@@ -730,7 +730,7 @@ static class Translator
         if (signalType == SignalTypes.Analog)
         {
             point.Name = ByteReader.ReadString(data, 1, 32);
-            point.CallMode().Assign((int)ByteReader.ReadWord(data, 34));
+            point.CallNumber().Assign((int)ByteReader.ReadWord(data, 34));
             point.CallMode((int)data[36]);
             point.SetCallType((CallTypes)(int)data[37]);
             point.SetStopGroup((int)data[38]);
@@ -741,7 +741,7 @@ static class Translator
             point.Name = ByteReader.ReadString(data, 2, 32);
             // In non-analog records the call mode is a 3-byte value at offsets 34 to 36, so byte
             // 36 is not read separately as it is in the analog layout.
-            point.CallMode().Assign(ByteReader.ReadValue(data, 34, 3));
+            point.CallNumber().Assign(ByteReader.ReadValue(data, 34, 3));
             point.SetCallType((CallTypes)(int)data[37]);
             point.SetStopGroup((int)data[38]);
             return true;

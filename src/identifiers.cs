@@ -10,7 +10,7 @@ using System.Windows.Forms;
 public sealed class OneTouchNameEditor : System.Windows.Forms.UserControl
 {
     private AppContext mDB;
-    private LabelTable mExceptionalChanges;
+    private LabelTable mLabels;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.Label GridPanelTitle;
     private System.Windows.Forms.DataGridView LabelsListView;
@@ -82,7 +82,7 @@ public sealed class OneTouchNameEditor : System.Windows.Forms.UserControl
     {
         // Taken before the thread check, so on a worker thread the table is fetched once here and
         // again inside the marshalled call.
-        mExceptionalChanges = mDB.GetDataSet().GetLabelTable();
+        mLabels = mDB.GetDataSet().GetLabelTable();
 
         // Grid cells may only be touched on the UI thread; the call is re-run there synchronously
         // through Invoke.
@@ -99,7 +99,7 @@ public sealed class OneTouchNameEditor : System.Windows.Forms.UserControl
             {
                 for (int j = 0; j < mDB.GetDataSet().GetNameRowCount(); j++)
                 {
-                    TextRecord Label = mExceptionalChanges.GetLabel(j);
+                    TextRecord Label = mLabels.GetLabel(j);
                     if (Label != null)
                     {
                         LabelsListView[0, j].Value = Label.Text;
@@ -125,14 +125,14 @@ public sealed class OneTouchNameEditor : System.Windows.Forms.UserControl
     {
         // Null until ReloadData has run at least once, so a Validated event before Load saves
         // nothing and leaves the call-key settings untouched.
-        if (mExceptionalChanges != null)
+        if (mLabels != null)
         {
             TextRecord Label;
             // Row count comes from the data set, not the grid, so both must have been sized alike
             // by UpdateGrid. A grid with fewer rows would make the indexer throw.
             for (int j = 0; j < mDB.GetDataSet().GetNameRowCount(); j++)
             {
-                Label = mExceptionalChanges.GetLabel(j);
+                Label = mLabels.GetLabel(j);
 
                 // Rows without a backing record are ignored; edits typed into such rows are
                 // silently dropped.
@@ -167,20 +167,20 @@ public sealed class OneTouchNameEditor : System.Windows.Forms.UserControl
     /// </summary>
     private void UpdateDefaultGroupCallKeySettings()
     {
-        List<TextRecord> Temp = mExceptionalChanges.FindLabelsNotEmpty();
+        List<TextRecord> NamedLabels = mLabels.FindLabelsNotEmpty();
         bool Match = false;
         int j;
         for (j = 0; j < mDB.GetDataSet().GetLabelTable().GetOneTouchCallSettings().Length; j++)
         {
             OneTouchCallSettings Action = mDB.GetDataSet().GetLabelTable().GetOneTouchCallSettings()[j];
-            if (Temp.Count > 0)
+            if (NamedLabels.Count > 0)
             {
                 Match = false;
                 // An action whose slot equals TextRecord.GetMaxLength() is left alone, so that
                 // value is never cleared here even when no matching label exists.
                 if (Action.GetSlot() != TextRecord.GetMaxLength())
                 {
-                    foreach (TextRecord Label in Temp)
+                    foreach (TextRecord Label in NamedLabels)
                     {
                         // The slot is matched against the label's ID, not its position in the
                         // table, so non-empty labels kept out of order still match.
@@ -199,18 +199,18 @@ public sealed class OneTouchNameEditor : System.Windows.Forms.UserControl
                         // entry's own call item so the key keeps calling the same contact without
                         // a label.
                         Action.SetSlot(TextRecord.GetMaxLength());
-                        CallItem DataEditor = mDB.GetDataSet().GetLabelTable().FindCallItem(Action.GetEntryId());
+                        CallItem CallEntry = mDB.GetDataSet().GetLabelTable().FindCallItem(Action.GetEntryId());
 
-                        if (DataEditor != null)
+                        if (CallEntry != null)
                         {
                             // A private entry becomes a private one-touch call and a group entry a
                             // group call. Any other call type, or an entry id with no call item,
                             // drops to the no-assignment mode with GroupCall as the stored type.
-                            if (DataEditor.GetCallType() == CallTypes.Private)
+                            if (CallEntry.GetCallType() == CallTypes.Private)
                             {
                                 Action.SetCallType(OneTouchCallTypes.PrivateCall);
                             }
-                            else if (DataEditor.GetCallType() == CallTypes.Group)
+                            else if (CallEntry.GetCallType() == CallTypes.Group)
                             {
                                 Action.SetCallType(OneTouchCallTypes.GroupCall);
                             }
@@ -366,7 +366,7 @@ public static class DeviceCatalog
     /// </summary>
     static DeviceCatalog()
     {
-        BFDX.IO.USB.DeviceInfo ID = CreateDeviceInfo();
+        BFDX.IO.USB.DeviceInfo UsbInfo = CreateDeviceInfo();
         string Identifier = "DF|DX";
         string NameInUSBList = "ST-DX2 HID USB PC";
         string VendorCodes = "85";
@@ -377,10 +377,10 @@ public static class DeviceCatalog
                                       ProviderRegistry.Provider04, ProviderRegistry.Provider05, ProviderRegistry.Provider06,
                                       ProviderRegistry.Provider07 };
 
-        mPrimaryDevice = new DeviceDescriptor(ID, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
+        mPrimaryDevice = new DeviceDescriptor(UsbInfo, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
                                               Profiles, string.Empty, PaletteIndex.Unknown, false, false, null, true, true, false);
 
-        ID = CreateDeviceInfo();
+        UsbInfo = CreateDeviceInfo();
         Identifier = "DP|DPX";
         NameInUSBList = "DPX200 PC";
         VendorCodes = "85";
@@ -391,10 +391,10 @@ public static class DeviceCatalog
                                           ProviderRegistry.Provider04, ProviderRegistry.Provider05, ProviderRegistry.Provider06,
                                           ProviderRegistry.Provider07 };
 
-        mSecondaryDevice = new DeviceDescriptor(ID, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
+        mSecondaryDevice = new DeviceDescriptor(UsbInfo, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
                                                 Profiles, string.Empty, PaletteIndex.Unknown, false, false, null, true, true, false);
 
-        ID = CreateDeviceInfo();
+        UsbInfo = CreateDeviceInfo();
         Identifier = "DY";
         NameInUSBList = "DY41U PC";
         VendorCodes = "85";
@@ -404,10 +404,10 @@ public static class DeviceCatalog
         Profiles = new ServiceProfile[] { ProviderRegistry.Provider08, ProviderRegistry.Provider09, ProviderRegistry.Provider10,
                                           ProviderRegistry.Provider11, ProviderRegistry.Provider07 };
 
-        mBaseDevice = new DeviceDescriptor(ID, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
+        mBaseDevice = new DeviceDescriptor(UsbInfo, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
                                            Profiles, string.Empty, PaletteIndex.Unknown, true, true, null, true, true, false);
 
-        ID = CreateDeviceInfo();
+        UsbInfo = CreateDeviceInfo();
         Identifier = "DY";
         NameInUSBList = "DY41L 2(Japon) PC";
         VendorCodes = "85";
@@ -417,10 +417,10 @@ public static class DeviceCatalog
         Profiles = new ServiceProfile[] { ProviderRegistry.Provider08, ProviderRegistry.Provider09, ProviderRegistry.Provider10,
                                           ProviderRegistry.Provider11, ProviderRegistry.Provider07 };
 
-        mExtendedDevice = new DeviceDescriptor(ID, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
+        mExtendedDevice = new DeviceDescriptor(UsbInfo, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
                                                Profiles, Identifier, PaletteIndex.Unknown, true, true, null, true, false, true);
 
-        ID = CreateDeviceInfo();
+        UsbInfo = CreateDeviceInfo();
         Identifier = "KW";
         NameInUSBList = "KW62 PC";
         VendorCodes = "85";
@@ -429,10 +429,10 @@ public static class DeviceCatalog
         Profiles = new ServiceProfile[] { ProviderRegistry.Provider01, ProviderRegistry.Provider12, ProviderRegistry.Provider03,
                                           ProviderRegistry.Provider13, ProviderRegistry.Provider14 };
 
-        mThirdDevice = new DeviceDescriptor(ID, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
+        mThirdDevice = new DeviceDescriptor(UsbInfo, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
                                             Profiles, string.Empty, PaletteIndex.Unknown, true, false, mBaseDevice, false, true, false);
 
-        ID = CreateDeviceInfo();
+        UsbInfo = CreateDeviceInfo();
         Identifier = "DP|DPX|DM";
         NameInUSBList = "DP015P2 PC";
         VendorCodes = "85";
@@ -443,10 +443,10 @@ public static class DeviceCatalog
                                           ProviderRegistry.Provider04, ProviderRegistry.Provider05, ProviderRegistry.Provider06,
                                           ProviderRegistry.Provider07 };
 
-        mQuaternaryDevice = new DeviceDescriptor(ID, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
+        mQuaternaryDevice = new DeviceDescriptor(UsbInfo, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
                                                  Profiles, string.Empty, PaletteIndex.Unknown, false, false, mPrimaryDevice, true, true, false);
 
-        ID = CreateDeviceInfo();
+        UsbInfo = CreateDeviceInfo();
         Identifier = "DP015P";
         NameInUSBList = "DP015P PC";
         VendorCodes = "85";
@@ -456,7 +456,7 @@ public static class DeviceCatalog
         Profiles = new ServiceProfile[] { ProviderRegistry.Provider08, ProviderRegistry.Provider09, ProviderRegistry.Provider10,
                                           ProviderRegistry.Provider11, ProviderRegistry.Provider07 };
 
-        mFifthDevice = new DeviceDescriptor(ID, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
+        mFifthDevice = new DeviceDescriptor(UsbInfo, Identifier, NameInUSBList, VendorCodes, Configs, SupportsOutgoing,
                                             Profiles, string.Empty, PaletteIndex.Unknown, true, true, mBaseDevice, true, true, false);
 
         // Only the base and extended descriptors are listed, so lookups, sorting and enabled
@@ -639,8 +639,7 @@ public static class DeviceCatalog
 
     private static ServiceProfile CreateProfile(string serviceCode)
     {
-        byte[] Bytes = System.Text.Encoding.ASCII.GetBytes(serviceCode);
-        return new FunctionDescriptor(Bytes);
+        return new FunctionDescriptor(System.Text.Encoding.ASCII.GetBytes(serviceCode));
     }
 
     /// <summary>

@@ -76,7 +76,7 @@ public class RadioTests
             UiDriver.Field<ToolStripMenuItem>(window, "AddItem").PerformClick();
             tree.SelectedNode = zones.Nodes[0];
             UiDriver.Field<ToolStripMenuItem>(window, "AddItem").PerformClick();
-            Assert.Equal(Channel.eku(), data[zones.Nodes[0].Text].DefinedSignals().Single().ChannelId);
+            Assert.Equal(Channel.NoneId(), data[zones.Nodes[0].Text].DefinedSignals().Single().ChannelId);
             main.Dispose();
         });
     }
