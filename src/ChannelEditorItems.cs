@@ -32,31 +32,31 @@ public sealed class ComboItem
     }
 
     /// <summary>The leading entry, standing for no list.</summary>
-    public static ComboItem bmg()
+    public static ComboItem CreateNone()
     {
         return new ComboItem(ChannelItem.NoneId(), ResourceText.GetText(3609));
     }
 
     /// <summary>Whether the value stands for a scan list rather than a roam list.</summary>
-    public static bool bmg(int value)
+    public static bool IsScanList(int value)
     {
         return (value & RoamBit) == 0;
     }
 
     /// <summary>The value of a list ID: as it is for a scan list, with bit 7 for a roam list.</summary>
-    public static int bmg(int id, bool scanList)
+    public static int ToListValue(int id, bool scanList)
     {
         return scanList || id == ChannelItem.NoneId() ? id : id | RoamBit;
     }
 
     /// <summary>The entries of the scan lists and then the roam lists; either may be null.</summary>
-    public static IEnumerable<ComboItem> bmg(List<ChannelItem> scanLists, List<Alarm> roamLists)
+    public static IEnumerable<ComboItem> FromLists(List<ChannelItem> scanLists, List<Alarm> roamLists)
     {
         var items = new List<ComboItem>();
         if (scanLists != null)
-            scanLists.ForEach(list => items.Add(new ComboItem(bmg(list.ID, true), list.Name)));
+            scanLists.ForEach(list => items.Add(new ComboItem(ToListValue(list.ID, true), list.Name)));
         if (roamLists != null)
-            roamLists.ForEach(list => items.Add(new ComboItem(bmg(list.ID, false), list.Name)));
+            roamLists.ForEach(list => items.Add(new ComboItem(ToListValue(list.ID, false), list.Name)));
         return items;
     }
 }

@@ -69,7 +69,7 @@ public sealed class ItemEditor : UserControl {
 		comParamAVG.ValueMember = StringTable.Get(1570205193);
 		labTitleAVG.Text = ResourceText.GetText(6501);
 		// Registers the handler that forwards a change in the second selector to the third.
-		radAVGFixed.ers(new SelectorPanel.SlotChangedHandler(radAVGFixed_IndexChanged));
+		radAVGFixed.AddSlotChangedHandler(new SelectorPanel.SlotChangedHandler(radAVGFixed_IndexChanged));
 		suppressEvents = false;
 		this.panParamMain.ResumeLayout(false);
 		this.panParamMain.PerformLayout();
@@ -78,7 +78,7 @@ public sealed class ItemEditor : UserControl {
 	}
 
 	void radAVGFixed_IndexChanged(bool a) {
-		radCptrAVG.ers(a);
+		radCptrAVG.SetEditable(a);
 	}
 
 	void update() {
@@ -123,15 +123,15 @@ public sealed class ItemEditor : UserControl {
 					if(rad == null) {
 						continue;
 					}
-					rad.ers(i);
-					rad.ers(_model.gnz()[i]);
+					rad.SetSlotIndex(i);
+					rad.BindEntry(_model.gnz()[i]);
 					// The first selector always gets true; each later one gets true only when the
 					// previous channel's GetRetries is exactly 1.
 					if(i == 0) {
-						rad.ers(true);
+						rad.SetEditable(true);
 					}
 					else {
-						rad.ers(_model.gnz()[i - 1].GetRetries() == 1);
+						rad.SetEditable(_model.gnz()[i - 1].GetRetries() == 1);
 					}
 				}
 			}
@@ -161,7 +161,7 @@ public sealed class ItemEditor : UserControl {
 					if(rad == null) {
 						continue;
 					}
-					rad.erv();
+					rad.WriteEntry();
 				}
 			}
 		}
@@ -358,36 +358,36 @@ public sealed class ItemEditor : UserControl {
 		// radAVG
 		// 
 		this.panParamMain.SetColumnSpan(this.radAVG, 2);
-		this.radAVG.ers(false);
-		this.radAVG.ers((ChannelOptions2)null);
+		this.radAVG.SetEditable(false);
+		this.radAVG.BindEntry((ChannelOptions2)null);
 		this.radAVG.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.radAVG.Location = new System.Drawing.Point(115, 177);
 		this.radAVG.Name = "radAVG";
-		this.radAVG.ers(0);
+		this.radAVG.SetSlotIndex(0);
 		this.radAVG.Size = new System.Drawing.Size(276, 200);
 		this.radAVG.TabIndex = 42;
 		// 
 		// radAVGFixed
 		// 
 		this.panParamMain.SetColumnSpan(this.radAVGFixed, 2);
-		this.radAVGFixed.ers(false);
-		this.radAVGFixed.ers((ChannelOptions2)null);
+		this.radAVGFixed.SetEditable(false);
+		this.radAVGFixed.BindEntry((ChannelOptions2)null);
 		this.radAVGFixed.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.radAVGFixed.Location = new System.Drawing.Point(115, 383);
 		this.radAVGFixed.Name = "radAVGFixed";
-		this.radAVGFixed.ers(0);
+		this.radAVGFixed.SetSlotIndex(0);
 		this.radAVGFixed.Size = new System.Drawing.Size(276, 200);
 		this.radAVGFixed.TabIndex = 43;
 		// 
 		// radCptrAVG
 		// 
 		this.panParamMain.SetColumnSpan(this.radCptrAVG, 2);
-		this.radCptrAVG.ers(false);
-		this.radCptrAVG.ers((ChannelOptions2)null);
+		this.radCptrAVG.SetEditable(false);
+		this.radCptrAVG.BindEntry((ChannelOptions2)null);
 		this.radCptrAVG.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.radCptrAVG.Location = new System.Drawing.Point(115, 589);
 		this.radCptrAVG.Name = "radCptrAVG";
-		this.radCptrAVG.ers(0);
+		this.radCptrAVG.SetSlotIndex(0);
 		this.radCptrAVG.Size = new System.Drawing.Size(276, 200);
 		this.radCptrAVG.TabIndex = 44;
 		// 

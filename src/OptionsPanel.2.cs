@@ -12,7 +12,7 @@ public sealed partial class OptionsPanel : UserControl
     /// </summary>
     private void LoadFromSettings()
     {
-        var BaseFrequency = 0M;
+        var frequencyOffset = 0M;
 
         titleLabel.Text = tagSource.Title;
 
@@ -106,10 +106,10 @@ public sealed partial class OptionsPanel : UserControl
         if (channelOptions.HasTag)
         {
             //偏置频率
-            BaseFrequency = BFDX.DP015P2.Properties.Settings.Default.FrequencyOffset;
+            frequencyOffset = BFDX.DP015P2.Properties.Settings.Default.FrequencyOffset;
             // Read from application settings rather than the tag. For example, 0.25 is shown as
             // "0.25000".
-            tagTextBox.Text = BaseFrequency.ToString("F5");
+            tagTextBox.Text = frequencyOffset.ToString("F5");
         }
 
         if (channelOptions.HasMax)
@@ -195,7 +195,7 @@ public sealed partial class OptionsPanel : UserControl
 
         // The signal list is rebound after the display, call, group and range lists have been
         // refilled.
-        RebindSignalList();
+        RebindChannelList();
 
         if (defaultOptions.HasValueRange)
         {
@@ -300,7 +300,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             // lowLimit and highLimit are the fields last assigned in LoadFromSettings. True is
             // passed only when the two are exactly equal, for example 0 and 0.
-            RebindSourceList(lowLimit == highLimit);
+            RebindValueList(lowLimit == highLimit);
         }
 
         if (defaultOptions.HasEnable)
@@ -331,7 +331,7 @@ public sealed partial class OptionsPanel : UserControl
 
         if (defaultOptions.HasSignalKind)
         {
-            SetSignalType(tagSource.SignalKind);
+            RebindFilterList(tagSource.SignalKind);
         }
 
         if (defaultOptions.HasMapping)
@@ -381,7 +381,7 @@ public sealed partial class OptionsPanel : UserControl
     /// drives the min and max lists, and the format and length texts fall back to placeholder text
     /// without changing tagSource.
     /// </summary>
-    private void ReloadOptionsFirst()
+    private void ReloadAnalogOptions()
     {
         if (analogOptions.HasDevice)
         {
@@ -414,7 +414,7 @@ public sealed partial class OptionsPanel : UserControl
             }
         }
 
-        RebindSignalList();
+        RebindChannelList();
 
         if (analogOptions.HasMode)
         {
@@ -535,7 +535,7 @@ public sealed partial class OptionsPanel : UserControl
                 formatComboBox.Text = tagSource.FormatName;
             }
             triggerComboBox.SelectedIndex = tagSource.TriggerIndex;
-            UpdateNameEnabled();
+            UpdateParityEnabled();
         }
 
         if (analogOptions.HasFormat)
@@ -560,7 +560,7 @@ public sealed partial class OptionsPanel : UserControl
     /// Loads the digital layout. The mapping and device blocks come before the signal list rebind,
     /// and blank or unknown format and length names are replaced in tagSource.
     /// </summary>
-    private void ReloadOptionsSecond()
+    private void ReloadMixedOptions()
     {
         if (digitalOptions.HasDisplay)
         {
@@ -723,7 +723,7 @@ public sealed partial class OptionsPanel : UserControl
 
         if (digitalOptions.HasSignalKind)
         {
-            SetSignalType(tagSource.SignalKind);
+            RebindFilterList(tagSource.SignalKind);
         }
 
         if (digitalOptions.HasMapping)
@@ -790,7 +790,7 @@ public sealed partial class OptionsPanel : UserControl
             }
         }
 
-        RebindSignalList();
+        RebindChannelList();
 
         if (digitalOptions.HasMode)
         {
@@ -862,7 +862,7 @@ public sealed partial class OptionsPanel : UserControl
                 formatComboBox.Text = tagSource.FormatName;
             }
             triggerComboBox.SelectedIndex = tagSource.TriggerIndex;
-            UpdateNameEnabled();
+            UpdateParityEnabled();
         }
 
         if (digitalOptions.HasParity)
@@ -934,17 +934,17 @@ public sealed partial class OptionsPanel : UserControl
 
             if (GetSignalType() == SignalTypes.Default)
             {
-                ApplyDeviceSettings();
+                ApplyDigitalSettings();
                 return;
             }
 
             if (GetSignalType() == SignalTypes.Analog)
             {
-                ApplyChannelSettings();
+                ApplyAnalogSettings();
                 return;
             }
 
-            ApplyExtendedSettings();
+            ApplyMixedSettings();
         }
     }
 }

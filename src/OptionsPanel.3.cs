@@ -23,15 +23,15 @@ public sealed partial class OptionsPanel : UserControl
 				if (this.defaultOptions.HasAutoStop)
 				{
 					this.tagSource.SetRoamList(false);
-					// The ChannelItem.NoneId() value skips both the bmg check and the mask, so it
+					// The ChannelItem.NoneId() value skips both the IsScanList check and the mask, so it
 					// reaches tagSource unchanged.
 					if (num != ChannelItem.NoneId())
 					{
-						if ((int)this.GetSignalType() == 0 && this.defaultOptions.__n378c588993147283fd0d6767())
+						if (this.GetSignalType() == SignalTypes.Digital && this.defaultOptions.__n378c588993147283fd0d6767())
 						{
-							// bmg is given the unmasked value. Keep this call before the mask
+							// IsScanList is given the unmasked value. Keep this call before the mask
 							// below, or the check sees a different number.
-							this.tagSource.SetRoamList(!ComboItem.bmg(num));
+							this.tagSource.SetRoamList(!ComboItem.IsScanList(num));
 						}
 						// Keeps only the low 7 bits, giving a range of 0 to 127. For example, 200
 						// becomes 72, and 127 stays 127.
@@ -114,8 +114,7 @@ public sealed partial class OptionsPanel : UserControl
 		{
 			// Casting the decimal to int drops the fraction toward zero. For example, 3.7 becomes
 			// 3, and -3.7 becomes -3.
-			int value = (int)this.maxNumeric.Value;
-			this.tagSource.MaxValue = value;
+			this.tagSource.MaxValue = (int)this.maxNumeric.Value;
 		}
 		if (this.channelOptions.HasStep)
 		{
@@ -123,12 +122,12 @@ public sealed partial class OptionsPanel : UserControl
 		}
 		if (this.channelOptions.HasTag)
 		{
-			decimal d = 0m;
+			decimal frequencyOffset = 0m;
 			// Text that does not parse under the current culture leaves the stored offset and the
 			// saved settings unchanged. A value that does parse is written to disk at once.
-			if (decimal.TryParse(this.tagTextBox.Text, out d))
+			if (decimal.TryParse(this.tagTextBox.Text, out frequencyOffset))
 			{
-				Settings.Default.FrequencyOffset = Convert.ToDecimal(d);
+				Settings.Default.FrequencyOffset = frequencyOffset;
 				Settings.Default.Save();
 			}
 		}
@@ -138,7 +137,7 @@ public sealed partial class OptionsPanel : UserControl
 	/// Copies the choices that belong to defaultOptions. Each combo box without an int
 	/// SelectedValue gets a fixed fallback from its item class instead.
 	/// </summary>
-	private void ApplyDeviceSettings()
+	private void ApplyDigitalSettings()
 	{
 		if (this.defaultOptions.HasDisplay)
 		{
@@ -302,7 +301,7 @@ public sealed partial class OptionsPanel : UserControl
 	/// Copies the choices that belong to analogOptions into tagSource. Folder.NoneId() is the fallback
 	/// for the device, byte order and source selection combo boxes when they hold no int.
 	/// </summary>
-	private void ApplyChannelSettings()
+	private void ApplyAnalogSettings()
 	{
 		if (this.analogOptions.HasDevice)
 		{
@@ -418,10 +417,10 @@ public sealed partial class OptionsPanel : UserControl
 
 	/// <summary>
 	/// Copies the choices that belong to digitalOptions. It writes the same tagSource fields from
-	/// the same controls as ApplyDeviceSettings and ApplyChannelSettings. When more than one of
+	/// the same controls as ApplyDigitalSettings and ApplyAnalogSettings. When more than one of
 	/// these methods runs, the last one to write a field wins.
 	/// </summary>
-	private void ApplyExtendedSettings()
+	private void ApplyMixedSettings()
 	{
 		if (this.digitalOptions.HasDisplay)
 		{
@@ -607,7 +606,7 @@ public sealed partial class OptionsPanel : UserControl
 		}
 		if (this.digitalOptions.HasRange)
 		{
-			// The read-back works the same way as in ApplyChannelSettings: the offset is written
+			// The read-back works the same way as in ApplyAnalogSettings: the offset is written
 			// only when the stored flag is true.
 			this.tagSource.RangeEnabled = this.rangeCheckBox.Checked;
 			if (this.tagSource.RangeEnabled)
@@ -651,7 +650,7 @@ public sealed partial class OptionsPanel : UserControl
 				this.tagSource.SourceFolderId = Folder.NoneId();
 			}
 		}
-		// Under this option, length and hold are written together, as in ApplyChannelSettings.
+		// Under this option, length and hold are written together, as in ApplyAnalogSettings.
 		if (this.digitalOptions.HasFormat)
 		{
 			this.tagSource.LengthName = this.lengthComboBox.Text;
@@ -663,7 +662,7 @@ public sealed partial class OptionsPanel : UserControl
 		}
 	}
 
-	private void OnSourceChanged(object sender, EventArgs e)
+	private void OnChannelChanged(object sender, EventArgs e)
 	{
 		this.UpdateEnabledState();
 	}
@@ -684,9 +683,9 @@ public sealed partial class OptionsPanel : UserControl
 				{
 					// Uses the same test as SaveControlValues, again on the unmasked value. Only
 					// one of the two check boxes ends up enabled.
-					if ((int)this.GetSignalType() == 0 && this.defaultOptions.__n378c588993147283fd0d6767())
+					if (this.GetSignalType() == SignalTypes.Digital && this.defaultOptions.__n378c588993147283fd0d6767())
 					{
-						if (ComboItem.bmg(num))
+						if (ComboItem.IsScanList(num))
 						{
 							this.logCheckBox.Enabled = true;
 							this.stopCheckBox.Enabled = false;
@@ -729,17 +728,16 @@ public sealed partial class OptionsPanel : UserControl
 	/// </summary>
 	private void RefreshOptionState()
 	{
-		bool flag = !this.visibleCheckBox.Checked;
-		this.pulseCheckBox.Enabled = flag;
+		this.pulseCheckBox.Enabled = !this.visibleCheckBox.Checked;
 		if (this.filterComboBox.SelectedValue is int)
 		{
-			this.SetSignalType((int)this.filterComboBox.SelectedValue);
+			this.RebindFilterList((int)this.filterComboBox.SelectedValue);
 			return;
 		}
-		this.SetSignalType(0);
+		this.RebindFilterList(0);
 	}
 
-	private void OnInvertToggled(object sender, EventArgs e)
+	private void OnPulseToggled(object sender, EventArgs e)
 	{
 		// The dependent controls are enabled only while pulseCheckBox is unchecked.
 		this.SetControlsEnabled(!this.pulseCheckBox.Checked);
@@ -785,8 +783,8 @@ public sealed partial class OptionsPanel : UserControl
 		if (enabled)
 		{
 			// Re-enabling does not simply turn holdComboBox on. It restores the result of the last
-			// lengthComboBox text check that OnSecondaryTextChanged stored in isInitialized.
-			this.holdComboBox.Enabled = this.isInitialized;
+			// lengthComboBox text check that OnSecondaryTextChanged stored in lengthIsTone.
+			this.holdComboBox.Enabled = this.lengthIsTone;
 			return;
 		}
 		this.holdComboBox.Enabled = false;
@@ -798,7 +796,7 @@ public sealed partial class OptionsPanel : UserControl
 	/// </summary>
 	private void OnFormatChanged(object sender, EventArgs e)
 	{
-		this.UpdateNameEnabled();
+		this.UpdateParityEnabled();
 		if (Placeholders.IsTone(this.formatComboBox.Text))
 		{
 			this.triggerComboBox.Enabled = true;
@@ -809,7 +807,7 @@ public sealed partial class OptionsPanel : UserControl
 
 	private void OnLengthChanged(object sender, EventArgs e)
 	{
-		// While pulseCheckBox is checked, holdComboBox stays disabled and isInitialized is left as
+		// While pulseCheckBox is checked, holdComboBox stays disabled and lengthIsTone is left as
 		// it was.
 		if (this.pulseCheckBox.Checked)
 		{
@@ -819,24 +817,23 @@ public sealed partial class OptionsPanel : UserControl
 		if (Placeholders.IsTone(this.lengthComboBox.Text))
 		{
 			this.holdComboBox.Enabled = true;
-			// isInitialized records this result, so SetControlsEnabled can restore holdComboBox
+			// lengthIsTone records this result, so SetControlsEnabled can restore holdComboBox
 			// later without checking the text again.
-			this.isInitialized = true;
+			this.lengthIsTone = true;
 			return;
 		}
 		this.holdComboBox.Enabled = false;
-		this.isInitialized = false;
+		this.lengthIsTone = false;
 	}
 
-	private void UpdateNameEnabled()
+	private void UpdateParityEnabled()
 	{
-		bool flag = Placeholders.IsDcsCode(this.formatComboBox.Text);
-		this.parityComboBox.Enabled = !flag;
+		this.parityComboBox.Enabled = !Placeholders.IsDcsCode(this.formatComboBox.Text);
 	}
 
 	/// <summary>
 	/// swapCheckBox is disabled when the device is the Folder.NoneId() value, the same value
-	/// ApplyChannelSettings stores when no device is selected. Without an int selection the check
+	/// ApplyAnalogSettings stores when no device is selected. Without an int selection the check
 	/// box keeps its current state.
 	/// </summary>
 	private void OnDeviceSelected(object sender, EventArgs e)

@@ -18,7 +18,7 @@ public sealed partial class OptionsPanel : UserControl
             cb.SelectedIndex = 0;
     }
 
-    private void OnMeCheckChanged(object sender, System.EventArgs e)
+    private void OnEnableCheckChanged(object sender, System.EventArgs e)
     {
         CheckBox target = sender as CheckBox;
 
@@ -101,9 +101,9 @@ public sealed partial class OptionsPanel : UserControl
     /// con true means the limits are equal; the reset option is offered only then, and the alarm
     /// and start options are turned off and cleared.
     /// </summary>
-    private void SetCheckboxStates(bool con)
+    private void SetCheckboxStates(bool limitsEqual)
     {
-        if (con)
+        if (limitsEqual)
         {
             alarmCheckBox.Checked = false;
             alarmCheckBox.Enabled = false;
@@ -134,17 +134,17 @@ public sealed partial class OptionsPanel : UserControl
 
         // The source list is rebound last so its contents follow the equal-limits state just
         // applied.
-        RebindSourceList(con);
+        RebindValueList(limitsEqual);
     }
 
     /// <summary>
     /// Parses the text and clamps it to GetLow..GetHigh; unparsable text and exact zero both return GetLow,
     /// so 0 never survives unless GetLow is itself 0.
     /// </summary>
-    private decimal ClampToRange(string param)
+    private decimal ClampToRange(string text)
     {
         decimal result;
-        if (!decimal.TryParse(param, out result))
+        if (!decimal.TryParse(text, out result))
         {
             result = new decimal(0);
         }
@@ -190,9 +190,7 @@ public sealed partial class OptionsPanel : UserControl
 
     private void UpdateLimitControlState(object sender, System.EventArgs e)
     {
-        bool i = !pulseCheckBox.Checked;
-
-        if (i)
+        if (!pulseCheckBox.Checked)
         {
             if (tagSource.Edge ==
                 SignalTypes.Analog)
@@ -258,13 +256,13 @@ public sealed partial class OptionsPanel : UserControl
 
         if (this.ActiveControl is TextBox)
         {
-            TextBox a = this.ActiveControl as TextBox;
+            TextBox textBox = this.ActiveControl as TextBox;
 
-            if (a != null)
+            if (textBox != null)
             {
                 // The three limit boxes accept digits, one decimal separator and, in tagTextBox
                 // only, a minus sign; every other key is swallowed by returning true.
-                if (a == nameTextBox || a == descriptionTextBox || a == tagTextBox)
+                if (textBox == nameTextBox || textBox == descriptionTextBox || textBox == tagTextBox)
                 {
                     if (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9
                         || e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) { return base.ProcessCmdKey(ref msg, keyData); }
@@ -274,8 +272,8 @@ public sealed partial class OptionsPanel : UserControl
                         // The separator test runs against the text as it will be once the current
                         // selection is replaced, so replacing a selected separator with a new one
                         // is allowed.
-                        string fullstr = a.Text.Remove(a.SelectionStart,
-                            a.SelectionLength);
+                        string fullstr = textBox.Text.Remove(textBox.SelectionStart,
+                            textBox.SelectionLength);
 
                         if (fullstr.Length > 0)
                         {
@@ -284,7 +282,7 @@ public sealed partial class OptionsPanel : UserControl
                             // A separator is inserted only after at least one character, only if
                             // none is present yet and only if the remaining text parses as a
                             // number; "12" becomes "12." but ".5" cannot be started.
-                            if (a.SelectionStart > 0
+                            if (textBox.SelectionStart > 0
                                 && fullstr.IndexOf(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator) < 0
                                 && double.TryParse(fullstr, out tmp))
                             {
@@ -292,7 +290,7 @@ public sealed partial class OptionsPanel : UserControl
                                 // The culture's separator is written in place of the typed key, so
                                 // a comma culture gets a comma even when the period key is
                                 // pressed; the key itself is then consumed.
-                                a.SelectedText =
+                                textBox.SelectedText =
                                     System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
                             }
                         }
@@ -305,7 +303,7 @@ public sealed partial class OptionsPanel : UserControl
                         // Only tagTextBox takes a minus sign, since its value is a difference from
                         // lowLimit and can be negative; in the other two boxes the key falls
                         // through to the swallowing return.
-                        if (a == tagTextBox) { return base.ProcessCmdKey(ref msg, keyData); }
+                        if (textBox == tagTextBox) { return base.ProcessCmdKey(ref msg, keyData); }
                     }
                     return true;
                 }
@@ -313,16 +311,16 @@ public sealed partial class OptionsPanel : UserControl
         }
         else if (this.ActiveControl is ComboBox)
         {
-            ComboBox a = this.ActiveControl as ComboBox;
+            ComboBox comboBox = this.ActiveControl as ComboBox;
 
-            if (a != null)
+            if (comboBox != null)
             {
                 // The two format combos accept digits plus a restricted pattern: an optional
                 // leading D, then N or I, or a single decimal separator.
-                if (a == formatComboBox || a == lengthComboBox)
+                if (comboBox == formatComboBox || comboBox == lengthComboBox)
                 {
-                    string fullstr = a.Text.Remove(a.SelectionStart,
-                            a.SelectionLength);
+                    string fullstr = comboBox.Text.Remove(comboBox.SelectionStart,
+                            comboBox.SelectionLength);
 
                     if (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9
                         || e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) { return base.ProcessCmdKey(ref msg, keyData); }
@@ -331,12 +329,12 @@ public sealed partial class OptionsPanel : UserControl
                         // D goes in only at the very start, or into empty text, and only when
                         // neither a D nor a separator is present yet.
                         if (fullstr.Length == 0
-                            || a.SelectionStart == 0)
+                            || comboBox.SelectionStart == 0)
                         {
                             if (fullstr.IndexOf('D') < 0
                                 && fullstr.IndexOf(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator) < 0)
                             {
-                                a.SelectedText = "D";
+                                comboBox.SelectedText = "D";
                             }
                         }
 
@@ -345,12 +343,12 @@ public sealed partial class OptionsPanel : UserControl
                     else if (e.KeyCode == Keys.N)
                     {
                         if (fullstr.Length > 2
-                            && a.SelectionStart > 1
+                            && comboBox.SelectionStart > 1
                             && fullstr.IndexOf('N') < 0
                             && fullstr.IndexOf('I') < 0
                             && fullstr.IndexOf('D') == 0)
                         {
-                            a.SelectedText = "N";
+                            comboBox.SelectedText = "N";
                         }
 
                         return true;
@@ -358,12 +356,12 @@ public sealed partial class OptionsPanel : UserControl
                     else if (e.KeyCode == Keys.I)
                     {
                         if (fullstr.Length > 2
-                            && a.SelectionStart > 1
+                            && comboBox.SelectionStart > 1
                             && fullstr.IndexOf('N') < 0
                             && fullstr.IndexOf('I') < 0
                             && fullstr.IndexOf('D') == 0)
                         {
-                            a.SelectedText = "I";
+                            comboBox.SelectedText = "I";
                         }
 
                         return true;
@@ -376,11 +374,11 @@ public sealed partial class OptionsPanel : UserControl
                         // Unlike the text boxes, this combo branch tests length, caret and parse
                         // in one condition; the key is consumed whether or not the separator is
                         // inserted.
-                        if (fullstr.Length > 0 && a.SelectionStart > 0
+                        if (fullstr.Length > 0 && comboBox.SelectionStart > 0
                             && fullstr.IndexOf(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator) < 0
                             && double.TryParse(fullstr, out tmp))
                         {
-                            a.SelectedText =
+                            comboBox.SelectedText =
                                 System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
                         }
                         return true;
@@ -425,15 +423,15 @@ public sealed partial class OptionsPanel : UserControl
                 UpdateLayout();
                 // The analog and mixed types restore bitComboBox from the stored source value
                 // before reloading lists; the digital type does not use it.
-                bitComboBox.SelectedIndex = (int)tagSource.Bit;
-                ReloadOptionsFirst();
+                bitComboBox.SelectedIndex = tagSource.Bit;
+                ReloadAnalogOptions();
                 break;
             case SignalTypes.DigitalCompAnalog:
             case SignalTypes.AnalogCompDigital:
                 channelOptions = digitalOptions;
                 UpdateLayout();
-                bitComboBox.SelectedIndex = (int)tagSource.Bit;
-                ReloadOptionsSecond();
+                bitComboBox.SelectedIndex = tagSource.Bit;
+                ReloadMixedOptions();
                 break;
         }
         // Listeners are notified after the lists are reloaded, so they see the final state for the
@@ -473,7 +471,7 @@ public sealed partial class OptionsPanel : UserControl
         {
             resetModeComboBox.Enabled = true;
 
-            resetModeComboBox.SelectedIndex = (int)tagSource.ResetModeIndex;
+            resetModeComboBox.SelectedIndex = tagSource.ResetModeIndex;
 
             // This check must run before Maximum drops to 14, while 15 is still a valid value.
             if (minNumeric.Value == new decimal(15))
@@ -500,11 +498,11 @@ public sealed partial class OptionsPanel : UserControl
     /// compared values match; otherwise reset is cleared and minNumeric returns to the full 0..15
     /// range.
     /// </summary>
-    private void ConfigureValueRange(bool param)
+    private void ConfigureValueRange(bool loadMinValue)
     {
         if (projectContext.GetSession().GetProject().__n391ae35a8d1a5bdc006ff294())
         {
-            ApplyMaximum(param);
+            ApplyMaximum(loadMinValue);
             resetCheckBox.Enabled = true;
             resetCheckBox.Checked = tagSource.IsReset();
         }
@@ -513,7 +511,7 @@ public sealed partial class OptionsPanel : UserControl
             if (tagSource.LowLimit ==
                 tagSource.HighLimit)
             {
-                ApplyMaximum(param);
+                ApplyMaximum(loadMinValue);
                 resetCheckBox.Enabled = true;
                 resetCheckBox.Checked = tagSource.IsReset();
             }
@@ -530,7 +528,7 @@ public sealed partial class OptionsPanel : UserControl
     /// <summary>
     /// Maximum is set before Value so a stored value of 15 is not refused by a stale limit of 14.
     /// </summary>
-    private void ApplyMaximum(bool value)
+    private void ApplyMaximum(bool loadMinValue)
     {
         // tagSource is checked for null here, but the assignment under value still reads it, so
         // callers passing true need a source.
@@ -544,7 +542,7 @@ public sealed partial class OptionsPanel : UserControl
             minNumeric.Maximum = new decimal(15);
         }
 
-        if (value)
+        if (loadMinValue)
         {
             minNumeric.Value = tagSource.MinValue;
         }
@@ -559,30 +557,28 @@ public sealed partial class OptionsPanel : UserControl
             minComboBox.Enabled = true;
             maxComboBox.Enabled = true;
 
-            int value = (int)modeComboBox.SelectedValue;
-
-            switch (value)
+            switch ((int)modeComboBox.SelectedValue)
             {
                 case 0:
-                    SetSourceMode(true);
+                    SetMinMaxLabelsEnabled(true);
                     minComboBox.DataSource = projectContext.GetSession().GetProject().aoy(false);
                     maxComboBox.DataSource = projectContext.GetSession().GetProject().dal(false);
                     SetLabelVisibility(true, false);
                     break;
                 case 1:
-                    SetSourceMode(true);
+                    SetMinMaxLabelsEnabled(true);
                     minComboBox.DataSource = projectContext.GetSession().GetProject().btk(false);
                     maxComboBox.DataSource = projectContext.GetSession().GetProject().bdk(false);
                     SetLabelVisibility(true, true);
                     break;
                 case 2:
-                    SetSourceMode(true);
+                    SetMinMaxLabelsEnabled(true);
                     minComboBox.DataSource = projectContext.GetSession().GetProject().ckp(false);
                     maxComboBox.DataSource = projectContext.GetSession().GetProject().zv(false);
                     SetLabelVisibility(true, true);
                     break;
                 case 255:
-                    SetSourceMode(false);
+                    SetMinMaxLabelsEnabled(false);
                     minComboBox.DataSource = projectContext.GetSession().GetProject().aoy(true);
                     maxComboBox.DataSource = projectContext.GetSession().GetProject().dal(true);
                     minComboBox.SelectedIndex = 0;
@@ -595,9 +591,9 @@ public sealed partial class OptionsPanel : UserControl
         }
     }
 
-    private void SetLabelVisibility(bool sign, bool company)
+    private void SetLabelVisibility(bool showInterval, bool showSourceSelect)
     {
-        if (sign)
+        if (showInterval)
         {
             sampleLabel.Visible = true;
             intervalComboBox.Visible = true;
@@ -608,7 +604,7 @@ public sealed partial class OptionsPanel : UserControl
             sampleLabel.Visible = false;
         }
 
-        if (company)
+        if (showSourceSelect)
         {
             sourceSelectLabel.Visible = true;
             sourceSelectComboBox.Visible = true;
@@ -636,43 +632,43 @@ public sealed partial class OptionsPanel : UserControl
             return;
         }
 
-        RebindSignalList();
+        RebindChannelList();
 
         // With start off, each alarm that reports a hit on this source's signal type is passed
         // that type through AllowSignalType.
         if (!startCheckBox.Checked)
         {
-            foreach (Alarm gr in
+            foreach (Alarm roamingList in
             projectContext.GetSession().GetProject().GetRoamLists())
             {
-                if (gr.AcceptsSignalType(tagSource.Edge))
+                if (roamingList.AcceptsSignalType(tagSource.Edge))
                 {
-                    gr.AllowSignalType(tagSource.Edge);
+                    roamingList.AllowSignalType(tagSource.Edge);
                 }
             }
         }
     }
 
-    private void RebindSignalList()
+    private void RebindChannelList()
     {
         if (channelOptions.__nfcb8e11f2cec0ebcc3c89a3c())
         {
-            scaleItems.Clear();
+            channelListItems.Clear();
 
-            List<ChannelItem> whrDefault = null;
+            List<ChannelItem> scanLists = null;
 
             if (channelOptions.__nfcb8e11f2cec0ebcc3c89a3c())
             {
-                whrDefault = projectContext.GetSession().GetProject().GetScanLists();
+                scanLists = projectContext.GetSession().GetProject().GetScanLists();
             }
 
             // With the default-options flag on, the list opens with the fixed leading item from
-            // ComboItem.bmg(), then the channel and alarm lists.
+            // ComboItem.CreateNone(), then the channel and alarm lists.
             if (defaultOptions.HasAutoStop)
             {
-                scaleItems.Add(ComboItem.bmg());
+                channelListItems.Add(ComboItem.CreateNone());
 
-                List<Alarm> sandrDefault = null;
+                List<Alarm> roamLists = null;
 
                 if (GetSignalType() == SignalTypes.Digital
                                && defaultOptions.__n378c588993147283fd0d6767())
@@ -680,7 +676,7 @@ public sealed partial class OptionsPanel : UserControl
                     if (!defaultOptions.HasAutoStart
                         || startCheckBox.Checked)
                     {
-                        sandrDefault = projectContext.GetSession().GetProject().GetRoamLists();
+                        roamLists = projectContext.GetSession().GetProject().GetRoamLists();
                     }
                 }
 
@@ -710,7 +706,7 @@ public sealed partial class OptionsPanel : UserControl
                     if (isdiscbut
                         && startCheckBox.Checked)
                     {
-                        whrDefault = null;
+                        scanLists = null;
                     }
                 }
                 else if (GetSignalType() == SignalTypes.Analog)
@@ -718,39 +714,39 @@ public sealed partial class OptionsPanel : UserControl
                     channelComboBox.Enabled = true;
                 }
 
-                scaleItems.AddRange(ComboItem.bmg(whrDefault, sandrDefault));
+                channelListItems.AddRange(ComboItem.FromLists(scanLists, roamLists));
 
-                channelComboBox.DataSource = scaleItems;
+                channelComboBox.DataSource = channelListItems;
 
                 (channelComboBox.BindingContext[channelComboBox.DataSource] as CurrencyManager).Refresh();
                 if (GetSignalType() == SignalTypes.Digital
                     && defaultOptions.__n378c588993147283fd0d6767())
                 {
-                    channelComboBox.SelectedValue = ComboItem.bmg(tagSource.Attenuation(), !tagSource.IsRoamList());
+                    channelComboBox.SelectedValue = ComboItem.ToListValue(tagSource.Attenuation(), !tagSource.IsRoamList());
                 }
                 else
                 {
-                    channelComboBox.SelectedValue = ComboItem.bmg(tagSource.Attenuation(), true);
+                    channelComboBox.SelectedValue = ComboItem.ToListValue(tagSource.Attenuation(), true);
                 }
             }
             else
             {
-                // This branch reads whrDefault, which is set only when the outer check holds;
+                // This branch reads scanLists, which is set only when the outer check holds;
                 // AddRange throws on a null list.
-                List<ChannelItem> gs = new List<ChannelItem>();
+                List<ChannelItem> scanListsWithNone = new List<ChannelItem>();
 
-                gs.Add(channelItem);
-                gs.AddRange(whrDefault);
+                scanListsWithNone.Add(channelItem);
+                scanListsWithNone.AddRange(scanLists);
 
-                scaleItems.AddRange(ComboItem.bmg(gs, null));
+                channelListItems.AddRange(ComboItem.FromLists(scanListsWithNone, null));
 
                 channelComboBox.Enabled = true;
 
-                channelComboBox.DataSource = scaleItems;
+                channelComboBox.DataSource = channelListItems;
 
                 (channelComboBox.BindingContext[channelComboBox.DataSource] as CurrencyManager).Refresh();
 
-                channelComboBox.SelectedValue = ComboItem.bmg(tagSource.Attenuation(), true);
+                channelComboBox.SelectedValue = ComboItem.ToListValue(tagSource.Attenuation(), true);
             }
 
             // When the stored value has no match in the new list, the first entry is selected
@@ -781,7 +777,7 @@ public sealed partial class OptionsPanel : UserControl
         }
     }
 
-    private void OnSourceSelected(object sender, System.EventArgs e)
+    private void OnValueSelected(object sender, System.EventArgs e)
     {
         if (valueComboBox.SelectedValue is int)
         {
@@ -856,7 +852,7 @@ public sealed partial class OptionsPanel : UserControl
 
         // The channel is stored as a default marker with the flag false, or as the chosen value
         // with the flag true, and the list is then rebound from that stored state.
-        if (ComboItem.bmg((int)channelComboBox.SelectedValue) == true)
+        if (ComboItem.IsScanList((int)channelComboBox.SelectedValue) == true)
         {
             tagSource.Attenuation(ChannelItem.NoneId());
             tagSource.SetRoamList(false);
@@ -866,7 +862,7 @@ public sealed partial class OptionsPanel : UserControl
             tagSource.Attenuation((int)channelComboBox.SelectedValue);
             tagSource.SetRoamList(true);
         }
-        RebindSignalList();
+        RebindChannelList();
     }
 
     private void ApplyDisabledMode(bool value)
@@ -922,17 +918,17 @@ public sealed partial class OptionsPanel : UserControl
         }
     }
 
-    private void OnPanelShown(object sender, System.EventArgs e)
+    private void OnNoiseCheckChanged(object sender, System.EventArgs e)
     {
     }
 
-    private void OnPanelResized(object sender, System.EventArgs e)
+    private void OnCommentCheckChanged(object sender, System.EventArgs e)
     {
     }
 
-    private void RebindSourceList(bool param)
+    private void RebindValueList(bool limitsEqual)
     {
-        if (param)
+        if (limitsEqual)
         {
             valueComboBox.DataSource = modeItems;
         }
@@ -959,9 +955,7 @@ public sealed partial class OptionsPanel : UserControl
 
         // This cast assumes the list is not empty; an empty list leaves SelectedValue null and the
         // cast throws.
-        bool con = !((int)valueComboBox.SelectedValue == 0);
-
-        SetCheckboxEnabled(con);
+        SetCheckboxEnabled((int)valueComboBox.SelectedValue != 0);
     }
 
     /// <summary>
@@ -1007,7 +1001,7 @@ public sealed partial class OptionsPanel : UserControl
     /// With a mode the min and max captions are usable; without one (255) they are greyed with
     /// their locked combos.
     /// </summary>
-    private void SetSourceMode(bool value)
+    private void SetMinMaxLabelsEnabled(bool value)
     {
         minLabel.Enabled = rangeLabel.Enabled = value;
     }

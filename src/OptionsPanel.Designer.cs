@@ -784,7 +784,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
         this.channelComboBox.Name = StringTable.Get(1570202995);
         this.channelComboBox.Size = new System.Drawing.Size(150, 20);
         this.channelComboBox.TabIndex = 1;
-        this.channelComboBox.SelectedValueChanged += new System.EventHandler(this.OnSourceChanged);
+        this.channelComboBox.SelectedValueChanged += new System.EventHandler(this.OnChannelChanged);
         // 
         // alarmComboBox
         // 
@@ -1165,7 +1165,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
         this.pulseCheckBox.TabIndex = 95;
         this.pulseCheckBox.Text = StringTable.Get(1570199901);
         this.pulseCheckBox.UseVisualStyleBackColor = true;
-        this.pulseCheckBox.CheckedChanged += new System.EventHandler(this.OnInvertToggled);
+        this.pulseCheckBox.CheckedChanged += new System.EventHandler(this.OnPulseToggled);
         // 
         // pulseLabel
         // 
@@ -1363,7 +1363,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
         this.enableCheckBox.TabIndex = 3;
         this.enableCheckBox.Text = StringTable.Get(1570200365);
         this.enableCheckBox.UseVisualStyleBackColor = true;
-        this.enableCheckBox.CheckedChanged += new System.EventHandler(this.OnMeCheckChanged);
+        this.enableCheckBox.CheckedChanged += new System.EventHandler(this.OnEnableCheckChanged);
         // 
         // byteOrderLabel
         // 
@@ -1490,7 +1490,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
         this.noiseCheckBox.TabIndex = 88;
         this.noiseCheckBox.Text = StringTable.Get(1570200104);
         this.noiseCheckBox.UseVisualStyleBackColor = true;
-        this.noiseCheckBox.CheckedChanged += new System.EventHandler(this.OnPanelShown);
+        this.noiseCheckBox.CheckedChanged += new System.EventHandler(this.OnNoiseCheckChanged);
         // 
         // latchCheckBox
         // 
@@ -1636,7 +1636,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
         this.commentCheckBox.TabIndex = 88;
         this.commentCheckBox.Text = StringTable.Get(1570200992);
         this.commentCheckBox.UseVisualStyleBackColor = true;
-        this.commentCheckBox.CheckedChanged += new System.EventHandler(this.OnPanelResized);
+        this.commentCheckBox.CheckedChanged += new System.EventHandler(this.OnCommentCheckChanged);
         // 
         // filterCheckBox
         // 
@@ -1668,7 +1668,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
         this.valueComboBox.Name = StringTable.Get(1570200597);
         this.valueComboBox.Size = new System.Drawing.Size(100, 20);
         this.valueComboBox.TabIndex = 5;
-        this.valueComboBox.SelectedIndexChanged += new System.EventHandler(this.OnSourceSelected);
+        this.valueComboBox.SelectedIndexChanged += new System.EventHandler(this.OnValueSelected);
         // 
         // titleLabel
         // 

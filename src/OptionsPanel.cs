@@ -41,15 +41,15 @@ public sealed partial class OptionsPanel : UserControl
     private List<GroupItem> groupItems;
     private List<Folder> extraTagItems;
     private List<RangeItem> rangeItems;
-    private List<ComboItem> scaleItems;
+    private List<ComboItem> channelListItems;
 
     private decimal lowLimit;
     private decimal highLimit;
 
     private List<ResultItem> resultItems;
 
-    private bool isInitialized;
-    private bool isTagValid;
+    private bool lengthIsTone;
+    private bool supportsDuplex;
     private bool isBusy;
 
     private IContainer components;
@@ -203,7 +203,7 @@ public sealed partial class OptionsPanel : UserControl
         this.groupItems = new List<GroupItem>();
         this.extraTagItems = new List<Folder>();
         this.rangeItems = new List<RangeItem>();
-        this.scaleItems = new List<ComboItem>();
+        this.channelListItems = new List<ComboItem>();
         this.resultItems = new List<ResultItem>();
 
         this.projectContext = context;
@@ -308,8 +308,8 @@ public sealed partial class OptionsPanel : UserControl
 
     private void HandleLoad(object sender, EventArgs e)
     {
-        // Runs before BuildControlItems so that isTagValid is set before anything reads it.
-        CheckTagValid();
+        // Runs before BuildControlItems so that supportsDuplex is set before anything reads it.
+        CheckDuplexSupport();
 
         BuildControlItems();
 
@@ -347,7 +347,7 @@ public sealed partial class OptionsPanel : UserControl
         RefreshView();
     }
 
-    private void CheckTagValid()
+    private void CheckDuplexSupport()
     {
         string realFileName;
 
@@ -362,7 +362,7 @@ public sealed partial class OptionsPanel : UserControl
             realFileName = project.GetDocument().GetFileName();
 
         // Whether duplex is supported is looked up by file name, not read from the device model.
-        isTagValid = DeviceCatalog.HasDuplexCapability(realFileName);
+        supportsDuplex = DeviceCatalog.HasDuplexCapability(realFileName);
     }
 
     private void BuildControlItems()

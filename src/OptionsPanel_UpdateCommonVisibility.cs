@@ -24,8 +24,8 @@ public sealed partial class OptionsPanel : UserControl
 		{
 			this.logLabel.Text = ResourceText.GetText(3584);
 		}
-		this.stopCheckBox.Visible = (this.isTagValid && channelOptions.HasAutoStop);
-		this.startCheckBox.Visible = (this.isTagValid && channelOptions.HasAutoStart);
+		this.stopCheckBox.Visible = (this.supportsDuplex && channelOptions.HasAutoStop);
+		this.startCheckBox.Visible = (this.supportsDuplex && channelOptions.HasAutoStart);
 		this.nameLabel.Visible = (this.nameTextBox.Visible = channelOptions.HasLowLimit);
 		this.sourceLabel2.Visible = (this.scaleComboBox.Visible = channelOptions.HasScale);
 		this.unitLabel2.Visible = (this.descriptionTextBox.Visible = channelOptions.HasHighLimit);
@@ -317,12 +317,12 @@ public sealed partial class OptionsPanel : UserControl
 			this.lengthComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 		}
 	}
-	private void FillIntervalItems(bool enable_)
+	private void FillIntervalItems(bool fullList)
 	{
 		// Clearing drops any earlier choice. Both lists start with the same two entries, so index
 		// 0 is always the same entry and always exists.
 		this.intervalComboBox.Items.Clear();
-		if (enable_)
+		if (fullList)
 		{
 			this.intervalComboBox.Items.AddRange(new object[]
 			{
@@ -343,7 +343,7 @@ public sealed partial class OptionsPanel : UserControl
 		}
 		this.intervalComboBox.SelectedIndex = 0;
 	}
-	private void SetSignalType(int defaultValue)
+	private void RebindFilterList(int defaultValue)
 	{
 		this.resultItems.Clear();
 		if (this.GetSignalType().Equals(SignalTypes.Analog))
@@ -402,9 +402,9 @@ public sealed partial class OptionsPanel : UserControl
 		// isBusy stays true for every list and checkbox change made during the reload and is
 		// cleared only after the last step.
 		this.isBusy = true;
-		// Runs before the reload so isTagValid is current for any step that reads it, such as the
+		// Runs before the reload so supportsDuplex is current for any step that reads it, such as the
 		// stop and start check boxes in UpdateCommonVisibility.
-		this.CheckTagValid();
+		this.CheckDuplexSupport();
 		this.LoadFromSettings();
 		if (this.GetSignalType() == SignalTypes.Digital)
 		{
@@ -412,15 +412,15 @@ public sealed partial class OptionsPanel : UserControl
 		}
 		else if (this.GetSignalType().Equals(SignalTypes.Analog))
 		{
-			this.ReloadOptionsFirst();
+			this.ReloadAnalogOptions();
 		}
 		else
 		{
-			this.ReloadOptionsSecond();
+			this.ReloadMixedOptions();
 		}
 		// Passes true only when highLimit and lowLimit are equal.
 		this.SetCheckboxStates(this.highLimit == this.lowLimit);
-		this.RebindSignalList();
+		this.RebindChannelList();
 		this.isBusy = false;
 	}
 }

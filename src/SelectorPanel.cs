@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Edits one entry of a five-tone decoder, a ChannelOptions2: its number (GetRetries), its signed
 /// word (GetPriority) and its key text (GetLabel), in a box headed by the entry's place. Edits
-/// reach the entry only through erv. A change of the number tells the subscribers whether it is
+/// reach the entry only through WriteEntry. A change of the number tells the subscribers whether it is
 /// 1, the value that lets the next entry be used.
 /// </summary>
 public sealed class SelectorPanel : UserControl
@@ -45,19 +45,19 @@ public sealed class SelectorPanel : UserControl
     }
 
     /// <summary>Whether the entry can be edited.</summary>
-    public void ers(bool value)
+    public void SetEditable(bool value)
     {
         Enabled = value;
     }
 
     /// <summary>The entry's place among the decoder's entries, from 0; the box shows it from 1.</summary>
-    public void ers(int slot)
+    public void SetSlotIndex(int slot)
     {
         box.Text = (slot + 1).ToString();
     }
 
     /// <summary>Binds the entry and shows its values; null leaves the boxes as they are.</summary>
-    public void ers(ChannelOptions2 value)
+    public void BindEntry(ChannelOptions2 value)
     {
         entry = value;
         if (entry != null)
@@ -68,7 +68,7 @@ public sealed class SelectorPanel : UserControl
         }
     }
 
-    public void ers(SlotChangedHandler handler)
+    public void AddSlotChangedHandler(SlotChangedHandler handler)
     {
         slotChanged += handler;
     }
@@ -77,7 +77,7 @@ public sealed class SelectorPanel : UserControl
     /// Writes the boxes back to the bound entry. The key text is stored as KeyCodeMap reads it,
     /// cut to its first 16 keys.
     /// </summary>
-    public void erv()
+    public void WriteEntry()
     {
         if (entry != null)
         {
