@@ -277,7 +277,7 @@ static class PacketEncoder
         int count = 0;
         foreach (Defaults channel in item.Members())
         {
-            if (count < 16)
+            if (count < SignalList.ChannelsPerZone)
             {
                 bits[count] = true;
                 data[count + 35] = (byte)channel.ID;

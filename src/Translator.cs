@@ -576,7 +576,7 @@ static class Translator
         // The loop count of 6 assumes PrimaryList holds at least six entries.
         for (count = 0; count < 6; count++)
         {
-            target.Handlers()[count].SetEntryId((int)ByteReader.ReadWord(data, count * 4));
+            target.Handlers()[count].SetEntryId(ByteReader.ReadWord(data, count * 4));
             target.Handlers()[count].SetCallType((OneTouchCallTypes)(int)data[count * 4 + 2]);
             target.Handlers()[count].SetSlot((int)data[count * 4 + 3]);
         }
@@ -666,7 +666,7 @@ static class Translator
         point.Field01((int)data[1]);
         point.Field02((int)data[2]);
         point.Field03((int)data[3]);
-        point.Field05((int)ByteReader.ReadWord(data, 4));
+        point.Field05(ByteReader.ReadWord(data, 4));
         point.Field04((int)data[6]);
         point.Field01(ByteReader.ToBool(data[7]));
         point.Field06((int)data[8]);
@@ -730,7 +730,7 @@ static class Translator
         if (signalType == SignalTypes.Analog)
         {
             point.Name = ByteReader.ReadString(data, 1, 32);
-            point.CallNumber().Assign((int)ByteReader.ReadWord(data, 34));
+            point.CallNumber().Assign(ByteReader.ReadWord(data, 34));
             point.CallMode((int)data[36]);
             point.SetCallType((CallTypes)(int)data[37]);
             point.SetStopGroup((int)data[38]);
@@ -799,7 +799,7 @@ static class Translator
         int count;
         Defaults channelRecord;
         BitArray bitarray = ByteReader.GetBits(data, 33, 2);
-        for (count = 0; count < 16; count++)
+        for (count = 0; count < SignalList.ChannelsPerZone; count++)
         {
             ID = data[count + 35];
             if (bitarray[count])
@@ -856,7 +856,7 @@ static class Translator
             channelRecord.Field07(ByteReader.ToBool(data[12]));
             channelRecord.Sequence(Placeholders.ReadTone(data, 13));
             channelRecord.Attenuation(Placeholders.ReadTone(data, 15));
-            channelRecord.Field08((int)ByteReader.ReadWord(data, 17));
+            channelRecord.Field08(ByteReader.ReadWord(data, 17));
         }
         else
         {
@@ -871,7 +871,7 @@ static class Translator
             channelRecord.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             channelRecord.Field15((int)data[13]);
             channelRecord.Field16((int)data[14]);
-            channelRecord.Field17((int)ByteReader.ReadWord(data, 15));
+            channelRecord.Field17(ByteReader.ReadWord(data, 15));
             bitarray = ByteReader.GetBits(data, 17, 1);
             channelRecord.Field09(bitarray[0]);
             channelRecord.Field18(bitarray[1]);
@@ -1263,7 +1263,7 @@ static class Translator
         value.SetTier((int)data[5]);
         value.SetBatch((int)data[6]);
         value.SetStock((int)data[7]);
-        value.SetOffset((int)ByteReader.ReadWord(data, 8));
+        value.SetOffset(ByteReader.ReadWord(data, 8));
         // Sixteen price words start at offset 12. A zero word stands for the default 2879, which
         // is stored as 287.9.
         for (int i = 0; i < 16; i++)
@@ -1315,7 +1315,7 @@ static class Translator
             value.Channels()[i].Field01((int)data[i + 8]);
             value.Channels()[i].Field02((int)data[i + 13]);
         }
-        value.Field01((int)ByteReader.ReadWord(data, 20));
+        value.Field01(ByteReader.ReadWord(data, 20));
         return true;
     }
 
@@ -1404,9 +1404,9 @@ static class Translator
         }
         camera.Field01((int)data[1]);
         camera.Field02((int)data[2]);
-        camera.Field03((int)ByteReader.ReadWord(data, 4));
-        camera.Field04((int)ByteReader.ReadWord(data, 6));
-        camera.Field05((int)ByteReader.ReadWord(data, 8));
+        camera.Field03(ByteReader.ReadWord(data, 4));
+        camera.Field04(ByteReader.ReadWord(data, 6));
+        camera.Field05(ByteReader.ReadWord(data, 8));
         return true;
     }
 
@@ -1443,7 +1443,7 @@ static class Translator
             relay.Channels()[i2].Field01((int)data[i2 + 8]);
             relay.Channels()[i2].Field02((int)data[i2 + 13]);
         }
-        relay.Field01((int)ByteReader.ReadWord(data, 20));
+        relay.Field01(ByteReader.ReadWord(data, 20));
         return true;
     }
 
@@ -1501,7 +1501,7 @@ static class Translator
             value = 15;
         }
         table.Field02(value);
-        table.Field03((int)ByteReader.ReadWord(data, 2));
+        table.Field03(ByteReader.ReadWord(data, 2));
         table.Field04((int)data[4]);
         table.Field05((int)data[5]);
         return true;
@@ -1614,7 +1614,7 @@ static class Translator
     {
         BoundedIntList list;
         list = target;
-        list.SetDelay((int)ByteReader.ReadWord(data, 0));
+        list.SetDelay(ByteReader.ReadWord(data, 0));
         list.SetTimeout((int)data[2]);
         int entryCount = data[3];
         try
@@ -1626,7 +1626,7 @@ static class Translator
             Logger.Write(string.Format(StringTable.Get(1570206154), list.Tag()));
             for (int count = 1; count < entryCount; count++)
             {
-                list.Add2((int)ByteReader.ReadWord(data, 36 + 2 * count));
+                list.Add2(ByteReader.ReadWord(data, 36 + 2 * count));
             }
         }
         catch (Exception ex)
@@ -1652,7 +1652,7 @@ static class Translator
         buffer.SetOutSound(0);
         for (count = 0; count < 6; count++)
         {
-            target.Handlers()[count].SetEntryId((int)ByteReader.ReadWord(data, count * 4));
+            target.Handlers()[count].SetEntryId(ByteReader.ReadWord(data, count * 4));
             target.Handlers()[count].SetCallType((OneTouchCallTypes)(int)data[count * 4 + 2]);
             target.Handlers()[count].SetSlot((int)data[count * 4 + 3]);
         }
@@ -1757,7 +1757,7 @@ static class Translator
         int count;
         Defaults channelRecord;
         BitArray bitarray = ByteReader.GetBits(data, 33, 2);
-        for (count = 0; count < 16; count++)
+        for (count = 0; count < SignalList.ChannelsPerZone; count++)
         {
             ID = data[count + 35];
             if (bitarray[count])
@@ -1807,7 +1807,7 @@ static class Translator
             value.Field07(ByteReader.ToBool(data[19]));
             value.Sequence(Placeholders.ReadTone(data, 20));
             value.Attenuation(Placeholders.ReadTone(data, 22));
-            value.Field08((int)ByteReader.ReadWord(data, 24));
+            value.Field08(ByteReader.ReadWord(data, 24));
         }
         else if ((int)value.Signal() == 0)
         {
@@ -1822,7 +1822,7 @@ static class Translator
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[13]);
             value.Field16((int)data[14]);
-            value.Field17((int)ByteReader.ReadWord(data, 15));
+            value.Field17(ByteReader.ReadWord(data, 15));
             bitarray = ByteReader.GetBits(data, 17, 1);
             value.Field09(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -1840,7 +1840,7 @@ static class Translator
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[13]);
             value.Field16((int)data[14]);
-            value.Field17((int)ByteReader.ReadWord(data, 15));
+            value.Field17(ByteReader.ReadWord(data, 15));
             bitarray = ByteReader.GetBits(data, 17, 1);
             value.Field09(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -1854,7 +1854,7 @@ static class Translator
             value.Field07(ByteReader.ToBool(data[19]));
             value.Sequence(Placeholders.ReadTone(data, 20));
             value.Attenuation(Placeholders.ReadTone(data, 22));
-            value.Field08((int)ByteReader.ReadWord(data, 24));
+            value.Field08(ByteReader.ReadWord(data, 24));
         }
         // The common tail starts at 26 in this layout, seven bytes later than in
         // ReadSignalTableExtended.
@@ -1894,7 +1894,7 @@ static class Translator
         }
         point.Field01((int)data[1]);
         point.Field02((int)data[2]);
-        point.Field03((int)ByteReader.ReadWord(data, 3));
+        point.Field03(ByteReader.ReadWord(data, 3));
         point.Field04((int)data[5]);
         int value = data[6];
         if (value == 255) value = 15;
@@ -1948,8 +1948,7 @@ static class Translator
             point.ID = ID;
             target.Add(point);
         }
-        int first = ByteReader.ReadWord(data, 1);
-        if (first == Defaults.FirstId())
+        if (ByteReader.ReadWord(data, 1) == Defaults.FirstId())
         {
             point.AddMember(Defaults.FirstId());
         }
@@ -1967,11 +1966,11 @@ static class Translator
                 return false;
         }
         // Bytes 36 and 38 are not read; byte 38 serves only as the member count above.
-        point.Field01((int)ByteReader.ReadWord(data, 33));
+        point.Field01(ByteReader.ReadWord(data, 33));
         point.Field02((int)data[35]);
         point.Field03(data[37] * 250);
         point.Field04(ByteReader.ToBool(data[39]));
-        point.Field05((int)ByteReader.ReadWord(data, 40));
+        point.Field05(ByteReader.ReadWord(data, 40));
         point.Name = ByteReader.ReadString(data, 42, 32);
         return true;
     }
@@ -1981,7 +1980,7 @@ static class Translator
         RetryPolicy list = target;
         list.Enabled(ByteReader.ToBool(data[0]));
         list.Retries((int)data[1]);
-        list.Timeout((int)ByteReader.ReadWord(data, 2));
+        list.Timeout(ByteReader.ReadWord(data, 2));
         return true;
     }
 
@@ -2085,10 +2084,9 @@ static class Translator
             target.TimeZoneHours(target.TimeZoneHours() - 256);
         }
 
-        DateTimeOffset now = DateTimeOffset.UtcNow;
         // The offset built from the zone fields is the zone negated, hours and minutes alike, so
         // the UTC date parts stored below are the current time in the radio's zone.
-        DateTimeOffset deviceTime = new DateTimeOffset(now.Ticks, new TimeSpan(-target.TimeZoneHours(), -target.TimeZoneMinutes(), 0));
+        DateTimeOffset deviceTime = new DateTimeOffset(DateTimeOffset.UtcNow.Ticks, new TimeSpan(-target.TimeZoneHours(), -target.TimeZoneMinutes(), 0));
         target.Setting01((short)deviceTime.UtcDateTime.Year);
         target.Setting02((short)deviceTime.UtcDateTime.Month);
         target.Setting05((short)deviceTime.UtcDateTime.Day);
@@ -2135,7 +2133,7 @@ static class Translator
         for (count = 0; count < 6; count++)
         {
             target.Handlers()[count].SetCallMode((CallModes)(int)data[count * 6]);
-            target.Handlers()[count].SetEntryId((int)ByteReader.ReadWord(data, count * 6 + 2));
+            target.Handlers()[count].SetEntryId(ByteReader.ReadWord(data, count * 6 + 2));
             target.Handlers()[count].SetCallType((OneTouchCallTypes)(int)data[count * 6 + 4]);
             target.Handlers()[count].SetSlot((int)data[count * 6 + 5]);
         }
@@ -2163,7 +2161,7 @@ static class Translator
         for (count = 0; count < 6; count++)
         {
             target.Handlers()[count].SetCallMode((CallModes)(int)data[count * 6]);
-            target.Handlers()[count].SetEntryId((int)ByteReader.ReadWord(data, count * 6 + 2));
+            target.Handlers()[count].SetEntryId(ByteReader.ReadWord(data, count * 6 + 2));
             target.Handlers()[count].SetCallType((OneTouchCallTypes)(int)data[count * 6 + 4]);
             target.Handlers()[count].SetSlot((int)data[count * 6 + 5]);
         }
@@ -2269,7 +2267,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 32));
             value.Attenuation(Placeholders.ReadTone(data, 34));
-            value.Field08((int)ByteReader.ReadWord(data, 36));
+            value.Field08(ByteReader.ReadWord(data, 36));
         }
         else if ((int)value.Signal() == 0)
         {
@@ -2283,8 +2281,8 @@ static class Translator
             value.Field14(bitarray[5]);
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
-            value.Field16((int)ByteReader.ReadWord(data, 15));
-            value.Field17((int)ByteReader.ReadWord(data, 17));
+            value.Field16(ByteReader.ReadWord(data, 15));
+            value.Field17(ByteReader.ReadWord(data, 17));
             bitarray = ByteReader.GetBits(data, 19, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -2313,8 +2311,8 @@ static class Translator
             value.Field14(bitarray[5]);
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
-            value.Field16((int)ByteReader.ReadWord(data, 15));
-            value.Field17((int)ByteReader.ReadWord(data, 17));
+            value.Field16(ByteReader.ReadWord(data, 15));
+            value.Field17(ByteReader.ReadWord(data, 17));
             bitarray = ByteReader.GetBits(data, 19, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -2351,7 +2349,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 32));
             value.Attenuation(Placeholders.ReadTone(data, 34));
-            value.Field08((int)ByteReader.ReadWord(data, 36));
+            value.Field08(ByteReader.ReadWord(data, 36));
         }
         // Two tail bytes: bits 1 and 2 form a 2-bit field and bits 4 to 7 a 4-bit field. The word
         // at 40 is read in addition to the bit flag.
@@ -2363,8 +2361,7 @@ static class Translator
         value.Field35(bitarray[8]);
         value.Field36(bitarray[9]);
         value.Field37(bitarray[10]);
-        int word = ByteReader.ReadWord(data, 40);
-        value.Field36(word);
+        value.Field36(ByteReader.ReadWord(data, 40));
         value.Field13(data[42] * 15);
         value.Field20((int)data[43]);
         value.Signal(ByteReader.ReadString(data, 44, 32));
@@ -2405,7 +2402,7 @@ static class Translator
         int count;
         Defaults channelRecord;
         BitArray bitarray = ByteReader.GetBits(data, 33, 2);
-        for (count = 0; count < 16; count++)
+        for (count = 0; count < SignalList.ChannelsPerZone; count++)
         {
             ID = ByteReader.ReadWord(data, count * 2 + 35);
             if (bitarray[count])
@@ -2463,7 +2460,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 29));
             value.Attenuation(Placeholders.ReadTone(data, 31));
-            value.Field08((int)ByteReader.ReadWord(data, 33));
+            value.Field08(ByteReader.ReadWord(data, 33));
         }
         else if ((int)value.Signal() == 0)
         {
@@ -2478,7 +2475,7 @@ static class Translator
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
             value.Field16((int)data[15]);
-            value.Field17((int)ByteReader.ReadWord(data, 16));
+            value.Field17(ByteReader.ReadWord(data, 16));
             bitarray = ByteReader.GetBits(data, 18, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -2500,7 +2497,7 @@ static class Translator
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
             value.Field16((int)data[15]);
-            value.Field17((int)ByteReader.ReadWord(data, 16));
+            value.Field17(ByteReader.ReadWord(data, 16));
             bitarray = ByteReader.GetBits(data, 18, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -2529,7 +2526,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 29));
             value.Attenuation(Placeholders.ReadTone(data, 31));
-            value.Field08((int)ByteReader.ReadWord(data, 33));
+            value.Field08(ByteReader.ReadWord(data, 33));
         }
 
         bitarray = ByteReader.GetBits(data, 35, 2);
@@ -2588,7 +2585,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 22));
             value.Attenuation(Placeholders.ReadTone(data, 24));
-            value.Field08((int)ByteReader.ReadWord(data, 26));
+            value.Field08(ByteReader.ReadWord(data, 26));
         }
         else if ((int)value.Signal() == 0)
         {
@@ -2603,7 +2600,7 @@ static class Translator
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
             value.Field16((int)data[15]);
-            value.Field17((int)ByteReader.ReadWord(data, 16));
+            value.Field17(ByteReader.ReadWord(data, 16));
             bitarray = ByteReader.GetBits(data, 18, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -2629,7 +2626,7 @@ static class Translator
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
             value.Field16((int)data[15]);
-            value.Field17((int)ByteReader.ReadWord(data, 16));
+            value.Field17(ByteReader.ReadWord(data, 16));
             bitarray = ByteReader.GetBits(data, 18, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -2650,7 +2647,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 22));
             value.Attenuation(Placeholders.ReadTone(data, 24));
-            value.Field08((int)ByteReader.ReadWord(data, 26));
+            value.Field08(ByteReader.ReadWord(data, 26));
         }
         bitarray = ByteReader.GetBits(data, 28, 2);
         value.Signal(bitarray[0]);
@@ -2715,7 +2712,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 30));
             value.Attenuation(Placeholders.ReadTone(data, 32));
-            value.Field08((int)ByteReader.ReadWord(data, 34));
+            value.Field08(ByteReader.ReadWord(data, 34));
         }
         else if ((int)value.Signal() == 0)
         {
@@ -2729,8 +2726,8 @@ static class Translator
             value.Field14(bitarray[5]);
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
-            value.Field16((int)ByteReader.ReadWord(data, 15));
-            value.Field17((int)ByteReader.ReadWord(data, 17));
+            value.Field16(ByteReader.ReadWord(data, 15));
+            value.Field17(ByteReader.ReadWord(data, 17));
             bitarray = ByteReader.GetBits(data, 19, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -2751,8 +2748,8 @@ static class Translator
             value.Field14(bitarray[5]);
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
-            value.Field16((int)ByteReader.ReadWord(data, 15));
-            value.Field17((int)ByteReader.ReadWord(data, 17));
+            value.Field16(ByteReader.ReadWord(data, 15));
+            value.Field17(ByteReader.ReadWord(data, 17));
             bitarray = ByteReader.GetBits(data, 19, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -2781,7 +2778,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 30));
             value.Attenuation(Placeholders.ReadTone(data, 32));
-            value.Field08((int)ByteReader.ReadWord(data, 34));
+            value.Field08(ByteReader.ReadWord(data, 34));
         }
         bitarray = ByteReader.GetBits(data, 36, 2);
         value.Signal(bitarray[0]);
@@ -2791,8 +2788,7 @@ static class Translator
         value.Field35(bitarray[8]);
         value.Field36(bitarray[9]);
         value.Field37(bitarray[10]);
-        int word = ByteReader.ReadWord(data, 38);
-        value.Field36(word);
+        value.Field36(ByteReader.ReadWord(data, 38));
         value.Field13(data[40] * 15);
         value.Field20((int)data[41]);
         value.Signal(ByteReader.ReadString(data, 42, 32));
@@ -2841,7 +2837,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 23));
             value.Attenuation(Placeholders.ReadTone(data, 25));
-            value.Field08((int)ByteReader.ReadWord(data, 27));
+            value.Field08(ByteReader.ReadWord(data, 27));
         }
         else if ((int)value.Signal() == 0)
         {
@@ -2855,8 +2851,8 @@ static class Translator
             value.Field14(bitarray[5]);
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
-            value.Field16((int)ByteReader.ReadWord(data, 15));
-            value.Field17((int)ByteReader.ReadWord(data, 17));
+            value.Field16(ByteReader.ReadWord(data, 15));
+            value.Field17(ByteReader.ReadWord(data, 17));
             bitarray = ByteReader.GetBits(data, 19, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -2879,8 +2875,8 @@ static class Translator
             value.Field14(bitarray[5]);
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
-            value.Field16((int)ByteReader.ReadWord(data, 15));
-            value.Field17((int)ByteReader.ReadWord(data, 17));
+            value.Field16(ByteReader.ReadWord(data, 15));
+            value.Field17(ByteReader.ReadWord(data, 17));
             bitarray = ByteReader.GetBits(data, 19, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -2901,7 +2897,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 23));
             value.Attenuation(Placeholders.ReadTone(data, 25));
-            value.Field08((int)ByteReader.ReadWord(data, 27));
+            value.Field08(ByteReader.ReadWord(data, 27));
         }
         bitarray = ByteReader.GetBits(data, 29, 2);
         value.Signal(bitarray[0]);
@@ -2911,8 +2907,7 @@ static class Translator
         value.Field35(bitarray[8]);
         value.Field36(bitarray[9]);
         value.Field37(bitarray[10]);
-        int word = ByteReader.ReadWord(data, 31);
-        value.Field36(word);
+        value.Field36(ByteReader.ReadWord(data, 31));
         value.Field13(data[33] * 15);
         value.Field20((int)data[34]);
         value.Signal(ByteReader.ReadString(data, 35, 32));
@@ -2961,7 +2956,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 23));
             value.Attenuation(Placeholders.ReadTone(data, 25));
-            value.Field08((int)ByteReader.ReadWord(data, 27));
+            value.Field08(ByteReader.ReadWord(data, 27));
         }
         else if ((int)value.Signal() == 0)
         {
@@ -2975,8 +2970,8 @@ static class Translator
             value.Field14(bitarray[5]);
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
-            value.Field16((int)ByteReader.ReadWord(data, 15));
-            value.Field17((int)ByteReader.ReadWord(data, 17));
+            value.Field16(ByteReader.ReadWord(data, 15));
+            value.Field17(ByteReader.ReadWord(data, 17));
             bitarray = ByteReader.GetBits(data, 19, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -2999,8 +2994,8 @@ static class Translator
             value.Field14(bitarray[5]);
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
-            value.Field16((int)ByteReader.ReadWord(data, 15));
-            value.Field17((int)ByteReader.ReadWord(data, 17));
+            value.Field16(ByteReader.ReadWord(data, 15));
+            value.Field17(ByteReader.ReadWord(data, 17));
             bitarray = ByteReader.GetBits(data, 19, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -3021,7 +3016,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 23));
             value.Attenuation(Placeholders.ReadTone(data, 25));
-            value.Field08((int)ByteReader.ReadWord(data, 27));
+            value.Field08(ByteReader.ReadWord(data, 27));
         }
         bitarray = ByteReader.GetBits(data, 29, 2);
         value.Signal(bitarray[0]);
@@ -3031,8 +3026,7 @@ static class Translator
         value.Field35(bitarray[9]);
         value.Field36(bitarray[10]);
         value.Field37(bitarray[11]);
-        int word = ByteReader.ReadWord(data, 31);
-        value.Field36(word);
+        value.Field36(ByteReader.ReadWord(data, 31));
         value.Field13(data[33] * 15);
         value.Field20((int)data[34]);
         value.Signal(ByteReader.ReadString(data, 35, 32));
@@ -3084,7 +3078,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 32));
             value.Attenuation(Placeholders.ReadTone(data, 34));
-            value.Field08((int)ByteReader.ReadWord(data, 36));
+            value.Field08(ByteReader.ReadWord(data, 36));
         }
         else if ((int)value.Signal() == 0)
         {
@@ -3098,8 +3092,8 @@ static class Translator
             value.Field14(bitarray[5]);
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
-            value.Field16((int)ByteReader.ReadWord(data, 15));
-            value.Field17((int)ByteReader.ReadWord(data, 17));
+            value.Field16(ByteReader.ReadWord(data, 15));
+            value.Field17(ByteReader.ReadWord(data, 17));
             bitarray = ByteReader.GetBits(data, 19, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -3146,8 +3140,8 @@ static class Translator
             value.Field14(bitarray[5]);
             value.Field12(ByteReader.ReadBits(bitarray, 6, 2));
             value.Field15((int)data[14]);
-            value.Field16((int)ByteReader.ReadWord(data, 15));
-            value.Field17((int)ByteReader.ReadWord(data, 17));
+            value.Field16(ByteReader.ReadWord(data, 15));
+            value.Field17(ByteReader.ReadWord(data, 17));
             bitarray = ByteReader.GetBits(data, 19, 2);
             value.Field29(bitarray[0]);
             value.Field18(bitarray[1]);
@@ -3184,7 +3178,7 @@ static class Translator
             value.Field28(ByteReader.ReadBits(bitarray, 4, 3));
             value.Sequence(Placeholders.ReadTone(data, 32));
             value.Attenuation(Placeholders.ReadTone(data, 34));
-            value.Field08((int)ByteReader.ReadWord(data, 36));
+            value.Field08(ByteReader.ReadWord(data, 36));
         }
         // The tail has the same shape as ReadSignalDetail's, at offsets 38 to 75.
         bitarray = ByteReader.GetBits(data, 38, 2);
@@ -3196,8 +3190,7 @@ static class Translator
         value.Field35(bitarray[8]);
         value.Field36(bitarray[9]);
         value.Field37(bitarray[10]);
-        int word = ByteReader.ReadWord(data, 40);
-        value.Field36(word);
+        value.Field36(ByteReader.ReadWord(data, 40));
         value.Field13(data[42] * 15);
         value.Field20((int)data[43]);
         value.Signal(ByteReader.ReadString(data, 44, 32));
