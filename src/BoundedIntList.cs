@@ -20,7 +20,7 @@ public sealed class BoundedIntList {
 		IList = new List<int>();
 		// The list starts with one value, so Count is 1 after construction and a capacity of 1
 		// leaves no room for Add2.
-		IList.Add(Defaults.fvl());
+		IList.Add(Defaults.FirstId());
 	}
 	public int Capacity() {
 		return capacity;

@@ -90,12 +90,12 @@ public sealed class ItemEditor : UserControl {
 			return;
 		}
 		if(_model != null) {
-			labDescription.Text = _model.gnx();
+			labDescription.Text = _model.GetName();
 			if(_accessPolicy.IsAdministrator()) {
 				// The source is rebound on every update so the list matches the current model
 				// before the stored value is selected.
 				comParamAVG.DataSource = this._context.GetRegistrar().ays(true);
-				comParamAVG.SelectedValue = _model.gny().akq();
+				comParamAVG.SelectedValue = _model.Settings().akq();
 				// A stored value missing from the list leaves SelectedValue null, so the first
 				// entry is chosen when any exist.
 				if(comParamAVG.SelectedValue == null && comParamAVG.Items.Count > 0) {
@@ -103,16 +103,16 @@ public sealed class ItemEditor : UserControl {
 				}
 			}
 			if(_accessPolicy.IsOwner()) {
-				comColorMap.SelectedValue = _model.gny().akp();
+				comColorMap.SelectedValue = _model.Settings().akp();
 				if(comColorMap.SelectedValue == null && comColorMap.Items.Count > 0) {
 					comColorMap.SelectedIndex = 0;
 				}
 			}
 			if(_accessPolicy.IsSuperUser()) {
-				chkAutoExpTimeOn.Checked = Convert.ToBoolean(_model.gny().akr());
+				chkAutoExpTimeOn.Checked = Convert.ToBoolean(_model.Settings().akr());
 			}
 			if(_accessPolicy.IsDefaultGranted()) {
-				chkAGCon.Checked = Convert.ToBoolean(_model.gny().aks());
+				chkAGCon.Checked = Convert.ToBoolean(_model.Settings().aks());
 			}
 			if(_accessPolicy.CanViewDetails()) {
 				// Walks the selectors by their designer names radAVG, radAVGFixed and radCptrAVG; a
@@ -124,14 +124,14 @@ public sealed class ItemEditor : UserControl {
 						continue;
 					}
 					rad.SetSlotIndex(i);
-					rad.BindEntry(_model.gnz()[i]);
+					rad.BindEntry(_model.Entries()[i]);
 					// The first selector always gets true; each later one gets true only when the
 					// previous channel's GetRetries is exactly 1.
 					if(i == 0) {
 						rad.SetEditable(true);
 					}
 					else {
-						rad.SetEditable(_model.gnz()[i - 1].GetRetries() == 1);
+						rad.SetEditable(_model.Entries()[i - 1].GetRetries() == 1);
 					}
 				}
 			}
@@ -142,17 +142,17 @@ public sealed class ItemEditor : UserControl {
 		if(_model != null) {
 			if(_accessPolicy.IsOwner()) {
 				// The cast throws if no item is selected, since SelectedValue is then null.
-				_model.gny().akp((int)comColorMap.SelectedValue);
+				_model.Settings().akp((int)comColorMap.SelectedValue);
 			}
 			if(_accessPolicy.IsAdministrator()) {
-				_model.gny().akq((int)comParamAVG.SelectedValue);
+				_model.Settings().akq((int)comParamAVG.SelectedValue);
 			}
 			if(_accessPolicy.IsSuperUser()) {
 				// The model stores the checkbox as 1 or 0.
-				_model.gny().akr(chkAutoExpTimeOn.Checked ? 1 : 0);
+				_model.Settings().akr(chkAutoExpTimeOn.Checked ? 1 : 0);
 			}
 			if(_accessPolicy.IsDefaultGranted()) {
-				_model.gny().aks(chkAGCon.Checked ? 1 : 0);
+				_model.Settings().aks(chkAGCon.Checked ? 1 : 0);
 			}
 			if(_accessPolicy.HasReadAccess()) {
 				for(var i = 0;i < 3;i++) {

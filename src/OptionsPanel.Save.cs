@@ -180,7 +180,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.RangeId = RangeItem.bma().ID;
+				this.tagSource.RangeId = RangeItem.Blank().ID;
 			}
 		}
 		// The numeric value is truncated to int in the same way as maxNumeric.
@@ -463,7 +463,7 @@ public sealed partial class OptionsPanel : UserControl
 			}
 			else
 			{
-				this.tagSource.RangeId = RangeItem.bma().ID;
+				this.tagSource.RangeId = RangeItem.Blank().ID;
 			}
 		}
 		if (this.digitalOptions.HasMin)

@@ -1409,14 +1409,12 @@ static class RadioUsbLink
   {
     if (context.GetFactory().CreateDocument().SupportsDigitalAddress())
     {
-      CallItem value;
       byte[] record;
       byte[] section;
       List<CallItem> items = item.GetAllChannels();
       foreach (CallItem target in items)
       {
-        value = target;
-        record = PacketEncoder.Encode(context.GetOptions().GetDigitalAddressCode(), value);
+        record = PacketEncoder.Encode(context.GetOptions().GetDigitalAddressCode(), target);
         section = FrameBuilder.Build(OptionType.DigitalAddress, context.GetOptions().GetDigitalAddressCode(), record);
         if (!SendPacket(section, device))
         {
@@ -1496,14 +1494,12 @@ static class RadioUsbLink
   /// <summary>Отправить списки сканирования</summary>
   private static bool SendSettings(AppContext context, RangeRule item, BFDX.IO.USB.ProUSB device)
   {
-    ChannelItem value;
     byte[] record;
     byte[] section;
     List<ChannelItem> items = item.GetItems();
     foreach (ChannelItem target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetScanCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetScanCode(), target);
       section = FrameBuilder.Build(OptionType.Scan, context.GetOptions().GetScanCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1524,14 +1520,12 @@ static class RadioUsbLink
   /// <summary>Отправить списки роуминга</summary>
   private static bool SendSettings(AppContext context, ChannelEntryList item, BFDX.IO.USB.ProUSB device)
   {
-    Alarm value;
     byte[] record;
     byte[] section;
     List<Alarm> items = item.ToList();
     foreach (Alarm target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetRoamCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetRoamCode(), target);
       section = FrameBuilder.Build(OptionType.Roam, context.GetOptions().GetRoamCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1544,14 +1538,12 @@ static class RadioUsbLink
   /// <summary>Отправить системы двухтональной сигнализации</summary>
   private static bool SendSettings(AppContext context, RateTable item, BFDX.IO.USB.ProUSB device)
   {
-    ProductRecord2 value;
     byte[] record;
     byte[] section;
     List<ProductRecord2> items = item.GetItems();
     foreach (ProductRecord2 target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetTwoToneSystemCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetTwoToneSystemCode(), target);
       section = FrameBuilder.Build(OptionType.TwoToneSystem, context.GetOptions().GetTwoToneSystemCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1564,14 +1556,12 @@ static class RadioUsbLink
   /// <summary>Отправить контакты двухтональной сигнализации</summary>
   private static bool SendSettings(AppContext context, TimerTable item, BFDX.IO.USB.ProUSB device)
   {
-    Counter value;
     byte[] record;
     byte[] section;
     List<Counter> items = item.GetItems();
     foreach (Counter target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetTwoToneContactCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetTwoToneContactCode(), target);
       section = FrameBuilder.Build(OptionType.TwoToneContact, context.GetOptions().GetTwoToneContactCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1584,14 +1574,12 @@ static class RadioUsbLink
   /// <summary>Отправить свойства двухтональной сигнализации</summary>
   private static bool SendSettings(AppContext context, MixerTable item, BFDX.IO.USB.ProUSB device)
   {
-    Actuator value;
     byte[] record;
     byte[] section;
     List<Actuator> items = item.GetItems();
     foreach (Actuator target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetTwoTonePropertyCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetTwoTonePropertyCode(), target);
       section = FrameBuilder.Build(OptionType.TwoToneProperty, context.GetOptions().GetTwoTonePropertyCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1616,14 +1604,12 @@ static class RadioUsbLink
   /// <summary>Отправить последовательности пятитональной сигнализации</summary>
   private static bool SendSettings(AppContext context, ProfileTable item, BFDX.IO.USB.ProUSB device)
   {
-    Controller value;
     byte[] record;
     byte[] section;
     List<Controller> items = item.GetItems();
     foreach (Controller target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneSequenceCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneSequenceCode(), target);
       section = FrameBuilder.Build(OptionType.FiveToneSequence, context.GetOptions().GetFiveToneSequenceCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1636,14 +1622,12 @@ static class RadioUsbLink
   /// <summary>Отправить кодировщики пятитональной сигнализации</summary>
   private static bool SendSettings(AppContext context, AlarmTable item, BFDX.IO.USB.ProUSB device)
   {
-    NamedItem value;
     byte[] record;
     byte[] section;
     List<NamedItem> items = item.GetItems();
     foreach (NamedItem target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneEncodeCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneEncodeCode(), target);
       section = FrameBuilder.Build(OptionType.FiveToneEncode, context.GetOptions().GetFiveToneEncodeCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1656,14 +1640,12 @@ static class RadioUsbLink
   /// <summary>Отправить декодеры пятитональной сигнализации</summary>
   private static bool SendSettings(AppContext context, SceneTable item, BFDX.IO.USB.ProUSB device)
   {
-    ItemModel value;
     byte[] record;
     byte[] section;
     List<ItemModel> items = item.GetItems();
     foreach (ItemModel target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneDecodeCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneDecodeCode(), target);
       section = FrameBuilder.Build(OptionType.FiveToneDecode, context.GetOptions().GetFiveToneDecodeCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1676,14 +1658,12 @@ static class RadioUsbLink
   /// <summary>Отправить автоответы пятитональной сигнализации</summary>
   private static bool SendSettings(AppContext context, CurveTable item, BFDX.IO.USB.ProUSB device)
   {
-    Ledger value;
     byte[] record;
     byte[] section;
     List<Ledger> items = item.GetItems();
     foreach (Ledger target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneAutoReplyCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneAutoReplyCode(), target);
       section = FrameBuilder.Build(OptionType.FiveToneAutoReply, context.GetOptions().GetFiveToneAutoReplyCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1696,14 +1676,12 @@ static class RadioUsbLink
   /// <summary>Отправить системы пятитональной сигнализации</summary>
   private static bool SendSettings(AppContext context, LevelCurveTable item, BFDX.IO.USB.ProUSB device)
   {
-    ProductRecord value;
     byte[] record;
     byte[] section;
     List<ProductRecord> items = item.GetItems();
     foreach (ProductRecord target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneSystemCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneSystemCode(), target);
       section = FrameBuilder.Build(OptionType.FiveToneSystem, context.GetOptions().GetFiveToneSystemCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1716,14 +1694,12 @@ static class RadioUsbLink
   /// <summary>Отправить контакты пятитональной сигнализации</summary>
   private static bool SendSettings(AppContext context, LabelSettings item, BFDX.IO.USB.ProUSB device)
   {
-    Account value;
     byte[] record;
     byte[] section;
     List<Account> items = item.GetItems();
     foreach (Account target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneContactCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveToneContactCode(), target);
       section = FrameBuilder.Build(OptionType.FiveToneContact, context.GetOptions().GetFiveToneContactCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1736,14 +1712,12 @@ static class RadioUsbLink
   /// <summary>Отправить свойства пятитональной сигнализации</summary>
   private static bool SendSettings(AppContext context, EventTable item, BFDX.IO.USB.ProUSB device)
   {
-    Motor value;
     byte[] record;
     byte[] section;
     List<Motor> items = item.GetItems();
     foreach (Motor target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetFiveTonePropertyCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetFiveTonePropertyCode(), target);
       section = FrameBuilder.Build(OptionType.FiveToneProperty, context.GetOptions().GetFiveTonePropertyCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1768,14 +1742,12 @@ static class RadioUsbLink
   /// <summary>Отправить кодировщики DTMF</summary>
   private static bool SendSettings(AppContext context, EnergyTable item, BFDX.IO.USB.ProUSB device)
   {
-    Fan value;
     byte[] record;
     byte[] section;
     List<Fan> items = item.GetItems();
     foreach (Fan target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetDtmfEncodeCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetDtmfEncodeCode(), target);
       section = FrameBuilder.Build(OptionType.DtmfEncode, context.GetOptions().GetDtmfEncodeCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1788,14 +1760,12 @@ static class RadioUsbLink
   /// <summary>Отправить декодеры DTMF</summary>
   private static bool SendSettings(AppContext context, WindowTable item, BFDX.IO.USB.ProUSB device)
   {
-    Heater value;
     byte[] record;
     byte[] section;
     List<Heater> items = item.GetItems();
     foreach (Heater target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetDtmfDecodeCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetDtmfDecodeCode(), target);
       section = FrameBuilder.Build(OptionType.DtmfDecode, context.GetOptions().GetDtmfDecodeCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1808,14 +1778,12 @@ static class RadioUsbLink
   /// <summary>Отправить автоответы DTMF</summary>
   private static bool SendSettings(AppContext context, PointTable item, BFDX.IO.USB.ProUSB device)
   {
-    ConfigEntry value;
     byte[] record;
     byte[] section;
     List<ConfigEntry> items = item.GetItems();
     foreach (ConfigEntry target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetDtmfAutoReplyCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetDtmfAutoReplyCode(), target);
       section = FrameBuilder.Build(OptionType.DtmfAutoReply, context.GetOptions().GetDtmfAutoReplyCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1828,14 +1796,12 @@ static class RadioUsbLink
   /// <summary>Отправить системы DTMF</summary>
   private static bool SendSettings(AppContext context, ZoneSettings item, BFDX.IO.USB.ProUSB device)
   {
-    Camera value;
     byte[] record;
     byte[] section;
     List<Camera> items = item.GetItems();
     foreach (Camera target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetDtmfSystemCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetDtmfSystemCode(), target);
       section = FrameBuilder.Build(OptionType.DtmfSystem, context.GetOptions().GetDtmfSystemCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1848,14 +1814,12 @@ static class RadioUsbLink
   /// <summary>Отправить контакты DTMF</summary>
   private static bool SendSettings(AppContext context, MessageTable item, BFDX.IO.USB.ProUSB device)
   {
-    Probe value;
     byte[] record;
     byte[] section;
     List<Probe> items = item.GetItems();
     foreach (Probe target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetDtmfContactCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetDtmfContactCode(), target);
       section = FrameBuilder.Build(OptionType.DtmfContact, context.GetOptions().GetDtmfContactCode(), record);
       if (!SendPacket(section, device))
       {
@@ -1868,14 +1832,12 @@ static class RadioUsbLink
   /// <summary>Отправить свойства DTMF</summary>
   private static bool SendSettings(AppContext context, HistoryTable item, BFDX.IO.USB.ProUSB device)
   {
-    Relay2 value;
     byte[] record;
     byte[] section;
     List<Relay2> items = item.GetItems();
     foreach (Relay2 target in items)
     {
-      value = target;
-      record = PacketEncoder.Encode(context.GetOptions().GetDtmfPropertyCode(), value);
+      record = PacketEncoder.Encode(context.GetOptions().GetDtmfPropertyCode(), target);
       section = FrameBuilder.Build(OptionType.DtmfProperty, context.GetOptions().GetDtmfPropertyCode(), record);
       if (!SendPacket(section, device))
       {

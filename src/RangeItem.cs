@@ -34,7 +34,6 @@ public sealed class RangeItem : IComparable
     }
 
     public static RangeItem CreateNone() { return Blank(); }
-    public static RangeItem bma() { return Blank(); }
 
     /// <summary>The item that stands for every entry.</summary>
     public static RangeItem CreateAll() { return new RangeItem(Defaults.EndId(), Defaults.EndId()); }

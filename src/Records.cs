@@ -424,9 +424,6 @@ public sealed class ItemModel : Record
 
     public FieldSet Settings() { return settings; }
     public FieldEntry[] Entries() { return entries; }
-    public string gnx() { return GetName(); }
-    public FieldSet gny() { return Settings(); }
-    public ChannelOptions2[] gnz() { return Entries(); }
     public FieldSet GetAccess() { return Settings(); }
     public FieldEntry[] GetEntries() { return Entries(); }
 }
@@ -664,11 +661,6 @@ public sealed class Defaults : Record
     public static int EndId()
     {
         return 0xFFFF;
-    }
-
-    public static int fvl()
-    {
-        return FirstId();
     }
 
     public static int NoneValue()
