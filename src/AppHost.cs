@@ -45,7 +45,7 @@ internal sealed partial class AppHost : AppContext {
 
     /// <summary>
     /// Field order matters: the registrar below is given this host and reads GetCatalog() in its
-    /// own constructor, so the catalog must be assigned before line 50 runs.
+    /// own constructor, so the catalog must be assigned before the registrar is built.
     /// </summary>
     public AppHost(ConfigSource source, ServiceProfile functions, bool initialize) {
         this.registry = new ObjectRegistry();
@@ -669,7 +669,7 @@ internal sealed partial class AppHost : AppContext {
         #region Constructors
 
         /// <summary>
-        /// Registration order matters. GetMetadata() is only valid after the ModelMetadata on line 608
+        /// Registration order matters. GetMetadata() is only valid after the ModelMetadata below
         /// is registered, and its range and functions must be set before later tables read it.
         /// </summary>
         public ServiceRegistrar(AppContext context, ConfigSource source, ServiceProfile functions) {
