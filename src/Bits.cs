@@ -21,19 +21,9 @@ public sealed class Bits
         this.value = value;
     }
 
-    public int Value()
-    {
-        return value;
-    }
-
-    public void Value(int value)
-    {
-        this.value = value;
-    }
-
     public void Assign(int value)
     {
-        Value(value);
+        SetValue(value);
     }
 
     /// <summary>The number step places on, starting over at 1 past MaxNumber.</summary>

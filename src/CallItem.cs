@@ -76,19 +76,9 @@ public sealed class CallItem
         return callType;
     }
 
-    public CallTypes CallType()
-    {
-        return callType;
-    }
-
-    public void CallType(CallTypes value)
-    {
-        callType = value;
-    }
-
     public void SetCallType(CallTypes value)
     {
-        CallType(value);
+        callType = value;
     }
 
     /// <summary>Attaches the entry to the list that holds it.</summary>

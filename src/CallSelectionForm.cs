@@ -361,7 +361,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			{
 				CallItem item = new CallItem(BFDX.DP015P2.BaseClass.Datas.CallTypes.Group, true, false);
 				item.Name = organization.Name;
-				item.GetNumber().Value(organization.Number);
+				item.GetNumber().SetValue(organization.Number);
 				SelectedTargets.Add(item);
 				return true;
 			}
@@ -385,7 +385,7 @@ public sealed class CallSelectionForm : global::System.Windows.Forms.Form
 			{
 				CallItem item = new CallItem(BFDX.DP015P2.BaseClass.Datas.CallTypes.Private, true, false);
 				item.Name = device.Name;
-				item.GetNumber().Value(device.Number);
+				item.GetNumber().SetValue(device.Number);
 				SelectedTargets.Add(item);
 				return true;
 			}

@@ -66,13 +66,13 @@ public abstract class ChannelCollection
     {
         CallItem channel = new CallItem(callType);
         
-        channel.CallType(callType);
+        channel.SetCallType(callType);
 
         // The index and name are assigned only when IsPlaceholder() is false; an entry for which IsPlaceholder() is
         // true keeps its defaults.
         if (!channel.IsPlaceholder())
         {
-            channel.GetNumber().Value(this.FindFreeIndex(callType, ServiceActivate));
+            channel.GetNumber().SetValue(this.FindFreeIndex(callType, ServiceActivate));
             // The name count starts at 1 and GenerateName moves past any name already taken, so
             // with "Contact 1" taken the entry gets the next free number.
             channel.Name = this.GenerateName(1);
@@ -102,7 +102,7 @@ public abstract class ChannelCollection
             }
             
             // At most one entry of call type All may be in the list.
-            if (channel.CallType() == BFDX.DP015P2.BaseClass.Datas.CallTypes.All && this.HasAllCallType())
+            if (channel.GetCallType() == BFDX.DP015P2.BaseClass.Datas.CallTypes.All && this.HasAllCallType())
             {
                 return false;
             }
@@ -127,14 +127,14 @@ public abstract class ChannelCollection
             
             // Steps up past every index already used by this call type. There is no upper bound
             // here, so the index can go beyond the range FindFreeIndex keeps to.
-            while (this.HasChannel(channel.CallType(), index))
+            while (this.HasChannel(channel.GetCallType(), index))
             {
                 index++;
             }
             
             channel.ID = id;
             
-            channel.GetNumber().Value(index);
+            channel.GetNumber().SetValue(index);
             
             channel.Name = name;
             
@@ -175,7 +175,7 @@ public abstract class ChannelCollection
         
         if (callType == BFDX.DP015P2.BaseClass.Datas.CallTypes.All)
         {
-            return CallItem.AllCallNumber().Value();
+            return CallItem.AllCallNumber().GetValue();
         }
         
         // Search starts at index 1. count caps the probes at CallItem.MaxIndexProbes, and the last value
@@ -188,7 +188,7 @@ public abstract class ChannelCollection
         // otherwise the raw value plus one.
         if (ServiceActivate)
         {
-            while (this.HasChannel(callType, index.Value()) && count < CallItem.MaxIndexProbes)
+            while (this.HasChannel(callType, index.GetValue()) && count < CallItem.MaxIndexProbes)
             {
                 index = index.StepBy(1);
                 
@@ -197,15 +197,15 @@ public abstract class ChannelCollection
         }
         else
         {
-            while (this.HasChannel(callType, index.Value()) && count < CallItem.MaxIndexProbes)
+            while (this.HasChannel(callType, index.GetValue()) && count < CallItem.MaxIndexProbes)
             {
-                index.Value(index.Value() + 1);
+                index.SetValue(index.GetValue() + 1);
                 
                 count++;
             }
         }
         
-        return index.Value();
+        return index.GetValue();
     }
 
     public string GenerateName(int number)
@@ -228,7 +228,7 @@ public abstract class ChannelCollection
     {
         foreach (CallItem channel in this.channels)
         {
-            if (channel.CallType().Equals(BFDX.DP015P2.BaseClass.Datas.CallTypes.All))
+            if (channel.GetCallType().Equals(BFDX.DP015P2.BaseClass.Datas.CallTypes.All))
             {
                 return true;
             }
@@ -254,12 +254,12 @@ public abstract class ChannelCollection
     {
         foreach (CallItem channel in channels)
         {
-            if (channel.CallType() != callType)
+            if (channel.GetCallType() != callType)
             {
                 continue;
             }
             
-            if (channel.GetNumber().Value().Equals(index))
+            if (channel.GetNumber().GetValue().Equals(index))
             {
                 return true;
             }
@@ -312,12 +312,12 @@ public abstract class ChannelCollection
     {
         foreach (CallItem channel in this.channels)
         {
-            if (channel.CallType() != callType)
+            if (channel.GetCallType() != callType)
             {
                 continue;
             }
             
-            if (channel.GetNumber().Value().Equals(index))
+            if (channel.GetNumber().GetValue().Equals(index))
             {
                 return channel;
             }
@@ -422,7 +422,7 @@ public abstract class ChannelCollection
         {
             foreach (CallItem channel in this.channels)
             {
-                if (channel.CallType() != BFDX.DP015P2.BaseClass.Datas.CallTypes.Private)
+                if (channel.GetCallType() != BFDX.DP015P2.BaseClass.Datas.CallTypes.Private)
                 {
                     continue;
                 }
@@ -442,7 +442,7 @@ public abstract class ChannelCollection
         {
             foreach (CallItem channel in this.channels)
             {
-                if (channel.CallType() != BFDX.DP015P2.BaseClass.Datas.CallTypes.Group)
+                if (channel.GetCallType() != BFDX.DP015P2.BaseClass.Datas.CallTypes.Group)
                 {
                     continue;
                 }
@@ -469,14 +469,14 @@ public abstract class ChannelCollection
                 return -1;
             }
             
-            if (left.CallType() == right.CallType())
+            if (left.GetCallType() == right.GetCallType())
             {
                 return left.Name.CompareTo(right.Name);
             }
 
             // Entries of different call types are ordered by the enum value of the type, and only
             // entries of the same type are ordered by name.
-            return left.CallType().CompareTo(right.CallType());
+            return left.GetCallType().CompareTo(right.GetCallType());
         }
     }
 

@@ -26,7 +26,7 @@ static class PacketEncoder
         }
         byte[] data = new byte[66];
         ByteReader.WriteString(data, 0, 32, item.Setting01Text());
-        ByteReader.WriteDword(data, 32, item.Setting01().Value());
+        ByteReader.WriteDword(data, 32, item.Setting01().GetValue());
         ByteReader.WriteDword(data, 36, item.Setting02());
         data[40] = (byte)item.Setting03();
         data[41] = (byte)(item.Setting04() / 500);
@@ -232,7 +232,7 @@ static class PacketEncoder
         byte[] data = new byte[39];
         ByteReader.WriteWord(data, 0, item.ID);
         ByteReader.WriteString(data, 2, 32, item.Name);
-        ByteReader.WriteValue(data, 34, 3, item.CallNumber().Value());
+        ByteReader.WriteValue(data, 34, 3, item.CallNumber().GetValue());
         data[37] = (byte)item.GetCallType();
         data[38] = (byte)item.GetStopGroup();
         return data;

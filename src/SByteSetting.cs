@@ -109,7 +109,7 @@ internal sealed class SByteSetting : ValueNode
             case ValueKind.Int32:
                 // The cast helpers used for each case must match the kind reported by the node, or
                 // the cast throws InvalidCastException.
-                Value((SByte)((ByteValue)node).GetByte());
+                Value((SByte)((ByteValue)node).GetValue());
 
                 break;
 
@@ -121,22 +121,22 @@ internal sealed class SByteSetting : ValueNode
             // This case and the String and SByte cases use Convert.ToSByte, which throws on
             // overflow, while the other cases wrap.
             case ValueKind.Char:
-                Value(System.Convert.ToSByte((object)((EnumSetting)node).GetEnum()));
+                Value(System.Convert.ToSByte((object)((EnumSetting)node).GetValue()));
 
                 break;
 
             case ValueKind.String:
-                Value(System.Convert.ToSByte(((BoolValue)node).GetBool()));
+                Value(System.Convert.ToSByte(((BoolValue)node).GetValue()));
 
                 break;
 
             case ValueKind.UInt8:
-                Value((SByte)((ByteSetting)node).GetShort());
+                Value((SByte)((ByteSetting)node).GetValue());
 
                 break;
 
             case ValueKind.UInt16:
-                Value((SByte)((DoubleSetting)node).GetInt());
+                Value((SByte)((DoubleSetting)node).GetValue());
 
                 break;
 
@@ -146,17 +146,17 @@ internal sealed class SByteSetting : ValueNode
                 break;
 
             case ValueKind.UInt64:
-                Value((SByte)((UIntValue)node).GetUInt());
+                Value((SByte)((UIntValue)node).GetValue());
 
                 break;
 
             case ValueKind.Int16:
-                Value((SByte)((LongValue)node).GetLong());
+                Value((SByte)((LongValue)node).GetValue());
 
                 break;
 
             case ValueKind.Int64:
-                Value((SByte)((UIntSetting)node).GetULong());
+                Value((SByte)((UIntSetting)node).GetValue());
 
                 break;
 
@@ -166,17 +166,17 @@ internal sealed class SByteSetting : ValueNode
                 break;
 
             case ValueKind.IntPtr:
-                Value((SByte)(Int32)((IntPtrValue)node).GetIntPtr());
+                Value((SByte)(Int32)((IntPtrValue)node).GetValue());
 
                 break;
 
             case ValueKind.Single:
-                Value((SByte)((FloatValue)node).GetFloat());
+                Value((SByte)((FloatValue)node).GetValue());
 
                 break;
 
             case ValueKind.Double:
-                Value((SByte)((DoubleValue)node).GetDouble());
+                Value((SByte)((DoubleValue)node).GetValue());
 
                 break;
 

@@ -152,11 +152,6 @@ internal sealed partial class EnumSetting
 		return value;
 	}
 
-	public Enum GetEnum()
-	{
-		return GetValue();
-	}
-
 	public override object GetBoxedValue()
 	{
 		return GetValue();
@@ -245,11 +240,6 @@ internal sealed class IntPtrValue : ValueNode
 		return value;
 	}
 
-	public IntPtr GetIntPtr()
-	{
-		return GetValue();
-	}
-
 	public void SetValue(IntPtr value)
 	{
 		this.value = value;
@@ -323,11 +313,6 @@ internal sealed class UIntSetting : ValueNode
 		return value;
 	}
 
-	public ulong GetULong()
-	{
-		return GetValue();
-	}
-
 	public void SetValue(ulong value)
 	{
 		this.value = value;
@@ -358,11 +343,6 @@ internal sealed class UIntValue : ValueNode
 		return value;
 	}
 
-	public uint GetUInt()
-	{
-		return GetValue();
-	}
-
 	public void SetValue(uint value)
 	{
 		this.value = value;
@@ -391,11 +371,6 @@ internal sealed class LongValue : ValueNode
 	public long GetValue()
 	{
 		return value;
-	}
-
-	public long GetLong()
-	{
-		return GetValue();
 	}
 
 	public void SetValue(long value)
@@ -431,11 +406,6 @@ internal sealed class DoubleSetting : ValueNode
 		return value;
 	}
 
-	public int GetInt()
-	{
-		return GetValue();
-	}
-
 	public void SetValue(int value)
 	{
 		this.value = value;
@@ -469,11 +439,6 @@ internal sealed class ByteSetting : ValueNode
 		return value;
 	}
 
-	public short GetShort()
-	{
-		return GetValue();
-	}
-
 	public void SetValue(short value)
 	{
 		this.value = value;
@@ -502,11 +467,6 @@ internal sealed class ByteValue : ValueNode
 	public byte GetValue()
 	{
 		return value;
-	}
-
-	public byte GetByte()
-	{
-		return GetValue();
 	}
 
 	public void SetValue(byte value)
@@ -539,11 +499,6 @@ internal sealed class DoubleValue : ValueNode
 		return value;
 	}
 
-	public double GetDouble()
-	{
-		return GetValue();
-	}
-
 	public void SetValue(double value)
 	{
 		this.value = value;
@@ -574,11 +529,6 @@ internal sealed class FloatValue : ValueNode
 		return value;
 	}
 
-	public float GetFloat()
-	{
-		return GetValue();
-	}
-
 	public void SetValue(float value)
 	{
 		this.value = value;
@@ -607,11 +557,6 @@ internal sealed class BoolValue : ValueNode
 	public bool GetValue()
 	{
 		return value;
-	}
-
-	public bool GetBool()
-	{
-		return GetValue();
 	}
 
 	public void SetValue(bool value)

@@ -34,7 +34,7 @@ public class PacketEncoderTests
         Assert.True(Translator.DispatchTimedConfigField(0, data, read));
 
         Assert.Equal("DM-1701", read.Setting01Text());
-        Assert.Equal(1001, read.Setting01().Value());
+        Assert.Equal(1001, read.Setting01().GetValue());
         Assert.Equal(16776415, read.Setting02());
         Assert.Equal(2000, read.Setting04());
         Assert.Equal("0123456789", read.Setting05Text());
@@ -152,7 +152,7 @@ public class PacketEncoderTests
 
         CallItem entry = read.FindById(300);
         Assert.Equal("Dispatch desk", entry.Name);
-        Assert.Equal(1234567, entry.CallNumber().Value());
+        Assert.Equal(1234567, entry.CallNumber().GetValue());
         Assert.Equal(CallTypes.Private, entry.GetCallType());
         Assert.Equal(2, entry.GetStopGroup());
     }

@@ -94,7 +94,7 @@ public class TranslatorTests
         DateTime after = DateTime.UtcNow.AddHours(-5);
 
         Assert.Equal("DM-1701", settings.ModelName);
-        Assert.Equal(1001, settings.Features.Value());
+        Assert.Equal(1001, settings.Features.GetValue());
         Assert.Equal(2000, settings.BackgroundColor);
         Assert.Equal(960, settings.TransmitTimeout);
         Assert.Equal(1, settings.Language);
